@@ -1,0 +1,16 @@
+using System;
+using ProtoBuf;
+namespace protocol
+{
+  /// <summary>
+  /// Empty request; the message type alone carries the meaning and the body is empty.
+  /// </summary>
+  [ProtoContract(Name = @"CGUpQualityReq")]
+  [Serializable]
+  public class CGUpQualityReq : IExtensible
+  {
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,11 @@
+using System;
+
+[Serializable]
+public class RadioButtonController
+{
+	public UIToggle radioBtn;
+
+	public UnityEngine.GameObject containerObj;
+
+	public IContainer container;
+}
