@@ -182,29 +182,29 @@ public sealed partial class EmpriseSerializer : TypeModel
                 if (val != default(data.EParamAwardType))
                 {
                     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                    // Each case pins one member to its wire number, for example eGold is written
-                    // as 3 and eRandomFromDigitalCards as 17. These numbers must stay in step with
+                    // Each case pins one member to its wire number, for example PAT_Wisdom is written
+                    // as 3 and PAT_LaudPoints as 17. These numbers must stay in step with
                     // the read switch in ReadPBGmMakingUpToServerGiftParamItem.
                     switch (val)
                     {
-                        case data.EParamAwardType.eUnknown: ProtoWriter.WriteInt32(0, dest); break;
-                        case data.EParamAwardType.eUserLevel: ProtoWriter.WriteInt32(1, dest); break;
-                        case data.EParamAwardType.eExp: ProtoWriter.WriteInt32(2, dest); break;
-                        case data.EParamAwardType.eGold: ProtoWriter.WriteInt32(3, dest); break;
-                        case data.EParamAwardType.eCrystal: ProtoWriter.WriteInt32(4, dest); break;
-                        case data.EParamAwardType.eHeroTicket: ProtoWriter.WriteInt32(5, dest); break;
-                        case data.EParamAwardType.eVipexp: ProtoWriter.WriteInt32(6, dest); break;
-                        case data.EParamAwardType.eDayPlayCounter: ProtoWriter.WriteInt32(7, dest); break;
-                        case data.EParamAwardType.eWeekPlayCounter: ProtoWriter.WriteInt32(8, dest); break;
-                        case data.EParamAwardType.eOfflineMine: ProtoWriter.WriteInt32(9, dest); break;
-                        case data.EParamAwardType.eOnlineMine: ProtoWriter.WriteInt32(10, dest); break;
-                        case data.EParamAwardType.eBattlePower: ProtoWriter.WriteInt32(11, dest); break;
-                        case data.EParamAwardType.eDanCrescent: ProtoWriter.WriteInt32(12, dest); break;
-                        case data.EParamAwardType.eDanCrystal: ProtoWriter.WriteInt32(13, dest); break;
-                        case data.EParamAwardType.eDanMoon: ProtoWriter.WriteInt32(14, dest); break;
-                        case data.EParamAwardType.eDanSun: ProtoWriter.WriteInt32(15, dest); break;
-                        case data.EParamAwardType.eDanSword: ProtoWriter.WriteInt32(16, dest); break;
-                        case data.EParamAwardType.eRandomFromDigitalCards: ProtoWriter.WriteInt32(17, dest); break;
+                        case data.EParamAwardType.PAT_None: ProtoWriter.WriteInt32(0, dest); break;
+                        case data.EParamAwardType.PAT_Exp: ProtoWriter.WriteInt32(1, dest); break;
+                        case data.EParamAwardType.PAT_Prestige: ProtoWriter.WriteInt32(2, dest); break;
+                        case data.EParamAwardType.PAT_Wisdom: ProtoWriter.WriteInt32(3, dest); break;
+                        case data.EParamAwardType.PAT_Coin: ProtoWriter.WriteInt32(4, dest); break;
+                        case data.EParamAwardType.PAT_Gold: ProtoWriter.WriteInt32(5, dest); break;
+                        case data.EParamAwardType.PAT_VipExp: ProtoWriter.WriteInt32(6, dest); break;
+                        case data.EParamAwardType.PAT_ActionForce: ProtoWriter.WriteInt32(7, dest); break;
+                        case data.EParamAwardType.PAT_AuthenticAir: ProtoWriter.WriteInt32(8, dest); break;
+                        case data.EParamAwardType.PAT_BlueGem: ProtoWriter.WriteInt32(9, dest); break;
+                        case data.EParamAwardType.PAT_PurpleGem: ProtoWriter.WriteInt32(10, dest); break;
+                        case data.EParamAwardType.PAT_OrangeGem: ProtoWriter.WriteInt32(11, dest); break;
+                        case data.EParamAwardType.PAT_SoulStone: ProtoWriter.WriteInt32(12, dest); break;
+                        case data.EParamAwardType.PAT_TotalRecharge: ProtoWriter.WriteInt32(13, dest); break;
+                        case data.EParamAwardType.PAT_ActionForceBuff: ProtoWriter.WriteInt32(14, dest); break;
+                        case data.EParamAwardType.PAT_AuthenticAirBuff: ProtoWriter.WriteInt32(15, dest); break;
+                        case data.EParamAwardType.PAT_IntensifyPoints: ProtoWriter.WriteInt32(16, dest); break;
+                        case data.EParamAwardType.PAT_LaudPoints: ProtoWriter.WriteInt32(17, dest); break;
                         // A value with no listed case, such as an out-of-range cast, throws
                         // instead of writing an unreadable number.
                         default: ProtoWriter.ThrowEnumException(dest, val); break;
@@ -245,24 +245,24 @@ public sealed partial class EmpriseSerializer : TypeModel
                         // and is not stored as extension data.
                         switch (raw)
                         {
-                            case 0: val_type = data.EParamAwardType.eUnknown; break;
-                            case 1: val_type = data.EParamAwardType.eUserLevel; break;
-                            case 2: val_type = data.EParamAwardType.eExp; break;
-                            case 3: val_type = data.EParamAwardType.eGold; break;
-                            case 4: val_type = data.EParamAwardType.eCrystal; break;
-                            case 5: val_type = data.EParamAwardType.eHeroTicket; break;
-                            case 6: val_type = data.EParamAwardType.eVipexp; break;
-                            case 7: val_type = data.EParamAwardType.eDayPlayCounter; break;
-                            case 8: val_type = data.EParamAwardType.eWeekPlayCounter; break;
-                            case 9: val_type = data.EParamAwardType.eOfflineMine; break;
-                            case 10: val_type = data.EParamAwardType.eOnlineMine; break;
-                            case 11: val_type = data.EParamAwardType.eBattlePower; break;
-                            case 12: val_type = data.EParamAwardType.eDanCrescent; break;
-                            case 13: val_type = data.EParamAwardType.eDanCrystal; break;
-                            case 14: val_type = data.EParamAwardType.eDanMoon; break;
-                            case 15: val_type = data.EParamAwardType.eDanSun; break;
-                            case 16: val_type = data.EParamAwardType.eDanSword; break;
-                            case 17: val_type = data.EParamAwardType.eRandomFromDigitalCards; break;
+                            case 0: val_type = data.EParamAwardType.PAT_None; break;
+                            case 1: val_type = data.EParamAwardType.PAT_Exp; break;
+                            case 2: val_type = data.EParamAwardType.PAT_Prestige; break;
+                            case 3: val_type = data.EParamAwardType.PAT_Wisdom; break;
+                            case 4: val_type = data.EParamAwardType.PAT_Coin; break;
+                            case 5: val_type = data.EParamAwardType.PAT_Gold; break;
+                            case 6: val_type = data.EParamAwardType.PAT_VipExp; break;
+                            case 7: val_type = data.EParamAwardType.PAT_ActionForce; break;
+                            case 8: val_type = data.EParamAwardType.PAT_AuthenticAir; break;
+                            case 9: val_type = data.EParamAwardType.PAT_BlueGem; break;
+                            case 10: val_type = data.EParamAwardType.PAT_PurpleGem; break;
+                            case 11: val_type = data.EParamAwardType.PAT_OrangeGem; break;
+                            case 12: val_type = data.EParamAwardType.PAT_SoulStone; break;
+                            case 13: val_type = data.EParamAwardType.PAT_TotalRecharge; break;
+                            case 14: val_type = data.EParamAwardType.PAT_ActionForceBuff; break;
+                            case 15: val_type = data.EParamAwardType.PAT_AuthenticAirBuff; break;
+                            case 16: val_type = data.EParamAwardType.PAT_IntensifyPoints; break;
+                            case 17: val_type = data.EParamAwardType.PAT_LaudPoints; break;
                             default: source.ThrowEnumException(typeof(data.EParamAwardType), raw); break;
                         }
                         tmp.type = val_type;

@@ -5,7 +5,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// Reads the level list of a bought-info record. Each header drives one case until
     /// ReadFieldHeader returns 0 at the end of the message or sub-item.
     /// </summary>
-    protected static object ReadPBLevelSaleBoughtInfos(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLevelSaleBoughtInfos(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -31,7 +31,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
                             // HasSubValue returns false at the end of the length-prefixed block,
                             // so an empty packed block adds nothing and still leaves the reader
                             // positioned after it.
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
                                 list.Add((uint)source.ReadUInt32());
                             ProtoBuf.ProtoReader.EndSubItem(subItemToken, source);
                         }
@@ -83,7 +83,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLevelSaleListDB), value.GetType());
         }
-        var obj = (value as data.PBLevelSaleListDB)!;
+        var obj = (value as data.PBLevelSaleListDB);
         var collection = obj.level_sales;
         if (collection != null)
         {
@@ -107,7 +107,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// <summary>
     /// Reads the level sale list, reading each field 1 entry as a new PBLevelSale.
     /// </summary>
-    protected static object ReadPBLevelSaleListDB(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLevelSaleListDB(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -164,13 +164,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLimitedIntRoleVar), value.GetType());
         }
-        var obj = (value as data.PBLimitedIntRoleVar)!;
+        var obj = (value as data.PBLimitedIntRoleVar);
         uint num = (uint)obj.id;
         // A zero value is not written at all. A reader finds the field absent and keeps the value
         // the object was constructed with.
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // Values are written as varints, so small numbers stay short: 100 takes one byte, 300
             // takes two, and the largest uint takes five.
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
@@ -181,7 +181,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num2 = (uint)obj.val;
         if (num2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         }
         else
@@ -190,7 +190,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num3 = (uint)obj.limit;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         }
         else
@@ -203,7 +203,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// Reads a capped role counter. Fields may arrive in any order, and a repeated field overwrites
     /// the earlier value.
     /// </summary>
-    protected static object ReadPBLimitedIntRoleVar(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLimitedIntRoleVar(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -267,7 +267,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLimitTimeCostCfgDB), value.GetType());
         }
-        var obj = (value as data.PBLimitTimeCostCfgDB)!;
+        var obj = (value as data.PBLimitTimeCostCfgDB);
         var collection = obj.day_reward;
         if (collection != null)
         {
@@ -284,7 +284,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num = (uint)obj.global_money;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         }
         else
@@ -293,7 +293,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num2 = (uint)obj.global_loot_id;
         if (num2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         }
         else
@@ -302,7 +302,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num3 = (uint)obj.start_time;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         }
         else
@@ -311,7 +311,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num4 = (uint)obj.end_time;
         if (num4 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num4, dest);
         }
         else
@@ -324,7 +324,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// Reads the limited-time spending setup. day_reward entries are read with a new element per
     /// entry, and the scalars take the last value seen.
     /// </summary>
-    protected static object ReadPBLimitTimeCostCfgDB(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLimitTimeCostCfgDB(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -414,7 +414,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLimitTimeDayCfgDB), value.GetType());
         }
-        var obj = (value as data.PBLimitTimeDayCfgDB)!;
+        var obj = (value as data.PBLimitTimeDayCfgDB);
         var collection = obj.day_reward_cfg;
         if (collection != null)
         {
@@ -432,7 +432,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// <summary>
     /// Reads one day's reward settings as PBUIntPair entries from field 1.
     /// </summary>
-    protected static object ReadPBLimitTimeDayCfgDB(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLimitTimeDayCfgDB(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -483,11 +483,11 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLimitTimePersonDB), value.GetType());
         }
-        var obj = (value as data.PBLimitTimePersonDB)!;
+        var obj = (value as data.PBLimitTimePersonDB);
         uint num = (uint)obj.day_cost_money;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         }
         else
@@ -496,7 +496,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num2 = (uint)obj.day_refresh_time;
         if (num2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         }
         else
@@ -505,7 +505,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num3 = (uint)obj.sum_cost_money;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         }
         else
@@ -514,7 +514,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num4 = (uint)obj.first_refresh_time;
         if (num4 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num4, dest);
         }
         else
@@ -526,7 +526,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// <summary>
     /// Reads one player's spending record. An absent field keeps its constructed value.
     /// </summary>
-    protected static object ReadPBLimitTimePersonDB(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLimitTimePersonDB(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -598,7 +598,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLoginActivity), value.GetType());
         }
-        var obj = (value as data.PBLoginActivity)!;
+        var obj = (value as data.PBLoginActivity);
         var obj2 = obj.base_activity;
         // A null base_activity writes nothing, so a reader sees no field 1.
         if (obj2 != null)
@@ -662,7 +662,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// Reads a login activity. Fields 11, 12, 21 and 31 are lists, and field 1 is one nested base
     /// activity.
     /// </summary>
-    protected static object ReadPBLoginActivity(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLoginActivity(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -793,11 +793,11 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLoginActivityInfo), value.GetType());
         }
-        var obj = (value as data.PBLoginActivityInfo)!;
+        var obj = (value as data.PBLoginActivityInfo);
         uint num = (uint)obj.role_id;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         }
         else
@@ -806,7 +806,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num2 = (uint)obj.login_days;
         if (num2 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
         }
         else
@@ -815,7 +815,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint num3 = (uint)obj.last_timestamp;
         if (num3 != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num3, dest);
         }
         else
@@ -827,7 +827,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
     /// <summary>
     /// Reads per-role login progress. An absent field keeps its constructed value.
     /// </summary>
-    protected static object ReadPBLoginActivityInfo(object? value, ProtoBuf.ProtoReader source)
+    protected static object ReadPBLoginActivityInfo(object value, ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -888,11 +888,11 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(data.PBLoginActivityRewards), value.GetType());
         }
-        var obj = (value as data.PBLoginActivityRewards)!;
+        var obj = (value as data.PBLoginActivityRewards);
         uint num = (uint)obj.role_id;
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         }
         else

@@ -136,7 +136,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                             SubItemToken token2 = ProtoReader.StartSubItem(source);
                             // HasSubValue stays true until the packed block's declared length is
                             // consumed. An empty block adds no items.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 list2.Add(source.ReadUInt32());
                             }
@@ -375,7 +375,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // written as the two bytes 0x08 0x05.
         if (role_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(role_id, dest);
         }
 
@@ -384,28 +384,28 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint end_time = pBMySlaver.end_time;
         if (end_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(end_time, dest);
         }
 
         uint cur_income = pBMySlaver.cur_income;
         if (cur_income != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(cur_income, dest);
         }
 
         uint start_cal_income_time = pBMySlaver.start_cal_income_time;
         if (start_cal_income_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(start_cal_income_time, dest);
         }
 
         uint end_flog_time = pBMySlaver.end_flog_time;
         if (end_flog_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(end_flog_time, dest);
         }
 
@@ -569,7 +569,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint flag = pBNpcShopDB.flag;
         if (flag != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(flag, dest);
         }
 
@@ -674,21 +674,21 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint start_time = pBNpcShopInfoDB.start_time;
         if (start_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(start_time, dest);
         }
 
         uint end_time = pBNpcShopInfoDB.end_time;
         if (end_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(end_time, dest);
         }
 
         uint refresh_end_time = pBNpcShopInfoDB.refresh_end_time;
         if (refresh_end_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(refresh_end_time, dest);
         }
 
@@ -813,7 +813,7 @@ public sealed partial class EmpriseSerializer : TypeModel
             // 0x08 0x07.
             foreach (uint item in index)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(item, dest);
             }
         }
@@ -821,14 +821,14 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint end_time = pBNpcShopInfoRole.end_time;
         if (end_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(end_time, dest);
         }
 
         uint refresh_end_time = pBNpcShopInfoRole.refresh_end_time;
         if (refresh_end_time != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(refresh_end_time, dest);
         }
 
@@ -839,7 +839,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         {
             foreach (uint item2 in buy_flag)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(item2, dest);
             }
         }
@@ -885,7 +885,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                         else
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 list.Add(source.ReadUInt32());
                             }
@@ -946,7 +946,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                         else
                         {
                             SubItemToken token2 = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 list2.Add(source.ReadUInt32());
                             }
@@ -1024,7 +1024,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint flag = pBNpcShopRole.flag;
         if (flag != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(flag, dest);
         }
 

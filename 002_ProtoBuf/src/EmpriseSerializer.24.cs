@@ -33,31 +33,31 @@ public sealed partial class EmpriseSerializer : TypeModel
         // be told apart from a missing field when reading back.
         if (consume_param != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(consume_param, b);
         }
         uint consume_value = pBNpcShopUnitDB.consume_value;
         if (consume_value != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(consume_value, b);
         }
         uint discount = pBNpcShopUnitDB.discount;
         if (discount != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt32(discount, b);
         }
         uint weight = pBNpcShopUnitDB.weight;
         if (weight != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteUInt32(weight, b);
         }
         uint buy_flag = pBNpcShopUnitDB.buy_flag;
         if (buy_flag != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
             ProtoWriter.WriteUInt32(buy_flag, b);
         }
         // Unknown fields captured on read are re-emitted after the known ones, so a round trip
@@ -227,7 +227,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint next_activity_id = pBOnceActivity.next_activity_id;
         if (next_activity_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, b);
             ProtoWriter.WriteUInt32(next_activity_id, b);
         }
         // Unknown fields are appended after the known ones.
@@ -339,13 +339,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint id = pBOnceActivityPrimitive.id;
         if (id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(id, b);
         }
         uint limit = pBOnceActivityPrimitive.limit;
         if (limit != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(limit, b);
         }
         data.PBLootReward reward = pBOnceActivityPrimitive.reward;
@@ -477,19 +477,19 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint highest_blood_fight_level_1st = pBOneTimeOnlyData.highest_blood_fight_level_1st;
         if (highest_blood_fight_level_1st != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(highest_blood_fight_level_1st, b);
         }
         uint highest_blood_fight_level_2nd = pBOneTimeOnlyData.highest_blood_fight_level_2nd;
         if (highest_blood_fight_level_2nd != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(highest_blood_fight_level_2nd, b);
         }
         uint highest_blood_fight_level_3rd = pBOneTimeOnlyData.highest_blood_fight_level_3rd;
         if (highest_blood_fight_level_3rd != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(highest_blood_fight_level_3rd, b);
         }
         // Unknown fields are appended after the known ones.
@@ -577,13 +577,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint base_timestamp = pBOnlineGiftInfo.base_timestamp;
         if (base_timestamp != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(base_timestamp, b);
         }
         uint times = pBOnlineGiftInfo.times;
         if (times != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(times, b);
         }
         ProtoWriter.AppendExtensionData(pBOnlineGiftInfo, b);
@@ -655,7 +655,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint refresh_timestamp = pBOpenSingleRoleZillinareInfos.refresh_timestamp;
         if (refresh_timestamp != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(refresh_timestamp, b);
         }
         List<uint> equality_flags = pBOpenSingleRoleZillinareInfos.equality_flags;
@@ -667,7 +667,7 @@ public sealed partial class EmpriseSerializer : TypeModel
             while (enumerator.MoveNext())
             {
                 uint current = enumerator.Current;
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(current, b);
             }
         }
@@ -723,7 +723,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(b);
                         // In the packed form, varints are read until the block's declared length
                         // is used up.
-                        while (ProtoReader.HasSubValue(WireType.Varint, b))
+                        while (ProtoReader.HasSubValue(WireType.Variant, b))
                         {
                             list.Add(b.ReadUInt32());
                         }
@@ -774,19 +774,19 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint template_id = pBOrgAir.template_id;
         if (template_id != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(template_id, b);
         }
         uint level = pBOrgAir.level;
         if (level != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(level, b);
         }
         uint exp = pBOrgAir.exp;
         if (exp != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt32(exp, b);
         }
         // Unknown fields are appended last.
@@ -895,13 +895,13 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint param_award_type = pBParamLootAward.param_award_type;
         if (param_award_type != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(param_award_type, b);
         }
         uint value = pBParamLootAward.value;
         if (value != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(value, b);
         }
         // Unknown fields are appended after the known ones.
@@ -975,32 +975,32 @@ public sealed partial class EmpriseSerializer : TypeModel
         uint type = pBPrivateMessageDB.type;
         if (type != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             ProtoWriter.WriteUInt32(type, b);
         }
         uint sub_type = pBPrivateMessageDB.sub_type;
         if (sub_type != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
             ProtoWriter.WriteUInt32(sub_type, b);
         }
         uint time_stamp = pBPrivateMessageDB.time_stamp;
         if (time_stamp != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteUInt32(time_stamp, b);
         }
         uint seq = pBPrivateMessageDB.seq;
         // A sequence number of zero is not written, so a reader sees it as unset.
         if (seq != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteUInt32(seq, b);
         }
         uint sender = pBPrivateMessageDB.sender;
         if (sender != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
             ProtoWriter.WriteUInt32(sender, b);
         }
         data.PBMessageDB msg = pBPrivateMessageDB.msg;

@@ -98,7 +98,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.id;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -106,7 +106,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.param;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -114,7 +114,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             bool __val = ____value.established;
             if (__val != ((bool)default(bool)))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(__val, dest);
             }
         }
@@ -201,7 +201,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
                 }
                 List<PBStatisitics> _value1 = ((PBRank)value).statistics;
                 if (_value1 == null) {
-                    _value1 = ((PBRank)value).statistics = new List<PBStatisitics>();
+                    _value1 = new List<PBStatisitics>();
                 }
                 int num1 = source.FieldNumber;
                 do {
@@ -238,7 +238,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.num;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -246,7 +246,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.id;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -325,7 +325,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
                 }
                 List<PBRankingListInfo> _value1 = ((PBRankingListInfos)value).infos;
                 if (_value1 == null) {
-                    _value1 = ((PBRankingListInfos)value).infos = new List<PBRankingListInfo>();
+                    _value1 = new List<PBRankingListInfo>();
                 }
                 int num1 = source.FieldNumber;
                 do {
@@ -386,7 +386,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
                 }
                 List<PBTypedRankList> _value1 = ((PBRankList)value).lists;
                 if (_value1 == null) {
-                    _value1 = ((PBRankList)value).lists = new List<PBTypedRankList>();
+                    _value1 = new List<PBTypedRankList>();
                 }
                 int num1 = source.FieldNumber;
                 do {
@@ -423,7 +423,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_id;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -431,7 +431,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_value;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -447,7 +447,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_viplevel;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -455,7 +455,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_level;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -463,7 +463,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_capability;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -563,7 +563,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.limit;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -571,7 +571,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.plan_reward_times;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -579,7 +579,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.plan_reward_interval;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -675,7 +675,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
                 }
                 List<PBUIntPair> _value1 = ((PBRechargeRewardPlanActivity)value).recharges;
                 if (_value1 == null) {
-                    _value1 = ((PBRechargeRewardPlanActivity)value).recharges = new List<PBUIntPair>();
+                    _value1 = new List<PBUIntPair>();
                 }
                 int num1 = source.FieldNumber;
                 do {
@@ -712,7 +712,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.role_id;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -720,7 +720,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.plan_reward_times;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -728,7 +728,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.cur_reward_times;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -736,7 +736,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.reward_interval;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }
@@ -744,7 +744,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
             uint __val = ____value.next_reward_timestamp;
             if (__val != ((uint)default(uint)))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(__val, dest);
             }
         }

@@ -12,13 +12,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		// reader that finds the field absent keeps the default, so the round trip gives back the
 		// same value with fewer bytes.
 		if (derived.role_id != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.role_id, writer);
 		}
 		// A false flag is left out just like a zero number, so false and absent read back the
 		// same.
 		if (derived.existance) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(derived.existance, writer);
 		}
 		// Null and the empty string are both skipped, so they cannot be told apart after a round
@@ -28,11 +28,11 @@ public sealed partial class EmpriseSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteString(derived.nick, writer);
 		}
 		if (derived.gender != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.gender, writer);
 		}
 		if (derived.job != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.job, writer);
 		}
 		if (derived.icon != null && derived.icon != "") {
@@ -40,35 +40,35 @@ public sealed partial class EmpriseSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteString(derived.icon, writer);
 		}
 		if (derived.level != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.level, writer);
 		}
 		if (derived.laud_times != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.laud_times, writer);
 		}
 		if (derived.laud_points != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.laud_points, writer);
 		}
 		if (derived.vip_level != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.vip_level, writer);
 		}
 		if (derived.title_id != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.title_id, writer);
 		}
 		if (derived.price != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.price, writer);
 		}
 		if (derived.template_id != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.template_id, writer);
 		}
 		if (derived.gm_type != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.gm_type, writer);
 		}
 		if (derived.slaveholder_name != null && derived.slaveholder_name != "") {
@@ -76,7 +76,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 			global::ProtoBuf.ProtoWriter.WriteString(derived.slaveholder_name, writer);
 		}
 		if (derived.slavernum != 0u) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(derived.slavernum, writer);
 		}
 		// Unknown fields captured on read are written after all known fields, so data from a newer

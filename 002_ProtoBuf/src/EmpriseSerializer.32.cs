@@ -25,7 +25,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// three bytes in all.
 		if (goods_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(goods_id, writer);
 		}
 		else
@@ -49,7 +49,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint cost_type = pBStoreSetting.cost_type;
 		if (cost_type != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(cost_type, writer);
 		}
 		else
@@ -58,7 +58,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint money = pBStoreSetting.money;
 		if (money != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(money, writer);
 		}
 		else
@@ -180,7 +180,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint pos = pBStrategySkills.pos;
 		if (pos != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(pos, writer);
 		}
 		else
@@ -189,7 +189,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint id = pBStrategySkills.id;
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(id, writer);
 		}
 		else
@@ -255,7 +255,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint id = pBStringRoleVar.id;
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(id, writer);
 		}
 		else
@@ -519,7 +519,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint time = pBSwordArenaHistory.time;
 		if (time != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(time, writer);
 		}
 		else
@@ -528,7 +528,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint challenger = pBSwordArenaHistory.challenger;
 		if (challenger != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(challenger, writer);
 		}
 		else
@@ -631,7 +631,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint op_time = pBSwordArenaInfos.op_time;
 		if (op_time != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(op_time, writer);
 		}
 		else
@@ -675,7 +675,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint history_highest_rank = pBSwordArenaInfos.history_highest_rank;
 		if (history_highest_rank != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(history_highest_rank, writer);
 		}
 		else
@@ -793,7 +793,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint id = pBSwordArenaLastRank.id;
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(id, writer);
 		}
 		else
@@ -802,7 +802,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint last_rank = pBSwordArenaLastRank.last_rank;
 		if (last_rank != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(last_rank, writer);
 		}
 		else
@@ -811,7 +811,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint attacked_by_id = pBSwordArenaLastRank.attacked_by_id;
 		if (attacked_by_id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(attacked_by_id, writer);
 		}
 		else
@@ -892,7 +892,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// as the single byte 1 after the header.
 		if (has_rank)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(has_rank, writer);
 		}
 		else
@@ -901,7 +901,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint current_rank = pBSwordArenaRewardInfo.current_rank;
 		if (current_rank != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(current_rank, writer);
 		}
 		else
@@ -910,7 +910,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint last_balance_timestamp = pBSwordArenaRewardInfo.last_balance_timestamp;
 		if (last_balance_timestamp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(last_balance_timestamp, writer);
 		}
 		else
@@ -919,7 +919,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint current_credits = pBSwordArenaRewardInfo.current_credits;
 		if (current_credits != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(current_credits, writer);
 		}
 		else
@@ -928,7 +928,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint best_rank = pBSwordArenaRewardInfo.best_rank;
 		if (best_rank != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(best_rank, writer);
 		}
 		else

@@ -18,7 +18,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         {
             // The header byte is (field << 3) | wire type. Field 1 as a varint is 0x08, and field
             // 5 is 0x28.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             // A varint carries 7 bits per byte. A role_id of 100 costs one byte, 300 costs two
             // (0xAC 0x02), and uint.MaxValue costs five.
             ProtoBuf.ProtoWriter.WriteUInt32(instance_role_id,dest);
@@ -26,25 +26,25 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_map_id = instance.map_id;
         if(instance_map_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_map_id,dest);
         }
         uint instance_x = instance.x;
         if(instance_x != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_x,dest);
         }
         uint instance_y = instance.y;
         if(instance_y != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_y,dest);
         }
         uint instance_gm_pro = instance.gm_pro;
         if(instance_gm_pro != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_gm_pro,dest);
         }
         // Unknown fields kept from an earlier read are written after the known ones. This lets
@@ -151,13 +151,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_role_id = instance.role_id;
         if(instance_role_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_role_id,dest);
         }
         uint instance_map_id = instance.map_id;
         if(instance_map_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_map_id,dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -291,13 +291,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         // zero bytes.
         if(instance_template_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_template_id,dest);
         }
         uint instance_num = instance.num;
         if(instance_num != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_num,dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -355,13 +355,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_template_id = instance.template_id;
         if(instance_template_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_template_id,dest);
         }
         uint instance_num = instance.num;
         if(instance_num != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_num,dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -423,19 +423,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_have_get_num = instance.have_get_num;
         if(instance_have_get_num != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_have_get_num,dest);
         }
         uint instance_today_get_flag = instance.today_get_flag;
         if(instance_today_get_flag != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_today_get_flag,dest);
         }
         uint instance_refresh_time = instance.refresh_time;
         if(instance_refresh_time != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_refresh_time,dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -583,13 +583,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_vip_exp = instance.vip_exp;
         if(instance_vip_exp != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_vip_exp,dest);
         }
         uint instance_vip_level = instance.vip_level;
         if(instance_vip_level != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_vip_level,dest);
         }
         global::data.PBLootReward instance_loot_reward = instance.loot_reward;
@@ -683,26 +683,26 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint instance_id = instance.id;
         if(instance_id != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_id,dest);
         }
         uint instance_current_val = instance.current_val;
         if(instance_current_val != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_current_val,dest);
         }
         uint instance_last_recover_timestamp = instance.last_recover_timestamp;
         // A last_recover_timestamp of 0 is omitted and reads back as 0 on a fresh object.
         if(instance_last_recover_timestamp != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_last_recover_timestamp,dest);
         }
         uint instance_max_val = instance.max_val;
         if(instance_max_val != default(uint))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(instance_max_val,dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -20,7 +20,7 @@ protected static void WritePBTimingSale(object obj, ProtoBuf.ProtoWriter writer)
 	data.PBTimingSale value = (data.PBTimingSale)obj;
 	if (value.goods_id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.goods_id, writer);
 	}
 	if (value.goods != null)
@@ -34,27 +34,27 @@ protected static void WritePBTimingSale(object obj, ProtoBuf.ProtoWriter writer)
 	}
 	if (value.begin_timestamp != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.begin_timestamp, writer);
 	}
 	if (value.end_timestamp != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.end_timestamp, writer);
 	}
 	if (value.num_limit != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.num_limit, writer);
 	}
 	if (value.fake_price != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.fake_price, writer);
 	}
 	if (value.price != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.price, writer);
 	}
 	// Each role id is written unpacked, with its own header. Field 100 with varint wire type gives
@@ -66,7 +66,7 @@ protected static void WritePBTimingSale(object obj, ProtoBuf.ProtoWriter writer)
 		for (int i = 0; i < boughtRoles.Count; i++)
 		{
 			uint roleId = boughtRoles[i];
-			ProtoBuf.ProtoWriter.WriteFieldHeader(100, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(100, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(roleId, writer);
 		}
 	}
@@ -188,7 +188,7 @@ protected static object ReadPBTimingSale(object obj, ProtoBuf.ProtoReader reader
 				ProtoBuf.SubItemToken rolesToken = ProtoBuf.ProtoReader.StartSubItem(reader);
 				// HasSubValue stays true until the length-prefixed block is used up. An empty
 				// packed block adds nothing.
-				while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+				while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 				{
 					roles.Add(reader.ReadUInt32());
 				}
@@ -310,7 +310,7 @@ protected static void WritePBTitles(object obj, ProtoBuf.ProtoWriter writer)
 		for (int i = 0; i < titleIds.Count; i++)
 		{
 			uint titleId = titleIds[i];
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(titleId, writer);
 		}
 	}
@@ -350,7 +350,7 @@ protected static object ReadPBTitles(object obj, ProtoBuf.ProtoReader reader)
 			else
 			{
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-				while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+				while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 				{
 					titleIds.Add(reader.ReadUInt32());
 				}
@@ -387,7 +387,7 @@ protected static void WritePBTypedRankList(object obj, ProtoBuf.ProtoWriter writ
 	data.PBTypedRankList value = (data.PBTypedRankList)obj;
 	if (value.type != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.type, writer);
 	}
 	if (value.entries != null)
@@ -473,12 +473,12 @@ protected static void WritePBUIntPair(object obj, ProtoBuf.ProtoWriter writer)
 	data.PBUIntPair value = (data.PBUIntPair)obj;
 	if (value.first != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.first, writer);
 	}
 	if (value.second != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.second, writer);
 	}
 	ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -538,17 +538,17 @@ protected static void WritePBUniqueId(object obj, ProtoBuf.ProtoWriter writer)
 	data.PBUniqueId value = (data.PBUniqueId)obj;
 	if (value.server_id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.server_id, writer);
 	}
 	if (value.server_init_time != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.server_init_time, writer);
 	}
 	if (value.id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.id, writer);
 	}
 	ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -615,7 +615,7 @@ protected static void WritePBUniqueIdPair(object obj, ProtoBuf.ProtoWriter write
 	data.PBUniqueIdPair value = (data.PBUniqueIdPair)obj;
 	if (value.type != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.type, writer);
 	}
 	if (value.id != null)
@@ -691,12 +691,12 @@ protected static void WritePBUseScapegoatBabyInfo(object obj, ProtoBuf.ProtoWrit
 	data.PBUseScapegoatBabyInfo value = (data.PBUseScapegoatBabyInfo)obj;
 	if (value.role_id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.role_id, writer);
 	}
 	if (value.last_timestamp != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.last_timestamp, writer);
 	}
 	ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -755,7 +755,7 @@ protected static void WritePBUseScapegoatBabyRewardInfo(object obj, ProtoBuf.Pro
 	data.PBUseScapegoatBabyRewardInfo value = (data.PBUseScapegoatBabyRewardInfo)obj;
 	if (value.role_id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.role_id, writer);
 	}
 	if (value.loot_reward != null)
@@ -832,12 +832,12 @@ protected static void WritePBWarriorIntProp(object obj, ProtoBuf.ProtoWriter wri
 	data.PBWarriorIntProp value = (data.PBWarriorIntProp)obj;
 	if (value.prop_id != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.prop_id, writer);
 	}
 	if (value.value != 0)
 	{
-		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 		ProtoBuf.ProtoWriter.WriteUInt32(value.value, writer);
 	}
 	ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);

@@ -75,13 +75,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             // leaves the field at whatever value it already had, which is 0 on a fresh object.
             if (server_min_nameid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(server_min_nameid, writer);
             }
             uint server_max_nameid = obj.maxid;
             if (server_max_nameid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(server_max_nameid, writer);
             }
             global::System.Collections.Generic.List<global::data.PBWorldBossRewardIDInfoDB> infos = obj.infos;
@@ -106,7 +106,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint last_hurt_role_id = obj.last_hurt_role_id;
             if (last_hurt_role_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(last_hurt_role_id, writer);
             }
             global::System.Collections.Generic.List<global::data.PBWorldBossTop10RankingInfo> top10info = obj.top10info;
@@ -235,7 +235,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint nameid = obj.id;
             if (nameid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(nameid, writer);
             }
             global::data.PBWorldBossRewardInfoDB _info = obj.info;
@@ -311,13 +311,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint last_hurt_lootid = obj.last_hurt_lootid;
             if (last_hurt_lootid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(last_hurt_lootid, writer);
             }
             uint last_roleid = obj.last_roleid;
             if (last_roleid != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(last_roleid, writer);
             }
             global::System.Collections.Generic.List<global::data.PBWorldBossTop10RewardInfoDB> top_10_reward = obj.top_10_reward;
@@ -356,7 +356,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint monster_index = obj.monster_index;
             if (monster_index != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(monster_index, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -545,19 +545,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint index = obj.index;
             if (index != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(index, writer);
             }
             uint role_id = obj.role_id;
             if (role_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(role_id, writer);
             }
             uint loot_id = obj.loot_id;
             if (loot_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(loot_id, writer);
             }
             // Varints take 7 bits per byte. A hurt of 300 is encoded as the two bytes 0xAC 0x02,
@@ -565,7 +565,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint hurt = obj.hurt;
             if (hurt != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(hurt, writer);
             }
             // False is the default and is omitted. When read back, an absent field 5 leaves
@@ -574,7 +574,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             if (is_last_hurt)
             {
                 // The header for field 5 as a varint is (5 << 3) | 0 = 40.
-                ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteBoolean(is_last_hurt, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -657,13 +657,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint role_id = obj.role_id;
             if (role_id != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(role_id, writer);
             }
             uint hurt = obj.hurt;
             if (hurt != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(hurt, writer);
             }
             ProtoWriter.AppendExtensionData(obj, writer);
@@ -721,7 +721,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
             uint hurt = obj.hurt;
             if (hurt != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(hurt, writer);
             }
             // Unlike the scalar fields, the list entries are written even when zero. A role id of
@@ -734,7 +734,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel {
                 {
                     // Entries are unpacked, one header and one varint each. Three ids cost three
                     // header bytes plus their varints, with no shared length prefix.
-                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(role_idItem, writer);
                 }
             }

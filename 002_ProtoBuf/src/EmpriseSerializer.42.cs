@@ -60,14 +60,14 @@ public sealed partial class EmpriseSerializer : TypeModel
 			// The header byte is (field << 3) | wire type. For field 1 as a varint that is (1 <<
 			// 3) | 0 = 0x08, followed by the value in base-128 groups, for example 300 as 0xAC
 			// 0x02.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		num = cGGetInviteRewardReq.type;
 		if (num != 0u)
 		{
 			// The header for field 2 as a varint is (2 << 3) | 0 = 0x10.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		// Extension data is written last, after the known fields, so preserved unknown fields
@@ -181,7 +181,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetLoginRaffleLootReq.pos;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetLoginRaffleLootReq, writer);
@@ -236,7 +236,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetMailGiftReq.id;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetMailGiftReq, writer);
@@ -288,7 +288,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetMapRolesCoordinateReq.map_id;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetMapRolesCoordinateReq, writer);
@@ -408,19 +408,19 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetRankListReq.type;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		num = cGGetRankListReq.offset;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		num = cGGetRankListReq.limit;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetRankListReq, writer);
@@ -506,7 +506,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetRechargeBillnoReq.pay_id;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetRechargeBillnoReq, writer);
@@ -657,7 +657,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint role_id = cGGetRoleBaseInfoReq.role_id;
 		if (role_id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(role_id, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetRoleBaseInfoReq, writer);
@@ -709,7 +709,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint role_id = cGGetRoleInfoReq.role_id;
 		if (role_id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(role_id, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetRoleInfoReq, writer);
@@ -835,13 +835,13 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint num = cGGetSlaverReq.index;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		num = cGGetSlaverReq.role_id;
 		if (num != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteUInt32(num, writer);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(cGGetSlaverReq, writer);

@@ -5,8 +5,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using data;
 using protocol;
-using uniqueid;
-using gm;
 
 public sealed partial class EmpriseSerializer : TypeModel
 {
@@ -86,7 +84,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 				global::System.Collections.Generic.List<PBUniqueIdPair> list = ((CGLianHuaReq)obj).ids;
 				if (list == null)
 				{
-					list = (((CGLianHuaReq)obj).ids = new global::System.Collections.Generic.List<PBUniqueIdPair>());
+					list = new global::System.Collections.Generic.List<PBUniqueIdPair>();
 				}
 				// The field number is saved so the inner loop can keep reading elements while the
 				// next header repeats the same number. Elements of one list that are split by
@@ -115,7 +113,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 				global::System.Collections.Generic.List<PBUIntPair> list3 = ((CGLianHuaReq)obj).item_ids;
 				if (list3 == null)
 				{
-					list3 = (((CGLianHuaReq)obj).item_ids = new global::System.Collections.Generic.List<PBUIntPair>());
+					list3 = new global::System.Collections.Generic.List<PBUIntPair>();
 				}
 				int fieldNumber2 = reader.FieldNumber;
 				do

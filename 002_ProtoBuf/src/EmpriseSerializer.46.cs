@@ -99,7 +99,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		if (tmp_id != (uint)0) {
 			// The field-1 varint header is (1 << 3) | 0, the byte 0x08. For example, id 300 is
 			// written as 08 AC 02, three bytes in all.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -149,7 +149,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGSoulRecuitReq)untyped_value;
 		uint tmp_template_id = value.template_id;
 		if (tmp_template_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_template_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -195,7 +195,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGStarUpgradeReq)untyped_value;
 		uint tmp_template_id = value.template_id;
 		if (tmp_template_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_template_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -335,7 +335,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGSwordExchangeReq)untyped_value;
 		uint tmp_id = value.id;
 		if (tmp_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -405,7 +405,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGSysIconShowReq)untyped_value;
 		uint tmp_id = value.id;
 		if (tmp_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -450,7 +450,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGTestMonsterFightReq)untyped_value;
 		uint tmp_monster_id = value.monster_id;
 		if (tmp_monster_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_monster_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -570,7 +570,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGTimingSaleBuyReq)untyped_value;
 		uint tmp_goods_id = value.goods_id;
 		if (tmp_goods_id != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_goods_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -616,7 +616,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGUninstallEquipReq)untyped_value;
 		uint tmp_warrior = value.warrior;
 		if (tmp_warrior != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_warrior, dest);
 		}
 		var tmp_id = value.id;
@@ -694,7 +694,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
 		var value = (protocol.CGUninstallSkillReq)untyped_value;
 		uint tmp_warrior = value.warrior;
 		if (tmp_warrior != (uint)0) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32(tmp_warrior, dest);
 		}
 		var tmp_id = value.id;

@@ -1,7 +1,4 @@
-using buff;
 using data;
-using imagedata;
-using gamedata;
 using protocol;
 using System;
 using System.Collections.Generic;
@@ -81,19 +78,19 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
              // The field numbers 1, 2 and 3 must match the cases in ReadGCExpertAdviceGiftAck.
              // Renumbering one side alone makes the value go to the wrong member.
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(id, writer);
         } else { }
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         uint exp = msg.exp;
         if (exp != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(exp, writer);
         } else { }
         // Extension data is written after all known fields, so unknown fields read earlier are
@@ -198,13 +195,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         uint fastBuyType = msg.fast_buy_type;
         if (fastBuyType != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(fastBuyType, writer);
         } else { }
         ProtoWriter.AppendExtensionData((IExtensible)(global::protocol.GCFastBuyAck)obj, writer);
@@ -247,7 +244,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         ProtoWriter.AppendExtensionData((IExtensible)(global::protocol.GCFastUpgradeEquipAck)obj, writer);
@@ -287,7 +284,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         // camp1_win is written only when it is non-zero, so on the wire zero and absent look the
@@ -295,7 +292,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint camp1Win = msg.camp1_win;
         if (camp1Win != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(camp1Win, writer);
         } else { }
         data.PBLootReward lootReward = msg.loot_reward;
@@ -359,7 +356,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         ProtoWriter.AppendExtensionData((IExtensible)(global::protocol.GCFlogAck)obj, writer);
@@ -398,13 +395,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         uint equalityId = msg.equality_id;
         if (equalityId != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(equalityId, writer);
         } else { }
         data.PBLootReward reward = msg.reward;
@@ -469,13 +466,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         uint id = msg.id;
         if (id != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(id, writer);
         } else { }
         data.PBLootReward reward = msg.reward;
@@ -506,7 +503,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint pos = msg.pos;
         if (pos != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(pos, writer);
         } else { }
         ProtoWriter.AppendExtensionData((IExtensible)(global::protocol.GCFreeInnSummonAck)obj, writer);
@@ -588,13 +585,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint roleId = msg.role_id;
         if (roleId != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(roleId, writer);
         } else { }
         uint level = msg.level;
         if (level != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(level, writer);
         } else { }
         ProtoWriter.AppendExtensionData((IExtensible)(global::protocol.GCFriendLevelNtf)obj, writer);
@@ -639,13 +636,13 @@ public sealed partial class EmpriseSerializer : TypeModel {
         uint errCode = msg.err_code;
         if (errCode != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(errCode, writer);
         } else { }
         uint result = msg.result;
         if (result != default(uint))
         {
-             ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
              ProtoWriter.WriteUInt32(result, writer);
         } else { }
         // A null loot writes nothing. A non-null loot is written even if it is empty, which yields

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using pk;
 using data;
 using protocol;
 using DateTime=System.DateTime;

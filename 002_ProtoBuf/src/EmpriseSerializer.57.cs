@@ -24,7 +24,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// 0x08 (field 1 << 3 | varint type 0), then varint bytes 0xAC 0x02.
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -131,7 +131,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.error_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -139,7 +139,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.instance_type;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -169,7 +169,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// absent field.
 		if (val) 
 		{
-			ProtoWriter.WriteFieldHeader((int)5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)5, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		}
@@ -177,7 +177,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.monster_id;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)6, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -309,7 +309,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.error_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -317,7 +317,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.instance_type;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -325,7 +325,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		bool val = entity.win;
 		if (val) 
 		{
-			ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(val, writer);
 		}
 		}
@@ -432,7 +432,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.err_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -554,7 +554,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.err_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -637,7 +637,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.err_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}
@@ -897,7 +897,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint val = entity.err_code;
 		if (val != (uint)0)
 		{
-			ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(val, writer);
 		}
 		}

@@ -113,7 +113,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.template_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		global::data.PBLootReward value2 = obj2.rewards;
@@ -202,7 +202,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.template_id;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		global::data.PBLootReward value2 = obj2.rewards;
@@ -216,7 +216,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		bool value3 = obj2.show_box;
 		if (value3)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(value3, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible) obj2, dest);
@@ -301,7 +301,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.warrior;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		global::data.PBOrgAir value2 = obj2.org_air;
@@ -384,7 +384,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.warrior;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		global::data.PBUniqueId value2 = obj2.id;
@@ -468,13 +468,13 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.err_code;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		uint value2 = obj2.id;
 		if (value2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value2, dest);
 		}
 		global::data.PBLootReward value3 = obj2.reward;
@@ -501,7 +501,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value5 = obj2.pos;
 		if (value5 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value5, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible) obj2, dest);
@@ -774,37 +774,37 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value = obj2.type;
 		if (value != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value, dest);
 		}
 		uint value2 = obj2.sub_type;
 		if (value2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value2, dest);
 		}
 		uint value3 = obj2.sender;
 		if (value3 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value3, dest);
 		}
 		uint value4 = obj2.target;
 		if (value4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value4, dest);
 		}
 		uint value5 = obj2.timestamp;
 		if (value5 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value5, dest);
 		}
 		uint value6 = obj2.seq;
 		if (value6 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value6, dest);
 		}
 		global::data.PBMessageDB value7 = obj2.message;
@@ -826,7 +826,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint value9 = obj2.vip;
 		if (value9 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 			ProtoWriter.WriteUInt32(value9, dest);
 		}
 		ProtoWriter.AppendExtensionData((IExtensible) obj2, dest);

@@ -90,7 +90,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 			List<uint> list = roles;
 			foreach (uint item in list)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 				ProtoWriter.WriteUInt32(item, b);
 			}
 		}
@@ -140,7 +140,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 							// StartSubItem limits reading to the block's length, so HasSubValue
 							// turns false at the block's end rather than at the message's end.
 							SubItemToken fSub = ProtoReader.StartSubItem(b);
-							while (ProtoReader.HasSubValue(WireType.Varint, b))
+							while (ProtoReader.HasSubValue(WireType.Variant, b))
 							{
 								list.Add(b.ReadUInt32());
 							}
@@ -184,13 +184,13 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// example, err_code 0 with coin 50 emits only field 2.
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		uint coin = gCSelltemAck.coin;
 		if (coin != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(coin, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSelltemAck, b);
@@ -253,7 +253,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSendMessageAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSendMessageAck, b);
@@ -307,13 +307,13 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSeriesInnsummonAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		uint id = gCSeriesInnsummonAck.id;
 		if (id != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(id, b);
 		}
 		// Each reward is its own length-delimited sub-message with its own field-3 header, in list
@@ -423,7 +423,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSetFightWarriorAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSetFightWarriorAck, b);
@@ -477,7 +477,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSetFiveElementWarriorAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSetFiveElementWarriorAck, b);
@@ -531,7 +531,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSetGameSettingAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSetGameSettingAck, b);
@@ -584,7 +584,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSetRelyOnCardAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		uint pos = gCSetRelyOnCardAck.pos;
@@ -592,7 +592,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// after a round trip.
 		if (pos != 0)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(pos, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSetRelyOnCardAck, b);
@@ -655,7 +655,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSignInAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		data.PBConsecrate consecrate = gCSignInAck.consecrate;
@@ -775,7 +775,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint err_code = gCSignInRefreshAck.err_code;
 		if (err_code != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(err_code, b);
 		}
 		data.PBConsecrate consecrate = gCSignInRefreshAck.consecrate;
@@ -857,7 +857,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// A warrior of 0 is omitted, just like the other zero scalars.
 		if (warrior != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(warrior, b);
 		}
 		data.PBSkill skill = gCSkillSlotsAddSkillNtf.skill;
@@ -871,7 +871,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint pos = gCSkillSlotsAddSkillNtf.pos;
 		if (pos != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(pos, b);
 		}
 		ProtoWriter.AppendExtensionData(gCSkillSlotsAddSkillNtf, b);

@@ -1,4 +1,4 @@
-using ProtoBuf;using ProtoBuf.Meta;using System;using System.Collections;using System.Collections.Generic;using System.ComponentModel;using System.Runtime.CompilerServices;using static protocol.Empirecommon;using static protocol.Bet;using static protocol.Dargon;using static protocol.Dragon;using static protocol.Dungeon;using static protocol.Guild;using static protocol.Otherland;using static protocol.Paimon;
+using ProtoBuf;using ProtoBuf.Meta;using System;using System.Collections;using System.Collections.Generic;using System.ComponentModel;using System.Runtime.CompilerServices;
 public sealed partial class EmpriseSerializer : TypeModel
 {
 	protected static void WriteGCSkillSlotsDelSkillNtf(Object obj, ProtoWriter writer){
@@ -13,7 +13,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		// whatever the new instance holds. Example: warrior 300 goes out as tag byte 0x08, then
 		// the varint bytes 0xAC 0x02.
 		if(warrior != 0U){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(warrior, writer);
 		}
 		data.PBUniqueId id = msg.id;
@@ -229,14 +229,14 @@ public sealed partial class EmpriseSerializer : TypeModel
 		uint errCode = msg.err_code;
 		// An explicit 0 is omitted, so it and a missing field decode alike.
 		if(errCode != 0U){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(errCode, writer);
 		}
 		// warrior_id follows the same zero-omission rule in field 2. Fields go out in ascending
 		// number order.
 		uint warriorId = msg.warrior_id;
 		if(warriorId != 0U){
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(warriorId, writer);
 		}
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)msg, writer);
@@ -287,12 +287,12 @@ public sealed partial class EmpriseSerializer : TypeModel
 		protocol.GCStarUpgradeAck msg = obj as protocol.GCStarUpgradeAck;
 		uint errCode = msg.err_code;
 		if(errCode != 0U){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(errCode, writer);
 		}
 		uint warriorId = msg.warrior_id;
 		if(warriorId != 0U){
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(warriorId, writer);
 		}
 		ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)msg, writer);
@@ -343,7 +343,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		protocol.GCSwordArenaChallengeAck msg = obj as protocol.GCSwordArenaChallengeAck;
 		uint errCode = msg.err_code;
 		if(errCode != 0U){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(errCode, writer);
 		}
 		data.PBFightProcedure fightProcedure = msg.fight_procedure;
@@ -434,7 +434,7 @@ public sealed partial class EmpriseSerializer : TypeModel
 		protocol.GCSwordExchangeAck msg = obj as protocol.GCSwordExchangeAck;
 		uint errCode = msg.err_code;
 		if(errCode != 0U){
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteUInt32(errCode, writer);
 		}
 		data.PBLootReward reward = msg.reward;

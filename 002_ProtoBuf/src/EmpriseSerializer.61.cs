@@ -94,13 +94,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		{
 			// A field header is (field << 3) | wire type: field 1 as varint is the single byte
 			// 0x08, field 2 is 0x10.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint current_instance_object_id = message.current_instance_object_id;
 		if (current_instance_object_id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)current_instance_object_id, dest);
 		}
 		// Extension data collected on read is written after the known fields. Unknown fields are
@@ -251,20 +251,20 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint id = message.id;
 		if (id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)id, dest);
 		}
 		uint reset_timestamp = message.reset_timestamp;
 		if (reset_timestamp != 0u)
 		{
 			// The field 3 varint header is the single byte 0x18.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)reset_timestamp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -342,13 +342,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint next_reset_timestamp = message.next_reset_timestamp;
 		if (next_reset_timestamp != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)next_reset_timestamp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -417,25 +417,25 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint id = message.id;
 		if (id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)id, dest);
 		}
 		uint addtional_kill_count = message.addtional_kill_count;
 		if (addtional_kill_count != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)addtional_kill_count, dest);
 		}
 		uint buy_times = message.buy_times;
 		if (buy_times != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)buy_times, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -524,19 +524,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint id = message.id;
 		if (id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)id, dest);
 		}
 		uint star = message.star;
 		if (star != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)star, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -614,19 +614,19 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint id = message.id;
 		if (id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)id, dest);
 		}
 		uint kill_times = message.kill_times;
 		if (kill_times != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)kill_times, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -779,13 +779,13 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		uint instance_type = message.instance_type;
 		if (instance_type != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)instance_type, dest);
 		}
 		uint map_id = message.map_id;
 		if (map_id != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)map_id, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);
@@ -854,7 +854,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		// 0.
 		if (server_time != 0u)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteUInt32((uint)server_time, dest);
 		}
 		int time_zone = message.time_zone;
@@ -862,7 +862,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
 		// sign-extended and takes ten bytes: 480 takes two bytes, -480 takes ten.
 		if (time_zone != 0)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32((int)time_zone, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(message, dest);

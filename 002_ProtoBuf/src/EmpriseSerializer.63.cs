@@ -23,21 +23,21 @@ public sealed partial class EmpriseSerializer : TypeModel {
             if(errCode != 0 /* default value */) {
                 // For field 1 as a varint, the tag byte is (1 << 3) | 0 = 0x08. A value of 300
                 // then follows as two bytes, 0xAC 0x02.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
         {
             uint templateId = oGCUseItemAck.template_id;
             if(templateId != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(templateId, writer);
             }
         }
         {
             uint count = oGCUseItemAck.num;
             if(count != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(count, writer);
             }
         }
@@ -120,7 +120,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
             // An err_code of 0 is left out, so a message with no error and no unknown fields is
             // zero bytes long.
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -170,7 +170,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCUseScapegoatBabyNtf.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -220,7 +220,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCWarriorDevelopAck.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -270,14 +270,14 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCWarriorEngulfAck.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
         {
             uint templateId = oGCWarriorEngulfAck.template_id;
             if(templateId != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(templateId, writer);
             }
         }
@@ -369,7 +369,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCWorldBossAddAttackAck.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -419,7 +419,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCWorldBossAttackAck.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -439,7 +439,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
             // A next_timestamp of 0 is not sent, so the reader cannot tell it apart from a missing
             // field.
             if(nextTimestamp != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(nextTimestamp, writer);
             }
         }
@@ -457,21 +457,21 @@ public sealed partial class EmpriseSerializer : TypeModel {
             // silently swap the values on the peer.
             uint hurted = oGCWorldBossAttackAck.hurted;
             if(hurted != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(hurted, writer);
             }
         }
         {
             uint bossId = oGCWorldBossAttackAck.boss_id;
             if(bossId != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(bossId, writer);
             }
         }
         {
             uint thisHurt = oGCWorldBossAttackAck.this_hurt;
             if(thisHurt != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(thisHurt, writer);
             }
         }
@@ -669,7 +669,7 @@ public sealed partial class EmpriseSerializer : TypeModel {
         {
             uint errCode = oGCWorldBossAttakInfosAck.err_code;
             if(errCode != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(errCode, writer);
             }
         }
@@ -694,28 +694,28 @@ public sealed partial class EmpriseSerializer : TypeModel {
             // from a field that was never sent.
             uint lastHurtRole = oGCWorldBossAttakInfosAck.last_hurt_role;
             if(lastHurtRole != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(lastHurtRole, writer);
             }
         }
         {
             uint lastHurt = oGCWorldBossAttakInfosAck.last_hurt;
             if(lastHurt != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(lastHurt, writer);
             }
         }
         {
             uint myHurt = oGCWorldBossAttakInfosAck.my_hurt;
             if(myHurt != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(myHurt, writer);
             }
         }
         {
             uint bossId = oGCWorldBossAttakInfosAck.boss_id;
             if(bossId != 0 /* default value */) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteUInt32(bossId, writer);
             }
         }

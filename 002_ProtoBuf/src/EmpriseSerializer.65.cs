@@ -476,14 +476,14 @@ public sealed partial class EmpriseSerializer : TypeModel
     /// An out-of-range key writes nothing and raises no error, so an unregistered type produces
     /// empty output without notice.
     /// </summary>
-    protected internal override void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {   if(key >= 0 && key < writerDelegates.Length) ((WriteDelegate)writerDelegates[key])(value, dest);
     }
     /// <summary>
     /// An out-of-range key returns null without reading anything, which leaves the reader
     /// positioned where it was.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {   return ((key >= 0 && key < readerDelegates.Length) ? ((ReadDelegate)readerDelegates[key])(value, source) : null);
     }
     /// <summary>

@@ -215,9 +215,9 @@ public sealed partial class EmpriseSerializer : TypeModel
                     {
                         if (_pbReference == null)
                         {
-                            global::data.PBBloodFightRankDB _pbCreateTemp = new global::data.PBBloodFightRankDB();
-                            ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                            _pbReference = (object) _pbCreateTemp;
+                            global::data.PBBloodFightRankDB _pbNewTemp = new global::data.PBBloodFightRankDB();
+                            ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                            _pbReference = (object) _pbNewTemp;
                         }
                         // The outer reference is captured before the nested read, because the
                         // nested call may reassign its own argument.
@@ -242,9 +242,9 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (_pbReference == null)
                     {
-                        global::data.PBBloodFightRankDB _pbCreateTemp = new global::data.PBBloodFightRankDB();
-                        ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                        _pbReference = (object) _pbCreateTemp;
+                        global::data.PBBloodFightRankDB _pbNewTemp = new global::data.PBBloodFightRankDB();
+                        ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                        _pbReference = (object) _pbNewTemp;
                     }
                     object _pbReference3 = _pbReference;
                     global::data.PBBloodFightRank _pbReference4 =
@@ -261,9 +261,9 @@ public sealed partial class EmpriseSerializer : TypeModel
             {
                 if (_pbReference == null)
                 {
-                    global::data.PBBloodFightRankDB _pbCreateTemp = new global::data.PBBloodFightRankDB();
-                    ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                    _pbReference = (object) _pbCreateTemp;
+                    global::data.PBBloodFightRankDB _pbNewTemp = new global::data.PBBloodFightRankDB();
+                    ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                    _pbReference = (object) _pbNewTemp;
                 }
                 object _pbReference5 = _pbReference;
                 global::data.PBBloodFightRank _pbReference6 =
@@ -437,9 +437,9 @@ public sealed partial class EmpriseSerializer : TypeModel
                     {
                         if (_pbReference == null)
                         {
-                            global::data.PBBloodFightRankItem _pbCreateTemp = new global::data.PBBloodFightRankItem();
-                            ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                            _pbReference = (object) _pbCreateTemp;
+                            global::data.PBBloodFightRankItem _pbNewTemp = new global::data.PBBloodFightRankItem();
+                            ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                            _pbReference = (object) _pbNewTemp;
                         }
                         object _pbReference1 = _pbReference;
                         // A null result is ignored so that an existing nick is not cleared. Any
@@ -518,9 +518,9 @@ public sealed partial class EmpriseSerializer : TypeModel
             {
                 if (_pbReference == null)
                 {
-                    global::data.PBBloodFightReword _pbCreateTemp = new global::data.PBBloodFightReword();
-                    ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                    _pbReference = (object) _pbCreateTemp;
+                    global::data.PBBloodFightReword _pbNewTemp = new global::data.PBBloodFightReword();
+                    ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                    _pbReference = (object) _pbNewTemp;
                 }
                 object _pbReference1 = _pbReference;
                 global::data.PBLootReward _pbReference2 =
@@ -658,9 +658,9 @@ public sealed partial class EmpriseSerializer : TypeModel
             {
                 if (_pbReference == null)
                 {
-                    global::data.PBCardWarrior _pbCreateTemp = new global::data.PBCardWarrior();
-                    ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                    _pbReference = (object) _pbCreateTemp;
+                    global::data.PBCardWarrior _pbNewTemp = new global::data.PBCardWarrior();
+                    ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                    _pbReference = (object) _pbNewTemp;
                 }
                 object _pbReference1 = _pbReference;
                 global::data.PBBaseWarrior _pbReference2 =
@@ -873,10 +873,10 @@ public sealed partial class EmpriseSerializer : TypeModel
             {
                 if (_pbReference == null)
                 {
-                    global::data.PBCardWarriorFormationPosition _pbCreateTemp =
+                    global::data.PBCardWarriorFormationPosition _pbNewTemp =
                         new global::data.PBCardWarriorFormationPosition();
-                    ProtoReader.NoteObject((object) _pbCreateTemp, (ProtoReader) reader);
-                    _pbReference = (object) _pbCreateTemp;
+                    ProtoReader.NoteObject((object) _pbNewTemp, (ProtoReader) reader);
+                    _pbReference = (object) _pbNewTemp;
                 }
                 object _pbReference1 = _pbReference;
                 global::data.PBCardWarrior _pbReference2 =

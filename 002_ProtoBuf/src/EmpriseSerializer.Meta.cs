@@ -53,7 +53,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             // Zero is the proto3 default and is left out of the output; a reader that sees no
             // field 1 leaves err_code at 0, so the round trip is the same.
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -158,7 +158,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.err_code;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -167,7 +167,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             if (value != null) {
                 // Zero entries are written too; list elements are not filtered by default value.
                 foreach (uint val in value) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
                 }
             }
@@ -223,7 +223,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
                     // same list.
                     if (source.WireType == global::ProtoBuf.WireType.String) {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                             list.Add(source.ReadUInt32());
                         }
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -295,14 +295,14 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.err_code;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
         {
             uint value = writeObj.gift_id;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -398,7 +398,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.gift_id;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -458,7 +458,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.warrior_template_id;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -592,7 +592,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.err_code;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -673,7 +673,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.err_code;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -722,7 +722,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.type;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }
@@ -803,7 +803,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
         {
             uint value = writeObj.err_code;
             if (value != (uint)0U) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(value, dest);
             }
         }

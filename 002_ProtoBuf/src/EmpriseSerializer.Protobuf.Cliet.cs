@@ -25,7 +25,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         // without changing what the reader ends up with.
         if(role_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(role_id, writer);
         }
         else
@@ -94,7 +94,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint platform = instance.platform;
         if(platform != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(platform, writer);
         }
         else
@@ -114,7 +114,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint client = instance.client;
         if(client != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(client, writer);
         }
         else
@@ -303,7 +303,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint pos = instance.pos;
         if(pos != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(pos, writer);
         }
         else
@@ -313,7 +313,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint templateid = instance.templateid;
         if(templateid != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(templateid, writer);
         }
         else
@@ -359,7 +359,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint warrior = instance.warrior;
         if(warrior != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(warrior, writer);
         }
         else
@@ -402,7 +402,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint role_id = instance.role_id;
         if(role_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(role_id, writer);
         }
         else
@@ -444,7 +444,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint role_id = instance.role_id;
         if(role_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(role_id, writer);
         }
         else
@@ -486,7 +486,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint template_id = instance.template_id;
         if(template_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(template_id, writer);
         }
         else
@@ -529,7 +529,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint template_id = instance.template_id;
         if(template_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(template_id, writer);
         }
         else
@@ -661,7 +661,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         bool add_attack_rate = instance.add_attack_rate;
         if(add_attack_rate)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // Booleans are encoded as a varint, so the written value is always the single byte 1.
             ProtoBuf.ProtoWriter.WriteBoolean(add_attack_rate, writer);
         }
@@ -733,7 +733,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint goods_id = instance.goods_id;
         if(goods_id != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(goods_id, writer);
         }
         else
@@ -776,7 +776,7 @@ public sealed partial class EmpriseSerializer : ProtoBuf.Meta.TypeModel
         uint warrior = instance.warrior;
         if(warrior != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteUInt32(warrior, writer);
         }
         else

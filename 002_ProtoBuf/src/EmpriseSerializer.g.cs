@@ -147,13 +147,13 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             uint typeValue = hunkObj.type;
             if ((typeValue) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(typeValue, writer);
             }
             data.PBNpcShopInfoDB value = hunkObj.info;
@@ -243,7 +243,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::System.Collections.Generic.List<uint> values = hunkObj.role_id;
@@ -251,7 +251,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             {
                 foreach (uint value in values)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
                 }
             }
@@ -295,7 +295,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
                     else
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                         {
                             hunkValue.Add(reader.ReadUInt32());
                         }
@@ -335,7 +335,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)hunkObj, writer);
@@ -387,7 +387,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             string value = hunkObj.relogin_session;
@@ -531,7 +531,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)hunkObj, writer);
@@ -583,7 +583,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)hunkObj, writer);
@@ -635,7 +635,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)hunkObj, writer);
@@ -687,7 +687,7 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             data.PBFightProcedure value = hunkObj.fight_procedure;
@@ -766,18 +766,18 @@ public sealed partial class EmpriseSerializer : global::ProtoBuf.Meta.TypeModel 
             uint val = hunkObj.err_code;
             if ((val) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             }
             uint templateIdValue = hunkObj.template_id;
             if ((templateIdValue) != (0u))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(templateIdValue, writer);
             }
             bool robValue = hunkObj.rob;
             if ((robValue) != (false)) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(robValue, writer);
             }
             data.PBLootReward value = hunkObj.reward;

@@ -57,7 +57,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                     // Existing list entries are kept and new ones appended, so reading into an
                     // already populated object merges rather than replaces.
                     List<data.PBFighterProp> __current_temp_349dc41e55e940c39b302c01c6964096 = ((data.PBFighterAllInfo)value).props;
-                    if (__current_temp_349dc41e55e940c39b302c01c6964096 == null) ((data.PBFighterAllInfo)value).props = __current_temp_349dc41e55e940c39b302c01c6964096 = new List<data.PBFighterProp>();
+                    if (__current_temp_349dc41e55e940c39b302c01c6964096 == null) __current_temp_349dc41e55e940c39b302c01c6964096 = new List<data.PBFighterProp>();
                     // A repeated sub-message arrives as consecutive field-6 headers.
                     // TryReadFieldHeader consumes the next header only when it matches this
                     // number, so any other field is left for the outer loop to dispatch.
@@ -81,7 +81,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFighterAllInfo();
                     List<data.PBStates> __current_temp_4075971293c945fa878a9c91d1fd715f = ((data.PBFighterAllInfo)value).states;
-                    if (__current_temp_4075971293c945fa878a9c91d1fd715f == null) ((data.PBFighterAllInfo)value).states = __current_temp_4075971293c945fa878a9c91d1fd715f = new List<data.PBStates>();
+                    if (__current_temp_4075971293c945fa878a9c91d1fd715f == null) __current_temp_4075971293c945fa878a9c91d1fd715f = new List<data.PBStates>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -96,7 +96,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFighterAllInfo();
                     List<uint> __current_temp_4f9919cdfd2a425cb757fb3563ff5fe1 = ((data.PBFighterAllInfo)value).valid_karmas;
-                    if (__current_temp_4f9919cdfd2a425cb757fb3563ff5fe1 == null) ((data.PBFighterAllInfo)value).valid_karmas = __current_temp_4f9919cdfd2a425cb757fb3563ff5fe1 = new List<uint>();
+                    if (__current_temp_4f9919cdfd2a425cb757fb3563ff5fe1 == null) __current_temp_4f9919cdfd2a425cb757fb3563ff5fe1 = new List<uint>();
                     // Unpacked form: each uint comes under its own field-8 header as a varint, and
                     // the loop keeps reading while the next header is field 8 again.
                     if (source.WireType != ProtoBuf.WireType.String)
@@ -292,7 +292,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightFormation();
                     List<data.PBFighter> __current_temp_c40de81bae234b69b0dcf0e3ed2e14bc = ((data.PBFightFormation)value).fighters;
-                    if (__current_temp_c40de81bae234b69b0dcf0e3ed2e14bc == null) ((data.PBFightFormation)value).fighters = __current_temp_c40de81bae234b69b0dcf0e3ed2e14bc = new List<data.PBFighter>();
+                    if (__current_temp_c40de81bae234b69b0dcf0e3ed2e14bc == null) __current_temp_c40de81bae234b69b0dcf0e3ed2e14bc = new List<data.PBFighter>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -307,7 +307,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightFormation();
                     List<data.PBFighter> __current_temp_45224b853afa44deab326713fe617b85 = ((data.PBFightFormation)value).five_element_fighters;
-                    if (__current_temp_45224b853afa44deab326713fe617b85 == null) ((data.PBFightFormation)value).five_element_fighters = __current_temp_45224b853afa44deab326713fe617b85 = new List<data.PBFighter>();
+                    if (__current_temp_45224b853afa44deab326713fe617b85 == null) __current_temp_45224b853afa44deab326713fe617b85 = new List<data.PBFighter>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -466,7 +466,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightFormationWithAllFighterInfo();
                     List<data.PBFighterAllInfo> __current_temp_b8611a9e633045e78de98c27249c606e = ((data.PBFightFormationWithAllFighterInfo)value).fighters;
-                    if (__current_temp_b8611a9e633045e78de98c27249c606e == null) ((data.PBFightFormationWithAllFighterInfo)value).fighters = __current_temp_b8611a9e633045e78de98c27249c606e = new List<data.PBFighterAllInfo>();
+                    if (__current_temp_b8611a9e633045e78de98c27249c606e == null) __current_temp_b8611a9e633045e78de98c27249c606e = new List<data.PBFighterAllInfo>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -481,7 +481,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightFormationWithAllFighterInfo();
                     List<data.PBFighterAllInfo> __current_temp_df6e97915e5f4aa990f8e1e31317b24b = ((data.PBFightFormationWithAllFighterInfo)value).five_element_fighters;
-                    if (__current_temp_df6e97915e5f4aa990f8e1e31317b24b == null) ((data.PBFightFormationWithAllFighterInfo)value).five_element_fighters = __current_temp_df6e97915e5f4aa990f8e1e31317b24b = new List<data.PBFighterAllInfo>();
+                    if (__current_temp_df6e97915e5f4aa990f8e1e31317b24b == null) __current_temp_df6e97915e5f4aa990f8e1e31317b24b = new List<data.PBFighterAllInfo>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -496,7 +496,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightFormationWithAllFighterInfo();
                     List<data.PBStrategySkills> __current_temp_414bb53bb036436a8592d4793b948139 = ((data.PBFightFormationWithAllFighterInfo)value).strategy_skills;
-                    if (__current_temp_414bb53bb036436a8592d4793b948139 == null) ((data.PBFightFormationWithAllFighterInfo)value).strategy_skills = __current_temp_414bb53bb036436a8592d4793b948139 = new List<data.PBStrategySkills>();
+                    if (__current_temp_414bb53bb036436a8592d4793b948139 == null) __current_temp_414bb53bb036436a8592d4793b948139 = new List<data.PBStrategySkills>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -614,7 +614,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightProcedure();
                     List<data.PBFightFormation> __current_temp_0c703671698547c6a5ad5cd94601c505 = ((data.PBFightProcedure)value).camp1;
-                    if (__current_temp_0c703671698547c6a5ad5cd94601c505 == null) ((data.PBFightProcedure)value).camp1 = __current_temp_0c703671698547c6a5ad5cd94601c505 = new List<data.PBFightFormation>();
+                    if (__current_temp_0c703671698547c6a5ad5cd94601c505 == null) __current_temp_0c703671698547c6a5ad5cd94601c505 = new List<data.PBFightFormation>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -629,7 +629,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightProcedure();
                     List<data.PBFightFormation> __current_temp_dfc01f3a89d543baafee3ab19295d12f = ((data.PBFightProcedure)value).camp2;
-                    if (__current_temp_dfc01f3a89d543baafee3ab19295d12f == null) ((data.PBFightProcedure)value).camp2 = __current_temp_dfc01f3a89d543baafee3ab19295d12f = new List<data.PBFightFormation>();
+                    if (__current_temp_dfc01f3a89d543baafee3ab19295d12f == null) __current_temp_dfc01f3a89d543baafee3ab19295d12f = new List<data.PBFightFormation>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {
@@ -644,7 +644,7 @@ public sealed partial class EmpriseSerializer : TypeModel
                 {
                     if (value == null) value = new data.PBFightProcedure();
                     List<data.PBFightSequence> __current_temp_3cbfc8985cec4484a7fffdad497e01e1 = ((data.PBFightProcedure)value).sequences;
-                    if (__current_temp_3cbfc8985cec4484a7fffdad497e01e1 == null) ((data.PBFightProcedure)value).sequences = __current_temp_3cbfc8985cec4484a7fffdad497e01e1 = new List<data.PBFightSequence>();
+                    if (__current_temp_3cbfc8985cec4484a7fffdad497e01e1 == null) __current_temp_3cbfc8985cec4484a7fffdad497e01e1 = new List<data.PBFightSequence>();
                     int nextFieldNumber = source.FieldNumber;
                     do
                     {

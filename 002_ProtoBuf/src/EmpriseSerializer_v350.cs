@@ -16,12 +16,12 @@ public sealed partial class EmpriseSerializer : TypeModel
         {
             // Field numbers and wire types here must match the reader's case labels; changing
             // either makes old and new data unreadable to each other.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.template_id, writer);
         }
         if (instance.timestamp != 0u)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.timestamp, writer);
         }
         // Writes back whatever unknown fields were kept on read, after the known ones, so
@@ -65,7 +65,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         protocol.GCRobListAck instance = (protocol.GCRobListAck)obj;
         if (instance.template_id != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.template_id, writer);
         }
         // A null list writes nothing, and an empty list writes nothing too, so a reader cannot
@@ -214,7 +214,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // it was left out.
         if (instance.err_code != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.err_code, writer);
         }
         // The fight replay and loot are written independently; either may be absent while err_code
@@ -286,7 +286,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         protocol.GCRoleJoustAck instance = (protocol.GCRoleJoustAck)obj;
         if (instance.err_code != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.err_code, writer);
         }
         if (instance.procedure != null)
@@ -453,7 +453,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         protocol.GCSaleBuyAck instance = (protocol.GCSaleBuyAck)obj;
         if (instance.err_code != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.err_code, writer);
         }
 		// Loot is written even when err_code is non-zero; the two fields do not depend on each
@@ -508,7 +508,7 @@ public sealed partial class EmpriseSerializer : TypeModel
         // only any kept extension data.
         if (instance.err_code != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.err_code, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -541,21 +541,21 @@ public sealed partial class EmpriseSerializer : TypeModel
         protocol.GCScapegoatBabyStateChgAck instance = (protocol.GCScapegoatBabyStateChgAck)obj;
         if (instance.err_code != 0u)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.err_code, writer);
         }
         // state and next_attack_time follow the same zero-omitted rule; a 0 for either is never
         // put on the wire.
         if (instance.state != 0u)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.state, writer);
         }
         // next_attack_time is a uint32 varint, so values up to 4294967295 fit, and small values
         // take fewer bytes; 300, for example, takes two bytes.
         if (instance.next_attack_time != 0u)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt32((uint)instance.next_attack_time, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-public sealed partial class MelveFen : TypeModel {
+public sealed partial class EmpriseSerializer : TypeModel {
     /// <summary>
     /// Writes a PBRound in ascending field order 1, 2, 10. Null sub-messages are left out entirely,
     /// and each attack is written as its own length-prefixed field 10 record, not packed.

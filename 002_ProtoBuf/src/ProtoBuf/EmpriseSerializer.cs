@@ -1,5 +1,4 @@
-namespace ProtoBuf
-{
+using ProtoBuf;
     using protocol;
     using data;
     using System;
@@ -28,7 +27,7 @@ namespace ProtoBuf
             // warrior at zero, so a zero warrior and a missing one read back the same.
             if (field0 != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(field0, b);
             }
             List<PBUIntPair> field1 = c.props;
@@ -649,7 +648,7 @@ namespace ProtoBuf
             // one identical.
             if (field0 != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(field0, b);
             }
     		ProtoWriter.AppendExtensionData(c, b);
@@ -707,7 +706,7 @@ namespace ProtoBuf
             System.UInt32 field0 = c.err_code;
             if (field0 != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(field0, b);
             }
     		ProtoWriter.AppendExtensionData(c, b);
@@ -764,7 +763,7 @@ namespace ProtoBuf
             System.UInt32 field0 = c.err_code;
             if (field0 != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(field0, b);
             }
     		ProtoWriter.AppendExtensionData(c, b);
@@ -822,7 +821,7 @@ namespace ProtoBuf
             System.UInt32 field0 = c.err_code;
             if (field0 != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                 ProtoWriter.WriteUInt32(field0, b);
             }
     		ProtoWriter.AppendExtensionData(c, b);
@@ -868,4 +867,3 @@ namespace ProtoBuf
             return a;
         }
     }
-}

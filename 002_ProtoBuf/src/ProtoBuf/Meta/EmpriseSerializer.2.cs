@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
-namespace ProtoBuf.Meta {
+using ProtoBuf;
+using ProtoBuf.Meta;
 public sealed partial class EmpriseSerializer : TypeModel {
 	
 		/// <summary>
@@ -859,5 +860,4 @@ public sealed partial class EmpriseSerializer : TypeModel {
 			return obj;
 		}
 
-}
 }

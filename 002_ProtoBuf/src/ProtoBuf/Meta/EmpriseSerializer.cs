@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     #if NET5_0_OR_GREATER || NETSTANDARD2_1_OR_GREATER
     [global::System.Runtime.CompilerServices.CreateNewOnMetadataUpdate]
     #endif
@@ -13,7 +13,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -21,7 +21,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.map;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -29,7 +29,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.x;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -37,7 +37,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.y;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -45,7 +45,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.map_param;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -140,7 +140,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -210,7 +210,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -280,7 +280,7 @@ namespace ProtoBuf.Meta
             {
                 bool c = z.exist;
                 if (c) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteBoolean(c, b);
                 }
             }
@@ -357,7 +357,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -408,7 +408,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.error_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -459,7 +459,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -536,7 +536,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -544,7 +544,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.role_id;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -664,7 +664,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -799,7 +799,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.err_code;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -807,7 +807,7 @@ namespace ProtoBuf.Meta
             {
                 uint c = z.type;
                 if (c != default(uint)) {
-                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
                     ProtoWriter.WriteUInt32(c, b);
                 }
             }
@@ -825,5 +825,4 @@ namespace ProtoBuf.Meta
             ProtoWriter.AppendExtensionData(z, (ProtoBuf.ProtoWriter)b);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006
