@@ -1,0 +1,341 @@
+// Stand-in for the Unity engine (UnityEngine): the engine's own components (camera, renderers, colliders, audio,
+// animation, navigation) and the assets they hold. Nothing is drawn or heard: they keep their values.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
+    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+
+    public class Texture : Object
+    {
+        internal int m_Width, m_Height;
+        public int width { get { return m_Width; } }
+        public int height { get { return m_Height; } }
+        public FilterMode filterMode { get; set; }
+    }
+
+    // Keeps its pixels (blank when loaded as art), so scaling and copying work on real arrays.
+    public class Texture2D : Texture
+    {
+        Color[] m_Pixels;
+
+        internal Texture2D() { }
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap) { Resize(width, height); }
+
+        Color[] Pixels { get { return m_Pixels ?? (m_Pixels = new Color[m_Width * m_Height]); } }
+
+        public bool Resize(int width, int height)
+        {
+            m_Width = width;
+            m_Height = height;
+            m_Pixels = null;
+            return true;
+        }
+        public void Apply() { }
+        public Color GetPixel(int x, int y) { return Pixels[Mathf.Clamp(y, 0, m_Height - 1) * m_Width + Mathf.Clamp(x, 0, m_Width - 1)]; }
+        public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_Width && y < m_Height) Pixels[y * m_Width + x] = color; }
+        public Color[] GetPixels() { return (Color[])Pixels.Clone(); }
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            Color[] block = new Color[blockWidth * blockHeight];
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++) block[j * blockWidth + i] = GetPixel(x + i, y + j);
+            return block;
+        }
+        public void SetPixels(Color[] colors) { SetPixels(0, 0, m_Width, m_Height, colors); }
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
+        {
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
+        }
+        public Color32[] GetPixels32() { return Array.ConvertAll(Pixels, c => (Color32)c); }
+        public void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors, c => (Color)c)); }
+
+        // Takes the size from a PNG header; the pixels stay blank.
+        public bool LoadImage(byte[] data)
+        {
+            if (data == null || data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G') return false;
+            Resize(data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19], data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23]);
+            return true;
+        }
+    }
+
+    public class Shader : Object
+    {
+        public static Shader Find(string name) { return new Shader { name = name }; }
+    }
+
+    public class Material : Object
+    {
+        internal Material() { }
+        public Material(Shader shader) { this.shader = shader; }
+        public Material(Material source) { CopyPropertiesFromMaterial(source); shader = source.shader; name = source.name; }
+        public Shader shader { get; set; }
+        public Texture mainTexture { get; set; }
+        public Vector2 mainTextureOffset { get; set; }
+        public Vector2 mainTextureScale { get; set; } = Vector2.one;
+        public Color color { get; set; } = Color.white;
+        public int renderQueue { get; set; }
+        public void CopyPropertiesFromMaterial(Material mat)
+        {
+            mainTexture = mat.mainTexture; mainTextureOffset = mat.mainTextureOffset; mainTextureScale = mat.mainTextureScale;
+            color = mat.color; renderQueue = mat.renderQueue;
+        }
+        public void SetFloat(string propertyName, float value) { }
+        public void SetColor(string propertyName, Color color) { if (propertyName == "_Color") this.color = color; }
+        public void SetTexture(string propertyName, Texture texture) { if (propertyName == "_MainTex") mainTexture = texture; }
+    }
+
+    public struct BoneWeight
+    {
+        public int boneIndex0 { get; set; }
+        public int boneIndex1 { get; set; }
+        public int boneIndex2 { get; set; }
+        public int boneIndex3 { get; set; }
+        public float weight0 { get; set; }
+        public float weight1 { get; set; }
+        public float weight2 { get; set; }
+        public float weight3 { get; set; }
+    }
+
+    public sealed class Mesh : Object
+    {
+        public Vector3[] vertices { get; set; } = new Vector3[0];
+        public Vector3[] normals { get; set; } = new Vector3[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+        public Color[] colors { get; set; } = new Color[0];
+        public int[] triangles { get; set; } = new int[0];
+        public BoneWeight[] boneWeights { get; set; } = new BoneWeight[0];
+        public Matrix4x4[] bindposes { get; set; } = new Matrix4x4[0];
+        public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; triangles = new int[0]; boneWeights = new BoneWeight[0]; }
+        public void RecalculateNormals() { normals = new Vector3[vertices.Length]; }
+        public void RecalculateBounds() { }
+    }
+
+    public class TextAsset : Object
+    {
+        byte[] m_Bytes = new byte[0];
+        internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
+        public byte[] bytes { get { return m_Bytes; } }
+        public string text
+        {
+            get
+            {
+                int bom = m_Bytes.Length >= 3 && m_Bytes[0] == 0xEF && m_Bytes[1] == 0xBB && m_Bytes[2] == 0xBF ? 3 : 0;
+                return System.Text.Encoding.UTF8.GetString(m_Bytes, bom, m_Bytes.Length - bom);
+            }
+        }
+        public override string ToString() { return text; }
+    }
+
+    public sealed class AudioClip : Object
+    {
+        public float length { get { return 0f; } }
+    }
+
+    public sealed class Font : Object { }
+
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; internal set; }
+        public WrapMode wrapMode { get; set; }
+        public float frameRate { get; set; } = 60f;
+        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
+        {
+            if (curve.length > 0) length = Mathf.Max(length, curve.keys[curve.length - 1].time);
+        }
+    }
+
+    // A downloaded bundle: its art comes back as blank placeholders, like Resources; it holds no views.
+    public sealed class AssetBundle : Object
+    {
+        public Object Load(string name, Type type)
+        {
+            return typeof(GameObject).IsAssignableFrom(type) || typeof(Component).IsAssignableFrom(type) ? null : Resources.Placeholder(Path.GetFileName(name), type);
+        }
+        public Object Load(string name) { return Load(name, typeof(Object)); }
+        public void Unload(bool unloadAllLoadedObjects) { }
+    }
+
+    public class Renderer : Component
+    {
+        Material[] m_Materials = new Material[0];
+        public bool enabled { get; set; } = true;
+        public Material sharedMaterial { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { m_Materials = new[] { value }; } }
+        public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
+        public Material[] sharedMaterials { get { return m_Materials; } set { m_Materials = value ?? new Material[0]; } }
+        public Material[] materials { get { return m_Materials; } set { m_Materials = value ?? new Material[0]; } }
+    }
+
+    public class MeshRenderer : Renderer { }
+
+    public class SkinnedMeshRenderer : Renderer
+    {
+        public Transform[] bones { get; set; }
+        public Mesh sharedMesh { get; set; }
+    }
+
+    public sealed class MeshFilter : Component
+    {
+        public Mesh sharedMesh { get; set; }
+        public Mesh mesh { get { return sharedMesh ?? (sharedMesh = new Mesh()); } set { sharedMesh = value; } }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+        public bool isTrigger { get; set; }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
+
+    // No projection: screen points are taken as world points.
+    public sealed class Camera : Behaviour
+    {
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in Engine.SceneObjects())
+                    if (go.activeInHierarchy && go.tag == "MainCamera") { Camera c = go.GetComponent<Camera>(); if (c != null && c.enabled) return c; }
+                return null;
+            }
+        }
+        public float depth { get; set; }
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float fieldOfView { get; set; } = 60f;
+        public int cullingMask { get; set; } = -1;
+        public Ray ScreenPointToRay(Vector3 position) { return new Ray(position, Vector3.forward); }
+        public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
+        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
+        public Vector3 ScreenToViewportPoint(Vector3 position) { return new Vector3(position.x / Screen.width, position.y / Screen.height, position.z); }
+        public Vector3 ViewportToWorldPoint(Vector3 position) { return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z); }
+    }
+
+    public static class Physics
+    {
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { hitInfo = new RaycastHit(); return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+    }
+
+    // A clip of length zero has ended as soon as it starts, unless it loops.
+    public sealed class AudioSource : Behaviour
+    {
+        bool m_Playing;
+        public AudioClip clip { get; set; }
+        public bool loop { get; set; }
+        public bool mute { get; set; }
+        public float pitch { get; set; } = 1f;
+        public float volume { get; set; } = 1f;
+        public bool isPlaying { get { return m_Playing && clip != null && (loop || clip.length > 0); } }
+        public void Play() { m_Playing = true; }
+        public void Pause() { m_Playing = false; }
+        public void Stop() { m_Playing = false; }
+        public void PlayOneShot(AudioClip clip) { }
+        public void PlayOneShot(AudioClip clip, float volumeScale) { }
+    }
+
+    public sealed class AnimationState
+    {
+        public string name { get; set; }
+        public AnimationClip clip { get; set; }
+        public float speed { get; set; } = 1f;
+        public float time { get; set; }
+        public float normalizedTime { get; set; }
+        public WrapMode wrapMode { get; set; }
+        public float length { get { return clip != null ? clip.length : 0f; } }
+    }
+
+    // Plays nothing: Play answers true and the animation has ended at once.
+    public sealed class Animation : Behaviour, IEnumerable
+    {
+        List<AnimationState> m_States = new List<AnimationState>();
+        public AnimationClip clip { get; set; }
+        public WrapMode wrapMode { get; set; }
+        public bool playAutomatically { get; set; } = true;
+        public bool isPlaying { get { return false; } }
+        public AnimationState this[string name] { get { return m_States.Find(s => s.name == name); } }
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            m_States.RemoveAll(s => s.name == newName);
+            m_States.Add(new AnimationState { name = newName, clip = clip, wrapMode = clip != null ? clip.wrapMode : WrapMode.Default });
+        }
+        public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
+        public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
+        public int GetClipCount() { return m_States.Count; }
+        public bool IsPlaying(string name) { return false; }
+        public bool Play() { return true; }
+        public bool Play(string animation) { return true; }
+        public void CrossFade(string animation) { }
+        public void CrossFade(string animation, float fadeLength) { }
+        public void Stop() { }
+        public void Stop(string name) { }
+        public IEnumerator GetEnumerator() { return m_States.ToArray().GetEnumerator(); }
+    }
+
+    // Goes straight to its destination at its speed, one step a frame.
+    public sealed class NavMeshAgent : Behaviour
+    {
+        bool m_Moving;
+        public float speed { get; set; } = 3.5f;
+        public float stoppingDistance { get; set; }
+        public bool hasPath { get; private set; }
+        public bool pathPending { get { return false; } }
+        public Vector3 destination { get; set; }
+        public Vector3 pathEndPosition { get { return destination; } }
+        public Vector3 steeringTarget { get { return destination; } }
+        public float remainingDistance { get { return hasPath ? Vector3.Distance(transform.position, destination) : 0f; } }
+        public bool SetDestination(Vector3 target)
+        {
+            destination = target;
+            hasPath = true;
+            m_Moving = true;
+            return true;
+        }
+        public void Stop() { m_Moving = false; }
+        public void Resume() { m_Moving = hasPath; }
+        public void ResetPath() { hasPath = false; m_Moving = false; }
+
+        internal override void EngineUpdate()
+        {
+            if (!m_Moving) return;
+            if (remainingDistance <= stoppingDistance) { m_Moving = false; return; }
+            transform.position = Vector3.MoveTowards(transform.position, destination, speed * Time.deltaTime);
+        }
+    }
+
+    // No Java here: calls do nothing, static fields read as empty objects.
+    public class AndroidJavaObject : IDisposable
+    {
+        readonly string m_ClassName;
+        public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
+        public void Call(string methodName, params object[] args) { }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public void CallStatic(string methodName, params object[] args) { }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public FieldType GetStatic<FieldType>(string fieldName)
+        {
+            return typeof(FieldType) == typeof(AndroidJavaObject) ? (FieldType)(object)new AndroidJavaObject(m_ClassName + "." + fieldName) : default(FieldType);
+        }
+        public void Dispose() { }
+    }
+
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className) { }
+    }
+}
