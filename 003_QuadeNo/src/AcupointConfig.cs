@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
-using Data;
 
 public class AcupointTemplate
 {

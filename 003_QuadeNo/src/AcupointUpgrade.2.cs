@@ -180,7 +180,7 @@ public class AcupointUpgrade : IPanelBase
 		selectedWarriorIndices.Clear();
 		selectedSoulNum.Clear();
 		
-		List<object> cardList = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.Warrior);
+		List<object> cardList = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.BagType_WarriorCards);
 		needShowWarriors = new List<object>();
 		for(int i=0; i<cardList.Count; ++i)
 		{
@@ -189,7 +189,7 @@ public class AcupointUpgrade : IPanelBase
 			//如果卡牌位置 布阵 元素布阵 等级大于1
 			if(EWhereWarriorGo.EWWG_Fight == everyWrapWarrior.disposition
 				|| EWhereWarriorGo.EWWG_Element == everyWrapWarrior.disposition
-				|| everyWrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWIP_Level) > 1)
+				|| everyWrapWarrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) > 1)
 			{
 				continue;
 			}
@@ -211,7 +211,7 @@ public class AcupointUpgrade : IPanelBase
 		warriorList.gridDyn.Reposition(true);
 		warriorList.panel.ResetPosition();
 		
-		allSouls = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.Soul);
+		allSouls = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.BagType_WarriorSouls);
 		
 		if(allSouls.Count <= 0)
 		{

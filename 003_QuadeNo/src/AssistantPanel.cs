@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using data;
-using org.protocol.code;
-using org.protocol.parameter.code;
 
 /// <summary>
 /// Helper panel with tabs for daily goals, gift packs and invitations, exposed through a static

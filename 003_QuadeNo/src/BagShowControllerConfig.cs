@@ -1,5 +1,4 @@
 using Mono.Data.Sqlite;
-using Data;
 using System.Collections.Generic;
 
 public class BagShowTemplate

@@ -38,7 +38,7 @@ public class BlackMarketeerSubExchange : IPanelBase
 	public void Init()
 	{
 		// Stored exchange progress. The next template is looked up from this value.
-		uint na=HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.EV_MarketeerItemExchange);
+		uint na=HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_ExchangeProgressId);
 		uint max_id=((ExchangeConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange)).GetMaxExchangeId();
 		// At or past the highest exchange id nothing remains to offer, so the button stays
 		// disabled and no widgets are filled.

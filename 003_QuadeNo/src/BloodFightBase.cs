@@ -165,7 +165,7 @@ public class BloodFightBase : IAdventureBase
             BloodFightState nowState = BloodFightState.None;
             // A current stage of 0 or 1 means the first floor is not cleared yet, so the button
             // starts a rush; higher stages mean continue.
-            if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightCurStageId) <= 1)//必须先挑战1层，之后才是继续
+            if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot) <= 1)//必须先挑战1层，之后才是继续
             {
                 nowState = BloodFightState.RushState;
             }
@@ -173,7 +173,7 @@ public class BloodFightBase : IAdventureBase
             {
                 nowState = BloodFightState.ContinueState;
             }
-            uint bloodFightID = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.HighBloodFightID);
+            uint bloodFightID = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTodayBestSpots);
             uint pointId = 0;
             // An id of 0 means no best floor yet; the label then shows 0 without a config lookup.
             if (bloodFightID != 0)
@@ -181,19 +181,19 @@ public class BloodFightBase : IAdventureBase
                 pointId = ConfigInstance.Instance().GetBlootFightBaseById(bloodFightID).point;
             }
             LanguageManager.Instance.SetSpriteTextWithStringId(points, "static.bloodFight.points", pointId);
-            stars.text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightStars);
+            stars.text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightCurrentStars);
             // A stored kill count of 0 is shown as 1, e.g. 0 displays "1" and 5 displays "5".
-            uint killNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightKillNum) == 0 ? 1 : HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightKillNum);
+            uint killNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes) == 0 ? 1 : HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes);
             lastNum.text = string.Empty + killNum;
             uint _free = 0;
-            (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.EVIPControlType_BloodFightSweepTimes, ConfigInstance.Instance().GetMyVIPLV(), ref _free);
+            (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.VCT_BloodFight, ConfigInstance.Instance().GetMyVIPLV(), ref _free);
 
             rushNum.text = string.Empty + _free;
-            bool isAttacted = (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightIsAttracted) == 0 ? false : true);
+            bool isAttacted = (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightDead) == 0 ? false : true);
             if (isAttacted)
             {
                 fail.gameObject.SetActive(true);
-                uint failP = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightCurStageId);
+                uint failP = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot);
                 uint failId = 0;
                 // A failed floor is shown only when the attracted flag is set; stage 0 shows point
                 // 0.

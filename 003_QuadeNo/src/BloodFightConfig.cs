@@ -2,7 +2,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using System;
 using Mono.Data.Sqlite;
-using Data;
 
 /// <summary>
 /// One step of a track; point is the number of type 1 steps up to and including this one.

@@ -33,9 +33,9 @@ public class BloodFightDataBase : IAdventureDataBase
         uint myLevel = HeroData.Instance.HeroLevel;
         if (myLevel < opendLevel)
             return false;
-        uint killNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BloodFightKillNum);
+        uint killNum = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes);
         uint free = 0;
-        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.EVIPControlType_BloodFightSweepTimes, ConfigInstance.Instance().GetMyVIPLV(), ref free);
+        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.VCT_BloodFight, ConfigInstance.Instance().GetMyVIPLV(), ref free);
         if (killNum < free)
             return true;
         return false;

@@ -141,7 +141,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
             // One below the value SendMopUpReq sends, so this reads the stage that produced this
             // result.
-            uint bloodId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_PROPERTIES_IDX17) - 1;
+            uint bloodId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot) - 1;
             BloodFightTemplate bloodTemplate = ConfigInstance.Instance().GetBlootFightBaseById(bloodId);
 
             dropText.gameObject.SetActive(true);
@@ -246,14 +246,14 @@ public class BloodFightSaoDangController : MonoBehaviour
 
                     SpriteLink subSprite = subItemObj.GetComponent<SpriteLink>();
                     UIHelper.InitRewardParamSprite(subSprite.GetPackedSprite("icon"), (EParamAwardType)data.rewards.param_awards[tempIndex].param_award_type);
-                    UIHelper.SetQualitySpriteByQuality(subSprite.GetPackedSprite("quality"), (uint)EItemQuality.ITEM_QUALITY_GREEN);
+                    UIHelper.SetQualitySpriteByQuality(subSprite.GetPackedSprite("quality"), (uint)EItemQuality.IQ_GREEN);
                     
                     if (data.rewards.param_awards[tempIndex].value >= 1)
                     {
                         subSprite.GetSpriteText("num").text = string.Empty + data.rewards.param_awards[tempIndex].value;
                     }
                     
-                    LanguageManager.Instance.SetSpriteText(subSprite.GetSpriteText("name"), Consts.ItemQualityColorStr[EItemQuality.ITEM_QUALITY_GREEN] + LanguageManager.Instance.GetTextById(((EParamAwardType)data.rewards.param_awards[tempIndex].param_award_type).ToString()) + "[-]");
+                    LanguageManager.Instance.SetSpriteText(subSprite.GetSpriteText("name"), Consts.ItemQualityColorStr[EItemQuality.IQ_GREEN] + LanguageManager.Instance.GetTextById(((EParamAwardType)data.rewards.param_awards[tempIndex].param_award_type).ToString()) + "[-]");
                     
                     subSprite.GetTransform("hun").gameObject.SetActive(false);
 
@@ -295,7 +295,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
         // Once the counter used by SendMopUpReq passes role var 78, the run ends and no further
         // request is scheduled.
-        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_PROPERTIES_IDX17) > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_PROPERTIES_IDX78))
+        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot) > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightYestodayBestSpots))
         {
             MopUpOver();
             return;
@@ -435,7 +435,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
     void SendMopUpReq()
     {
-        uint bloodId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_PROPERTIES_IDX17);
+        uint bloodId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot);
         BloodFightTemplate bloodTemplate = ConfigInstance.Instance().GetBlootFightBaseById(bloodId);
 
         // Type 2 stages pause the loop and open buff selection instead of sending a request. play
@@ -460,11 +460,11 @@ public class BloodFightSaoDangController : MonoBehaviour
     public void AddBuffInfoToList(GCBloodFightChooseBuffAck data)
     {
         Dictionary<EFightBuffParams, string> tempStr = new Dictionary<EFightBuffParams, string>();
-        tempStr[EFightBuffParams.BODY_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_OutterPower");
-        tempStr[EFightBuffParams.MANA_POWER] = LanguageManager.Instance.GetTextById("WarriorIntProps_InnerPower");
-        tempStr[EFightBuffParams.AGL] = LanguageManager.Instance.GetTextById("WarriorIntProps_AgilityPower");
-        tempStr[EFightBuffParams.SPEED] = LanguageManager.Instance.GetTextById("WarriorIntProps_StaminaPower");
-        tempStr[EFightBuffParams.HP] = LanguageManager.Instance.GetTextById("WarriorIntProps_Blood");
+        tempStr[EFightBuffParams.EFB_OutterPowerRate] = LanguageManager.Instance.GetTextById("WarriorIntProps_OutterPower");
+        tempStr[EFightBuffParams.EFB_InnerPowerRate] = LanguageManager.Instance.GetTextById("WarriorIntProps_InnerPower");
+        tempStr[EFightBuffParams.EFB_AgilityPowerRate] = LanguageManager.Instance.GetTextById("WarriorIntProps_AgilityPower");
+        tempStr[EFightBuffParams.EFB_DefencePowerRate] = LanguageManager.Instance.GetTextById("WarriorIntProps_StaminaPower");
+        tempStr[EFightBuffParams.EFP_MaxHpRate] = LanguageManager.Instance.GetTextById("WarriorIntProps_Blood");
         GameObject go = NGUITools.AddChild(list.grid.gameObject, ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_SaoDangRes));
         SpriteLink sprite = go.GetComponent<SpriteLink>();
 
@@ -484,7 +484,7 @@ public class BloodFightSaoDangController : MonoBehaviour
         }
 
         sprite.GetTransform("buff").FindChild("cost").GetComponent<UILabel>().text = "" + data.consume_stars;
-        sprite.GetTransform("buff").FindChild("last").GetComponent<UILabel>().text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_PROPERTIES_IDX18);
+        sprite.GetTransform("buff").FindChild("last").GetComponent<UILabel>().text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightCurrentStars);
 
         SetPosAndAddBoxCollider(go.transform);
 

@@ -2,7 +2,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 using System.Text;
-using Data;
 
 public class BoxBase
 {

@@ -3,7 +3,6 @@ using ProtoBuf;
 using System.Collections.Generic;
 using System;
 using Mono.Data.Sqlite;
-using Data;
 using data;
 
 [Serializable]

@@ -8,11 +8,11 @@ using UnityEngine;
 public class CSocket : ISocket
 {
     /////////////////////////////////////////////////////////////////////////////////////
-    FenmezaSerializer m_serializer;
+    EmpriseSerializer m_serializer;
 
     private CSocket()
     {
-        m_serializer = new FenmezaSerializer();
+        m_serializer = new EmpriseSerializer();
     }
 
     private static CSocket m_socket = null;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System;
 using Mono.Data.Sqlite;
-using Data;
 
 [Serializable]
 public class CardSkillEffectBase

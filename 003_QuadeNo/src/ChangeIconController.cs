@@ -63,7 +63,7 @@ public class ChangeIconController : IPanelBase
 
         //load my icon
         changeIcon_iconSprite = (UISprite)sl.GetPackedSprite("image");
-        RoleBase role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Profession_ID), HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Sex), HeroData.Instance.HeroLevel));
+        RoleBase role = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Job), HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Gender), HeroData.Instance.HeroLevel));
         // An unresolved role image likewise returns before the use and select buttons are wired.
         if (role == null) return;
         IconDynAtlasManager.Instance.SetSprite(changeIcon_iconSprite, role.iconAtlasPath, role.iconSpriteName);
@@ -230,7 +230,7 @@ public class ChangeIconController : IPanelBase
     private void OnClickUseNewIcon(GameObject go)
     {
         string backendUrl = StoredData.Instance().GetValueByKey(Consts.Store_UploadImageUrl);
-        string uploadURL = backendUrl + string.Format("api=upload_icon&roleId={0}", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RoleID));
+        string uploadURL = backendUrl + string.Format("api=upload_icon&roleId={0}", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId));
 
         string localFileName = Utility.GetDataPath() + PHOTO_NAME;
         BlockManager.Instance().Block(LanguageManager.Instance.GetTextById("changeIcon.uploading"), false);

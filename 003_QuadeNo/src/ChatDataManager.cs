@@ -64,7 +64,7 @@ public class ChatDataManager
     /// </summary>
     public int GetNotViewedMsgCount(EMessageType type)
     {
-        if (type == EMessageType.Private)
+        if (type == EMessageType.MT_Private)
             return GetAllNotViewedPrivateChat();
         if (notViewedMsgCount.ContainsKey(type))
             return notViewedMsgCount[type];
@@ -73,7 +73,7 @@ public class ChatDataManager
 
     void IncNotViewedMsgCount(EMessageType type)
     {
-        if (type == EMessageType.Private)
+        if (type == EMessageType.MT_Private)
             return;
         if (notViewedMsgCount.ContainsKey(type))
             notViewedMsgCount[type]++;
@@ -83,7 +83,7 @@ public class ChatDataManager
 
     public void ResetNotViewedMsgCount(EMessageType type)
     {
-        if (type == EMessageType.Private)
+        if (type == EMessageType.MT_Private)
             return;
         notViewedMsgCount[type] = 0;
     }
@@ -156,7 +156,7 @@ public class ChatDataManager
         m2.Write(bytes, 0, bytes.Length);
         m2.Seek(0, SeekOrigin.Begin);
 
-        uint roleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID);
+        uint roleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         bool self = (data.sender == roleId);
 
         if (data.timestamp > m_LastTimeStamp)
@@ -168,17 +168,17 @@ public class ChatDataManager
         SqliteDataReader sqlReader = null;
         switch (data.type)
         {
-            case (uint)EMessageType.System:
+            case (uint)EMessageType.MT_System:
                 {
-                    if (data.sub_type != (uint)ESystemMessageType.Bulletin)
+                    if (data.sub_type != (uint)ESystemMessageType.SMT_Marquee)
                     {
-                        if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.System))
+                        if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.MT_System))
                         {
-                            IncNotViewedMsgCount(EMessageType.System);
+                            IncNotViewedMsgCount(EMessageType.MT_System);
                         }
                     }
 
-                    if (data.sub_type == (uint)ESystemMessageType.Bulletin)
+                    if (data.sub_type == (uint)ESystemMessageType.SMT_Marquee)
                     {
                         NoticeShowManager.Instance.ShowNotice(ProccessMessageData(data.message));
                     }
@@ -186,7 +186,7 @@ public class ChatDataManager
                     {
                         sqlReader = PlayerData.Instance.DB.InsertIntoSpecific(PlayerData.SYS_MSG_TABLE, new string[] { "time", "sender", "target", "sequence", "content", "msgtype" },
                                                                             new object[] { data.timestamp, data.sender, data.target, data.seq, "'" + Utility.Base64Encode(bytes) + "'", data.sub_type });
-                        if (data.sub_type == (uint)ESystemMessageType.Important)
+                        if (data.sub_type == (uint)ESystemMessageType.SMT_Notice)
                         {
                             NoticeShowManager.Instance.ShowNotice(ProccessMessageData(data.message));
                         }
@@ -199,7 +199,7 @@ public class ChatDataManager
                     }
                 }
                 break;
-            case (uint)EMessageType.World:
+            case (uint)EMessageType.MT_World:
                 {
                     // 放上面
                     if (!isLocal)
@@ -225,9 +225,9 @@ public class ChatDataManager
                                                                                     new object[] { data.timestamp, data.sender, data.target, data.seq, ("'" + Utility.Base64Encode(data.nick) + "'"), data.vip, ("'" + Utility.Base64Encode(bytes) + "'"), "'" + voiceFile.Replace("'", "''") + "'", readStatus });
                         if (!self)
                         {
-                            if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.World))
+                            if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.MT_World))
                             {
-                                IncNotViewedMsgCount(EMessageType.World);
+                                IncNotViewedMsgCount(EMessageType.MT_World);
                             }
                         }
                     }
@@ -242,7 +242,7 @@ public class ChatDataManager
                     }
                 }
                 break;
-            case (uint)EMessageType.Private:
+            case (uint)EMessageType.MT_Private:
                 {
                     uint roleid;
                     if (self)
@@ -289,7 +289,7 @@ public class ChatDataManager
                     }
                 }
                 break;
-            case (uint)EMessageType.Guild:
+            case (uint)EMessageType.MT_Guild:
                 {
                     if (!isLocal)
                     {
@@ -297,9 +297,9 @@ public class ChatDataManager
                                                                                 new object[] { data.timestamp, data.sender, data.target, data.seq, ("'" + Utility.Base64Encode(bytes) + "'") });
                         if (!self)
                         {
-                            if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.Guild))
+                            if (MessagePanel.Instance == null || !MessagePanel.Instance.IsSubPanelShowing(EMessageType.MT_Guild))
                             {
-                                IncNotViewedMsgCount(EMessageType.Guild);
+                                IncNotViewedMsgCount(EMessageType.MT_Guild);
                             }
                         }
                     }
@@ -345,7 +345,7 @@ public class ChatDataManager
     /// </summary>
     public void ReselectLastMsg()
     {
-        uint roleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID);
+        uint roleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 
         //世界频道
         SqliteDataReader sqlReader = PlayerData.Instance.DB.Command("select `time`, `sequence` from {0} order by `ID` desc limit 0,1", PlayerData.WORLD_CHAT_TABLE);
@@ -454,7 +454,7 @@ public class ChatDataManager
         return temp;
     }
 
-    public List<MessageData> SelectSystemMessageDesc(ESystemMessageType smt = ESystemMessageType.Normal, int count = 1)
+    public List<MessageData> SelectSystemMessageDesc(ESystemMessageType smt = ESystemMessageType.SMT_None, int count = 1)
     {
         if (count == 0)
         {
@@ -492,7 +492,7 @@ public class ChatDataManager
             return null;
         }
 
-        if (mt == EMessageType.Invalid)
+        if (mt == EMessageType.MT_None)
         {
             Debug.Log("Message type error!");
             return null;
@@ -503,7 +503,7 @@ public class ChatDataManager
         List<MessageData> temp = new List<MessageData>();
         switch (mt)
         {
-            case EMessageType.System:
+            case EMessageType.MT_System:
                 {
                     s = PlayerData.SYS_MSG_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select * from {0} order by ID limit {1},{2} ", s, page, count));
@@ -512,7 +512,7 @@ public class ChatDataManager
                 }
                 break;
 
-            case EMessageType.World:
+            case EMessageType.MT_World:
                 {
                     s = PlayerData.WORLD_CHAT_TABLE;
 
@@ -522,7 +522,7 @@ public class ChatDataManager
                 }
                 break;
 
-            case EMessageType.Private:
+            case EMessageType.MT_Private:
                 {
                     s = PlayerData.PRIVATE_CHAT_TABLE;
                     if (targetId == 0)
@@ -536,7 +536,7 @@ public class ChatDataManager
                     GetPrivateMsgFromSqlReader(sqlReader, ref temp);
                 }
                 break;
-            case EMessageType.Guild:
+            case EMessageType.MT_Guild:
                 {
                     s = PlayerData.GUILD_CHAT_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select * from {0} order by ID limit {1},{2}", s, page, count));
@@ -556,7 +556,7 @@ public class ChatDataManager
             return null;
         }
 
-        if (mt == EMessageType.Invalid)
+        if (mt == EMessageType.MT_None)
         {
             return null;
         }
@@ -566,7 +566,7 @@ public class ChatDataManager
         List<MessageData> temp = new List<MessageData>();
         switch (mt)
         {
-            case EMessageType.System:
+            case EMessageType.MT_System:
                 {
                     s = PlayerData.SYS_MSG_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select * from {0} order by ID desc limit 0,{1} ", s, count));
@@ -575,7 +575,7 @@ public class ChatDataManager
                 }
                 break;
 
-            case EMessageType.World:
+            case EMessageType.MT_World:
                 {
                     s = PlayerData.WORLD_CHAT_TABLE;
 
@@ -585,7 +585,7 @@ public class ChatDataManager
                 }
                 break;
 
-            case EMessageType.Private:
+            case EMessageType.MT_Private:
                 {
                     s = PlayerData.PRIVATE_CHAT_TABLE;
                     if (targetId == 0)
@@ -599,7 +599,7 @@ public class ChatDataManager
                     GetPrivateMsgFromSqlReader(sqlReader, ref temp);
                 }
                 break;
-            case EMessageType.Guild:
+            case EMessageType.MT_Guild:
                 {
                     s = PlayerData.GUILD_CHAT_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select * from {0} order by ID desc limit 0,{1}", s, count));
@@ -613,7 +613,7 @@ public class ChatDataManager
 
     public int GetMessageCount(EMessageType mt, uint targetid = 0)
     {
-        if (mt == EMessageType.Invalid)
+        if (mt == EMessageType.MT_None)
         {
             return 0;
         }
@@ -622,21 +622,21 @@ public class ChatDataManager
         SqliteDataReader sqlReader = null;
         switch (mt)
         {
-            case EMessageType.System:
+            case EMessageType.MT_System:
                 {
                     s = PlayerData.SYS_MSG_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select count(*) as num from {0}", s));
                 }
                 break;
 
-            case EMessageType.World:
+            case EMessageType.MT_World:
                 {
                     s = PlayerData.WORLD_CHAT_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select count(*) as sum from {0}", s));
                 }
                 break;
 
-            case EMessageType.Private:
+            case EMessageType.MT_Private:
                 {
                     s = PlayerData.PRIVATE_CHAT_TABLE;
                     if (targetid == 0)
@@ -649,7 +649,7 @@ public class ChatDataManager
                     }
                 }
                 break;
-            case EMessageType.Guild:
+            case EMessageType.MT_Guild:
                 {
                     s = PlayerData.GUILD_CHAT_TABLE;
                     sqlReader = PlayerData.Instance.DB.Command(string.Format("select count(*) as num from {0}", s));
@@ -693,7 +693,7 @@ public class ChatDataManager
             {
                 string s = sqlReader.GetString(sqlReader.GetOrdinal("voiceFile"));
                 Debug.Log("the voiceFile is " + s);
-                string m_strURL = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID) + "/" + "AV/" + s;
+                string m_strURL = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/" + "AV/" + s;
                 if (File.Exists(m_strURL))
                 {
                     Debug.Log("the amrFile is Exists " + m_strURL);
@@ -887,14 +887,14 @@ public class ChatDataManager
 
         GSNetManager.Instance.SendData("protocol.CGSendMessageReq", req);
 
-        if (emt == EMessageType.Private || emt == EMessageType.World || emt == EMessageType.Guild)
+        if (emt == EMessageType.MT_Private || emt == EMessageType.MT_World || emt == EMessageType.MT_Guild)
         {
             GCRecvMessageNtf m_msgec = new GCRecvMessageNtf();
             var m_message = new PBMessageDB();
             m_message.add_info = addInfo;
             m_message.message = msg;
             m_msgec.message = m_message;
-            m_msgec.sender = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID);
+            m_msgec.sender = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
             m_msgec.seq = 0;
             m_msgec.target = target;
             m_msgec.timestamp = LocalServerTimeManager.Instance.GetNowTime();
@@ -952,11 +952,11 @@ public class ChatDataManager
         obj.message = md;
 
         obj.sender = 0;
-        obj.target = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID);
+        obj.target = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         obj.sub_type = 0;
         obj.seq = 0;
         obj.timestamp = LocalServerTimeManager.Instance.GetNowTime();
-        obj.type = (uint)EMessageType.System;
+        obj.type = (uint)EMessageType.MT_System;
 
         ProccessRecvMessage(obj, true);
     }
@@ -1148,7 +1148,7 @@ public class ChatDataManager
     {
         string s = string.Empty;
 
-        if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_VAR_ROLE_ID))
+        if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             s = "[ff6400]" + Utility.GetStringFromUnicode(info.baseInfo.nick) + "[-]";
         }

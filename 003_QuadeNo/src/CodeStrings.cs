@@ -1,3 +1,4 @@
+using LitJson;
 /// <summary>
 /// Result codes returned by the server. Codes are grouped in blocks of 100, with smaller blocks of
 /// 50 or 10 in the later ranges. Each block starts at a *_BASE value, and its errors follow that

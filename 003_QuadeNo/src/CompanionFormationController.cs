@@ -225,7 +225,7 @@ public class CompanionFormationFightPos : UIDragDropItem {
         }
         else {
             templateId = wrapWarrior.warrior.templateId;
-            star = wrapWarrior.warrior.GetIntProp(data.EWarriorIntProps.STAR);
+            star = wrapWarrior.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars);
         }
 
         itemTemplate = ConfigInstance.Instance().GetItem(templateId);

@@ -2,7 +2,6 @@ using protocol;
 using data;
 using System;
 using System.Collections.Generic;
-using Utility;
 using UnityEngine;
 
 public class CompareInnerPowerController : MonoBehaviour

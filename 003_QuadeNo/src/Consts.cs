@@ -14,6 +14,7 @@ public class Consts
 	public static uint INVALID_ROLEID = 0;
 	public static uint INVALID_GUILDID = 0;
 	public static uint INVALID_GUILD_TASKID = 0;
+	public static int TOTAL_SECONDS_OF_ONE_DAY = 86400;
 	/// <summary>
 	/// Zero here stands for the plain physical skill and shares its value with the invalid ids
 	/// above.
@@ -894,7 +895,7 @@ public class Consts
 	/// <summary>
 	/// The client type the build uses.
 	/// </summary>
-	public static EClientType CLIENTTYPE=EClientType.ECT_UC;
+	public static EClientType CLIENTTYPE=EClientType.ClientType_UC_Android;
 	
 	public  static string FeedbackGameName="jianghu_android_uc";
 	/// <summary>
@@ -968,37 +969,37 @@ public class Consts
 		// These values are colour prefixes in the same [rrggbb] form as GoldColor and the other
 		// colour strings below. Only the five listed qualities have entries, so indexing with any
 		// other EItemQuality throws KeyNotFoundException.
-		ItemQualityColorStr[EItemQuality.EIQ_White] = "[000000]";
-		ItemQualityColorStr[EItemQuality.EIQ_Green] = "[148805]";
-		ItemQualityColorStr[EItemQuality.EIQ_Blue] = "[054c88]";
-		ItemQualityColorStr[EItemQuality.EIQ_Purple] = "[7a0588]";
-		ItemQualityColorStr[EItemQuality.EIQ_Golden] = "[964905]";
+		ItemQualityColorStr[EItemQuality.IQ_WHITE] = "[000000]";
+		ItemQualityColorStr[EItemQuality.IQ_GREEN] = "[148805]";
+		ItemQualityColorStr[EItemQuality.IQ_BLUE] = "[054c88]";
+		ItemQualityColorStr[EItemQuality.IQ_PURPLE] = "[7a0588]";
+		ItemQualityColorStr[EItemQuality.IQ_GOLDEN] = "[964905]";
 
 		// This text is read from LanguageManager once, the first time Consts is touched.
 		// LanguageManager.Instance must already be loaded by then. The labels stay as they were
 		// read, even if the language changes later.
-		ItemQualityLabelStr[EItemQuality.EIQ_White] = LanguageManager.Instance.GetTextById("static.item.white");
-		ItemQualityLabelStr[EItemQuality.EIQ_Green] = LanguageManager.Instance.GetTextById("static.item.green");
-		ItemQualityLabelStr[EItemQuality.EIQ_Blue] = LanguageManager.Instance.GetTextById("static.item.blue");
-		ItemQualityLabelStr[EItemQuality.EIQ_Purple] = LanguageManager.Instance.GetTextById("static.item.purple");
-		ItemQualityLabelStr[EItemQuality.EIQ_Golden] = LanguageManager.Instance.GetTextById("static.item.golden");
+		ItemQualityLabelStr[EItemQuality.IQ_WHITE] = LanguageManager.Instance.GetTextById("static.item.white");
+		ItemQualityLabelStr[EItemQuality.IQ_GREEN] = LanguageManager.Instance.GetTextById("static.item.green");
+		ItemQualityLabelStr[EItemQuality.IQ_BLUE] = LanguageManager.Instance.GetTextById("static.item.blue");
+		ItemQualityLabelStr[EItemQuality.IQ_PURPLE] = LanguageManager.Instance.GetTextById("static.item.purple");
+		ItemQualityLabelStr[EItemQuality.IQ_GOLDEN] = LanguageManager.Instance.GetTextById("static.item.golden");
 
 		// The prefab suffix counts down as quality goes up: white uses 04 and purple uses 01.
-		ItemQualityPrefab[EItemQuality.EIQ_White] = "025PinZhi04";
-		ItemQualityPrefab[EItemQuality.EIQ_Green] = "025PinZhi03";
-		ItemQualityPrefab[EItemQuality.EIQ_Blue] = "025PinZhi02";
-		ItemQualityPrefab[EItemQuality.EIQ_Purple] = "025PinZhi01";
-		ItemQualityPrefab[EItemQuality.EIQ_Golden] = string.Empty;
+		ItemQualityPrefab[EItemQuality.IQ_WHITE] = "025PinZhi04";
+		ItemQualityPrefab[EItemQuality.IQ_GREEN] = "025PinZhi03";
+		ItemQualityPrefab[EItemQuality.IQ_BLUE] = "025PinZhi02";
+		ItemQualityPrefab[EItemQuality.IQ_PURPLE] = "025PinZhi01";
+		ItemQualityPrefab[EItemQuality.IQ_GOLDEN] = string.Empty;
 
 		// Only two bag types have a sprite. Looking up any other EBagType with the indexer throws.
-		BagTypeSpriteStr[EBagType.EBT_Item] = "004DaoJu";
-		BagTypeSpriteStr[EBagType.EBT_Gem] = "027BaoShi";
+		BagTypeSpriteStr[EBagType.BagType_TemplateItems] = "004DaoJu";
+		BagTypeSpriteStr[EBagType.BagType_Gem] = "027BaoShi";
 
-		EquipTypePrefab[EEquipType.EET_Clothes] = "027YiFu";
-		EquipTypePrefab[EEquipType.EET_Hat] = "027MaoZhi";
-		EquipTypePrefab[EEquipType.EET_Ornament] = "027ShiPin";
-		EquipTypePrefab[EEquipType.EET_Shoes] = "027XieZi";
-		EquipTypePrefab[EEquipType.EET_Weapon] = "027WuQi";
+		EquipTypePrefab[EEquipType.EquipType_Clothes] = "027YiFu";
+		EquipTypePrefab[EEquipType.EquipType_Hat] = "027MaoZhi";
+		EquipTypePrefab[EEquipType.EquipType_Ornament] = "027ShiPin";
+		EquipTypePrefab[EEquipType.EquipType_Shoes] = "027XieZi";
+		EquipTypePrefab[EEquipType.EquipType_Weapon] = "027WuQi";
 
 		// ESM_None has an entry, so a lookup on a skill with no mold does not throw.
 		SkillMoldSpriteName[ESkillMold.ESM_None] = string.Empty;
@@ -1010,18 +1011,18 @@ public class Consts
 		// Keys run 0 to 11 with no gaps, so a loop over that range always finds an entry. The
 		// property ids are not in numeric order; the order follows the key, which is the display
 		// position.
-		pos2Prop[0] = EWarriorIntProps.EWIP_Prop100;
-		pos2Prop[1] = EWarriorIntProps.EWIP_Prop801;
-		pos2Prop[2] = EWarriorIntProps.EWIP_Prop803;
-		pos2Prop[3] = EWarriorIntProps.EWIP_Prop805;
-		pos2Prop[4] = EWarriorIntProps.EWIP_Prop807;
-		pos2Prop[5] = EWarriorIntProps.EWIP_Prop809;
-		pos2Prop[6] = EWarriorIntProps.EWIP_Prop101;
-		pos2Prop[7] = EWarriorIntProps.EWIP_Prop846;
-		pos2Prop[8] = EWarriorIntProps.EWIP_Prop845;
-		pos2Prop[9] = EWarriorIntProps.EWIP_Prop821;
-		pos2Prop[10] = EWarriorIntProps.EWIP_Prop823;
-		pos2Prop[11] = EWarriorIntProps.EWIP_Prop843;
+		pos2Prop[0] = EWarriorIntProps.WarriorIntProps_Potentiality;
+		pos2Prop[1] = EWarriorIntProps.WarriorIntProps_Blood;
+		pos2Prop[2] = EWarriorIntProps.WarriorIntProps_InnerPower;
+		pos2Prop[3] = EWarriorIntProps.WarriorIntProps_OutterPower;
+		pos2Prop[4] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+		pos2Prop[5] = EWarriorIntProps.WarriorIntProps_StaminaPower;
+		pos2Prop[6] = EWarriorIntProps.WarriorIntProps_SocialStatus;
+		pos2Prop[7] = EWarriorIntProps.WarriorIntProps_Hp;
+		pos2Prop[8] = EWarriorIntProps.WarriorIntProps_Attack;
+		pos2Prop[9] = EWarriorIntProps.WarriorIntProps_Crit;
+		pos2Prop[10] = EWarriorIntProps.WarriorIntProps_Shove;
+		pos2Prop[11] = EWarriorIntProps.WarriorIntProps_Defence;
 	}
 
 	/// <summary>

@@ -99,16 +99,16 @@ public class ConsumptionTemplate
                 // shown uncoloured.
                 switch((EConsumptionParams)type)
                 {
-                    case data.EConsumptionParams.CPT_COINS:
+                    case data.EConsumptionParams.CP_ActionForce:
                         tpl = Consts.ActionForceColor + LanguageManager.Instance.GetTextById(((EConsumptionParams)type).ToString()) + needProps[(EConsumptionParams)type] + "[-]";
                         break;
-                    case data.EConsumptionParams.CPT_AIR:
+                    case data.EConsumptionParams.CP_AuthenticAir:
                         tpl = Consts.AuthenticAirColor + LanguageManager.Instance.GetTextById(((EConsumptionParams)type).ToString()) + needProps[(EConsumptionParams)type] + "[-]";
                         break;
-                    case data.EConsumptionParams.CPT_GOLD:
+                    case data.EConsumptionParams.CP_Gold:
                         tpl = Consts.GoldColor + LanguageManager.Instance.GetTextById(((EConsumptionParams)type).ToString()) + needProps[(EConsumptionParams)type] + "[-]";
                         break;
-                    case data.EConsumptionParams.CPT_SILVER:
+                    case data.EConsumptionParams.CP_Coin:
                         tpl = Consts.CoinColor + LanguageManager.Instance.GetTextById(((EConsumptionParams)type).ToString()) + needProps[(EConsumptionParams)type] + "[-]";
                         break;
                     default:

@@ -216,7 +216,7 @@ public class WrapWarrior : IWrapClassBase
             return 0;
         }
 
-        uint warriorPower = warrior.GetIntProp(data.EWarriorIntProps.EWT_POWER);
+        uint warriorPower = warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_SocialStatus);
         return warriorPower;
     }
 
@@ -227,7 +227,7 @@ public class WrapWarrior : IWrapClassBase
         // not in the skill bag are skipped.
         foreach (WrapPBUniqueId skillId in warrior.skillSlots.Values)
         {
-            WrapSkill wrapSkill = player.GetBagByType(data.EBagType.SKILL_BAG).GetWrapSkill(skillId);
+            WrapSkill wrapSkill = player.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(skillId);
             if (wrapSkill == null)
             {
                 continue;
@@ -264,7 +264,7 @@ public class WrapWarrior : IWrapClassBase
         }
 
         // The indexer throws if EWT_LEVEL was never set; GetIntProp would return 0 instead.
-        WarriorLevelTemplate warriorlevelTemplate = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetWarriorLevelTemplateByLevel(warrior.intProps[data.EWarriorIntProps.EWT_LEVEL]);
+        WarriorLevelTemplate warriorlevelTemplate = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetWarriorLevelTemplateByLevel(warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Level]);
         if (warriorlevelTemplate == null)
         {
             return;
@@ -277,24 +277,24 @@ public class WrapWarrior : IWrapClassBase
 
         // Growth rates are also in ten-thousandths. For example, growth 5000, health max 1000 and
         // factor 1.2 give 0.5 * 1000 * 1.2 = 600. The cast to uint truncates any fraction.
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_HEALTH_MAX] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.EWT_HEALTH_MAX) / 10000.0f * warrior.intProps[data.EWarriorIntProps.EWT_HEALTH_MAX] * levelFactor);
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_MANA_MAX] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.EWT_MANA_MAX) / 10000.0f * warrior.intProps[data.EWarriorIntProps.EWT_MANA_MAX] * levelFactor);
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_ATTACK_POWER] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.EWT_ATTACK_POWER_BASE) / 10000.0f * warrior.intProps[data.EWarriorIntProps.EWT_ATTACK_POWER_BASE] * levelFactor
-            + (float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.EWT_ATTACK_MAGIC_BASE) / 10000.0f * warrior.intProps[data.EWarriorIntProps.EWT_ATTACK_MAGIC_BASE] * levelFactor
-            + (float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.EWT_SKILL_POWER_BASE) / 10000.0f * warrior.intProps[data.EWarriorIntProps.EWT_SKILL_POWER_BASE] * levelFactor);
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseMaxHp] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.WarriorIntProps_Blood) / 10000.0f * warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Blood] * levelFactor);
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseDefense] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.WarriorIntProps_StaminaPower) / 10000.0f * warrior.intProps[data.EWarriorIntProps.WarriorIntProps_StaminaPower] * levelFactor);
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseAttack] = (uint)((float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.WarriorIntProps_OutterPower) / 10000.0f * warrior.intProps[data.EWarriorIntProps.WarriorIntProps_OutterPower] * levelFactor
+            + (float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.WarriorIntProps_InnerPower) / 10000.0f * warrior.intProps[data.EWarriorIntProps.WarriorIntProps_InnerPower] * levelFactor
+            + (float)warriorProps.GetGrowthRateByPropType(data.EWarriorIntProps.WarriorIntProps_AgilityPower) / 10000.0f * warrior.intProps[data.EWarriorIntProps.WarriorIntProps_AgilityPower] * levelFactor);
 
         // These are assigned fresh on every call before the skill loop adds onto the same keys, so
         // repeated calls do not stack the skill bonuses.
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_HEALTH] = warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_HEALTH_MAX];
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_MANA] = warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_HEALTH_MAX];
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_ATTACK_SPEED] = warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_MANA_MAX];
-        warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_ATTACK_PLUS] = warrior.intProps[data.EWarriorIntProps.EWT_EXTEND_ATTACK_POWER];
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_MaxHp] = warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseMaxHp];
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Hp] = warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseMaxHp];
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Defence] = warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseDefense];
+        warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Attack] = warrior.intProps[data.EWarriorIntProps.WarriorIntProps_BaseAttack];
 
         if (warrior.skillSlots.Count > 0)
         {
             foreach (WrapPBUniqueId skillId in warrior.skillSlots.Values)
             {
-                WrapSkill wrapSkill = player.GetBagByType(data.EBagType.SKILL_BAG).GetWrapSkill(skillId);
+                WrapSkill wrapSkill = player.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(skillId);
                 if (wrapSkill != null)
                 {
                     ItemBase skillItem = ConfigInstance.Instance().GetItem(wrapSkill.skill.template_id);
@@ -307,9 +307,9 @@ public class WrapWarrior : IWrapClassBase
                         {
                             switch (skillBase.cittaType)
                             {
-                                case (uint)EWarriorIntProps.EWT_EXTEND_HEALTH:
-                                case (uint)EWarriorIntProps.EWT_EXTEND_ATTACK_SPEED:
-                                case (uint)EWarriorIntProps.EWT_EXTEND_ATTACK_PLUS:
+                                case (uint)EWarriorIntProps.WarriorIntProps_MaxHp:
+                                case (uint)EWarriorIntProps.WarriorIntProps_Defence:
+                                case (uint)EWarriorIntProps.WarriorIntProps_Attack:
                                     // cittaType holds an EWarriorIntProps value. Only these three
                                     // keys receive a bonus and any other value is ignored. The
                                     // uint sum wraps on overflow.

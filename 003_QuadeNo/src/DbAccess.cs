@@ -130,6 +130,26 @@ public class DbAccess {
 		}		
 	}
 	
+	//Insert one row whose values are bound as parameters, so they need no quoting.
+	public void InsertRow(string tableName, string[] values) {
+		if (dbCommand != null) {
+			dbCommand.Dispose();
+		}
+		dbCommand = dbConnection.CreateCommand();
+		string sqlQuery = "INSERT INTO `" + tableName + "` VALUES (";
+		for(int i = 0; i < values.Length; i ++) {
+			sqlQuery += (i == 0 ? "@p" : ", @p") + i;
+			dbCommand.Parameters.AddWithValue("@p" + i, values[i]);
+		}
+		dbCommand.CommandText = sqlQuery + ")";
+
+		try {
+			dbCommand.ExecuteNonQuery();
+		} catch (Exception e) {
+			Debug.LogError("SQL: " + sqlQuery + "\nException" + e);
+		}
+	}
+	
 	//Update into
 	//For example, UpdateInto ("test", new string[] {"col1", "col2"}, new string[] {"'aaaa'", "'bbbb'"})
 	//Execute: UPDATE `test` SET `col1` = 'aaaa', `col2` = 'bbbb'

@@ -78,7 +78,7 @@ public class DiZiShowController : IPanelBase
 		tweenPos.callWhenStarted = "PlayWarriorBorthClip";
 		tweenPos.data = fightanim.m_BorthClip;
 		
-		ww = HeroData.Instance.GetBagByType((EBagType)EBagType.Warrior).GetWrapWarrior(itemId);
+		ww = HeroData.Instance.GetBagByType((EBagType)EBagType.BagType_WarriorCards).GetWrapWarrior(itemId);
 		
 		UILabel needTime = spriteLink.GetSpriteText("needTimesPurple");
 		if(isUp)
@@ -129,11 +129,11 @@ public class DiZiShowController : IPanelBase
 		
 		//属性
 		Dictionary<int,EWarriorIntProps> dic = new Dictionary<int,EWarriorIntProps>();
-		dic[0] = EWarriorIntProps.EWIP_ConstStr;
-		dic[1] = EWarriorIntProps.EWIP_ConstInt;
-		dic[2] = EWarriorIntProps.EWIP_ConstAgi;
-		dic[3] = EWarriorIntProps.EWIP_ConstTech;
-		dic[4] = EWarriorIntProps.EWIP_ConstLuck;
+		dic[0] = EWarriorIntProps.WarriorIntProps_OutterPower;
+		dic[1] = EWarriorIntProps.WarriorIntProps_InnerPower;
+		dic[2] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+		dic[3] = EWarriorIntProps.WarriorIntProps_StaminaPower;
+		dic[4] = EWarriorIntProps.WarriorIntProps_Blood;
 		
 		UILabel[] propArr = spriteLink.GetLableArr("prop");
 		for(int i=0;i<propArr.Length;++i)
@@ -199,7 +199,7 @@ public class DiZiShowController : IPanelBase
 			}
 
 			spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleGold();
-			spriteLink.GetSpriteText("need").text = string.Empty + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PB_HeroActivity_Normal, EConsumptionParams.EP_NeedGold, ct.GetConsumptionParamByType(EConsumptionParams.EP_NeedGold));
+			spriteLink.GetSpriteText("need").text = string.Empty + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_InnSummonNormal, EConsumptionParams.CP_Gold, ct.GetConsumptionParamByType(EConsumptionParams.CP_Gold));
 		}
 		else
 		{
@@ -245,7 +245,7 @@ public class DiZiShowController : IPanelBase
 	void SetUpgradeStarAnim(UITweener tween)
 	{
 		Transform starParTrans = spriteLink.GetTransform("star");
-		uint starNum = ww.warrior.GetIntProp(EWarriorIntProps.EWIP_Quality);
+		uint starNum = ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars);
 		uint pentagramNum = 0;
 		// Each shown star stands for two quality points, rounded up: quality 5 gives 3 stars, 4
 		// gives 2.

@@ -4,6 +4,7 @@ using UnityEngine;
 using System.Collections;
 
 using protocol;
+using LitJson;
 
 /// <summary>
 /// Login result parsed from the SDK's JSON string. Keys that are absent stay null, and unknown keys

@@ -1,7 +1,6 @@
 using QuadeNo;
 using System.Collections;
 using System.Collections.Generic;
-using Utage;
 using UnityEngine;
 using System;
 

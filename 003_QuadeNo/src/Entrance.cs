@@ -22,7 +22,7 @@ public class Entrance : ISceneController
     {
         ShowLogoUI();
 
-        if (Consts.CLIENTTYPE == EClientType.EClientType_TencentYYB)
+        if (Consts.CLIENTTYPE == EClientType.ClientType_YYB_Android)
         {
             // The TencentYYB client holds the logo for 5 seconds; other clients hold it for 2.
             StartCoroutine(WaitShowLogin(5));
@@ -54,10 +54,10 @@ public class Entrance : ISceneController
         logoUI = NGUITools.AddChild(gameObject.GetComponentInChildren<UIPanel>().gameObject, (GameObject)LanguageManager.Instance.ResourceLoad(Consts.LoginPrefabPath + Consts.LG_06Logo));
         if (logoUI != null)
         {
-            if (Consts.CLIENTTYPE == EClientType.EClientType_TencentYYB ||
-                Consts.CLIENTTYPE == EClientType.EClientType_AppBaoPai ||
-                Consts.CLIENTTYPE == EClientType.EClentType_UnionBaopai ||
-                Consts.CLIENTTYPE == EClientType.EClientType_4399)
+            if (Consts.CLIENTTYPE == EClientType.ClientType_YYB_Android ||
+                Consts.CLIENTTYPE == EClientType.ClientType_YYB_Android ||
+                Consts.CLIENTTYPE == EClientType.ClientType_UnionBaoPai ||
+                Consts.CLIENTTYPE == EClientType.ClientType_4399_Android)
             {
                 // These channels start with an alternate logo sprite.
                 logoUI.transform.GetComponentInChildren<UISprite>().spriteName = "Default@s2x_01";
@@ -73,9 +73,9 @@ public class Entrance : ISceneController
         {
             // These channels then show a second logo for another waitTime before the login scene
             // loads, so their total wait is doubled.
-            if (Consts.CLIENTTYPE == EClientType.EClientType_AppBaoPai ||
-                Consts.CLIENTTYPE == EClientType.EClentType_UnionBaopai ||
-                Consts.CLIENTTYPE == EClientType.EClientType_4399)
+            if (Consts.CLIENTTYPE == EClientType.ClientType_YYB_Android ||
+                Consts.CLIENTTYPE == EClientType.ClientType_UnionBaoPai ||
+                Consts.CLIENTTYPE == EClientType.ClientType_4399_Android)
             {
                 Debug.Log("Load other logo.");
                 logoUI.transform.GetComponentInChildren<UISprite>().spriteName = "Default_Pad@2x";

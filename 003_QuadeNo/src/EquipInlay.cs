@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using data;
-using Emprise_Data;
 using UnityEngine;
 
 /// <summary>
@@ -54,7 +53,7 @@ public class EquipInlay : IPanelBase {
 
 	private void RefreshData()
 	{
-		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(m_Id);
+		WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 		// Each lookup returns early on null, leaving item and et as they were before this call.
 		if (equip == null) return;
 		
@@ -88,7 +87,7 @@ public class EquipInlay : IPanelBase {
     //装备icon
         IconDynAtlasManager.Instance.SetSprite(spriteLink.GetPackedSprite("icon"), item.m_AtlasPath, item.m_SpriteName);
 
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(m_Id);
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
         //装备星级控件的简单处理
         Transform starbg = spriteLink.GetTransform("starBG");
@@ -119,7 +118,7 @@ public class EquipInlay : IPanelBase {
         EquipStrengthenPanel.Instance.SetGoldTranState(true);
 
         //装备名字
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(m_Id);
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
         // One color index from the star value drives the name color, the quality frame and both
         // quality backgrounds. "[-]" closes the NGUI color tag opened by the quality color string.
         uint colorIdx = LuaCalcValue.GetColorByStar(equip.equip.stars);
@@ -181,7 +180,7 @@ public class EquipInlay : IPanelBase {
                 if (gemBase != null)
                 {
                     //刷新宝石描述信息
-                    if (gemBase.propType == (uint)EWarriorIntProps.WIP_BaseStrengthPromote || gemBase.propType == (uint)EWarriorIntProps.WIP_BaseCritRatePromote)
+                    if (gemBase.propType == (uint)EWarriorIntProps.WarriorIntProps_Shove || gemBase.propType == (uint)EWarriorIntProps.WarriorIntProps_Crit)
                     {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop1"),
                         LanguageManager.Instance.GetTextById(string.Empty + (EWarriorIntProps)(int)gemBase.propType) + "+" +
@@ -210,7 +209,7 @@ public class EquipInlay : IPanelBase {
                 if (gemBase != null)
                 {
                     //刷新宝石描述信息
-                    if (gemBase.propType == (uint)EWarriorIntProps.WIP_BaseStrengthPromote || gemBase.propType == (uint)EWarriorIntProps.WIP_BaseCritRatePromote)
+                    if (gemBase.propType == (uint)EWarriorIntProps.WarriorIntProps_Shove || gemBase.propType == (uint)EWarriorIntProps.WarriorIntProps_Crit)
                     {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop2"),
                         LanguageManager.Instance.GetTextById(string.Empty + (EWarriorIntProps)(int)gemBase.propType) + "+" +
@@ -266,7 +265,7 @@ public class EquipInlay : IPanelBase {
 
     private void RefreshOneHole(int idx) 
     {
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(m_Id);
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
         Transform hole = spriteLink.GetTransform("hole0" + idx);
         //holeCheckOrLongPress代表该孔长按和短按后的功能
         UIButtonMessage holeCheckOrLongPress = UIButtonMessage.AttachUIButtonMessageForGO(hole.gameObject);
@@ -315,7 +314,7 @@ public class EquipInlay : IPanelBase {
     {
         // Reads the hole index that RefreshOneHole stored in data.
         int idx = (int) go.GetComponent<UIButtonMessage>().data;
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(m_Id);
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(m_Id);
         uint gemId = equip.equip.holes[idx];
         GameSceneController.Instance.InitGemItemSecondaryUI(gemId, ENModalType.hasWeared, m_Id, idx);
     }
@@ -331,7 +330,7 @@ public class EquipInlay : IPanelBase {
         GemAssembleData data = (GemAssembleData)gemAssembleData;
         // The equip is looked up again by its unique id, and the click is dropped if it is no
         // longer in the wear bag.
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BT_WearBag).GetWrapEquip(new WrapPBUniqueId(data.equipId));
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(data.equipId));
         if (null == equip) return;
         
         //一件装备要求具有的装备Flag
@@ -364,7 +363,7 @@ public class EquipInlay : IPanelBase {
         }
         //可以镶嵌的宝石Flag
         List<uint> canSetGemFlags = LuaCalcValue.GetGemFlagsByEquipType(euqipNeedFlag);
-        List<object> gemItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BT_Gemstone);
+        List<object> gemItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Gem);
         // isHaveGem stays true only when no gem in the gem bag both fits this equip type and
         // differs in flag from the other hole's gem. True means the warning is shown.
         bool isHaveGem = true;

@@ -49,7 +49,7 @@ public class EquipRebuild : IPanelBase
             return;
         }
 
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         if (wrapEquip == null)
         {
             return;
@@ -85,7 +85,7 @@ public class EquipRebuild : IPanelBase
 
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("selectequip"), "static.rebuild.selectequip");
 
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         string uiZhanShiText = LanguageManager.Instance.GetTextById(((data.EWarriorIntProps)(int)et.propType1).ToString());
 
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("primitype"), "static.rebuild.primi", uiZhanShiText);
@@ -116,7 +116,7 @@ public class EquipRebuild : IPanelBase
 
     private void InitPrimiProp()
     {
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         uint starValue = LuaCalcValue.GetColorByStar(wrapEquip.equip.stars);
         string qualityWord = LanguageManager.Instance.GetTextById("static.quality" + starValue);
         qualityWord = LanguageManager.Instance.GetTextById("static.quality") + " " + qualityWord;
@@ -152,7 +152,7 @@ public class EquipRebuild : IPanelBase
 
     private void InitAfterStrengthenProp(uint returnCoin = 0)
     {
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("afterprimivalue"), et.primiVal1.ToString());
         uint tempLastValue = LuaCalcValue.GetEquipGrowthValue(wrapEquip.equip.template_id,afterHalfStar);
@@ -176,7 +176,7 @@ public class EquipRebuild : IPanelBase
     /// </summary>
     private void RefreshSwallowInfo()
     {
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         uint stars = wrapEquip.equip.stars;
         // lastHalfStar only takes the equipment's stars on the first refresh. After that it tracks
         // the previous preview level so the burst effect plays only when the preview rises.
@@ -354,7 +354,7 @@ public class EquipRebuild : IPanelBase
         List<object> tempList = HeroData.Instance.GetItemsListByBagType(20/*装备背包*/);
         for (int i = 0; i < tempList.Count; i++)
         {
-            WrapEquip tempWrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip((WrapPBUniqueId)tempList[i]);
+            WrapEquip tempWrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)tempList[i]);
 
             if (tempWrapEquip.cardId != 0)
             {

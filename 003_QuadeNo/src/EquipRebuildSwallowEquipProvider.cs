@@ -1,7 +1,4 @@
-using Data;
 using data;
-using Emprise_Data;
-using GameData;
 using UnityEngine;
 
 /*

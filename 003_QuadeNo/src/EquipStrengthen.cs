@@ -45,7 +45,7 @@ public class EquipStrengthen : IPanelBase
 
     private void RefreshData()
     {
-        WrapEquip tempEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip tempEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         // oldEquip is captured only once. ShowChangeNotice moves it forward after each change, so
         // each notice compares against the state before the last upgrade.
         if (oldEquip == null)
@@ -85,7 +85,7 @@ public class EquipStrengthen : IPanelBase
         tempCompMessage.functionName = "OnClickAdvancedStrengthen";
 
         Init();
-        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("maxlv"), "static.equipstrengthen.maxlv", HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.CARD_LV_INT));
+        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("maxlv"), "static.equipstrengthen.maxlv", HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
     }
 
     protected override void OnDestroyCallBack()
@@ -100,7 +100,7 @@ public class EquipStrengthen : IPanelBase
 
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("type"), ((data.EEquipType)(int)et.equipType).ToString());
 
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
         Transform star = spriteLink.GetTransform("starBG");
         star.gameObject.SetActive(true);
@@ -138,7 +138,7 @@ public class EquipStrengthen : IPanelBase
         //容错期间不允许用通用按钮关闭界面
         tempTween.callWhenFinished = "MakeAniCoverInvailid";
 
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         LanguageManager.Instance.SetSpriteTextWithStringId(aniLabel, "static.equipstrengthen.tolevel",wrapEquip.equip.level);
     }
 
@@ -164,7 +164,7 @@ public class EquipStrengthen : IPanelBase
     {
         base.RefreshSpec();
         EquipStrengthenPanel.Instance.SetGoldTranState(false);
-        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+        WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
         uint starValue = wrapEquip.equip.stars;
         uint starColorValue = LuaCalcValue.GetColorByStar(starValue);
         uint lastStar = LuaCalcValue.GetLastStarByStar(starValue);
@@ -215,7 +215,7 @@ public class EquipStrengthen : IPanelBase
                 {
                     // Speed and crit gems store their values in PERCENT_BASE units and are shown
                     // as a two-decimal percentage. Other gem types are shown as raw values.
-                    if (tempGemBase.propType == (int)data.EWarriorIntProps.CARD_FAST_VALUE_EXTRA_INT || tempGemBase.propType == (int)data.EWarriorIntProps.CARD_CRIT_VALUE_EXTRA_INT)
+                    if (tempGemBase.propType == (int)data.EWarriorIntProps.WarriorIntProps_Shove || tempGemBase.propType == (int)data.EWarriorIntProps.WarriorIntProps_Crit)
                     {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop1"), LanguageManager.Instance.GetTextById(((data.EWarriorIntProps)(int)tempGemBase.propType).ToString()) + "+" + ((float)tempGemBase.propValue / Consts.PERCENT_BASE * 100).ToString("f2") + "%");
                     }
@@ -238,7 +238,7 @@ public class EquipStrengthen : IPanelBase
                 GemBase tempGemBase = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gem) as GemConfig).GetGemById(tempGemItem.SublistID);
                 if (tempGemBase != null)
                 {
-                    if (tempGemBase.propType == (int)data.EWarriorIntProps.CARD_FAST_VALUE_EXTRA_INT || tempGemBase.propType == (int)data.EWarriorIntProps.CARD_CRIT_VALUE_EXTRA_INT)
+                    if (tempGemBase.propType == (int)data.EWarriorIntProps.WarriorIntProps_Shove || tempGemBase.propType == (int)data.EWarriorIntProps.WarriorIntProps_Crit)
                     {
                         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("gemprop2"), LanguageManager.Instance.GetTextById(((data.EWarriorIntProps)(int)tempGemBase.propType).ToString()) + "+" + ((float)tempGemBase.propValue / Consts.PERCENT_BASE * 100).ToString("f2") + "%");
                     }
@@ -266,7 +266,7 @@ public class EquipStrengthen : IPanelBase
 
         spriteLink.GetSpriteText("cost").text = string.Empty + LuaCalcValue.GetEquipUpgradeConsumptionCoin(wrapEquip.equip.stars, wrapEquip.equip.level);
 
-        uint heroLv = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.CARD_LV_INT);
+        uint heroLv = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level);
         // Equipment level cannot exceed the hero level, so both upgrade buttons are disabled at
         // that point. Nothing here re-enables them.
         if (wrapEquip.equip.level >= heroLv)
@@ -283,14 +283,14 @@ public class EquipStrengthen : IPanelBase
     public override void Refresh()
     {
         base.Refresh();
-        spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.SILVER_INT);
+        spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
     }
 
     public void ShowChangeNotice()
     {
         if (oldEquip != null)
         {
-            WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.EQUIP_BAG).GetWrapEquip(m_Id);
+            WrapEquip wrapEquip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(m_Id);
 
             if (wrapEquip == null)
             {
@@ -338,7 +338,7 @@ public class EquipStrengthen : IPanelBase
         uint tempOpenFuncVipLevel = 0;
         // Unless the config lookup sets it, the required VIP level stays 0, and the check below
         // then passes.
-        ConfigInstance.Instance().GetOpenFuncVIPLevel(data.EVIPControlType.QUICKLY_STRENGTHEN, ref tempOpenFuncVipLevel);
+        ConfigInstance.Instance().GetOpenFuncVIPLevel(data.EVIPControlType.VCT_EquipFastUpgradeEquip, ref tempOpenFuncVipLevel);
 
         if (ConfigInstance.Instance().GetMyVIPLV() < tempOpenFuncVipLevel)
         {

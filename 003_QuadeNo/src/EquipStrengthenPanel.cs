@@ -84,7 +84,7 @@ public class EquipStrengthenPanel : ITogglePanelBase
 	{
 		base.Refresh();
 		UILabel spriteText = spriteLink.GetSpriteText("mygold");
-		spriteText.text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_Gold);
+		spriteText.text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Gold);
 	}
 
 	public void SetInitInfo(WrapPBUniqueId id)

@@ -1,7 +1,5 @@
 using UnityEngine;
-using gcc;
 using data;
-using EmpireCommonDef;
 
 /// <summary>
 /// 错误代码机
@@ -47,7 +45,7 @@ public class ErrorCodeController
 		//注意：errorCode为0时表示成功操作，不要报错！
 		if(errorCode == 2 && GameSceneController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyHeroCoin, ERemindTipType.FB_HeroInfo_Coin);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_Coins, ERemindTipType.FB_HeroInfo_Coin);
 		}
 		else if(errorCode == 3 && FastBuyController.Instance != null)
 		{
@@ -55,11 +53,11 @@ public class ErrorCodeController
 		}
 		else if(errorCode == 7 && GameSceneController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyActionForce, ERemindTipType.FB_HeroInfo_Action);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_ActionForce, ERemindTipType.FB_HeroInfo_Action);
 		}
 		else if(errorCode == 8 && GameSceneController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyAuthenticAir, ERemindTipType.FB_Sword_Auther);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_AuthenticAir, ERemindTipType.FB_Sword_Auther);
 		}
 		else if(errorCode >= 20000 && GameSceneController.Instance != null)
 		{
@@ -144,9 +142,9 @@ public class ErrorCodeController
 				{
 					// Only these item types offer a store link; every other type gets a plain
 					// error message.
-					case (int)EItemType.EIT_LongQiZhong:
-					case (int)EItemType.EIT_CaiFangZhuLiZhong:
-                    case (int)EItemType.EIT_BaoShi:
+					case (int)EItemType.IT_Horn:
+					case (int)EItemType.IT_Key:
+                    case (int)EItemType.IT_Gem:
 					{
 						
 						GameSceneController.Instance.ShowModalDialog(
@@ -207,7 +205,7 @@ public class ErrorCodeController
 		// takes over from it.
 		if(btnIdx == ENModalButtonIndex.RIGHT && FastBuyController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyHeroCoin, ERemindTipType.FB_HeroInfo_Coin);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_Coins, ERemindTipType.FB_HeroInfo_Coin);
             return;
         }
 
@@ -250,7 +248,7 @@ public class ErrorCodeController
 		// Confirm leaves the dialog open for quick-buy; any other button just closes it.
 		if(btnIdx == ENModalButtonIndex.RIGHT && FastBuyController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyActionForce, ERemindTipType.FB_Dungeon_Action);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_ActionForce, ERemindTipType.FB_Dungeon_Action);
         }
         else
         {
@@ -274,7 +272,7 @@ public class ErrorCodeController
 	{
 		if(btnIdx == ENModalButtonIndex.RIGHT && FastBuyController.Instance != null)
 		{
-            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuyAuthenticAir, ERemindTipType.FB_HeroInfo_Auther);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_AuthenticAir, ERemindTipType.FB_HeroInfo_Auther);
          }
         else
         {

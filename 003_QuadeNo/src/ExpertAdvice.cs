@@ -35,9 +35,9 @@ public class ExpertAdvice : IAdventureBase
     private void Awake()
     {
         spriteLink = gameObject.GetComponent<SpriteLink>();
-        imageList[EExpertAdviceType.ExpertAdviceType_1] = 2026u;
-        imageList[EExpertAdviceType.ExpertAdviceType_2] = 2020u;
-        imageList[EExpertAdviceType.ExpertAdviceType_3] = 2019u;
+        imageList[EExpertAdviceType.EAdviceType_Low] = 2026u;
+        imageList[EExpertAdviceType.EAdviceType_Middle] = 2020u;
+        imageList[EExpertAdviceType.EAdviceType_High] = 2019u;
     }
 
     protected override void OnStart()

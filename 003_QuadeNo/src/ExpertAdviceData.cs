@@ -1,5 +1,4 @@
 using data;
-using Utils;
 
 
 public class ExpertAdviceData : IAdventureDataBase

@@ -42,7 +42,7 @@ public class FastBuyController : MonoBehaviour {
 		instance = null;
 	}
 	
-	public void SetInitParam(EFastBuyType fastBuyType, ERemindTipType tipType, object data, bool justBuy = false)
+	public void SetInitParam(EFastBuyType fastBuyType, ERemindTipType tipType, object data = null, bool justBuy = false)
 	{
 		this.mBuyType = fastBuyType;
 		this.mData = data;
@@ -62,30 +62,30 @@ public class FastBuyController : MonoBehaviour {
 		uint nowTimes = 0;
 		switch(mBuyType)
 		{
-		case EFastBuyType.EFT_FORCEPOINT:
-			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUY_FORCEPOINT_TIMES);
+		case EFastBuyType.FastBuy_ActionForce:
+			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FastBuyActionForce);
 			break;
-		case EFastBuyType.EFT_AUTHENTICAIRPOINT:
-			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUY_AUTHENTICAIRPOINT_TIMES); 
+		case EFastBuyType.FastBuy_AuthenticAir:
+			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir); 
 			break;
-		case EFastBuyType.EFT_COINPOINT:
-			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUY_COINPOINT_TIMES); 
+		case EFastBuyType.FastBuy_Coins:
+			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FastBuyCoins); 
 			break;
-		case EFastBuyType.EFT_FBPOINT:
+		case EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes:
 			nowTimes = HeroData.Instance.GetAddMonsterKillTimesBuyTimes((uint)mData);
 			break;
-		case EFastBuyType.EFT_HEROISLANDPOINT:
-			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUYHEROISLAND_TIMES); 
+		case EFastBuyType.FastBuy_HeroIslandIncLimit:
+			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes); 
 			break;
-		case EFastBuyType.EFT_FBEXPERIENCEPOINT:
+		case EFastBuyType.FastBuy_HardInstanceMonsterKillTimes:
 			nowTimes = HeroData.Instance.GetAddMonsterKillTimesBuyTimes((uint)mData);
 			break;
-		case EFastBuyType.EFT_WRESTPOINT:
-			((VIPControlConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl)).GetParamFuncParam(EVIPControlType.EVCT_WRESTSLOTPOINT, myVipLevel, ref maxTimes);
-			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_DARING_FIGHT_SLOT_BUY_TIMES);
+		case EFastBuyType.FastBuy_WrestSlotTimes:
+			((VIPControlConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl)).GetParamFuncParam(EVIPControlType.VCT_WrestSlotFastBuyTime, myVipLevel, ref maxTimes);
+			nowTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyTime);
 			break;
-		case EFastBuyType.EFT_BLOOD_FIGHT:
-			nowTimes = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_BLOOD_BUY_TIMES);
+		case EFastBuyType.FastBuy_BloodFightRevive:
+			nowTimes = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes);
 			break;
 		}
 		
@@ -114,39 +114,39 @@ public class FastBuyController : MonoBehaviour {
 		
 		switch(mBuyType)
 		{
-		case EFastBuyType.EFT_FORCEPOINT:
+		case EFastBuyType.FastBuy_ActionForce:
 			p = LuaCalcValue.CalcTiliCostAndGive(nowTimes);
 			unit = unit_Dian;
 			break;
-		case EFastBuyType.EFT_AUTHENTICAIRPOINT:
-			FastBuyBase fb = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUY_AUTHENTICAIRPOINT_TIMES));
+		case EFastBuyType.FastBuy_AuthenticAir:
+			FastBuyBase fb = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir));
 			ConsumptionTemplate ct = ConfigInstance.Instance().GetConsumption(fb.consumptionId);
 			if (ct == null)
 			{
 				return;
 			}
 			
-			uint fblowMoney = ct.GetConsumptionParamByType(EConsumptionParams.ECP_BUY_LEVEL_ID);
+			uint fblowMoney = ct.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
 			p = new PBUIntPair();
 			p.first = fblowMoney;
 			p.second = fb.val;
 			unit = unit_Dian;
 			break;
-		case EFastBuyType.EFT_COINPOINT:
+		case EFastBuyType.FastBuy_Coins:
 			p = LuaCalcValue.CalcCoinCostAndGive(nowTimes);
 			break;
-		case EFastBuyType.EFT_FBPOINT:
-		case EFastBuyType.EFT_FBEXPERIENCEPOINT:
+		case EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes:
+		case EFastBuyType.FastBuy_HardInstanceMonsterKillTimes:
 			// The dungeon count is read again from mData rather than using nowTimes, so the
 			// current price matches the per-dungeon buy count.
 			p = LuaCalcValue.CalcDungeonChallengeTimesCostAndGive(HeroData.Instance.GetAddMonsterKillTimesBuyTimes((uint)mData));
 			unit = unit_Ci;
 			break;
-		case EFastBuyType.EFT_HEROISLANDPOINT:
+		case EFastBuyType.FastBuy_HeroIslandIncLimit:
 			p = LuaCalcValue.CalcSwordChallengeTimesCostAndGive( nowTimes );
 			unit = unit_Ci;
 			break;
-		case EFastBuyType.EFT_WRESTPOINT:
+		case EFastBuyType.FastBuy_WrestSlotTimes:
 			FastBuyBase fb2 = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)nowTimes);
 			ConsumptionTemplate ct2 = ConfigInstance.Instance().GetConsumption(fb2.consumptionId);
 			if (ct2 == null)
@@ -154,13 +154,13 @@ public class FastBuyController : MonoBehaviour {
 				return;
 			}
 			
-			uint fblowMoney2 = ct2.GetConsumptionParamByType(EConsumptionParams.ECP_BUY_LEVEL_ID);
+			uint fblowMoney2 = ct2.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
 			p = new PBUIntPair();
 			p.first = fblowMoney2;
 			p.second = fb2.val;
 			unit = unit_Ci;
 			break;
-		case EFastBuyType.EFT_BLOOD_FIGHT:
+		case EFastBuyType.FastBuy_BloodFightRevive:
 			FastBuyBase fb3 = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)nowTimes);
 			ConsumptionTemplate ct3 = ConfigInstance.Instance().GetConsumption(fb3.consumptionId);
 			if (ct3 == null)
@@ -168,7 +168,7 @@ public class FastBuyController : MonoBehaviour {
 				return;
 			}
 			
-			uint fblowMoney3 = ct3.GetConsumptionParamByType(EConsumptionParams.ECP_BUY_LEVEL_ID);
+			uint fblowMoney3 = ct3.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
 			p = new PBUIntPair();
 			p.first = fblowMoney3;
 			p.second = fb3.val;
@@ -200,7 +200,7 @@ public class FastBuyController : MonoBehaviour {
 		PBUIntPair pairUse = null;
 		switch(mBuyType)
 		{
-		case EFastBuyType.EFT_FORCEPOINT:
+		case EFastBuyType.FastBuy_ActionForce:
 			uint tiliCost1 = HeroData.Instance.GetItem(Consts.TiLiDan);
 			uint tiliCost2 = HeroData.Instance.GetItem(Consts.biggerTiLiDan);
 			uint tiliCost3 = HeroData.Instance.GetItem(Consts.biggestTiLiDan);
@@ -241,7 +241,7 @@ public class FastBuyController : MonoBehaviour {
 			// priced at nowTimes + 1 while the main price uses nowTimes.
 			pairUse = LuaCalcValue.CalcTiliCostAndGive( nowTimes + 1);
 			break;
-		case EFastBuyType.EFT_AUTHENTICAIRPOINT:
+		case EFastBuyType.FastBuy_AuthenticAir:
 			uint water = HeroData.Instance.GetItem(Consts.ZhenQiDan);
 			uint bigCup = HeroData.Instance.GetItem(Consts.biggerZhenQiDan);
 			uint biggestCup = HeroData.Instance.GetItem(Consts.biggestZhenQiDan);
@@ -275,35 +275,35 @@ public class FastBuyController : MonoBehaviour {
 			}
 			
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fasdbuy.authenticAirPoint" );
-			FastBuyBase fb = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERDV_BUY_AUTHENTICAIRPOINT_TIMES) + 1);
+			FastBuyBase fb = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir) + 1);
 			ConsumptionTemplate ct = ConfigInstance.Instance().GetConsumption(fb.consumptionId);
 			if (ct == null)
 			{
 				return;
 			}
 			
-			uint fblowMoney = ct.GetConsumptionParamByType(EConsumptionParams.ECP_BUY_LEVEL_ID);
+			uint fblowMoney = ct.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
 			pairUse = new PBUIntPair();
 			pairUse.first = fblowMoney;
 			pairUse.second = fb.val;
 			break;
-		case EFastBuyType.EFT_COINPOINT:
+		case EFastBuyType.FastBuy_Coins:
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.coinPoint" );
 			pairUse = LuaCalcValue.CalcCoinCostAndGive( nowTimes + 1);
 			break;
-		case EFastBuyType.EFT_FBPOINT:
-		case EFastBuyType.EFT_FBEXPERIENCEPOINT:
+		case EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes:
+		case EFastBuyType.FastBuy_HardInstanceMonsterKillTimes:
 		// EFT_FBCHAMPION only reaches here if a caller skips Init's checks; Init and the first
 		// switch have no case for it.
-		case EFastBuyType.EFT_FBCHAMPION:
+		case EFastBuyType.FastBuy_HeroInstanceMonsterKillTimes:
 		LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.fbPoint" );
 			pairUse = LuaCalcValue.CalcDungeonChallengeTimesCostAndGive( nowTimes + 1);
 			break;
-		case EFastBuyType.EFT_HEROISLANDPOINT:
+		case EFastBuyType.FastBuy_HeroIslandIncLimit:
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.heroIslandPoint" );
 			pairUse = LuaCalcValue.CalcSwordChallengeTimesCostAndGive( nowTimes + 1);
 			break;
-		case EFastBuyType.EFT_WRESTPOINT:
+		case EFastBuyType.FastBuy_WrestSlotTimes:
 			if ( nowTimes <= maxBuyTimes )
 			{
 				FastBuyBase fb2 = ((FastBuyConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_FastBuy)).GetFastBuyBaseById((uint)mBuyType, (int)nowTimes + 1);
@@ -313,14 +313,14 @@ public class FastBuyController : MonoBehaviour {
 					return;
 				}
 				
-				uint fblowMoney2 = ct2.GetConsumptionParamByType(EConsumptionParams.ECP_BUY_LEVEL_ID);
+				uint fblowMoney2 = ct2.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
 				pairUse = new PBUIntPair();
 				pairUse.first = fblowMoney2;
 				pairUse.second = fb2.val;
 			}
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.wrestSlotPoint" );
 			break;
-		case EFastBuyType.EFT_BLOOD_FIGHT:
+		case EFastBuyType.FastBuy_BloodFightRevive:
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.bloodFightPoint" );
 			// Blood fight shows no next-purchase preview; pairUse stays null so the "times" label
 			// is left untouched below.
@@ -335,7 +335,7 @@ public class FastBuyController : MonoBehaviour {
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("times"), "fastbuy.buydesc2NextPoint",new object[]{pairUse.first, pairUse.second + unit + buytype});
 		
 		//当前意犹未尽
-		if ( mBuyType == EFastBuyType.EFT_BLOOD_FIGHT )
+		if ( mBuyType == EFastBuyType.FastBuy_BloodFightRevive )
 		{
 			sl.GetSpriteText("desc").text = string.Empty;
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("bloodFight"), "fastbuy.bloodFight",new object[]{p.first}); 
@@ -354,7 +354,7 @@ public class FastBuyController : MonoBehaviour {
 		// stay a uint.
 		closeBtn.data = p.first;
 		
-		if(mBuyType == EFastBuyType.EFT_WRESTPOINT)
+		if(mBuyType == EFastBuyType.FastBuy_WrestSlotTimes)
 		{
 			// This overwrites any next-purchase text set into the same "times" label above.
 			LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("times"), "fastbuy.times", new object[]{leftTimes});
@@ -396,7 +396,7 @@ public class FastBuyController : MonoBehaviour {
 		uint dropID = 0;
 		// Players who have recharged before see the next VIP tier's gift; players who never
 		// recharged see the first-recharge reward from constant 2100.
-		if(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_TOTAL_RECHARGE_GOLD) > 0)
+		if(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TotalRecharge) > 0)
 		{
 			uint maxVipLevel = ConfigInstance.Instance().GetMaxVIPLevel();
 			
@@ -411,7 +411,7 @@ public class FastBuyController : MonoBehaviour {
 				
 				// Cast to uint after subtracting; if current VIP exp already meets the next tier's
 				// requirement this wraps to a very large number.
-				uint needGold = (uint)(vip.m_NeedMoney - HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_VIP_EXP));
+				uint needGold = (uint)(vip.m_NeedMoney - HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VipExp));
 				// The description is set before the gift lookups, so it still shows when any later
 				// lookup fails and no items are laid out.
 				LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("desc"), "fastrecharge.nextvip", new object[]{needGold, vip.m_VIPLevel} );
@@ -563,7 +563,7 @@ public class FastBuyController : MonoBehaviour {
 	
 	private void OnClickClose()
 	{
-		if(mBuyType == EFastBuyType.EFT_BLOOD_FIGHT && BloodFightPanel.Instance != null)
+		if(mBuyType == EFastBuyType.FastBuy_BloodFightRevive && BloodFightPanel.Instance != null)
 		{
 			BloodFightPanel.Instance.RefreshPointInfo();
 		}
@@ -589,7 +589,7 @@ public class FastBuyController : MonoBehaviour {
 	private void SureBuy(uint costValue)
 	{
 		// Too little currency opens the recharge prompt instead of sending the request.
-		if((uint)costValue > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_SILVER))
+		if((uint)costValue > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Gold))
 		{
 			InitRechargeGO();
 			return;
@@ -599,7 +599,7 @@ public class FastBuyController : MonoBehaviour {
 		req.fast_buy_type = (uint)mBuyType;
 		
 		// Only the dungeon types send a parameter, the dungeon id passed in as data.
-		if(mBuyType == EFastBuyType.EFT_FBEXPERIENCEPOINT || mBuyType == EFastBuyType.EFT_FBPOINT)
+		if(mBuyType == EFastBuyType.FastBuy_HardInstanceMonsterKillTimes || mBuyType == EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes)
 			if(mData != null)//自己判断是否有值
 				req.param.Add((uint)mData);
 		
@@ -617,7 +617,7 @@ public class FastBuyController : MonoBehaviour {
 	
 	private void OnClickBtn(GameSceneController.ANCHOR_LAYER anchorLayer, ENModalButtonIndex idx)
 	{
-		if(idx == ENModalButtonIndex.ENMBI_LEFT)
+		if(idx == ENModalButtonIndex.LEFT)
 		{
 			OnClickRecharge();
 		}
@@ -643,16 +643,16 @@ public class FastBuyController : MonoBehaviour {
 		}
 		switch(mBuyType)
 		{
-		case EFastBuyType.EFT_FORCEPOINT:
-		case EFastBuyType.EFT_AUTHENTICAIRPOINT:
-		case EFastBuyType.EFT_COINPOINT:
-		case EFastBuyType.EFT_HEROISLANDPOINT:
-		case EFastBuyType.EFT_WRESTPOINT:
-		case EFastBuyType.EFT_FBPOINT:
-		case EFastBuyType.EFT_FBEXPERIENCEPOINT:
+		case EFastBuyType.FastBuy_ActionForce:
+		case EFastBuyType.FastBuy_AuthenticAir:
+		case EFastBuyType.FastBuy_Coins:
+		case EFastBuyType.FastBuy_HeroIslandIncLimit:
+		case EFastBuyType.FastBuy_WrestSlotTimes:
+		case EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes:
+		case EFastBuyType.FastBuy_HardInstanceMonsterKillTimes:
 			GameSceneController.Instance.ShowNotice( LanguageManager.Instance.GetTextByIdWithArgs("fastbuy.success.desc", new object[]{LanguageManager.Instance.GetTextById(""+mBuyType), lastRecoverValue}), 26);
 			break;
-		case EFastBuyType.EFT_BLOOD_FIGHT:
+		case EFastBuyType.FastBuy_BloodFightRevive:
 			GameSceneController.Instance.ShowNotice( LanguageManager.Instance.GetTextById("fastbuy.success.bloodFight"), 26);
 			if(BloodFightPanel.Instance != null)
 			{

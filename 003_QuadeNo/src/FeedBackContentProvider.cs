@@ -1,7 +1,6 @@
 using UnityEngine;
 using data;
 using protocol;
-using business;
 
 /// <summary>
 /// Passes the scrolling grid's requests for feedback reply rows on to FeedBackController.

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using data;
-using EmpriseSerializer;
 using LitJson;
 
 public class FeedBackController : MonoBehaviour {
@@ -125,13 +124,13 @@ public class FeedBackController : MonoBehaviour {
 
 		var jsonData = new Hashtable();
 		jsonData["method"] = "Feedback.sendFeedback";
-		jsonData["mid"]=string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.EWIV_ID);
-		jsonData["username"]=Utility.GetStringFromUnicode(HeroData.Instance.GetHeroStringProp(EWarriorStringProps.EWSP_NAME));
+		jsonData["mid"]=string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
+		jsonData["username"]=Utility.GetStringFromUnicode(HeroData.Instance.GetHeroStringProp(EWarriorStringProps.WarriorStringProps_Nick));
 		jsonData["mtkey"]=mtKey;
 		jsonData["time"]=string.Empty + LocalServerTimeManager.Instance.GetNowTime();
 		 
 		var param = new Hashtable();
-		if (Consts.CLIENTTYPE == EClientType.Nduo)
+		if (Consts.CLIENTTYPE == EClientType.ClientType_91Android)
 		{
 			var channelbase = NdInterface.Instance();
 			param["appid"]=channelbase.NowChannelBase.clientType;
@@ -297,12 +296,12 @@ public class FeedBackController : MonoBehaviour {
 		
 		var jsonData = new Hashtable();
 		jsonData["method"] = "Feedback.mGetFeedback";
-		jsonData["mid"]=string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.EWIV_ID);
+		jsonData["mid"]=string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 		jsonData["mtkey"]=mtKey;
 		jsonData["time"]=string.Empty+LocalServerTimeManager.Instance.GetNowTime();
 		
 		var param = new Hashtable();
-		if (Consts.CLIENTTYPE == EClientType.Nduo)
+		if (Consts.CLIENTTYPE == EClientType.ClientType_91Android)
 		{
 			
 			param["appid"]=string.Empty + NdInterface.Instance().NowChannelBase.clientType;
@@ -411,7 +410,7 @@ public class FeedBackController : MonoBehaviour {
 			UILabel title = link.GetSpriteText("title");
 			
 			LanguageManager.Instance.SetSpriteText(content,Utility.GetStringFromUnicode(dic["msgtitle"].ToString()));
-			LanguageManager.Instance.SetSpriteText(title,HeroData.Instance.GetHeroStringProp(EWarriorStringProps.EWSP_NAME));
+			LanguageManager.Instance.SetSpriteText(title,HeroData.Instance.GetHeroStringProp(EWarriorStringProps.WarriorStringProps_Nick));
 
 			Transform gmReply = link.GetTransform("gmReply");
 			// The GM reply block is placed directly under the player's text, so long messages push

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using data;
-using AudioV2;
 
 public partial class FightController : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using ProtoBuf;
 using System.Collections.Generic;
 using data;
-using HighlightingSystem;
 #if UNITY_EDITOR
 using UnityEditor;
 #endif
@@ -134,7 +133,7 @@ public partial class FightController : MonoBehaviour
 			case FightType.BloodFight:
 				uint vipLv = ConfigInstance.Instance ().GetMyVIPLV ();
 				uint openVipLv = 0;
-				ConfigInstance.Instance ().GetOpenFuncVIPLevel (EVIPControlType.ECT_ShowBattleExit, ref openVipLv);
+				ConfigInstance.Instance ().GetOpenFuncVIPLevel (EVIPControlType.VCT_BloodFightSkip, ref openVipLv);
 
 				if (vipLv >= openVipLv) {
 					ShowEndFightBtn (true);
@@ -417,10 +416,10 @@ public partial class FightController : MonoBehaviour
 	{
 		switch (attackType)
 		{
-		case EAttackType.EAT_Normal:
+		case EAttackType.AttackType_Close:
 			attacker.PlayAnim(OneCharactor.CharactorAnim.Anim_NormalFight,false,PlayAttackEffect,true, 0.5f);
 			break;
-		case EAttackType.EAT_Skill:
+		case EAttackType.AttackType_Distance:
 			attacker.PlayAnim(OneCharactor.CharactorAnim.Anim_SkillFight,false,PlayAttackEffect,true, 0.5f);
 			break;
 		default:

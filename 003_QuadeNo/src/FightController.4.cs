@@ -719,10 +719,10 @@ public partial class FightController : MonoBehaviour
                 skill = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Skill) as SkillConfig).GetSkillById(item.SublistID);
             }
 
-            if (skill != null && skill.attackType == (uint)data.EAttackType.ATTACK_TYPE_MAGIC)
+            if (skill != null && skill.attackType == (uint)data.EAttackType.AttackType_Distance)
             {
                 // 如果是法术攻击
-                PlayAttackAnim(atker, data.EAttackType.ATTACK_TYPE_MAGIC);
+                PlayAttackAnim(atker, data.EAttackType.AttackType_Distance);
                 isPhysicalAttack = false;
             }
 
@@ -774,11 +774,11 @@ public partial class FightController : MonoBehaviour
                 // found; any resolved non-magic skill is passed as magic.
                 if (skill == null)
                 {
-                    tp.data = new object[] { atker, data.EAttackType.ATTACK_TYPE_PHYSICS };
+                    tp.data = new object[] { atker, data.EAttackType.AttackType_Close };
                 }
                 else
                 {
-                    tp.data = new object[] { atker, data.EAttackType.ATTACK_TYPE_MAGIC };
+                    tp.data = new object[] { atker, data.EAttackType.AttackType_Distance };
                 }
 
                 // Duration scales with path length so every dash moves at the same speed; a target

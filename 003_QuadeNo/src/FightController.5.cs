@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using data;
 using protocol;
-using Carriage.UIModuleToHelpSystem;
 
 public partial class FightController : MonoBehaviour
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using GCGame.Table;
-using GCGame;
 
 public partial class FightController : MonoBehaviour
 {
@@ -40,7 +38,7 @@ public partial class FightController : MonoBehaviour
     {
         // Only the first modal button opens the adventure panel; any other button just closes the
         // dialog.
-        if (idx == ENModalButtonIndex.ENMODALBUTTONINDEX_FIRST)
+        if (idx == ENModalButtonIndex.LEFT)
         {
             GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_011QiYu);
             AdventurePanel panel = go.GetComponent<AdventurePanel>();
@@ -51,7 +49,7 @@ public partial class FightController : MonoBehaviour
 
     private void OnClickModalBtn(GameSceneController.ANCHOR_LAYER anchorLayer, ENModalButtonIndex idx)
     {
-        if (idx == ENModalButtonIndex.ENMODALBUTTONINDEX_FIRST)
+        if (idx == ENModalButtonIndex.LEFT)
         {
             CallRefightDel();
         }
@@ -276,12 +274,12 @@ public partial class FightController : MonoBehaviour
 
                         rtLink.GetTransform("soulSign").gameObject.SetActive(false);
 
-                        if (itemBase.ItemType == (uint)data.EPackageType.SoulItem)
+                        if (itemBase.ItemType == (uint)data.EItemType.IT_CardFragment)
                         {
                             rtLink.GetTransform("soulSign").gameObject.SetActive(true);
                             LanguageManager.Instance.SetSpriteTextWithStringId(rtLink.GetSpriteText("name"), "acupoint.hun");
                         }
-                        else if (itemBase.ItemType == (uint)data.EPackageType.EmblemItem)
+                        else if (itemBase.ItemType == (uint)data.EItemType.IT_OrgAirFragment)
                         {
                             rtLink.GetTransform("soulSign").gameObject.SetActive(true);
                             LanguageManager.Instance.SetSpriteTextWithStringId(rtLink.GetSpriteText("name"), "static.lack");
@@ -594,7 +592,7 @@ public partial class FightController : MonoBehaviour
                     foreach (uint param in one_map_loot.allPrograms.Keys)
                     {
                         // UserPower awards are never listed on the map award.
-                        if (param == (uint)(data.EParamAwardType.UserPower))
+                        if (param == (uint)(data.EParamAwardType.PAT_ActionForce))
                         {
                             continue;
                         }
@@ -726,10 +724,10 @@ public partial class FightController : MonoBehaviour
         ConsumptionTemplate _consumption = ConfigInstance.Instance().GetConsumption(g.consumptionID);
         if (_consumption == null)
             return;
-        uint needIntegra = _consumption.GetConsumptionParamByType(data.EConsumptionParams.changguan_jf);
+        uint needIntegra = _consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_Prestige);
 
         // 检查积分够不够
-        uint nowIntegra = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.changguan_jf);
+        uint nowIntegra = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Prestige);
 
         UIButton cancelBtn = link.GetButton("cancel");
         // The exchange button works only when the player's points reach the amount required;

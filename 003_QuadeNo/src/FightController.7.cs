@@ -104,7 +104,7 @@ public partial class FightController : MonoBehaviour
             // gold.
             for (int i = 0; i < m_lootReward.param_awards.Count; i++)
             {
-                PBParamAward award = m_lootReward.param_awards[i];
+                PBParamLootAward award = m_lootReward.param_awards[i];
                 if (award.param_award_type == 4 && award.value > 0)
                 {
                     lastGold = award.value;
@@ -170,7 +170,7 @@ public partial class FightController : MonoBehaviour
                     lastStar.FindChild("Sprite0" + i).gameObject.SetActive(false);
                 }
 
-                uint nowLocalPoint = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BLOOD_FIGHT_NOW_POINT);
+                uint nowLocalPoint = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot);
                 uint nowPoint = 0;
                 // A stored point id of 0 means no current point is set, so the config lookup is
                 // skipped and nowPoint stays 0.
@@ -390,7 +390,7 @@ public partial class FightController : MonoBehaviour
                         WrapWarrior warrior = HeroData.Instance.GetWarriorById(warriorId);
                         foreach (WrapPBUniqueId wpbId in warrior.warrior.equipSlots.Values)
                         {
-                            WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.Equipment).GetWrapEquip(wpbId);
+                            WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(wpbId);
                             // An equipped item below the hero's level suggests strengthening. The
                             // inner break stops the slot scan, and shouldAdd stops the warrior
                             // scan on its next pass.
@@ -435,7 +435,7 @@ public partial class FightController : MonoBehaviour
 
                     foreach (WrapPBUniqueId skillId in warrior.warrior.skillSlots.Values)
                     {
-                        WrapSkill wrapSkill = HeroData.Instance.GetBagByType(EBagType.Skill).GetWrapSkill(skillId);
+                        WrapSkill wrapSkill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(skillId);
                         // A skill below its maximum level, as computed by LuaCalcValue, suggests
                         // an upgrade.
                         if (wrapSkill.skill.level < LuaCalcValue.GetItemMaxLevel(wrapSkill.skill.template_id))
@@ -462,7 +462,7 @@ public partial class FightController : MonoBehaviour
                 fightLink.GetButton("skillupgrade").gameObject.SetActive(false);
             }
             shouldAdd = false;
-            BtnLevCtrBase typeBase = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.FzPage);
+            BtnLevCtrBase typeBase = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.EFLOT_Dizi_PeiYang);
             // The develop and acupoint suggestions are also gated by the hero level that opens
             // their page.
             if (addFrCount < 2 && HeroData.Instance.HeroLevel >= typeBase.m_Lev)
@@ -472,7 +472,7 @@ public partial class FightController : MonoBehaviour
                     WrapWarrior warrior = HeroData.Instance.GetWarriorById(warriorId);
 
                     // Only a warrior with positive FZ_EXP triggers the develop suggestion.
-                    if (warrior.warrior.GetIntProp(EWarriorIntProps.FZ_EXP) > 0)
+                    if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Potentiality) > 0)
                     {
                         tempMessage = UIButtonMessage.AttachUIButtonMessageForGO(fightLink.GetButton("develop").gameObject);
                         tempMessage.target = this.gameObject;
@@ -495,7 +495,7 @@ public partial class FightController : MonoBehaviour
                 fightLink.GetButton("develop").gameObject.SetActive(false);
             }
             shouldAdd = false;
-            typeBase = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.XueweiPage);
+            typeBase = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.EFLOT_Dizi_JingMai);
             if (addFrCount < 2 && HeroData.Instance.HeroLevel >= typeBase.m_Lev)
             {
                 // Acupoints below the level cap from constant 3100 trigger the suggestion.
@@ -561,9 +561,9 @@ public partial class FightController : MonoBehaviour
                 fightLink.GetTransform("lose").GetComponent<SpriteLink>().GetTransform("blood").gameObject.SetActive(true);
 
                 GCBloodFightChooseMonsterAck ack = (GCBloodFightChooseMonsterAck)primiFightData;
-                uint enTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.BLOOD_FIGHT_LAST_TIMES);
+                uint enTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes);
                 uint maxTime = 0;
-                ((VIPControlConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl)).GetParamFuncParam(EVIPControlType.BloodFightNumChange,
+                ((VIPControlConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl)).GetParamFuncParam(EVIPControlType.VCT_BloodFight,
                 ConfigInstance.Instance().GetMyVIPLV(), ref maxTime);
                 // The remaining-attempts text is only set when the VIP maximum is at least the
                 // used count, which keeps the unsigned subtraction from wrapping.
@@ -652,7 +652,7 @@ public partial class FightController : MonoBehaviour
         VIPLevelConfig vipConfig = (VIPLevelConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPLevel);
         //快速输入 VIP等级
         uint vipLvLimit = 0;
-        ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.FightSpeedVoice, ref vipLvLimit);
+        ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.VCT_PVPVoice, ref vipLvLimit);
         // Arena-style PvP fights show the voice button only when the player's VIP level meets the
         // configured minimum.
         switch (_fightType)
@@ -797,7 +797,7 @@ public partial class FightController : MonoBehaviour
             isRecording = true;
             GameSceneController.Instance.ShowAnim(Consts.GamePrefabPath + Consts.GM_054Record_Ani);
             //Save The Data To The SD Card
-            string folder = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ID) + "/" + "AV";
+            string folder = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/" + "AV";
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);

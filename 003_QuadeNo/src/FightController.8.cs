@@ -89,7 +89,7 @@ public partial class FightController : MonoBehaviour
 
                         // 名字
                         // 名字默认有
-                        string warriorName = warriors[k].warrior.GetStringProp(EWarriorStringProps.WSP_Name);
+                        string warriorName = warriors[k].warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick);
                         if (string.IsNullOrEmpty(warriorName))
                         {
                             warriorName = item.m_ItemName;
@@ -98,7 +98,7 @@ public partial class FightController : MonoBehaviour
 
                         // 等级
                         // 先设置啊
-                        uint nowLevel = warriors[k].warrior.GetIntProp(EWarriorIntProps.WIP_Level);
+                        uint nowLevel = warriors[k].warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
                         LanguageManager.Instance.SetSpriteText(warriorTr.FindChild("L01").GetComponent<UILabel>(), nowLevel.ToString());
                         // 播个动画
                         uint oldLevel = nowLevel;
@@ -128,7 +128,7 @@ public partial class FightController : MonoBehaviour
                             (EItemQuality)item.Quality);
                         // The bar value can exceed 1: it adds one per level gained, so going from
                         // level 3 to 5 with 40 of 200 exp shows 0.2 + 2 = 2.2.
-                        slider.value = ((float)warriors[k].warrior.GetIntProp(EWarriorIntProps.WIP_Experience) / (float)levelUpExp) + (float)nowLevel - (float)m_WarriorLevelInfo[warriors[k].warrior.templateId];                        
+                        slider.value = ((float)warriors[k].warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Exp) / (float)levelUpExp) + (float)nowLevel - (float)m_WarriorLevelInfo[warriors[k].warrior.templateId];                        
                     }
 
                     ShowRewardOnEndPanel();
@@ -194,13 +194,13 @@ public partial class FightController : MonoBehaviour
                 IconDynAtlasManager.Instance.SetSprite(rewardTr.FindChild("Icon").GetComponent<UISprite>(), item.m_AtlasPath, item.m_SpriteName);
                 UIHelper.SetQualitySpriteByQuality(rewardTr.FindChild("bg").GetComponent<UISprite>(), item.Quality);
                 rewardTr.FindChild("Sign").gameObject.SetActive(false);
-                if (item.ItemType == (uint)EItemType.IT_FairySoul)
+                if (item.ItemType == (uint)EItemType.IT_CardFragment)
                 {
                    rewardTr.FindChild("Sign").gameObject.SetActive(true);
                    LanguageManager.Instance.SetSpriteTextWithStringId(rewardTr.FindChild("Sign/Label").GetComponent<UILabel>(), "acupoint.hun");
                 }
-                else if (item.ItemType == (uint)EItemType.IT_WarriorFragment || item.ItemType == (uint)EItemType.IT_SkillFragment ||
-                    item.ItemType == (uint)EItemType.IT_WarriorRange || item.ItemType == (uint)EItemType.IT_CardFragment || item.ItemType == (uint)EItemType.IT_EquipmentFragment)
+                else if (item.ItemType == (uint)EItemType.IT_CardFragment || item.ItemType == (uint)EItemType.IT_SkillFragment ||
+                    item.ItemType == (uint)EItemType.IT_OrgAirFragment || item.ItemType == (uint)EItemType.IT_CardFragment || item.ItemType == (uint)EItemType.IT_EquipFragment)
                 {
                     rewardTr.FindChild("Sign").gameObject.SetActive(true);
                     LanguageManager.Instance.SetSpriteTextWithStringId(rewardTr.FindChild("Sign/Label").GetComponent<UILabel>(), "static.lack");
@@ -208,7 +208,7 @@ public partial class FightController : MonoBehaviour
 
                 // 名称                
                 string warriorName = string.Empty;
-                if (item.Quality != (uint)EItemQuality.IQ_White)
+                if (item.Quality != (uint)EItemQuality.IQ_WHITE)
                 {
                     warriorName = Consts.ItemQualityColorStr[(EItemQuality)item.Quality];
                 }
@@ -225,14 +225,14 @@ public partial class FightController : MonoBehaviour
             {
                 for (int i = 0; i < m_lootReward.param_awards.Count; i++)
                 {
-                    if (m_lootReward.param_awards[i].param_award_type == (int)(EParamAwardType.PAT_Energy))
+                    if (m_lootReward.param_awards[i].param_award_type == (int)(EParamAwardType.PAT_ActionForce))
                     {
                         Transform rewardTr = rewardTrArr[index];
-                        UIHelper.InitRewardParamSprite(rewardTr.FindChild("Icon").GetComponent<UISprite>(), (EParamAwardType)(int)(EParamAwardType.PAT_Energy));
-                        UIHelper.SetQualitySpriteByQuality(rewardTr.FindChild("bg").GetComponent<UISprite>(), (uint)(EItemQuality.IQ_White));
+                        UIHelper.InitRewardParamSprite(rewardTr.FindChild("Icon").GetComponent<UISprite>(), (EParamAwardType)(int)(EParamAwardType.PAT_ActionForce));
+                        UIHelper.SetQualitySpriteByQuality(rewardTr.FindChild("bg").GetComponent<UISprite>(), (uint)(EItemQuality.IQ_WHITE));
                         rewardTr.FindChild("Sign").gameObject.SetActive(false);
 
-                        LanguageManager.Instance.SetSpriteText(rewardTr.FindChild("L04").GetComponent<UILabel>(), LanguageManager.Instance.GetTextById(((EParamAwardType)(EParamAwardType.PAT_Energy)).ToString()));
+                        LanguageManager.Instance.SetSpriteText(rewardTr.FindChild("L04").GetComponent<UILabel>(), LanguageManager.Instance.GetTextById(((EParamAwardType)(EParamAwardType.PAT_ActionForce)).ToString()));
                         LanguageManager.Instance.SetSpriteText(rewardTr.FindChild("L05").GetComponent<UILabel>(), string.Empty + m_lootReward.param_awards[i].value);
                         index++;
                     }
@@ -377,7 +377,7 @@ public partial class FightController : MonoBehaviour
         for (int i = 0; i < detailList.Count; ++i)
         {
             // Kite actions are dropped here; Talk only handles types 1 and 3.
-            if (detailList[i].actionType == (uint)ENFightTalkActionType.FTAT_Kite)
+            if (detailList[i].actionType == (uint)ENFightTalkActionType.ENFTAT_Hide)
             {
                 continue;
             }

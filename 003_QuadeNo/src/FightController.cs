@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using data;
 using protocol;
-using ErrorCode;
 
 public partial class FightController : MonoBehaviour
 {
@@ -209,7 +208,7 @@ public partial class FightController : MonoBehaviour
         refightWaiting = true;
     }
 
-    public void StartFight(FightType type, object param, uint beginTalkId, uint endWinTalkId, uint endLoseTalkId)
+    public void StartFight(FightType type, object param = null, uint beginTalkId = 0, uint endWinTalkId = 0, uint endLoseTalkId = 0)
     {
         _fightType = type;
         startFightData = param;
@@ -319,14 +318,14 @@ public partial class FightController : MonoBehaviour
             if (HeroData.Instance.GetWarriorById(wId) != null)
             {
                 Warrior warrior = HeroData.Instance.GetWarriorById(wId).warrior;
-                m_WarriorLevelInfo.Add(wId, warrior.GetIntProp(EWarriorIntProps.Level));
-                m_warriorExpInfo.Add(wId, warrior.GetIntProp(EWarriorIntProps.Exp));
+                m_WarriorLevelInfo.Add(wId, warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level));
+                m_warriorExpInfo.Add(wId, warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Exp));
 
                 if (warrior.isHero)
                 {
                     // primiLevel takes the level of the hero warrior. If no hero is in the
                     // formation, it keeps its value from an earlier fight.
-                    primiLevel = warrior.GetIntProp(EWarriorIntProps.Level);
+                    primiLevel = warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
                 }
             }
         }
@@ -517,7 +516,7 @@ public partial class FightController : MonoBehaviour
                     Dictionary<string, object> dictionary = new Dictionary<string, object>();
                     dictionary.Add("副本ID", "" + dungeonID);
                     dictionary.Add("胜负", primiProcedure.camp1_win ? "1" : "0");
-                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Level));
+                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
                     TalkingDataGA.OnEvent("战斗_副本", dictionary);
                     Debug.Log("TalkingData Event FB Fight");
                 }
@@ -540,7 +539,7 @@ public partial class FightController : MonoBehaviour
                     // always sends at least one formation in camp2.
                     dictionary.Add("对方ID", "" + ack2.procedure.camp2[0].master.id);
                     dictionary.Add("胜负", ack2.procedure.camp1_win ? "1" : "0");
-                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Level));
+                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
                     TalkingDataGA.OnEvent("战斗_比武", dictionary);
                 }
                 else
@@ -560,7 +559,7 @@ public partial class FightController : MonoBehaviour
                     Dictionary<string, object> dictionary = new Dictionary<string, object>();
                     dictionary.Add("对方ID", "" + ack3.fight_procedure.camp2[0].master.id);
 			        dictionary.Add("胜负", ack3.fight_procedure.camp1_win ? "1" : "0");
-                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Level));
+                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
                     TalkingDataGA.OnEvent("战斗_复仇", dictionary);
                 }
                 else
@@ -592,7 +591,7 @@ public partial class FightController : MonoBehaviour
                     dictionary.Add("残本名字", item.m_ItemName);
                     dictionary.Add("对方ID", "" + ack4.fight_procedure.camp2[0].master.id);
                     dictionary.Add("胜负", ack4.fight_procedure.camp1_win ? "1" : "0");
-                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Level));
+                    dictionary.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
                     TalkingDataGA.OnEvent("战斗_残本抢夺", dictionary);
                 }
                 break;
@@ -613,7 +612,7 @@ public partial class FightController : MonoBehaviour
                 Dictionary<string, object> dictionary5 = new Dictionary<string, object>();
                 dictionary5.Add("对方ID", "" + ack5.fight_procedure.camp2[0].master.id);
                 dictionary5.Add("胜负", ack5.fight_procedure.camp1_win ? "1" : "0");
-                dictionary5.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.Level));
+                dictionary5.Add("自己等级", "" + HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
                 TalkingDataGA.OnEvent("战斗_英雄岛", dictionary5);
                 break;
             case FightType.WrestSlot:
@@ -719,7 +718,7 @@ public partial class FightController : MonoBehaviour
         bool world1Win = false;
         // The local role id is matched against camp1 masters to work out which side the player is
         // on. Replays or spectated fights may leave the player out of camp1.
-        uint roleID = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ID);
+        uint roleID = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 
 
         if ( null != primiProcedure)

@@ -42,7 +42,7 @@ public class FightProcedureContainer : MonoBehaviour
             // never changes procedureData.
             if(changeLeftHeroToSelf)
             {
-                uint curHeroRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERl_RoleId);
+                uint curHeroRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId);
 
                 // The player's side is always taken as camp1[0]. An empty camp1 throws here, and
                 // the catch below turns that into a null result.

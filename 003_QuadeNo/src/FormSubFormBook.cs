@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using data;
 using protocol;
-using ItemTemplate;
 
 /// <summary>
 /// Formation-book panel: lists the books in the form-book bag, tracks one selected book, shows its
@@ -72,7 +71,7 @@ public class FormSubFormBook : IPanelBase
     {
         allBookIds.Clear();
 
-        List<object> tmp = HeroData.Instance.GetItemsListByBagType((uint)EBagType.FormBookBag);
+        List<object> tmp = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
         for (int i = 0; i < tmp.Count; ++i)
         {
             allBookIds.Add((WrapPBUniqueId)tmp[i]);
@@ -97,10 +96,10 @@ public class FormSubFormBook : IPanelBase
             return 1;
         }
 
-        WrapFormBook aBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook((WrapPBUniqueId)a);
+        WrapFormBook aBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)a);
         if (aBook == null) { return -1; }
 
-        WrapFormBook bBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook((WrapPBUniqueId)b);
+        WrapFormBook bBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)b);
         if (bBook == null) { return 1; }
 
         ItemBase aItem = ConfigInstance.Instance().GetItem(aBook.formBook.template_id);
@@ -144,7 +143,7 @@ public class FormSubFormBook : IPanelBase
 
         WrapPBUniqueId id = allBookIds[idx];
 
-        WrapFormBook wrapFormBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(id);
+        WrapFormBook wrapFormBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(id);
         if (wrapFormBook == null) { return; }
 
         ItemBase item = ConfigInstance.Instance().GetItem(wrapFormBook.formBook.template_id);
@@ -241,7 +240,7 @@ public class FormSubFormBook : IPanelBase
 
     void RefreshFormInfo()
     {
-        WrapFormBook wrapFormBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(nowSelectedId);
+        WrapFormBook wrapFormBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(nowSelectedId);
         if(wrapFormBook == null) { return; }
 
         ItemBase item = ConfigInstance.Instance().GetItem(wrapFormBook.formBook.template_id);
@@ -375,7 +374,7 @@ public class FormSubFormBook : IPanelBase
 
     void OnClickUpgrade()
     {
-        WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(nowSelectedId);
+        WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(nowSelectedId);
         if(wrapBook == null) { return; }
 
         GameObject go = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_009ZhenFaZhenJueShengJi);

@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using data;
 using protocol;
-using ItemTemplate;
 
 /// <summary>
 /// Formation panel: places the fielded fighters, works out which combination skills are complete or
@@ -161,7 +160,7 @@ public class FormSubFormation : IPanelBase
                 for(int j = 0; j < composeBase.warriors.Count; ++j)
                 {
                     if(!allFightWarriorTemplateIds.Contains(composeBase.warriors[j]) && 
-                        HeroData.Instance.GetBagByType(EBagType.WarriorBag).GetWrapWarrior(composeBase.warriors[j]) == null)
+                        HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(composeBase.warriors[j]) == null)
                     {
                         allWarriorInBag = false;
                     }
@@ -260,7 +259,7 @@ public class FormSubFormation : IPanelBase
         WrapPBUniqueId id = form.formBookId;
         if (id == null) { return; }
 
-        WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.FormBookBag).GetWrapFormBook(id);
+        WrapFormBook wrapBook = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(id);
         if (wrapBook == null) { return; }
 
         ItemBase book = ConfigInstance.Instance().GetItem(wrapBook.formBook.template_id);

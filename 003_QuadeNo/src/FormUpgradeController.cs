@@ -61,7 +61,7 @@ public class FormUpgradeController : IPanelBase
             return;
         }
 
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.EBT_FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null)
         {
             return;
@@ -80,7 +80,7 @@ public class FormUpgradeController : IPanelBase
     /// </summary>
     void RefreshData()
     {
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.EBT_FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null)
         {
             return;
@@ -109,7 +109,7 @@ public class FormUpgradeController : IPanelBase
         selectedItemsList.Clear();
         // Candidates are every book in the bag except the one equipped in the formation and the
         // one being upgraded.
-        List<System.Object> itemList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.EBT_FormBook);
+        List<System.Object> itemList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_FormBooks);
         for (int i = 0; i < itemList.Count; ++i)
         {
             // 排除正在使用的那个阵诀
@@ -118,7 +118,7 @@ public class FormUpgradeController : IPanelBase
                 continue;
             }
 
-            wfb = HeroData.Instance.GetBagByType(EBagType.EBT_FormBook).GetWrapFormBook((WrapPBUniqueId)itemList[i]);
+            wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook((WrapPBUniqueId)itemList[i]);
             // Assumes every id in the bag list resolves to a book; a null wfb here would throw.
             if ((new WrapPBUniqueId(wfb.formBook.id)).Equals(m_Id))
             {
@@ -291,7 +291,7 @@ public class FormUpgradeController : IPanelBase
         uint curLevel = form.level;
         uint levelUpNeed = LuaCalcValue.GetItemLevelUpNeedExp(form.template_id, form.level);
          
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.EBT_FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         // Experience is read from the bag again rather than from form, so a book replaced since
         // RefreshData is still shown correctly.
         uint curExp = addExp + wfb.formBook.exp;
@@ -718,7 +718,7 @@ public class FormUpgradeController : IPanelBase
 
     void RefreshWhenUpgradeAck()
     {
-        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.EBT_FormBook).GetWrapFormBook(m_Id);
+        WrapFormBook wfb = HeroData.Instance.GetBagByType(EBagType.BagType_FormBooks).GetWrapFormBook(m_Id);
         if (wfb == null)
         {
             return;

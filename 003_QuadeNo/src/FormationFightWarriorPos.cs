@@ -67,7 +67,7 @@ public class FormationFightWarriorPos : UIDragDropItem
         // 武将名
         if (ww.warrior.isHero == true)
         {
-            LanguageManager.Instance.SetSpriteText(name, Consts.ItemQualityColorStr[(EItemQuality)quality] + ww.warrior.GetStringProp(EWarriorStringProps.EWSP_Name));
+            LanguageManager.Instance.SetSpriteText(name, Consts.ItemQualityColorStr[(EItemQuality)quality] + ww.warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick));
         }
         else
         {
@@ -120,7 +120,7 @@ public class FormationFightWarriorPos : UIDragDropItem
                 {
                     // A partner counts when it is in the formation or in the bag; one missing from
                     // both hides the sign.
-                    if (wareList.Contains(csb.warriors[i]) == false && HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).GetWrapWarrior(csb.warriors[i]) == null)
+                    if (wareList.Contains(csb.warriors[i]) == false && HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(csb.warriors[i]) == null)
                     {
                         composeTrans.gameObject.SetActive(false);
                         return;
@@ -189,7 +189,7 @@ public class FormationFightWarriorPos : UIDragDropItem
         transform.localPosition = localPosBak;
 
         // play animation
-        AnimAttacher.Instance().AddChildGO(surface, Consts.GamePrefabPath + Consts.Ani015_BuZhen_Ani);
+        AnimAttacher.Instance().AddChildGO(surface, Consts.GamePrefabPath + Consts.Ani015_BuZhen_Ani, Vector3.zero, Vector3.zero);
 
         if (name != null)
         {

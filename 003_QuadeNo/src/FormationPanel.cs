@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ClientConfig;
 using data;
 
 /// <summary>
@@ -64,7 +63,7 @@ public class FormationPanel : ITogglePanelBase
 		// Strict less-than: at exactly the opening level the formation-book tab is not
 		// intercepted, only once the hero level is above it.
 		BtnLevCtrConfig btnLevCtrCfg = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_BtnLevCtr) as BtnLevCtrConfig;
-		BtnLevCtrBase btnOpenLev = btnLevCtrCfg.GetBtnLevCtrById(EFunctionLevelOpenType.EFunctionLevelOpenType_ZhenFaBook);
+		BtnLevCtrBase btnOpenLev = btnLevCtrCfg.GetBtnLevCtrById(EFunctionLevelOpenType.EFLOT_Form_FormBook);
 		if (btnOpenLev.m_Lev < HeroData.Instance.HeroLevel) { // 已到开放的等级,没有阵法书时拦截点击
 			// Bag type 50 is the formation-book bag; null and an empty list are both treated as
 			// owning no book.

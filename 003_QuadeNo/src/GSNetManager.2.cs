@@ -1,4 +1,3 @@
-using protocol.game;
 using UnityEngine;
 using ProtoBuf;
 

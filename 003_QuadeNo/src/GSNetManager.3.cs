@@ -28,20 +28,6 @@ public partial class GSNetManager : INetManager
     {
     }
 
-    /// <summary>
-    /// Returns the instance held by ManagerManager, not this object, so calls made through Instance
-    /// go to that registered manager.
-    /// </summary>
-    public static GSNetManager Instance
-    {
-        get
-        {
-            return ManagerManager.Instance.GSNetMgr;
-        }
-
-    }
-
-
     // Update is called once per frame
     void Update()
     {
@@ -96,85 +82,85 @@ public partial class GSNetManager : INetManager
         // platform id.
         switch (reloginReq.platform = uint.Parse(StoredData.Instance().GetValueByKey(Consts.Store_PlatformType)))
         {
-            case (uint)data.EPlatform.EPLATFORM_PUBLIC_TEST:
+            case (uint)data.EPlatformType.PT_Test:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_TestPlatformId).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_PRIVATE_DEVELOPMENT_AND_91:
+            case (uint)data.EPlatformType.PT_91:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_91_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_PP:
+            case (uint)data.EPlatformType.PT_PP:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_PP_Uid).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_91_PP:
+            case (uint)data.EPlatformType.PT_TongBuTui:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_TB_Uid).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_KUAIKAI:
+            case (uint)data.EPlatformType.PT_Rekoo:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_RK_Uid).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_APPSTORE:
+            case (uint)data.EPlatformType.PT_AppStore:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_AppStore_Uid).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_KY:
+            case (uint)data.EPlatformType.PT_FastUse:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_KY_Uid).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_UC:
+            case (uint)data.EPlatformType.PT_UC:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_UC_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_UMI:
+            case (uint)data.EPlatformType.PT_YouMi:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_UMI_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_OPPO:
+            case (uint)data.EPlatformType.PT_OPPO:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_OPPO_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_DUOJI:
+            case (uint)data.EPlatformType.PT_DJ:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_DJ_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_ITOOLS:
+            case (uint)data.EPlatformType.PT_ITools:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_Itools_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFROM_I4:
+            case (uint)data.EPlatformType.PT_I4:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_I4_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_HM:
+            case (uint)data.EPlatformType.PT_HM:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_HM_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_XY:
+            case (uint)data.EPlatformType.PT_XY:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_XY_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_BAIDU:
+            case (uint)data.EPlatformType.PT_Baidu:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_Baidu_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_4399:
+            case (uint)data.EPlatformType.PT_4399:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_4399_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_JINLI:
+            case (uint)data.EPlatformType.PT_JinLi:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_JinLi_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_HUAWEI:
+            case (uint)data.EPlatformType.PT_HuaWei:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_HuaWei_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_VIVO:
+            case (uint)data.EPlatformType.PT_Vivo:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_Vivo_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_MEIZU:
+            case (uint)data.EPlatformType.PT_MeiZu:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_Meizu_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_37:
+            case (uint)data.EPlatformType.PT_37:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_37_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_KUPAI:
+            case (uint)data.EPlatformType.PT_KuPai:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_KuPai_Uin).ToString();
                 break;
-            case (uint)data.EPlatform.EPLATFORM_LENOVO:
+            case (uint)data.EPlatformType.PT_LianXiang:
                 reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_LianXiang_Uin).ToString();
                 break;
             // All of these platform values read their id from the same stored key.
-            case (uint)data.EPlatform.EPLATFROM_YM_IOS:
-            case (uint)data.EPlatform.EPLATFROM_YM_IOS_COMMIT:
-            case (uint)data.EPlatform.EPLATFROM_YM_IOS_COMNEWCMGC:
-            case (uint)data.EPlatform.EPLATFROM_YM_ANDROID_APP:
-            case (uint)data.EPlatform.EPLATFROM_YM_ANDROID_APP_NEWCMGC:
-            case (uint)data.EPlatform.EPLATFROM_YM_HTML5_NEWCMGC:
+            case (uint)data.EPlatformType.PT_YmAppStore:
+            case (uint)data.EPlatformType.PT_YM_DEMO:
+            case (uint)data.EPlatformType.PT_YmIosNewCmgc:
+            case (uint)data.EPlatformType.PT_YmAndroidApp:
+            case (uint)data.EPlatformType.PT_YmAndroidAppNewCmgc:
+            case (uint)data.EPlatformType.PT_YmHtml5NewCmgc:
                 {
                     reloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_YmAndroid_Uin).ToString();
                     break;
@@ -461,11 +447,11 @@ public partial class GSNetManager : INetManager
         // reuse.
         if (type == 0)
         {
-            type = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.ROLEINT_VARS_MAP_PARAM);
+            type = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.RV_INT_MapParam);
         }
         else
         {
-            HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.ROLEINT_VARS_MAP_PARAM, type);
+            HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.RV_INT_MapParam, type);
         }
 
         req.map_param = type;
@@ -902,7 +888,7 @@ public partial class GSNetManager : INetManager
 
         // The session id is saved before the state check, so a later relogin uses it even if this
         // ack then fails the check.
-        INetManager.m_ReConnectSessionId = (ulong)reloginAck.relogin_session;
+        INetManager.m_ReConnectSessionId = reloginAck.relogin_session;
 
         if (nowState == GSState.GSState_SentRelogin)
         {
@@ -948,7 +934,7 @@ public partial class GSNetManager : INetManager
             return;
         }
 
-        SendCGChooseRoleReq(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.ROLEINT_VARS_ROLE_ID));
+        SendCGChooseRoleReq(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((data.ERoleIntVars)data.ERoleIntVars.RV_INT_RoleId));
     }
 
     void _ProccessGCChangeNameAck(object obj)

@@ -7,16 +7,7 @@ using protocol;
 
 public partial class GSNetManager : INetManager
 {
-	private GSState nowState;
 	private bool isInited;
-
-	public static GSNetManager Instance
-	{
-		get
-		{
-			return Singleton<GSNetManager>.instance;
-		}
-	}
 
 	/// <summary>
 	/// Applies the full role snapshot the server sends after login. It can run more than once per
@@ -29,10 +20,10 @@ public partial class GSNetManager : INetManager
         // when the snapshot carries no role.
         nowState = GSState.GSState_GotRoleData;
         SendData(typeof(CGCheckCurrentGmMakingUpGiftReq).FullName, new CGCheckCurrentGmMakingUpGiftReq(), false);
-        SendData(typeof(GCGetDateGiftInfoAck).FullName, new GCGetDateGiftInfoAck(), false);
+        SendData(typeof(CGGetDateGiftInfoReq).FullName, new CGGetDateGiftInfoReq(), false);
 
         //发送显示图标（首充）
-        SendCGSysIconShowReq(data.ESysIconType.ESYSICON_FIRSTRECHARGE);
+        SendCGSysIconShowReq(data.ESysIconType.ESIT_FirstRecharge);
         
 		GCLoadRoleDataAck ack = (GCLoadRoleDataAck)obj;
 
@@ -292,13 +283,13 @@ public partial class GSNetManager : INetManager
         }
 
         //数据统计,区分安卓
-        if (Consts.CLIENTTYPE != EClientType.EGame_ClientType_YingYongHui_Android)
+        if (Consts.CLIENTTYPE != EClientType.ClientType_YingYongHui_Android)
         {
             //初始化累计用户统计
 			TalkingDataManager.Instance.Init();
 
 			//设置账户交易信息
-			TalkingDataManager.Instance.SetAccount("" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleID));
+			TalkingDataManager.Instance.SetAccount("" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId));
 
 
 			if (TalkingDataManager.Instance.Account != null)
@@ -308,7 +299,7 @@ public partial class GSNetManager : INetManager
 				TalkingDataManager.Instance.Account.SetGameServer("" + ServerManager.Instance().NowServerInfo.serverID);
 
 				//获取操作员sex，男或女或未知， 需要UI中的属性
-				uint gender = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_Gender);
+				uint gender = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender);
 				// The gender prop maps 1 to male, 0 to female, and any other value to unknown.
 				if (gender == 1)
 				{
@@ -328,28 +319,28 @@ public partial class GSNetManager : INetManager
 				// A platform value not listed here leaves the account type unset.
 				switch (platform)
 				{
-					case (uint)EPlatformType.EPlatformType_ND91:
+					case (uint)EPlatformType.PT_91:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.ND91);
 						break;
-					case (uint)EPlatformType.EPlatformType_PPS:
+					case (uint)EPlatformType.PT_PPS:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE7);
 						break;
-					case (uint)EPlatformType.EPlatformType_360:
+					case (uint)EPlatformType.PT_360:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE3);
 						break;
-					case (uint)EPlatformType.EPlatformType_Baidu:
+					case (uint)EPlatformType.PT_Baidu:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE4);
 						break;
-					case (uint)EPlatformType.EPlatformType_UC:
+					case (uint)EPlatformType.PT_UC:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE5);
 						break;
-					case (uint)EPlatformType.EPlatformType_WanDouJia:
+					case (uint)EPlatformType.PT_WanDouJia:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE1);
 						break;
-					case (uint)EPlatformType.EPlatformType_Xunlei:
+					case (uint)EPlatformType.PT_XunLei:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE6);
 						break;
-					case (uint)EPlatformType.EPlatformType_Sina:
+					case (uint)EPlatformType.PT_Sina:
 						TalkingDataManager.Instance.Account.SetAccountType(AccountType.TYPE2);
 						break;
 				}
@@ -365,7 +356,7 @@ public partial class GSNetManager : INetManager
         {
             //进入主界面
             GameSceneController.Instance.ShowMainMenu();
-            uint isFirstEnterGameFlag = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_IsFirstEnterGameFlag);
+            uint isFirstEnterGameFlag = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_LoginInfo);
 
             //进入摄像机
             if (isFirstEnterGameFlag != 0)
@@ -412,38 +403,38 @@ public partial class GSNetManager : INetManager
         SendCGThirtyDaySignInInfoReq();
         SendData(typeof(CGGetInviteReq).FullName, new CGGetInviteReq(), false);
         MainMenu.Instance.CheckMail();
-        if (Consts.CLIENTTYPE == data.EClientType.EGame_ClientType_UCAppStore)
+        if (Consts.CLIENTTYPE == data.EClientType.ClientType_UC_IOS)
         {
             UCInit.Instance().UCSubmitGameExtendData();
         }
 		
         //新角色创建成功后上报主角信息 
-        if (Consts.CLIENTTYPE == data.EClientType.EGame_ClientType_Amazon_Android || Consts.CLIENTTYPE == EClientType.EGame_ClientType_Huizi_Android)
+        if (Consts.CLIENTTYPE == data.EClientType.ClientType_Amazon_Android || Consts.CLIENTTYPE == EClientType.ClientType_Huizi_Android)
         {
 			//Do nothing
         }
-        else if (Consts.CLIENTTYPE == EClientType.EGame_ClientType_YingYongHui_Android)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YingYongHui_Android)
         {
             NativeInterface.ReportRoleInfoWithYmAndroid_Wrapper(1);
 
             // The stored id belongs to a role created on this device. The "3" report fires only
             // when that role logs in, and deleting the key keeps it to a single time.
             int important = PlayerPrefs.GetInt(Consts.CreateNowRoleId, -1);
-            if (important == (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleID))
+            if (important == (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
             {
                 NativeInterface.ReportRoleInfoWithYmAndroid_Wrapper(3);
                 PlayerPrefs.DeleteKey(Consts.CreateNowRoleId);
             }
         }
-        else if (Consts.CLIENTTYPE == EClientType.EGame_ClientType_OppoAndroid)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_OPPO_Andriod)
         {
             NativeInterface.ReportRoleInfoWithOPPOAndroid_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EGame_ClientType_MeiZu_Anroid)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_MeiZu_Android)
         {
             NativeInterface.SubmitRoleInfoWithMeiZuAndroid_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EGame_ClientType_ThreeSeven_Android)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_37_Android)
         {
             NativeInterface.SubmitRoleInfoWith37Android_Wrapper();
         }
@@ -482,8 +473,8 @@ public partial class GSNetManager : INetManager
 
     void ShowLoginRaffle()
     {
-        int nLevel = (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_RoleLevel);
-        int nTodayRaffle = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.ERDV_RaffleLeftCount).m_Val;
+        int nLevel = (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SuccessiveDays);
+        int nTodayRaffle = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.RV_DAILY_LoginRaffleNums).m_Val;
         int nGainCount = 0;
         ArrayList cfg = ConfigInstance.Instance().SCGetConstantArrayById(1801);//登录送转盘次数
         // The scan from the end picks the entry at index min(level-1, count-1). For example, with
@@ -530,18 +521,18 @@ public partial class GSNetManager : INetManager
             HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)_var.id, _var.val);
 
             // Each int var is stored first, then its UI hook runs, so hooks read the new value.
-            if ((ERoleIntVars)_var.id == ERoleIntVars.ERIV_VipLevel)
+            if ((ERoleIntVars)_var.id == ERoleIntVars.RV_INT_VipExp)
             {
                 if (BlackMarketeerSubExchange.Instance != null)
                 {
                     BlackMarketeerSubExchange.Instance.Init();
                 }
             }
-            else if ((ERoleIntVars)_var.id == ERoleIntVars.ERIV_Level)
+            else if ((ERoleIntVars)_var.id == ERoleIntVars.RV_INT_TotalRecharge)
             {
                 MapController.Instance.NowMapHero.OnRecvVipLvIsChanged();
             }
-            if ((ERoleIntVars)_var.id == ERoleIntVars.ERIV_NewbieStarPoint && WarriorSubShengXing.Instance != null)
+            if ((ERoleIntVars)_var.id == ERoleIntVars.RV_INT_SoulStone && WarriorSubShengXing.Instance != null)
             {
                 WarriorSubShengXing.Instance.RefreshConsum();
             }
@@ -602,9 +593,9 @@ public partial class GSNetManager : INetManager
 
         LocalServerTimeManager.Instance.RefrushDelta(ack);
 
-        // The state only advances from Unknown. A later time sync never moves a state such as
+        // The state only advances from Start. A later time sync never moves a state such as
         // GotRoleData backward.
-        if(nowState == GSState.GSState_Unknown)
+        if(nowState == GSState.GSState_Start)
         {
             nowState = GSState.GSState_SyncTime;
         }
@@ -621,7 +612,7 @@ public partial class GSNetManager : INetManager
         }
 		WrapEquip equip = new WrapEquip(HeroData.Instance);
 		equip.equip = ack.equip;
-		HeroData.Instance.GetBagByType(EBagType.EBT_Equip).Add(equip);
+		HeroData.Instance.GetBagByType(EBagType.BagType_Equips).Add(equip);
 
         //装备品阶收录
         ItemBase item = ConfigInstance.Instance().GetItem(equip.equip.template_id);
@@ -645,7 +636,7 @@ public partial class GSNetManager : INetManager
 	private void _ProccessGCBagsDelEquipNtf(object obj)
 	{
 		GCBagsDelEquipNtf ack = (GCBagsDelEquipNtf)obj;
-		HeroData.Instance.GetBagByType(EBagType.EBT_Equip).DelateEquip(ack.id);
+		HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
 	}
 	
 	private void _ProccessGCEquipSlotsAddEquipNtf(object obj)
@@ -666,7 +657,7 @@ public partial class GSNetManager : INetManager
         equip.cardId = ack.warrior;
         equip.equip = ack.equip;
 
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).Add(equip);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).Add(equip);
         // The slot is chosen by the template's equip type, so installing replaces whatever that
         // warrior held in the same type slot.
         ww.warrior.InstallEquip((EEquipType)equipTemp.equipType, new WrapPBUniqueId(ack.equip.id));
@@ -678,7 +669,7 @@ public partial class GSNetManager : INetManager
 		GCEquipSlotsDelEquipNtf ack = (GCEquipSlotsDelEquipNtf)obj;
         // Each lookup must succeed, equip then template then warrior, before the equip is removed
         // from the bag.
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(new WrapPBUniqueId(ack.id));
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.id));
         if (equip == null)
             return;
         ItemBase item = ConfigInstance.Instance().GetItem(equip.equip.template_id);
@@ -691,13 +682,13 @@ public partial class GSNetManager : INetManager
          if (ww == null)
              return;
 
-        HeroData.Instance.GetBagByType(EBagType.EBT_Equip).DelateEquip(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
 	}
 	
 	private void _ProccessGCUpdateEquipNtf(object obj)
 	{
 		GCUpdateEquipNtf ack = (GCUpdateEquipNtf)obj;
-        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EBT_Equip).GetWrapEquip(new WrapPBUniqueId(ack.equip.id));
+        WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.equip.id));
         if (equip == null)
         {
             Debug.LogError("Unknown equip, uniqueId.id: " + ack.equip.id.id);
@@ -738,7 +729,7 @@ public partial class GSNetManager : INetManager
         }
         WrapSkill skill = new WrapSkill(HeroData.Instance);
         skill.skill = ack.skill;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).Add(skill);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).Add(skill);
 
         if (HelpManager.Instance() != null)
         {
@@ -753,7 +744,7 @@ public partial class GSNetManager : INetManager
     private void _ProccessGCBagsDelSkillNtf(object obj)
     {
         GCBagsDelSkillNtf ack = (GCBagsDelSkillNtf)obj;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).DelateSkill(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).DelateSkill(ack.id);
         
     }
 
@@ -767,7 +758,7 @@ public partial class GSNetManager : INetManager
         WrapSkill skill = new WrapSkill(HeroData.Instance);
         skill.cardId = ack.warrior;
         skill.skill = ack.skill;
-        HeroData.Instance.GetBagByType(EBagType.EBT_Skill).Add(skill);
+        HeroData.Instance.GetBagByType(EBagType.BagType_Skills).Add(skill);
         WrapPBUniqueId UniqueId = new WrapPBUniqueId(ack.skill.id);
         warrior.warrior.InstallSkill(ack.pos, UniqueId);
 
@@ -791,7 +782,7 @@ public partial class GSNetManager : INetManager
                 warrior.warrior.skillSlots.Remove(keypos);
                 // The bag entry is deleted only when a slot on this warrior holds the id. An
                 // unslotted id leaves the bag unchanged.
-                HeroData.Instance.GetBagByType(EBagType.EBT_Skill).DelateSkill(ack.id);
+                HeroData.Instance.GetBagByType(EBagType.BagType_Skills).DelateSkill(ack.id);
                 break;
             }
         }
@@ -801,7 +792,7 @@ public partial class GSNetManager : INetManager
     private void _ProccessGCUpdateSkillNtf(object obj)
     {
         GCUpdateSkillNtf ack = (GCUpdateSkillNtf)obj;
-        WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill(new WrapPBUniqueId(ack.skill.id));
+        WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(new WrapPBUniqueId(ack.skill.id));
         if (skill == null)
         {
             Debug.LogError("Unknown Skill, uniqueId.id: " + ack.skill.id.id);
@@ -823,7 +814,7 @@ public partial class GSNetManager : INetManager
         // New cards start in the bag, not in the formation.
         tmp.disposition = EWhereWarriorGo.EWWG_Bag;
         tmp.warrior = Warrior.CreateWarriorFromPBWarrior(ack.card.base_warrior, false);
-        HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).Add(tmp);
+        HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).Add(tmp);
 	}
 
     private void _ProccessGCBagsDelCardWarriorNtf(object obj)
@@ -831,7 +822,7 @@ public partial class GSNetManager : INetManager
         GCBagsDelCardWarriorNtf ack = (GCBagsDelCardWarriorNtf)obj;		
 		
 		HeroData.Instance.DeleteAllItemOnWarrior(ack.id);
-        HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).DeleteWarrior(ack.id);
+        HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).DeleteWarrior(ack.id);
     }
 
     private void _ProccessGCUpdateCardWarriorNtf(object obj)
@@ -840,7 +831,7 @@ public partial class GSNetManager : INetManager
         //先去除背包里原卡牌的引用装备,技能和好感度情缘经验中引用的道具
         HeroData.Instance.DeleteAllItemOnWarrior(ack.card.base_warrior.template_id);
 
-        WrapWarrior warrior = HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).GetWrapWarrior(ack.card.base_warrior.template_id);
+        WrapWarrior warrior = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(ack.card.base_warrior.template_id);
         if (warrior == null)
         {
             Debug.LogError("Unknown Card, id: " + ack.card.base_warrior.template_id);
@@ -863,7 +854,7 @@ public partial class GSNetManager : INetManager
     void _ProccessGCUpdateBaseWarriorIntPropNtf(object obj)
     {
         GCUpdateBaseWarriorIntPropNtf ack = (GCUpdateBaseWarriorIntPropNtf)obj;
-        WrapWarrior warrior = HeroData.Instance.GetBagByType(EBagType.EBT_Warrior).GetWrapWarrior(ack.warrior);
+        WrapWarrior warrior = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).GetWrapWarrior(ack.warrior);
         if (warrior == null)
         {
             Debug.LogError("Unknown Card, id: " + ack.warrior);

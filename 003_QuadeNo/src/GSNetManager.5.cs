@@ -31,7 +31,7 @@ public partial class GSNetManager : INetManager
         WrapOrgAri orgAir = new WrapOrgAri(HeroData.Instance);
         orgAir.orgAir = notify.org_air;
         //添加--》Bag的pbugAirList属性里添加对象--》进行Bag的重构
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeOrgAir).Add(orgAir);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_OrgAirs).Add(orgAir);
     }
 
     private void _ProccessGCBagsDelOrgAirNtf(object obj)
@@ -39,7 +39,7 @@ public partial class GSNetManager : INetManager
         //将通知信息解放到消息体
         protocol.GCBagsDelOrgAirNtf notify = (protocol.GCBagsDelOrgAirNtf)obj;
         //执行从PBOrgAirList移除对象的操作
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeOrgAir).DelateOrgAir(notify.id);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_OrgAirs).DelateOrgAir(notify.id);
     }
     #endregion
 
@@ -60,7 +60,7 @@ public partial class GSNetManager : INetManager
     {
         protocol.GCUpdateOrgAirNtf byAsk = (protocol.GCUpdateOrgAirNtf)obj;
 
-        Bag orgAirBag = HeroData.Instance.GetBagByType(data.EBagType.BagTypeOrgAir);
+        Bag orgAirBag = HeroData.Instance.GetBagByType(data.EBagType.BagType_OrgAirs);
         WrapPBUniqueId id1 = new WrapPBUniqueId(byAsk.org_air.id);//取PBUniqueId
 
         // Update notices only replace entries whose id is already in the order bag. An update for
@@ -85,7 +85,7 @@ public partial class GSNetManager : INetManager
         formBook.formBook = notify.form_book;
 
         //添加--》Bag的pbFormBookList属性里添加对象--》进行Bag的重构
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeFormBook).Add(formBook);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_FormBooks).Add(formBook);
 
         // 教学模块条件检测
         if (HelpManager.Instance() != null)
@@ -106,7 +106,7 @@ public partial class GSNetManager : INetManager
         //将通知信息解放到消息体
         protocol.GCBagsDelFormBookNtf notify = (protocol.GCBagsDelFormBookNtf)obj;
         //执行从PBFormBookList移除对象的操作
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeFormBook).DelateFormBook(notify.id);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_FormBooks).DelateFormBook(notify.id);
     }
     #endregion
 
@@ -115,7 +115,7 @@ public partial class GSNetManager : INetManager
     {
         protocol.GCUpdateFormBookNtf byAsk = (protocol.GCUpdateFormBookNtf)obj;
 
-        Bag formBookBag = HeroData.Instance.GetBagByType(data.EBagType.BagTypeFormBook);
+        Bag formBookBag = HeroData.Instance.GetBagByType(data.EBagType.BagType_FormBooks);
         WrapPBUniqueId id12 = new WrapPBUniqueId(byAsk.form_book.id);//取PBUniqueId
 
         // An update for a form book id that is not already in the bag is ignored.
@@ -188,7 +188,7 @@ public partial class GSNetManager : INetManager
         WrapWords words = new WrapWords(HeroData.Instance);
         words.words = notify.words;
         //添加--》Bag的pbWordsList属性里添加对象--》进行Bag的重构
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeWords).Add(words);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_Words).Add(words);
     }
 
     private void _ProccessGCBagsDelWordsNtf(object obj)
@@ -196,7 +196,7 @@ public partial class GSNetManager : INetManager
         //将通知信息解放到消息体
         protocol.GCBagsDelWordsNtf notify = (protocol.GCBagsDelWordsNtf)obj;
         //执行从PBwordsList移除对象的操作
-        HeroData.Instance.GetBagByType(data.EBagType.BagTypeWords).DelateWord(notify.id);
+        HeroData.Instance.GetBagByType(data.EBagType.BagType_Words).DelateWord(notify.id);
     }
     #endregion
 
@@ -205,7 +205,7 @@ public partial class GSNetManager : INetManager
     {
         protocol.GCUpdateWordsNtf byAsk = (protocol.GCUpdateWordsNtf)obj;
 
-        Bag WordsBag = HeroData.Instance.GetBagByType(data.EBagType.BagTypeWords);
+        Bag WordsBag = HeroData.Instance.GetBagByType(data.EBagType.BagType_Words);
         WrapPBUniqueId id16 = new WrapPBUniqueId(byAsk.words.id);//取PBUniqueId
 
         // An update for a words id that is not already in the bag is ignored.
@@ -739,15 +739,15 @@ public partial class GSNetManager : INetManager
         protocol.GCSyncCurrentInstanceObjectIdNtf retMsg = (protocol.GCSyncCurrentInstanceObjectIdNtf)obj;
         // Only the normal, hard and hero instance types are stored. Any other type changes no id,
         // but the monster list is still refreshed.
-        if (retMsg.instance_type == (uint)protocol.EInstanceType.EInstanceType_Normal)
+        if (retMsg.instance_type == (uint)data.EInstanceType.InstanceType_Normal)
         {
             HeroData.Instance.CurrentDungeonId = retMsg.current_instance_object_id;
         }
-        else if (retMsg.instance_type == (uint)protocol.EInstanceType.EInstanceType_Hard)
+        else if (retMsg.instance_type == (uint)data.EInstanceType.InstanceType_Hard)
         {
             HeroData.Instance.CurrentHardDungeonId = retMsg.current_instance_object_id;
         }
-        else if (retMsg.instance_type == (uint)protocol.EInstanceType.EInstanceType_HeroDungen)
+        else if (retMsg.instance_type == (uint)data.EInstanceType.InstanceType_Hero)
         {
             HeroData.Instance.CurrentHeroDungeonId = retMsg.current_instance_object_id;
         }
@@ -777,13 +777,13 @@ public partial class GSNetManager : INetManager
         // Instance types outside these three cases leave every reset timestamp unchanged.
         switch (retMsg.instance_type)
         {
-            case (int)protocol.EInstanceType.EInstanceType_Normal:
+            case (int)data.EInstanceType.InstanceType_Normal:
                 HeroData.Instance.NormalInstanceResetTimeStamp = retMsg.next_reset_timestamp;
                 break;
-            case (int)protocol.EInstanceType.EInstanceType_Hard:
+            case (int)data.EInstanceType.InstanceType_Hard:
                 HeroData.Instance.HardInstanceResetTimeStamp = retMsg.next_reset_timestamp;
                 break;
-            case (int)protocol.EInstanceType.EInstanceType_HeroDungen:
+            case (int)data.EInstanceType.InstanceType_Hero:
                 HeroData.Instance.heroInstanceResetTimeStamp = retMsg.next_reset_timestamp;
                 break;
         }
@@ -995,21 +995,4 @@ public partial class GSNetManager : INetManager
     }
     #endregion
     #endregion
-    /// <summary>
-    /// Looks up the scene object only while the cached field is null. A successful lookup is kept
-    /// for later calls. If no active GSNetManager exists, this returns null and searches again on
-    /// the next call.
-    /// </summary>
-    public static GSNetManager Instance
-    {
-        get
-        {
-            if (instance == null)
-            {
-                instance = GameObject.FindObjectOfType(typeof(GSNetManager)) as GSNetManager;
-            }
-
-            return instance;
-        }
-    }
 }

@@ -1,42 +1,8 @@
 using UnityEngine;
 using data;
-using UnityEngine.SocialPlatforms;
 
 public partial class GSNetManager : INetManager
 {
-    /// <summary>
-    /// Connection phases of the game-server session; only Disconnect is assigned in the code here,
-    /// in OnDisconnect.
-    /// </summary>
-    public enum GSState
-    {
-        GSState_NotStart = 0,
-        GSState_SyncTime,
-        GSState_GotRoleData,
-        GSState_Disconnect,
-        GSState_SentRelogin,
-        GSState_ReloginSuccess,
-        GSState_GotRoleList,
-        GSState_RoleChoosed,
-    }
-
-    GSState nowState;
-    /// <summary>
-    /// True when the last reconnect came from the player's dialog; picks the one-button or
-    /// two-button failure dialog in OnDisconnect.
-    /// </summary>
-    bool manualReconnect;
-    /// <summary>
-    /// Allows one silent reconnect after each successful connect; OnDisconnect clears it once used.
-    /// </summary>
-    bool trySelfReconnect;
-
-    public static GSNetManager Instance
-    {
-        get;
-        private set;
-    }
-
     #region 赌博
     /// <summary>
     /// Passes the raffle info straight to the draw screen if it is open; with the screen closed the

@@ -1,16 +1,10 @@
 using System.Net.Sockets;
-using protocol.game;
-using Emprise.Functional;
-using Emprise.Util;
-using PigeonCoopToolkit.Utillities;
 
 /// <summary>
 ///  游戏服网络管理
 /// </summary>
 public partial class GSNetManager : INetManager
 {
-    private GSState nowState;
-    private bool isInited;
     private static GSNetManager m_instance = null;
     public static GSNetManager Instance
     {

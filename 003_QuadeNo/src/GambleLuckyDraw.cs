@@ -464,7 +464,7 @@ public class GambleLuckyDraw : IPanelBase
 			tr.delay = 0.5f;
 			SetRewardTranInfo (myData [j], rewardTrans [i]);
 			// Missed rewards always show the green quality frame, whatever their real quality.
-			UIHelper.SetQualitySpriteByQuality (rewardTrans [i].FindChild ("Quality").GetComponent<UISprite> (), (byte)EItemQuality.EItemQuality_GREEN);
+			UIHelper.SetQualitySpriteByQuality (rewardTrans [i].FindChild ("Quality").GetComponent<UISprite> (), (byte)EItemQuality.IQ_GREEN);
 			j++;
 			tr.callWhenFinished = "ResetCardUITweener";
 		}
@@ -722,9 +722,9 @@ public class GambleLuckyDraw : IPanelBase
 			oneTran.FindChild ("Num").GetComponent<UILabel> ().text = "" + gambleRe.lootNum;
 		} else if(reward.param_awards.Count > 0){
 			UIHelper.InitRewardParamSprite(oneTran.FindChild("Icon").GetComponent<UISprite>(),(EParamAwardType)(int)(reward.param_awards[0].param_award_type));
-			UIHelper.SetQualitySpriteByQuality (oneTran.FindChild ("Quality").GetComponent<UISprite> (), (byte)EItemQuality.EItemQuality_GREEN);
+			UIHelper.SetQualitySpriteByQuality (oneTran.FindChild ("Quality").GetComponent<UISprite> (), (byte)EItemQuality.IQ_GREEN);
 			LanguageManager.Instance.SetSpriteText (oneTran.FindChild ("Info").GetComponent<UILabel> (), 
-			                                        "" + Consts.ItemQualityColorStr [EItemQuality.EItemQuality_GREEN] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)(reward.param_awards[0].param_award_type)).ToString()) + "[-]");
+			                                        "" + Consts.ItemQualityColorStr [EItemQuality.IQ_GREEN] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)(reward.param_awards[0].param_award_type)).ToString()) + "[-]");
 			oneTran.FindChild ("Num").GetComponent<UILabel> ().text = "" + reward.param_awards[0].value;
 		}else{
 			Debug.LogError("Empty Reward.!");
@@ -947,8 +947,8 @@ public class GambleLuckyDraw : IPanelBase
 	{
 		base.Refresh ();
 		if (spriteLink != null) {
-			myGold.text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_Gold);
-			int useTimes = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERoleDailyVars_GambleRefreshTimes);
+			myGold.text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Gold);
+			int useTimes = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_GambleRaffleExtractTimes);
 			// The tier is chosen by today's draw count, and the last tier is repeated after that.
 			// For example, tiers [10,20,50] with 5 draws used cost 50. The cost shows 0 while free
 			// draws remain.
@@ -966,7 +966,7 @@ public class GambleLuckyDraw : IPanelBase
 				}
 				LanguageManager.Instance.SetSpriteTextWithStringId(count,"static.gamble.count",costGold.Count - useTimes, costGold.Count);
 			}
-			int refreshTimes = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERoleDailyVars_GambleChangeTimes);
+			int refreshTimes = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_GambleRaffleRefreshTimes);
 			// When daily refreshes run out, refreshing costs gold from constant table entry 10005.
 			if(refreshTimes >= maxRefreshTimes){
 				uint costValue = ConfigInstance.Instance().SCGetConstantValueById(10005);

@@ -178,16 +178,16 @@ public class GetRewardController : IPanelBase
                 // Hidden by default and shown only for acupoint and gear types, each with its own
                 // label string id.
                 buttonScript.GetTransform("hun").gameObject.SetActive(false);
-                if (item.ItemType == (uint)data.EItemType.ITEM_ACUPOINT)
+                if (item.ItemType == (uint)data.EItemType.IT_CardFragment)
                 {
                     buttonScript.GetTransform("hun").gameObject.SetActive(true);
                     LanguageManager.Instance.SetSpriteTextWithStringId(buttonScript.GetSpriteText("fragment"), "acupoint.hun");
                 }
-                else if (item.ItemType == (uint)data.EItemType.ITEM_WEAPON ||
-                        item.ItemType == (uint)data.EItemType.ITEM_DRESS ||
-                        item.ItemType == (uint)data.EItemType.ITEM_HORSE ||
-                        item.ItemType == (uint)data.EItemType.ITEM_WEAPONRUNE ||
-                        item.ItemType == (uint)data.EItemType.ITEM_DRESSRUNE)
+                else if (item.ItemType == (uint)data.EItemType.IT_EquipFragment ||
+                        item.ItemType == (uint)data.EItemType.IT_SkillFragment ||
+                        item.ItemType == (uint)data.EItemType.IT_OrgAirFragment ||
+                        item.ItemType == (uint)data.EItemType.IT_FormBookFragment ||
+                        item.ItemType == (uint)data.EItemType.IT_WordsFragment)
                 {
                     buttonScript.GetTransform("hun").gameObject.SetActive(true);
                     LanguageManager.Instance.SetSpriteTextWithStringId(buttonScript.GetSpriteText("fragment"), "static.lack");
@@ -207,7 +207,7 @@ public class GetRewardController : IPanelBase
             for (int i = 0; i < reward.param_awards.Count; i++)
             {
                 // Big-param awards and zero values get no row.
-                if (reward.param_awards[i].param_award_type == (UInt32)data.EParamAwardType.EPAT_BIG_PARAM || reward.param_awards[i].value == 0)
+                if (reward.param_awards[i].param_award_type == (UInt32)data.EParamAwardType.PAT_TotalRecharge || reward.param_awards[i].value == 0)
                 {
                     continue;
                 }

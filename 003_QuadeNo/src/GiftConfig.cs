@@ -116,7 +116,7 @@ public class GiftConfig : QuadeNoConfigBase
                 if (_templ.giftType == (uint)Gift.GiftType.PRICE_OFF)
                 {
                     ConsumptionTemplate _consumption = ConfigInstance.Instance().GetConsumption(_templ.consumptionID);
-                    uint _toVIP = _consumption.GetConsumptionParamByType(data.EConsumptionParams.Consumption_Param_8);
+                    uint _toVIP = _consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_VIPLevel);
                     // For a duplicate VIP level the first gift read is kept and later ones are
                     // only logged.
                     if(vipLevel2Gift.ContainsKey(_toVIP))

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Emprise;
-using GameScene;
 
 /// <summary>
 /// Singleton MonoBehaviour that runs scripted guide modules one at a time. A module is an ordered
@@ -3116,7 +3114,7 @@ public class HelpManager : MonoBehaviour
     {
         // Loads the server-saved list of finished module ids. With no saved value, the previous
         // state is kept.
-        data.PBGameSetting value = HeroData.Instance.GameSettingGetValue(EClientSaveData.HelpModuleCompleted);
+        data.PBGameSetting value = HeroData.Instance.GameSettingGetValue(data.EClientSaveData.HelpModuleCompleted);
         if (value == null)
         {
             return;
@@ -3170,7 +3168,7 @@ public class HelpManager : MonoBehaviour
             string saveStr = MiniJSON.jsonEncode(nowCompletedHelpModuleIdArray);
 			if(GSNetManager.Instance != null)
 			{
-            	GSNetManager.Instance.SendCGSetGameSettingReq((uint)EClientSaveData.HelpModuleCompleted, 0, saveStr);
+            	GSNetManager.Instance.SendCGSetGameSettingReq((uint)data.EClientSaveData.HelpModuleCompleted, 0, saveStr);
 			}
         }
     }
@@ -3181,7 +3179,7 @@ public class HelpManager : MonoBehaviour
 		{
             // Clears the saved completed list on the server only. The in-memory deletedModules set
             // is left as it is.
-            GSNetManager.Instance.SendCGSetGameSettingReq((uint)EClientSaveData.HelpModuleCompleted, 0, string.Empty);
+            GSNetManager.Instance.SendCGSetGameSettingReq((uint)data.EClientSaveData.HelpModuleCompleted, 0, string.Empty);
 		}
     }
 
@@ -3194,19 +3192,19 @@ public class HelpManager : MonoBehaviour
         // module at the same or a later step, or when no module or step is active. For example,
         // with local (0, 10) and current (0, 8), nothing is sent, so the saved position never
         // moves backwards within a module.
-        if (PlayerPrefs.GetInt(SAVED_MODULEID_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_ID)) == nowModule &&
-            PlayerPrefs.GetInt(SAVED_STEPINDEX_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_ID)) >= nowStepIndex ||
+        if (PlayerPrefs.GetInt(SAVED_MODULEID_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId)) == nowModule &&
+            PlayerPrefs.GetInt(SAVED_STEPINDEX_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId)) >= nowStepIndex ||
             nowModule == -1 || nowStepIndex == -1)
         {
             return;
         }
 
-        GSNetManager.Instance.SendCGSetGameSettingReq((uint)EClientSaveData.NowHelpModule, (uint)nowModule, string.Empty);
+        GSNetManager.Instance.SendCGSetGameSettingReq((uint)data.EClientSaveData.NowHelpModule, (uint)nowModule, string.Empty);
 
-        GSNetManager.Instance.SendCGSetGameSettingReq((uint)EClientSaveData.NowHelpStep, (uint)nowStepIndex, string.Empty);
+        GSNetManager.Instance.SendCGSetGameSettingReq((uint)data.EClientSaveData.NowHelpStep, (uint)nowStepIndex, string.Empty);
 
-        PlayerPrefs.SetInt(SAVED_MODULEID_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_ID), nowModule);
-        PlayerPrefs.SetInt(SAVED_STEPINDEX_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_ID), nowStepIndex);
+        PlayerPrefs.SetInt(SAVED_MODULEID_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId), nowModule);
+        PlayerPrefs.SetInt(SAVED_STEPINDEX_KEY + "." + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId), nowStepIndex);
     }
 
     public void SetStoredModuleAndStep()
@@ -3219,7 +3217,7 @@ public class HelpManager : MonoBehaviour
             return;
         }
 
-        data.PBGameSetting pbModuleId = HeroData.Instance.GameSettingGetValue(EClientSaveData.NowHelpModule);
+        data.PBGameSetting pbModuleId = HeroData.Instance.GameSettingGetValue(data.EClientSaveData.NowHelpModule);
         if (pbModuleId != null)
         {
             storedNowModule = (int)pbModuleId.int_val;
@@ -3231,7 +3229,7 @@ public class HelpManager : MonoBehaviour
             }
         }
 
-        data.PBGameSetting pbStepId = HeroData.Instance.GameSettingGetValue(EClientSaveData.NowHelpStep);
+        data.PBGameSetting pbStepId = HeroData.Instance.GameSettingGetValue(data.EClientSaveData.NowHelpStep);
         if (pbStepId != null)
         {
             storedNowStepIndex = (int)pbStepId.int_val;
@@ -4145,7 +4143,7 @@ public class HelpManager : MonoBehaviour
 
         HelpModule module = modules[nowModule] as HelpModule;
         if (module.moduleType == ModuleType.MT_Skip ||
-            HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_HELP_PAUSED) != 0)
+            HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_HelpSwitch) != 0)
         {
             //跳过
             if (skipBtn != null)
@@ -4168,7 +4166,7 @@ public class HelpManager : MonoBehaviour
             Destroy(introShowObj);
         }
 
-        GameScene.MainMenu.Instance.ShowHand();
+        MainMenu.Instance.ShowHand();
         // Queued modules wait until the fight is over. Starting one mid-fight would insert another
         // wait-for-fight-end step.
         if (!FightController.Instance.IsFighting)
@@ -4328,7 +4326,7 @@ public class HelpManager : MonoBehaviour
             }
 
             if (module.moduleType == ModuleType.MT_Skip ||
-                HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_ROLE_HELP_PAUSED) != 0)
+                HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_HelpSwitch) != 0)
             {
                 if (skipBtn != null)
                 {

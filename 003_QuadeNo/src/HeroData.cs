@@ -1,4 +1,3 @@
-using preloader;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -997,29 +996,29 @@ public class HeroData : PlayerInfoBase
             return;
         }
 
-        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_FightPercentAttr] != 0)
+        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_OutterPowerRate] != 0)
         {
-            SetBloodFightBuff(EFightBuffParams.EFB_FightPercentAttr, buffBase.allFightBuffVals[EFightBuffParams.EFB_FightPercentAttr]);
+            SetBloodFightBuff(EFightBuffParams.EFB_OutterPowerRate, buffBase.allFightBuffVals[EFightBuffParams.EFB_OutterPowerRate]);
         }
 
-        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_DefPercentAttr] != 0)
+        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_DefencePowerRate] != 0)
         {
-            SetBloodFightBuff(EFightBuffParams.EFB_DefPercentAttr, buffBase.allFightBuffVals[EFightBuffParams.EFB_DefPercentAttr]);
+            SetBloodFightBuff(EFightBuffParams.EFB_DefencePowerRate, buffBase.allFightBuffVals[EFightBuffParams.EFB_DefencePowerRate]);
         }
 
-        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_MgcPercentAttr] != 0)
+        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_InnerPowerRate] != 0)
         {
-            SetBloodFightBuff(EFightBuffParams.EFB_MgcPercentAttr, buffBase.allFightBuffVals[EFightBuffParams.EFB_MgcPercentAttr]);
+            SetBloodFightBuff(EFightBuffParams.EFB_InnerPowerRate, buffBase.allFightBuffVals[EFightBuffParams.EFB_InnerPowerRate]);
         }
 
-        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_ResPercentAttr] != 0)
+        if (buffBase.allFightBuffVals[EFightBuffParams.EFP_MaxHpRate] != 0)
         {
-            SetBloodFightBuff(EFightBuffParams.EFB_ResPercentAttr, buffBase.allFightBuffVals[EFightBuffParams.EFB_ResPercentAttr]);
+            SetBloodFightBuff(EFightBuffParams.EFP_MaxHpRate, buffBase.allFightBuffVals[EFightBuffParams.EFP_MaxHpRate]);
         }
 
-        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_ComboProb] != 0)
+        if (buffBase.allFightBuffVals[EFightBuffParams.EFB_AgilityPowerRate] != 0)
         {
-            SetBloodFightBuff(EFightBuffParams.EFB_ComboProb, buffBase.allFightBuffVals[EFightBuffParams.EFB_ComboProb]);
+            SetBloodFightBuff(EFightBuffParams.EFB_AgilityPowerRate, buffBase.allFightBuffVals[EFightBuffParams.EFB_AgilityPowerRate]);
         }
     }
 
@@ -1227,7 +1226,7 @@ public class HeroData : PlayerInfoBase
     /// </summary>
     public bool GetNowLeftFreeTimesCount()
     {
-        int vipLevel = (int)Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_IN_ALLCHARGE);
+        int vipLevel = (int)Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_SuccessiveDays);
         int defualtTimes = 0;
         ArrayList times = ConfigInstance.Instance().SCGetConstantArrayById(1801);
         for (int i = times.Count - 1; i >= 0; i--)
@@ -1239,7 +1238,7 @@ public class HeroData : PlayerInfoBase
             }
         }
         
-        int leftTimes = defualtTimes - (int)Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.EDV_BASICLOGINSIGNIN).m_Val;
+        int leftTimes = defualtTimes - (int)Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.RV_DAILY_LoginRaffleNums).m_Val;
         leftTimes = leftTimes < 0 ? 0 : leftTimes;
         if (leftTimes <= 0 && !hasGotloginReward)
         {
@@ -1254,12 +1253,12 @@ public class HeroData : PlayerInfoBase
     /// </summary>
     public bool BaiJiaYan()
     {
-        var defaultCfg = ConfigInstance.Instance().GetTimingReward((uint)ETimingRewardType.ETimingRewardType_BaiJiaYan);
+        var defaultCfg = ConfigInstance.Instance().GetTimingReward((uint)ETimingRewardType.TRT_BaiJiaYan);
         if (defaultCfg == null)
         {
             return false;
         }
-        var tmInfo = Instance.GetRoleTimingReward(ETimingRewardType.ETimingRewardType_BaiJiaYan);
+        var tmInfo = Instance.GetRoleTimingReward(ETimingRewardType.TRT_BaiJiaYan);
         if (tmInfo == null)
         {
             return false;
@@ -1290,7 +1289,7 @@ public class HeroData : PlayerInfoBase
     /// </summary>
     public bool Consecrate()
     {
-        uint leftTimes = Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.EDV_CONSECRATE_Called_TIMES);
+        uint leftTimes = Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_FetchConsecrateTimes);
         if (leftTimes > 0)
         {
             return false;
@@ -1300,7 +1299,7 @@ public class HeroData : PlayerInfoBase
 
     public bool DailyStudy()
     {
-        uint leftTimes = Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.EDV_NOVICE_STUDY_TIMES);
+        uint leftTimes = Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_NumericPolishTimes);
         if (leftTimes == 0)
         {
             return true;
@@ -1314,7 +1313,7 @@ public class HeroData : PlayerInfoBase
     /// </summary>
     public bool PreemPtion()
     {
-        var preemptionTimes = Instance.GetDailyRoleVarInRolePropertiesTransfer(data.ERoleDailyVars.EDV_SLOT_BATTLE).m_Val;
+        var preemptionTimes = Instance.GetDailyRoleVarInRolePropertiesTransfer(data.ERoleDailyVars.RV_DAILY_WrestSlotTime).m_Val;
         var maxCalled = ConfigInstance.Instance().SCGetConstantValueById(2201);
         WrestSlotTimeTemplate info = ConfigInstance.Instance().GetWrestSlotTimeById(1);
         if (null == info)
@@ -1364,9 +1363,9 @@ public class HeroData : PlayerInfoBase
         {
             return false;
         }
-        var cmbtimes = Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_BLOOD_CON);
+        var cmbtimes = Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTimes);
         var restimes = 0u;
-        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.EVCT_BLOOD_CON, ConfigInstance.Instance().GetMyVIPLV(), ref restimes);
+        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.VCT_BloodFight, ConfigInstance.Instance().GetMyVIPLV(), ref restimes);
         return (cmbtimes < restimes);
     }
 
@@ -1417,12 +1416,12 @@ public class HeroData : PlayerInfoBase
     public Dictionary<EConsumptionParams, ERoleIntVars> consumpParam2ERoleVars = new Dictionary<EConsumptionParams, ERoleIntVars>();
     private void InitConsumpStruct()
     {
-        consumpParam2ERoleVars[EConsumptionParams.ECP_RES5] = ERoleIntVars.ERIV_COIN;
-        consumpParam2ERoleVars[EConsumptionParams.ECP_INGOT] = ERoleIntVars.ERIV_INGOT;
-        consumpParam2ERoleVars[EConsumptionParams.ECP_RES7] = ERoleIntVars.ERIV_BATTLE_SCORE;
-        consumpParam2ERoleVars[EConsumptionParams.ECP_RES11] = ERoleIntVars.ERIV_MANJU_SILVER;
-        consumpParam2ERoleVars[EConsumptionParams.ECP_RES1] = ERoleIntVars.ERIV_CROWN;
-        consumpParam2ERoleVars[EConsumptionParams.ECP_RES8] = ERoleIntVars.ERIV_ATK_SCORE;
+        consumpParam2ERoleVars[EConsumptionParams.CP_Coin] = ERoleIntVars.RV_INT_Coin;
+        consumpParam2ERoleVars[EConsumptionParams.CP_Gold] = ERoleIntVars.RV_INT_Gold;
+        consumpParam2ERoleVars[EConsumptionParams.CP_Prestige] = ERoleIntVars.RV_INT_Prestige;
+        consumpParam2ERoleVars[EConsumptionParams.CP_Wisdom] = ERoleIntVars.RV_INT_Wisdom;
+        consumpParam2ERoleVars[EConsumptionParams.CP_SoulStone] = ERoleIntVars.RV_INT_SoulStone;
+        consumpParam2ERoleVars[EConsumptionParams.CP_Achievement] = ERoleIntVars.RV_INT_Achievement;
     }
 
     public uint CanConsume(uint consumptionId)
@@ -1590,17 +1589,17 @@ public class HeroData : PlayerInfoBase
 
         switch (type)
         {
-            case EItemType.EIType_FragmentRole:
-                targets = GetItemsListByBagType((uint)EBagType.EBT_ROLE_FRAGMENT);
+            case EItemType.IT_CardFragment:
+                targets = GetItemsListByBagType((uint)EBagType.BagType_WarriorSouls);
                 break;
-            case EItemType.EIType_FragmentMedicine:
-                targets = GetItemsListByBagType((uint)EBagType.EBT_FRAGMENT_MEDICINE);
+            case EItemType.IT_SkillFragment:
+                targets = GetItemsListByBagType((uint)EBagType.BagType_SkillFragment);
                 break;
-            case EItemType.EIType_FragmentBaowu:
-                targets = GetItemsListByBagType((uint)EBagType.EBT_FRAGMENT_BAOWU);
+            case EItemType.IT_EquipFragment:
+                targets = GetItemsListByBagType((uint)EBagType.BagType_EquipFragment);
                 break;
-            case EItemType.EIType_FragmentStone:
-                targets = GetItemsListByBagType((uint)EBagType.EBT_ROBSTONE);
+            case EItemType.IT_FormBookFragment:
+                targets = GetItemsListByBagType((uint)EBagType.BagType_FormBookFragment);
                 break;
             default:
                 Debug.LogError("Error Fragment Type: " + type);
@@ -1720,7 +1719,7 @@ public class HeroData : PlayerInfoBase
 
     public void ChangeMeridians(protocol.GCMeridiansChangeNtf data)
     {
-        Bag TeamBag = GetBagByType(EBagType.EBT_WARRIOR_CARD);
+        Bag TeamBag = GetBagByType(EBagType.BagType_WarriorCards);
         if (!TeamBag.warriorCards.ContainsKey(data.warrior_template_id))
         {
             return;

@@ -29,7 +29,7 @@ public abstract class IPanelBase : MonoBehaviour
         if ( m_helpBtn.m_btn == null )
             return;
 
-        if (  m_helpBtn.m_helpType == EHelpType.EHelpType_None)
+        if (  m_helpBtn.m_helpType == EHelpType.EHT_None)
         {
             if( m_helpBtn.m_btn != null)
             {
@@ -73,7 +73,7 @@ public abstract class IPanelBase : MonoBehaviour
 
             // A None type hides the button instead of wiring it, so an unused slot needs no
             // handler.
-            if ( info.m_InstractionType == EInstractionType.EInstractionType_None )
+            if ( info.m_InstractionType == EInstractionType.EIT_None )
             {
                 if (info.m_Btn != null)
                 {
@@ -119,7 +119,7 @@ public abstract class IPanelBase : MonoBehaviour
 	//调整如果等级不足时的图片变化
 	public static void RefreshAllLevelControlBtn()
 	{
-		uint currWarriorLv =(uint) HeroData.Instance.GetHeroIntProp( data.EWarriorIntProps.EWarriorIntProps_Level);
+		uint currWarriorLv =(uint) HeroData.Instance.GetHeroIntProp( data.EWarriorIntProps.WarriorIntProps_Level);
 		for(int index = 0; index < panels.Count; index++)
 		{
 			if(panels[index].m_FunBtnCtr != null)
@@ -146,7 +146,7 @@ public abstract class IPanelBase : MonoBehaviour
        {
            // A button that already has a "fakeBtn" child is skipped, so calling this again does
            // not stack more overlays.
-           if ( btnCtr.m_Btn == null || btnCtr.m_EFunBtn == data.EFunctionLevelOpenType.EFunctionLevelOpenType_None || btnCtr.m_Btn.transform.FindChild("fakeBtn")!= null )
+           if ( btnCtr.m_Btn == null || btnCtr.m_EFunBtn == data.EFunctionLevelOpenType.EFLOT_None || btnCtr.m_Btn.transform.FindChild("fakeBtn")!= null )
            { continue;  }
 
            BtnLevCtrBase baseInfo = ConfigInstance.Instance().GetBtnLevCtrById(btnCtr.m_EFunBtn);

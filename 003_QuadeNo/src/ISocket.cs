@@ -111,9 +111,12 @@ public abstract class ISocket
 	// Close the Socket connection.
 	public void Close(bool isForce = false)
 	{
-		if (IsConnect())
+		// Cleared before the close, so callbacks of the closed socket find it is no longer m_Socket.
+		Socket socket = m_Socket;
+		m_Socket = null;
+		if (socket != null && socket.Connected)
 		{
-			m_Socket.Close();
+			socket.Close();
 		}
 
 		//Push close notification...
@@ -122,9 +125,6 @@ public abstract class ISocket
 			// A forced close raises no EVENT_CLOSE, so OnClose is not called.
 			PushEvent(ENNetEvent.EVENT_CLOSE, 0);
 		}
-
-		// Clearing the socket makes pending callbacks return early.
-		m_Socket = null;
 
 		Debug.Log("socket closed");
 	}
@@ -244,19 +244,21 @@ public abstract class ISocket
 		// Cleared first so Reconnect is allowed again whatever the outcome.
 		hasCalledConnected=false;
 
+		Socket socket = (Socket)AR.AsyncState;
 		try
 		{
-			if (m_Socket == null)
+			// A socket closed or replaced since (Close, Reconnect) reports nothing.
+			if (socket != m_Socket)
             {
                 return;
             }
 
-			m_Socket.EndConnect(AR);
+			socket.EndConnect(AR);
 
 			PushEvent(ENNetEvent.EVENT_CONNECT, 0);
 
-			m_Socket.BeginReceive(m_DataBuffer, m_nNowInPos, m_DataBuffer.Length, SocketFlags.None,
-				new AsyncCallback(ReceiveCallBack), null);
+			socket.BeginReceive(m_DataBuffer, m_nNowInPos, m_DataBuffer.Length, SocketFlags.None,
+				new AsyncCallback(ReceiveCallBack), socket);
 		}
 		catch (SocketException e)
 		{
@@ -264,19 +266,32 @@ public abstract class ISocket
 			PushEvent(ENNetEvent.EVENT_ERROR, (int)e.SocketErrorCode);
 			Close();
 		}
+		catch (ObjectDisposedException)
+		{
+			// Closed meanwhile by Close.
+		}
 	}
 
 	//处理 EndRcecive 中的Exception
 	private void ReceiveCallBack(IAsyncResult AR)
 	{
+		Socket socket = (Socket)AR.AsyncState;
         try
 		{
-			if (m_Socket == null)
+			// A socket closed or replaced since (Close, Reconnect) reports nothing.
+			if (socket != m_Socket)
             {
                 return;
             }
 
-            int nRetSize = m_Socket.EndReceive(AR);
+            int nRetSize = socket.EndReceive(AR);
+
+			// No bytes: the server has closed the connection.
+			if (nRetSize == 0)
+			{
+				Close();
+				return;
+			}
             
 			m_nNowInPos += nRetSize;
 
@@ -335,14 +350,18 @@ public abstract class ISocket
 			while (m_nNowInPos > 0);
 
 			// Appends after any leftover partial packet.
-			m_Socket.BeginReceive(m_DataBuffer, m_nNowInPos, m_DataBuffer.Length - m_nNowInPos, SocketFlags.None,
-					new AsyncCallback(ReceiveCallBack), null);
+			socket.BeginReceive(m_DataBuffer, m_nNowInPos, m_DataBuffer.Length - m_nNowInPos, SocketFlags.None,
+					new AsyncCallback(ReceiveCallBack), socket);
 		}
 		catch (SocketException e)
 		{
-			Debug.LogError("Connected: " + m_Socket.Connected + ". Exception: " + e.ToString());
+			Debug.LogError("Connected: " + socket.Connected + ". Exception: " + e.ToString());
 			PushEvent(ENNetEvent.EVENT_ERROR, (int)e.SocketErrorCode);
 			Close();
+		}
+		catch (ObjectDisposedException)
+		{
+			// Closed meanwhile by Close.
 		}
 	}
 

@@ -1,4 +1,3 @@
-using Emprise;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Emprise;
 using Mono.Data.Sqlite;
 using System;
 using System.Collections;

@@ -87,7 +87,7 @@ public class InnPanel : IPanelBase {
                 tipBG = trans.FindChild("YBSC_bg");
                 // For type 3 the cost is money, passed through RealConsumeMoney with behaviour
                 // 5002, so the label shows the adjusted price and not the raw config value.
-                realGoldCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.RequireFinance, consume.GetConsumptionParamByType(EConsumptionParams.RequireFinance));
+                realGoldCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.CP_Gold, consume.GetConsumptionParamByType(EConsumptionParams.CP_Gold));
             } else {
                 PBUIntPair pair = consume.GetFirstConsumptionItem();
                 if (pair == null) {
@@ -170,7 +170,7 @@ public class InnPanel : IPanelBase {
             }
 
             ///set the inn tip label
-            uint gotCounter = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.Transfer_InnGotPurpleWarriorCounter);
+            uint gotCounter = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes);
             // A zero counter shows the "pay first purple" text. Otherwise the tip shows how many
             // summons are left until a guaranteed purple card and hides once that number is zero.
             if (gotCounter != 0) {
@@ -367,8 +367,8 @@ public class InnPanel : IPanelBase {
                 LanguageManager.Instance.SetSpriteTextWithStringId(needTimesLabel, "static.inn.needTimes", new object[] { needTimes });
             }
 
-            onceRealCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.RequireFinance, onceConsume.GetConsumptionParamByType(EConsumptionParams.RequireFinance));
-            tenRealCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.RequireFinance, tenConsume.GetConsumptionParamByType(EConsumptionParams.RequireFinance));
+            onceRealCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.CP_Gold, onceConsume.GetConsumptionParamByType(EConsumptionParams.CP_Gold));
+            tenRealCost = HeroData.Instance.RealConsumeMoney((EPlayBehaviorType)5002, EConsumptionParams.CP_Gold, tenConsume.GetConsumptionParamByType(EConsumptionParams.CP_Gold));
         } else {
             PBUIntPair pair = onceConsume.GetFirstConsumptionItem();
             if (pair == null) {
@@ -469,7 +469,7 @@ public class InnPanel : IPanelBase {
         if (!isRepeat) {
             SummonOnce(nowShowSummonGOType);
         } else {
-            if (nowShowSummonGOType == 3u && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.MoneyJing) < realCostBeforeServerHandshake) {                        
+            if (nowShowSummonGOType == 3u && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Gold) < realCostBeforeServerHandshake) {                        
                 FastBuyController.Instance.InitRechargeGO();
                 return;
             }            
@@ -587,7 +587,7 @@ public class InnPanel : IPanelBase {
             UIHelper.SetQualitySpriteByQuality(quality, item.Quality);
 
             jinghuaTrans.gameObject.SetActive(true);
-            if (item.ItemType == (uint)EItemType.EIT_Jinghua) {
+            if (item.ItemType == (uint)EItemType.IT_CardFragment) {
                 jinghuaTrans.gameObject.SetActive(true);
             } else {
                 jinghuaTrans.gameObject.SetActive(false);
@@ -797,7 +797,7 @@ public class InnPanel : IPanelBase {
     public override void Refresh() {
         base.Refresh();
 
-        spriteLink.GetSpriteText("mygold").text = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.MoneyJing).ToString();
+        spriteLink.GetSpriteText("mygold").text = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold).ToString();
         highQualityInn.Refresh();
 
         spriteLink.GetSpriteText("mySummonItemNum").text = string.Empty + HeroData.Instance.GetItem((uint)CurrencyItemId.KeZhanGoldItemID);

@@ -5,6 +5,6 @@ using UnityEngine;
 [System.Serializable]
 public class InstractBtnCTR
 {
-    public data.EInstractionType m_InstractionType;
+    public EInstractionType m_InstractionType;
     public GameObject m_Btn;
 }

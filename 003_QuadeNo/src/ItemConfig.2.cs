@@ -352,7 +352,7 @@ public class ItemConfig : QuadeNoConfigBase
                     {
                         case 10:
                             {
-                                if (type != data.EItemType.ITEM_TYPE_ROB_WEAPON)
+                                if (type != data.EItemType.IT_Equip)
                                     break;
 
                                 info.equleFlag = itemBase.EqualityFlag;
@@ -362,7 +362,7 @@ public class ItemConfig : QuadeNoConfigBase
 
                         case 20:
                             {
-                                if (type != data.EItemType.ITEM_TYPE_STORY_ROLE)
+                                if (type != data.EItemType.IT_Skill)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;
@@ -371,7 +371,7 @@ public class ItemConfig : QuadeNoConfigBase
 
                         case 50:
                             {
-                                if (type != data.EItemType.ITEM_TYPE_MOUNT)
+                                if (type != data.EItemType.IT_FormBook)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;
@@ -379,7 +379,7 @@ public class ItemConfig : QuadeNoConfigBase
                             break;
                         case 70:
                             {
-                                if (type != data.EItemType.ITEM_TYPE_SUB_MOUNTS)
+                                if (type != data.EItemType.IT_Words)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;

@@ -27,7 +27,7 @@ public class JoustModal : MonoBehaviour {
 			Debug.LogError("All out consumption cant get param!");
 			return;	
 		}
-		if(pair.first != (uint)data.EConsumptionType.THE_GOLD) {
+		if(pair.first != (uint)data.EConsumptionParams.CP_Gold) {
 			Debug.LogError("Need param is not gold!!!");
 			return;
 		}
@@ -60,7 +60,7 @@ public class JoustModal : MonoBehaviour {
 
 		// The placeholder icon is the local hero's role image, picked by profession, sex and
 		// level. It is replaced below when the rival has an icon URL.
-		RoleBase baseData = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.PRO), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.SEX), HeroData.Instance.HeroLevel));
+		RoleBase baseData = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Job), HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Gender), HeroData.Instance.HeroLevel));
 		if(baseData == null) {
 			Debug.LogError ("RoleBase config got failed!");
 			return;

@@ -33,11 +33,11 @@ public class LSNetManager : INetManager
             return;
         }
         m_instance = this;
-		if (Consts.CLIENTTYPE == EClientType.ECT_PP)  // init pp SDK
+		if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)  // init pp SDK
 		{
 			PPInit.Instance ();
 		}
-        else if(Consts.CLIENTTYPE == EClientType.ECT_UC)
+        else if(Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
 		{
 			UCInit.Instance();
         }
@@ -111,31 +111,31 @@ public class LSNetManager : INetManager
             //======================================================
 
             #region idip data
-            if (Consts.CLIENTTYPE == EClientType.ECT_KY)
+            if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse_IOS)
             {
                 // For these channels ack.data is JSON; a missing key makes the indexer return null
                 // and ToString throws.
                 var config = (IDictionary)MiniJSON.jsonDecode(ack.data);
                 StoredData.Instance().StoreKeyValue(Consts.Store_KY_Uid, config["guid"].ToString());
             }
-            else if (Consts.CLIENTTYPE == EClientType.ECT_PP)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
             {
                 var config = (IDictionary)MiniJSON.jsonDecode(ack.data);
                 StoredData.Instance().StoreKeyValue(Consts.Store_PP_Uid, config["userid"].ToString());
                 StoredData.Instance().StoreKeyValue(Consts.Store_NickName, config["username"].ToString());
             }
-            else if (Consts.CLIENTTYPE == EClientType.ECT_I4)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_I4_IOS)
             {
                 var config = (IDictionary)MiniJSON.jsonDecode(ack.data);
                 StoredData.Instance().StoreKeyValue(Consts.Store_I4_Uin, config["userid"].ToString());
                 StoredData.Instance().StoreKeyValue(Consts.Store_NickName, config["username"].ToString());
             }
-            else if (Consts.CLIENTTYPE == EClientType.ECT_LIANXIANG)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_LianXiang_Android)
             {
                 var config = (IDictionary)MiniJSON.jsonDecode(ack.data);
                 StoredData.Instance().StoreKeyValue(Consts.Store_LianXiang_Uin, config["openid"].ToString());
             }
-            else if (Consts.CLIENTTYPE == EClientType.ECT_KUPAI)
+            else if (Consts.CLIENTTYPE == EClientType.ClientType_KuPai_Android)
             {
                 var config = (IDictionary)MiniJSON.jsonDecode(ack.data);
                 StoredData.Instance().StoreKeyValue(Consts.Store_KuPai_Uin, config["openid"].ToString());

@@ -186,10 +186,10 @@ public class LanguageManager : MonoBehaviour
         return GetTextWithLang(CurrentLan, stringId);
     }
 
-    public string GetTextByIdWithArgs(string stringId, object[] args)
+    public string GetTextByIdWithArgs(string stringId, params object[] args)
     {
         string content = GetTextById(stringId);
-        if (args == null)
+        if (args == null || args.Length == 0)
         {
             return content;
         }
@@ -208,7 +208,7 @@ public class LanguageManager : MonoBehaviour
         spriteText.text = content;
     }
 
-    public void SetSpriteTextWithStringId(UILabel spriteText, string stringId, object[] args)
+    public void SetSpriteTextWithStringId(UILabel spriteText, string stringId, params object[] args)
     {
         if (spriteText == null)
         {
@@ -217,7 +217,7 @@ public class LanguageManager : MonoBehaviour
         }
 
         string content = GetTextById(stringId);
-        if (args == null)
+        if (args == null || args.Length == 0)
         {
             spriteText.text = content;
             return;

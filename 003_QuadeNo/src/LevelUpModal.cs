@@ -163,7 +163,7 @@ public class LevelUpModal : MonoBehaviour {
 			itemTrans.gameObject.SetActive(true);
 
 			// PAT_JUEXING_VALUE param rewards are not shown in this popup.
-			if (key == (uint)EParamAwardType.PAT_JUEXING_VALUE) {
+			if (key == (uint)EParamAwardType.PAT_TotalRecharge) {
 				continue;
 			}
 

@@ -115,9 +115,9 @@ public class LocalCacheInfoController
             PlayerBaseInfo info = new PlayerBaseInfo();
             info.hero = wrapHero;
             info.baseInfo = new PBRoleBaseInfo();
-            info.baseInfo.gender = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_GENDER);
-            info.baseInfo.job = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WARRIOR_INTPROP_CAREER);
-            info.baseInfo.nick = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetStringProp(EWarriorStringProps.WARRIOR_STRINGPROP_NAME);
+            info.baseInfo.gender = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Gender);
+            info.baseInfo.job = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Job);
+            info.baseInfo.nick = tmpAllInfo.allInfo.GetHeroWarrior().warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick);
             info.baseInfo.icon = robot.icon;
             // Robots are placed three levels below the local hero, but never below the hero's own
             // level when the hero is at level 3 or lower. This matches commonLevel in GetAllInfo,
@@ -147,7 +147,7 @@ public class LocalCacheInfoController
         PBBaseWarrior warrior = new PBBaseWarrior();
         warrior.template_id = templateId;
         PBWarriorIntProp tmpProp = new PBWarriorIntProp();
-        tmpProp.prop_id = (uint)EWarriorIntProps.WARRIOR_INTPROP_LEVEL;
+        tmpProp.prop_id = (uint)EWarriorIntProps.WarriorIntProps_Level;
         tmpProp.value = level;
         warrior.int_props.Add(tmpProp);
 
@@ -244,19 +244,19 @@ public class LocalCacheInfoController
     {
         PlayerBaseInfo info = new PlayerBaseInfo();
         info.baseInfo = new PBRoleBaseInfo();
-        info.baseInfo.gender = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WARRIOR_INTPROP_GENDER);
-        info.baseInfo.job = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WARRIOR_INTPROP_CAREER);
+        info.baseInfo.gender = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender);
+        info.baseInfo.job = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Job);
         info.baseInfo.template_id = allInfo.allInfo.GetHeroWarrior().warrior.templateId;
-        info.baseInfo.nick = allInfo.allInfo.GetHeroStringProp(EWarriorStringProps.WARRIOR_STRINGPROP_NAME);
+        info.baseInfo.nick = allInfo.allInfo.GetHeroStringProp(EWarriorStringProps.WarriorStringProps_Nick);
 
         info.baseInfo.icon = string.Empty;
-        info.baseInfo.level = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WARRIOR_INTPROP_LEVEL);
+        info.baseInfo.level = allInfo.allInfo.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level);
         info.baseInfo.title_id = 0;
         info.baseInfo.price = allInfo.allInfo.GetFormation().GetPrice();
         return info;
     }
 
-    public void GetPlayerBaseInfo(uint roleId, GetPlayerBaseInfoDelegate del, System.Object obj)
+    public void GetPlayerBaseInfo(uint roleId, GetPlayerBaseInfoDelegate del, System.Object obj = null)
     {
         WrapPBHero wrapHero = new WrapPBHero(new PBHero() { id = roleId, type = 1 });
         if (roleId == Consts.INVALID_ROLEID)
@@ -266,7 +266,7 @@ public class LocalCacheInfoController
         }
         // The local player is always answered from live HeroData. It is never cached and never
         // requested from the server.
-        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID))
+        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             PlayerBaseInfo info = GetHeroBaseInfo();
             del(info, obj);
@@ -308,24 +308,24 @@ public class LocalCacheInfoController
         PlayerBaseInfo info = new PlayerBaseInfo();
         info.baseInfo = new PBRoleBaseInfo();
         PBHero hero = new PBHero();
-        uint id = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID);
+        uint id = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         hero.id = id;
         hero.type = 1;
         info.hero = new WrapPBHero(hero);
         info.baseInfo.role_id = id;
         info.baseInfo.existance = true;
-        info.baseInfo.gender = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WARRIOR_INTPROP_GENDER);
+        info.baseInfo.gender = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender);
         info.baseInfo.icon = HeroData.Instance.HeroIcon;
-        info.baseInfo.job = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WARRIOR_INTPROP_CAREER);
+        info.baseInfo.job = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Job);
         info.baseInfo.nick = HeroData.Instance.HeroName;
         info.baseInfo.level = HeroData.Instance.HeroLevel;
         info.baseInfo.vip_level = ConfigInstance.Instance().GetMyVIPLV();
-        info.baseInfo.laud_times = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_LIKE_HERO_TIMES_TODAY);
-        info.baseInfo.laud_points = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_LIKE_POINTS);
-        info.baseInfo.title_id = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_EQUIPPED_TITLE);
+        info.baseInfo.laud_times = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_LaudTimes);
+        info.baseInfo.laud_points = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_LaudPoints);
+        info.baseInfo.title_id = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TitleId);
         info.baseInfo.price = HeroData.Instance.GetFormation().GetPrice();
 
-        info.baseInfo.gm_type = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_GM_TYPE);
+        info.baseInfo.gm_type = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_GMType);
 
         return info;
     }
@@ -386,7 +386,7 @@ public class LocalCacheInfoController
         PBHero tmpHero = new PBHero();
         tmpHero.id = roleId;
         tmpHero.type = 1;
-        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID))
+        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             PlayerBaseInfo info = GetHeroBaseInfo();
             return info;
@@ -570,17 +570,17 @@ public class LocalCacheInfoController
             warrior = CreateBaseWarriorByTemplateIdAndLevel(itemId, commonLevel);
 
             PBWarriorIntProp tmpProp = new PBWarriorIntProp();
-            tmpProp.prop_id = (uint)EWarriorIntProps.WARRIOR_INTPROP_GENDER;
+            tmpProp.prop_id = (uint)EWarriorIntProps.WarriorIntProps_Gender;
             tmpProp.value = warriorBase.gender;
             warrior.int_props.Add(tmpProp);
 
             tmpProp = new PBWarriorIntProp();
-            tmpProp.prop_id = (uint)EWarriorIntProps.WARRIOR_INTPROP_CAREER;
+            tmpProp.prop_id = (uint)EWarriorIntProps.WarriorIntProps_Job;
             tmpProp.value = warriorBase.job;
             warrior.int_props.Add(tmpProp);
 
             PBWarriorStringProp tmpStrProp = new PBWarriorStringProp();
-            tmpStrProp.prop_id = (uint)EWarriorStringProps.WARRIOR_STRINGPROP_NAME;
+            tmpStrProp.prop_id = (uint)EWarriorStringProps.WarriorStringProps_Nick;
             if (string.IsNullOrEmpty(robot.name))
             {
                 tmpStrProp.value = base_item.m_ItemName;
@@ -615,7 +615,7 @@ public class LocalCacheInfoController
                 // Price is the calculated warrior price plus the skill social status. In the robot
                 // branch CalcExtendProps runs before the price is calculated, and the monster
                 // branch below keeps the same order.
-                tmp.intProps[EWarriorIntProps.WARRIOR_INTPROP_PRICE] = LuaCalcValue.CalcWarriorPrice(tmp) + warriors[i].CalSkillSocialStatus();
+                tmp.intProps[EWarriorIntProps.WarriorIntProps_SocialStatus] = LuaCalcValue.CalcWarriorPrice(tmp) + warriors[i].CalSkillSocialStatus();
             }
         }
         else
@@ -695,17 +695,17 @@ public class LocalCacheInfoController
             pbFormation.hero.hero = new PBHeroWarrior();
             warrior = CreateBaseWarriorByTemplateIdAndLevel(mainCard.warriorItemId, mainCard.level);
             tmpProp = new PBWarriorIntProp();
-            tmpProp.prop_id = (uint)EWarriorIntProps.WARRIOR_INTPROP_GENDER;
+            tmpProp.prop_id = (uint)EWarriorIntProps.WarriorIntProps_Gender;
             tmpProp.value = warriorBase.gender;
             warrior.int_props.Add(tmpProp);
 
             tmpProp = new PBWarriorIntProp();
-            tmpProp.prop_id = (uint)EWarriorIntProps.WARRIOR_INTPROP_CAREER;
+            tmpProp.prop_id = (uint)EWarriorIntProps.WarriorIntProps_Job;
             tmpProp.value = warriorBase.job;
             warrior.int_props.Add(tmpProp);
 
             PBWarriorStringProp tmpStrProp = new PBWarriorStringProp();
-            tmpStrProp.prop_id = (uint)EWarriorStringProps.WARRIOR_STRINGPROP_NAME;
+            tmpStrProp.prop_id = (uint)EWarriorStringProps.WarriorStringProps_Nick;
             if (string.IsNullOrEmpty(monster.name))
             {
                 tmpStrProp.value = base_item.m_ItemName;
@@ -729,14 +729,14 @@ public class LocalCacheInfoController
             {
                 warriors[i].CalcExtendProps();
                 Warrior tmp = warriors[i].warrior;
-                tmp.intProps[EWarriorIntProps.WARRIOR_INTPROP_PRICE] =
+                tmp.intProps[EWarriorIntProps.WarriorIntProps_SocialStatus] =
                     LuaCalcValue.CalcWarriorPrice(tmp) + warriors[i].CalSkillSocialStatus();
             }
         }
         return allInfo;
     }
 
-    public void GetAllPlayerInfo(uint roleId, GetPlayerAllInfoDelegate del, System.Object obj)
+    public void GetAllPlayerInfo(uint roleId, GetPlayerAllInfoDelegate del, System.Object obj = null)
     {
         WrapPBHero wrapHero = new WrapPBHero(new PBHero() { id = roleId, type = 1 });
         if (roleId == Consts.INVALID_ROLEID)
@@ -744,7 +744,7 @@ public class LocalCacheInfoController
             Debug.LogError("INVALID ROLEID");
             return;
         }
-        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID))
+        if (roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             PlayerAllInfo info = new PlayerAllInfo();
             info.allInfo = HeroData.Instance;
@@ -822,7 +822,7 @@ public class LocalCacheInfoController
     {
         // The key is rebuilt from the role id carried in the payload. A reply for a type other
         // than 1 would never match a waiting entry.
-        WrapPBHero roleId = new WrapPBHero(new PBHero() { id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID), type = 1 });
+        WrapPBHero roleId = new WrapPBHero(new PBHero() { id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId), type = 1 });
         if (allInfoDelegates.ContainsKey(roleId))
         {
             RoleId2AllDelegates delAndSaveDataList = allInfoDelegates[roleId];
@@ -844,7 +844,7 @@ public class LocalCacheInfoController
     public void OnRecvPlayerAllInfo(PlayerAllInfo info)
     {
         PBHero tmpHero = new PBHero();
-        tmpHero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLEINTPROP_ID);
+        tmpHero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         tmpHero.type = 1;
         WrapPBHero roleId = new WrapPBHero(tmpHero);
         cacheRoleAllInfo[roleId] = info;

@@ -52,7 +52,7 @@ public class LoginRafflePanel : IPanelBase
         // The role variable picks an entry in constant array 1801: value v selects index v-1,
         // clamped to the last entry. For example, with three entries and v = 5, index 2 is used;
         // with v <= 0 no entry matches and freeTimesTotal stays 0.
-        int english_add = (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.FOURTH_CHAR_DAILY);
+        int english_add = (int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SuccessiveDays);
         ArrayList timesArr = ConfigInstance.Instance().SCGetConstantArrayById(1801);
         for (int i = timesArr.Count - 1; i >= 0; i--)
         {
@@ -211,9 +211,9 @@ public class LoginRafflePanel : IPanelBase
         }
         else if (reward.param_awards.Count > 0)
         {
-            UIHelper.SetQualitySpriteByQuality(slot.FindChild("Child/04").GetComponent<UISprite>(), (uint)EItemQuality.ITEM_QUALITY_WHITE);
+            UIHelper.SetQualitySpriteByQuality(slot.FindChild("Child/04").GetComponent<UISprite>(), (uint)EItemQuality.IQ_WHITE);
             UIHelper.InitRewardParamSprite(slot.FindChild("Child/Icon").GetComponent<UISprite>(), (EParamAwardType)(int)reward.param_awards[0].param_award_type);
-            LanguageManager.Instance.SetSpriteText(slot.FindChild("Child/Name").GetComponent<UILabel>(), Consts.ItemQualityColorStr[(EItemQuality)EItemQuality.ITEM_QUALITY_WHITE] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)reward.param_awards[0].param_award_type).ToString()) + "[-]");
+            LanguageManager.Instance.SetSpriteText(slot.FindChild("Child/Name").GetComponent<UILabel>(), Consts.ItemQualityColorStr[(EItemQuality)EItemQuality.IQ_WHITE] + LanguageManager.Instance.GetTextById(((EParamAwardType)(int)reward.param_awards[0].param_award_type).ToString()) + "[-]");
             slot.FindChild("Child/Num").GetComponent<UILabel>().text = string.Empty + reward.param_awards[0].value;
         }
         else
@@ -280,7 +280,7 @@ public class LoginRafflePanel : IPanelBase
     /// </summary>
     private void RefreshCloseBtnAndAllSlot()
     {
-        int loginTimesDaily = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.ROLE_VAR_TIMES_OF_LOGIN_RAFFLE).m_Val;
+        int loginTimesDaily = (int)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.RV_DAILY_LoginRaffleNums).m_Val;
         if (freeTimesTotal <= loginTimesDaily)
         {
             spriteLink.GetButton("closeBtn").gameObject.SetActive(true);

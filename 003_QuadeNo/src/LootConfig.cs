@@ -46,7 +46,7 @@ public class LootBase
 				foreach (uint Id in allPrograms.Keys) {
 						// Player experience is always left out of the text, and zero amounts are
 						// skipped.
-						if (allPrograms [Id] != 0 && Id != (uint)EParamAwardType.eParamAwardType_PLAYER_EXP) {
+						if (allPrograms [Id] != 0 && Id != (uint)EParamAwardType.PAT_Exp) {
 								str += LanguageManager.Instance.GetTextById (((data.EParamAwardType)Id).ToString ()) + "X" + allPrograms [Id] + intervalStr;
 						}
 				}
@@ -111,7 +111,7 @@ public class LootConfig : QuadeNoConfigBase
 						return str;
 				}
 				foreach (uint Id in loot.allPrograms.Keys) {
-						if (loot.allPrograms [Id] != 0 && Id != (uint)EParamAwardType.eParamAwardType_PLAYER_EXP) {
+						if (loot.allPrograms [Id] != 0 && Id != (uint)EParamAwardType.PAT_Exp) {
 								str += LanguageManager.Instance.GetTextById (((data.EParamAwardType)Id).ToString ()) + "X" + loot.allPrograms [Id] + intervalStr;
 						}
 				}
@@ -155,7 +155,7 @@ public class LootConfig : QuadeNoConfigBase
 						EItemType type = (EItemType)info.ItemType;
 						// Equipment is added one per entry with no count; other items carry the
 						// configured amount.
-						if (type ==  EItemType.EQUIP)
+						if (type ==  EItemType.IT_Equip)
 						{
 								PBEquip equip = new PBEquip();
 								equip.template_id = info.ItemID;
@@ -177,7 +177,7 @@ public class LootConfig : QuadeNoConfigBase
 						if (info == null)
 								continue;
 						EItemType type = (EItemType)info.ItemType;
-						if (type ==  EItemType.EQUIP)
+						if (type ==  EItemType.IT_Equip)
 						{
 							PBEquip equip = new PBEquip();
 							equip.template_id = info.ItemID;

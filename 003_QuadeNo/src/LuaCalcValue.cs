@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using NLua;
 using data;
 using System;
 
@@ -26,7 +25,7 @@ public class LuaCalcValue {
 
 		// Uses the warrior's current level and the star adjusted above; the template id is
 		// resolved again inside the overload.
-		propVal = CalcWarriorProp( w.warrior.templateId, w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Lvl), propType, star );
+		propVal = CalcWarriorProp( w.warrior.templateId, w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level), propType, star );
 		return propVal;
 	}
 
@@ -762,10 +761,10 @@ public class LuaCalcValue {
 		if( null == warrior || null == warrior ) return val;
 
 		param["attack"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Attack);
-		param["crit"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_CritRate);
+		param["crit"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Crit);
 		param["defence"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Defence);
 		param["max_hp"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_MaxHp);
-		param["shove"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TuiShoudingLi);
+		param["shove"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Shove);
 		param["agility"] = (int)warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_AgilityPower);
 		
 		val = LuaScriptWrapper.Instance.CalcUIntValWithFormula("warrior_props.social_status", param, "value" );
@@ -919,7 +918,7 @@ public class LuaCalcValue {
 
 		// The cooldown and the experience (GetAdviceExp) come from the same script call at the
 		// hero's current level and differ only in the field read.
-		param["level"] = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Lvl);
+		param["level"] = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level);
 		param["type"] = type;
 
 		val = LuaScriptWrapper.Instance.CalcUIntValWithFormula ("expert_advice.get_info_by_type", param, "cd" );
@@ -933,7 +932,7 @@ public class LuaCalcValue {
 
 		Dictionary<string, float> param = new Dictionary<string, float> ();
 		
-		param["level"] = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Lvl);
+		param["level"] = HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level);
 		param["type"] = type;
 		
 		val = LuaScriptWrapper.Instance.CalcUIntValWithFormula ("expert_advice.get_info_by_type", param, "exp" );
@@ -1052,7 +1051,7 @@ public class LuaCalcValue {
 		ItemBase item = ConfigInstance.Instance().GetItem(ww.warrior.templateId);
 		if( null == item ) return val;
 
-		param["level"] = (int)ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Lvl);
+		param["level"] = (int)ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
 		param["quality"] = (int)item.Quality;
 		
 		WarriorUpgradeStarConfig cfg = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig;
@@ -1083,7 +1082,7 @@ public class LuaCalcValue {
 		param["up_dan"] = (int)upDan;
 		param["up_money"] = (int)upMoney;
 		
-		param["left_potential"] = (int)ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Potential);
+		param["left_potential"] = (int)ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Potentiality);
 		
 		// The script result must contain a "soul_stone" key, because the acupoint loop below adds
 		// to it; without it the indexer throws KeyNotFoundException.
@@ -1093,7 +1092,7 @@ public class LuaCalcValue {
 		// quality, not anything read from the acupoint itself, so every entry adds the same value.
 		foreach( PBAcupoint pa in ww.warrior.acupoints.Values )
 		{
-			val["soul_stone"] +=(int)CalcAcupointReturn( ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Lvl), item.Quality );
+			val["soul_stone"] +=(int)CalcAcupointReturn( ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level), item.Quality );
 		}
 
 		return val;

@@ -91,14 +91,14 @@ public class LunJianPanel : IPanelBase
     public override void Refresh()
     {
         base.Refresh();
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar tRoleVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ROLE_TIMED_SWORD_ARENA_AUTHOR);
-        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("vigor"), LanguageManager.Instance.GetTextById(ERoleTimedRecoverVars.ROLE_TIMED_SWORD_ARENA_AUTHOR.ToString()) + tRoleVar.m_Current + "/" + tRoleVar.m_Max);
-        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("continuousTimes"), "lunjian.continuousTimes", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_SWORD_ARENA_CONTINUED_WIN));
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar tRoleVar = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("vigor"), LanguageManager.Instance.GetTextById(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir.ToString()) + tRoleVar.m_Current + "/" + tRoleVar.m_Max);
+        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("continuousTimes"), "lunjian.continuousTimes", HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SwordArenaContinueWinTimes));
         // Remaining attempts = daily base count + purchased attempts - attempts used. This is
         // unsigned, so if used ever exceeds the allowance the value wraps to a huge number instead
         // of going negative.
-        uint leave = (ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT) + (uint)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_SWORD_ARENA_BUY)) - HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.ROLE_DAILY_SWORD_ARENA_CHALLENGE).m_Val;
-        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("challengetimes"), "lunjian.lastchallengetimes", leave, ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT) + (uint)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_SWORD_ARENA_BUY));
+        uint leave = (ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT) + (uint)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes)) - HeroData.Instance.GetDailyRoleVarInRolePropertiesTransfer(ERoleDailyVars.RV_DAILY_SwordArenaChallengeTimes).m_Val;
+        LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("challengetimes"), "lunjian.lastchallengetimes", leave, ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT) + (uint)HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes));
 
 
     }
@@ -192,7 +192,7 @@ public class LunJianPanel : IPanelBase
             //设置第一个显示的index
             for (int i = 0; i < rankHeroList.Count; i++)
             {
-                if (rankHeroList[i].hero.id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID))
+                if (rankHeroList[i].hero.id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
                 {
                     myIndex = i;
                     if (i == rankHeroList.Count - 1)
@@ -321,7 +321,7 @@ public class LunJianPanel : IPanelBase
         um.functionName = "OnClickDetectHero";
         um.data = hero;
 
-        if (hero.type == (uint)ERoleType.ERT_Player && hero.id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID))
+        if (hero.type == (uint)ERoleType.ERT_Player && hero.id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             controller.GetTransform("challengeTrans").gameObject.SetActive(false);
             controller.GetButton("detect").isEnabled = false;
@@ -508,18 +508,18 @@ public class LunJianPanel : IPanelBase
     {
         // Out of attempts (used >= bought + base): opens the purchase prompt instead of starting a
         // fight.
-        if (HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_SWORD_ARENA_CHALLENGE) >= HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_SWORD_ARENA_BUY) + ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT))
+        if (HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaChallengeTimes) >= HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes) + ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CHALLENGE_COUNT))
         {
-            FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Sword_BuyChallengeCount, ERemindTipType.FB_Sword_ChallengeTimes, null, false);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_HeroIslandIncLimit, ERemindTipType.FB_Sword_ChallengeTimes, null, false);
             return;
         }
         uint cId = ConfigInstance.Instance().SCGetConstantValueById(ECONST.ECONST_SWORD_ARENA_CONSUME);
         ConsumptionTemplate consumeTemplate = ConfigInstance.Instance().GetConsumption(cId);
         // Not enough stamina for the configured cost: opens the stamina purchase prompt. If the
         // cost template is missing, this check is skipped.
-        if (consumeTemplate != null && HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.ROLE_TIMED_SWORD_ARENA_AUTHOR) < consumeTemplate.GetConsumptionParamByType(EConsumptionParams.ECP_TimedRoleVar))
+        if (consumeTemplate != null && HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir) < consumeTemplate.GetConsumptionParamByType(EConsumptionParams.CP_AuthenticAir))
         {
-            FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Sword_GetAuther,ERemindTipType.FB_Sword_Auther, null, false);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_AuthenticAir,ERemindTipType.FB_Sword_Auther, null, false);
             return;
         }
         

@@ -68,7 +68,7 @@ public class LunJianRewardPanel : IPanelBase {
 
         // Points are read fresh on every refresh, so the header follows each exchange without
         // caching.
-        uint tScore = (uint)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.PVP_POINTS);
+        uint tScore = (uint)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SwordArenaIntegral);
         if (spriteLink != null) {
             spriteLink.GetSpriteText("score").text = tScore.ToString() ;
         }
@@ -221,7 +221,7 @@ public class LunJianRewardPanel : IPanelBase {
         }
 
         // Disabled when the limit is used up or the player has fewer points than the cost.
-        if (tExchangeBase.nowExchangeNum >= tExchangeBase.exchangeNum || (uint)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.PVP_POINTS) < tExchangeBase.exchangeScore) {
+        if (tExchangeBase.nowExchangeNum >= tExchangeBase.exchangeNum || (uint)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SwordArenaIntegral) < tExchangeBase.exchangeScore) {
             tSpriteLink.GetButton("exchange").isEnabled = false ;
         }
         else {

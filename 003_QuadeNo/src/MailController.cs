@@ -220,7 +220,7 @@ public class MailController : MonoBehaviour
         for (int j = 0; j < giftInfo.reward.param_awards.Count; j++)
         {
             // Param awards of type FLOWER_MO are left out of the text.
-            if (giftInfo.reward.param_awards[j].param_award_type == (uint)data.EParamAwardType.FLOWER_MO)
+            if (giftInfo.reward.param_awards[j].param_award_type == (uint)data.EParamAwardType.PAT_TotalRecharge)
             {
                 continue;
             }

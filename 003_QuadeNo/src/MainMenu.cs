@@ -23,6 +23,14 @@ public class MainMenu : IPanelBase
         AT_Unrealname = 11,
         AT_Unadult = 13,
     }
+    /// <summary>
+    /// The server's icon flag (0 hides the icon) and the PBHero type of another player's role.
+    /// </summary>
+    private static class funUnlockManager
+    {
+        public enum ESysIconActiveState { ESYSICON_INACTIVE = 0 }
+        public enum PBHeroType { OTHER = (int)EHeroType.HT_Role }
+    }
 
     /// <summary>
     /// Keys for badges, matched with the type of each allNewInfoTransforms entry.
@@ -238,48 +246,48 @@ public class MainMenu : IPanelBase
         msg = UIButtonMessage.AttachUIButtonMessageForGO(uiButton.gameObject);
         msg.target = this.gameObject;
         // PP助手
-        if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_PP)
+        if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
         {
             msg.functionName = "OnClickPP";
         }
         // TB渠道
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_TANBANG)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui_IOS)
         {
             msg.functionName = "OnClickTB";
         }
         // 快游
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_KUAIYOU)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse_IOS)
         {
             msg.functionName = "OnClickKY";
         }
         // UC安卓
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_UCANDROID)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
         {
             msg.functionName = "OnClickUCAndroid";
         }
         // itools ios
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_ITOOLSIOS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_Itools_IOS)
         {
             msg.functionName = "OnClickItoolsIos";
         }
         // 爱思 iOS 渠道
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_AISI_IOS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_I4_IOS)
         {
             msg.functionName = "OnClickI4";
         }
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_DJIOS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_DJ_IOS)
         {
             msg.functionName = "OnClickDJIOS";
         }
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_XYIOS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_XY_IOS)
         {
             msg.functionName = "OnClickXYIOS";
         }
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_YMAS_IOS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YmAppStore_IOS)
         {
             msg.functionName = "OnClickYmASIOS";
         }
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_YM_ANDROID)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod)
         {
             if (NdInterface.Instance().IsSupportUserCenter)
             {
@@ -293,7 +301,7 @@ public class MainMenu : IPanelBase
                 uiButton.gameObject.transform.localScale = Vector3.zero;
             }
         }
-        else if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_ANZHI_ANDROID)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_AnZhi_Android)
         {
             msg.functionName = "OnClickAnZhiAndroid";
         }
@@ -333,7 +341,7 @@ public class MainMenu : IPanelBase
         this.lastWorldChat = this.spriteLink.GetSpriteText("lastWorldChat");
       
         LanguageManager.Instance.SetSpriteText(lastWorldChat, string.Empty);
-        List<MessageData> msgs = ChatDataManager.Instance.SelectMessageDesc(EMessageType.EMESSAGETYPE_WORLD, 1, 0);
+        List<MessageData> msgs = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_World, 1, 0);
         if (msgs != null && msgs.Count > 0)
         {
             MessageData msg = msgs[0];
@@ -387,7 +395,7 @@ public class MainMenu : IPanelBase
     {
         string roleName = string.Empty;
 
-        if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_RoleId))
+        if (info.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             roleName = "[ff6400]" + Utility.GetStringFromUnicode(info.baseInfo.nick) + "[-]";
         }
@@ -466,8 +474,8 @@ public class MainMenu : IPanelBase
                     // (now - OnlineTime = 1800) gives 9000 s, which is 2.5 h.
                     if (nowOnLineTime == 0)
                     {
-                        nowOnLineTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_TodayOnlineTime) +
-                                        (LocalServerTimeManager.Instance.GetNowTime() - HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_OnlineTime));
+                        nowOnLineTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_OnLineTime) +
+                                        (LocalServerTimeManager.Instance.GetNowTime() - HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_LastLoginTime));
                     }
                     else
                     {
@@ -701,13 +709,13 @@ public class MainMenu : IPanelBase
         GameSceneController.Instance.ShowGO(0, 18, go);
         // The z offset reuses IMAGE_CHECK_TIME, which is 10.
         go.gameObject.transform.localPosition = new Vector3(0, 0, IMAGE_CHECK_TIME);
-        if (Consts.CLIENTTYPE != EClientType.ECLIENTTYPE_YM_ANDROID)
+        if (Consts.CLIENTTYPE != EClientType.ClientType_YouMi_Andriod)
         {
 			if (TalkingDataManager.Instance.Account != null) {
 				TalkingDataManager.Instance.Account.SetLevel((int)HeroData.Instance.HeroLevel);
 			}
         }
-        if (Consts.CLIENTTYPE == EClientType.ECLIENTTYPE_YM_ANDROID)
+        if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod)
         {
             NativeInterface.ReportRoleInfoWithYmAndroid_Wrapper(2);
         }
@@ -727,10 +735,10 @@ public class MainMenu : IPanelBase
     private bool CheckGifts()
     {
         // 取得普通礼包第一个没否买的
-        List<GiftTemplate> gifts1 = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGIFTTYPE_COMMON1);
+        List<GiftTemplate> gifts1 = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGT_Level);
         if (gifts1 != null)
         {
-            uint curVip = HeroData.Instance.GetHeroIntProp(data.EWarriorIntProps.EWarriorIntProps_VipLvl);
+            uint curVip = ConfigInstance.Instance().GetMyVIPLV();
             // 至少有一个礼包可以有VIP的也可以没有VIP
             for (int i = 0; i < gifts1.Count; i++)
             {
@@ -747,7 +755,7 @@ public class MainMenu : IPanelBase
                 }
 
                 // Vip都能买到
-                if (curVip >= consumtion.GetConsumptionParamByType(data.EConsumptionParams.EConsumptionParams_MinVipLevel))
+                if (curVip >= consumtion.GetConsumptionParamByType(data.EConsumptionParams.CP_VIPLevel))
                 {
                     StartShowNewInfo(EN_ShowNewInfo.NewInfo_Store);
                     return true;
@@ -755,7 +763,7 @@ public class MainMenu : IPanelBase
             }
         }
         // 取得VIP礼包第一个没否买的
-        List<GiftTemplate> gifts2 = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGIFTTYPE_COMMON2);
+        List<GiftTemplate> gifts2 = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGT_VIP);
         if (gifts2 != null)
         {
             for (int i = 0; i < gifts2.Count; i++)
@@ -765,7 +773,7 @@ public class MainMenu : IPanelBase
                 {
                     continue;
                 }
-                if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_TotalCharge) >= consumtion.GetConsumptionParamByType(data.EConsumptionParams.EConsumptionParams_MinChargeTotal))
+                if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TotalRecharge) >= consumtion.GetConsumptionParamByType(data.EConsumptionParams.CP_VipExp))
                 {
                     StartShowNewInfo(EN_ShowNewInfo.NewInfo_Store);
                     return true;
@@ -777,7 +785,7 @@ public class MainMenu : IPanelBase
     public void RefreshFirstRechargeBtn()
     {
         // Once the first pay is made the charge sprite is swapped; nothing swaps it back.
-        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_HasMadeFirstPay) == 1)
+        if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_FirstRechargeRewardFetched) == 1)
         {
             spriteLink.GetPackedSprite("charge").spriteName = "024SHouChong05";
             spriteLink.GetPackedSprite("charge").MakePixelPerfect();
@@ -812,8 +820,8 @@ public class MainMenu : IPanelBase
     {
         RoleBase roleBase = ConfigInstance.Instance().GetRole(
             ConfigInstance.Instance().GetRoleImageId(
-                HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Profession),
-                HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Rarity),
+                HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Job),
+                HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Gender),
                 HeroData.Instance.HeroLevel));
 
         if (roleBase == null)
@@ -849,7 +857,7 @@ public class MainMenu : IPanelBase
     private void RefreshActionForce()
     {
         UILabel xingdong = spriteLink.GetSpriteText("xingdong");
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar actioncurNum = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ERoleTimedRecoverVars_Sword);
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar actioncurNum = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
         string nstr = string.Empty;
         if (actioncurNum.m_Current > 99)
         {
@@ -864,7 +872,7 @@ public class MainMenu : IPanelBase
     private void RefreshAuthenticAir()
     {
         UILabel xingdong = spriteLink.GetSpriteText("zhenqi");
-        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar currentpi = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ERoleTimedRecoverVars_Pi);
+        PlayerInfoBase.RolePropertiesTransfer.TimeRoleVar currentpi = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
         string nstr = string.Empty;
         if (currentpi.m_Current > 99)
         {
@@ -991,7 +999,7 @@ public class MainMenu : IPanelBase
         List<uint> allRobTemplateIds;
         if (!canRob)
         {
-            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.EItemType_TskObj);
+            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_EquipFragment);
             if (allRobTemplateIds.Count > 0)
             {
                 canRob = true;
@@ -999,7 +1007,7 @@ public class MainMenu : IPanelBase
         }
         if (!canRob)
         {
-            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.EItemType_TskObj_BlueLv);
+            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_FormBookFragment);
             if (allRobTemplateIds.Count > 0)
             {
                 canRob = true;
@@ -1007,7 +1015,7 @@ public class MainMenu : IPanelBase
         }
         if (!canRob)
         {
-            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.EItemType_PowerPointPotion);
+            allRobTemplateIds = HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_SkillFragment);
             if (allRobTemplateIds.Count > 0)
             {
                 canRob = true;
@@ -1243,10 +1251,10 @@ public class MainMenu : IPanelBase
         uint cost = 0;
         if (en != null)
         {
-            cost = en.GetConsumptionParamByType(EConsumptionParams.EConsumptionParams_SpecCurrencyCount);
+            cost = en.GetConsumptionParamByType(EConsumptionParams.CP_AuthenticAir);
         }
-        uint curr = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.ERoleTimedRecoverVars_Pi);
-        if (HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERoleDailyVars_ArenaTriedTimes) < HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ERoleDailyVars_ArenaMaxFightStreak) + ConfigInstance.Instance().SCGetConstantValueById(906) &&
+        uint curr = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+        if (HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaChallengeTimes) < HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes) + ConfigInstance.Instance().SCGetConstantValueById(906) &&
            cost <= curr && !HeroData.Instance.hasOpenLunJianPanel)
         {
             StartShowNewInfo(EN_ShowNewInfo.NewInfo_Sword);
@@ -1263,7 +1271,7 @@ public class MainMenu : IPanelBase
     /// </summary>
     public void RefreshOpenServerGiftNewInfo()
     {
-        List<GiftTemplate> gifts = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGIFTTYPE_NORG);
+        List<GiftTemplate> gifts = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGT_NewServer);
         if (gifts == null)
         {
             return;
@@ -1273,8 +1281,8 @@ public class MainMenu : IPanelBase
             if (!HeroData.Instance.HasBoughtGiftID(gifts[i].giftID))
             {
                 ConsumptionTemplate m_consumptionTmp = ConfigInstance.Instance().GetConsumption(gifts[i].consumptionID);
-                if (m_consumptionTmp.GetConsumptionParamByType(EConsumptionParams.EConsumptionParams_OpenServerDays) <=
-                        HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_GameDays))
+                if (m_consumptionTmp.GetConsumptionParamByType(EConsumptionParams.CP_LoginDays) <=
+                        HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_LoginDays))
                 {
                     StartShowNewInfo(EN_ShowNewInfo.NewInfo_OpenServerGift);
                     spriteLink.GetTransform("signAni").gameObject.SetActive(true);
@@ -1788,7 +1796,7 @@ public class MainMenu : IPanelBase
         uint sysIconId = data.id;
         switch (sysIconId)
         {
-            case (uint)ESysIconType.ESYSICON_GAMBLINGGAME:
+            case (uint)ESysIconType.ESIT_GambleRaffle:
                 Transform gambling = spriteLink.GetTransform("gamble");
                 if (data.type == (int)funUnlockManager.ESysIconActiveState.ESYSICON_INACTIVE)
                 {
@@ -1818,7 +1826,7 @@ public class MainMenu : IPanelBase
     /// </summary>
     public void CheckOpenServerGift()
     {
-        List<GiftTemplate> gifts = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGIFTTYPE_NORG);
+        List<GiftTemplate> gifts = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetGiftTemplatesByType((uint)data.EGiftType.EGT_NewServer);
         if (gifts == null)
         {
             return;
@@ -1831,8 +1839,8 @@ public class MainMenu : IPanelBase
             {
                 canShow = true;
                 ConsumptionTemplate m_consumptionTmp = ConfigInstance.Instance().GetConsumption(gifts[i].consumptionID);
-                if (m_consumptionTmp.GetConsumptionParamByType(EConsumptionParams.EConsumptionParams_OpenServerDays) <=
-                        HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_GameDays))
+                if (m_consumptionTmp.GetConsumptionParamByType(EConsumptionParams.CP_LoginDays) <=
+                        HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_LoginDays))
                 {
                     canAni = true;
                     break;

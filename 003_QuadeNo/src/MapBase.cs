@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using QuadeNo;
 using data;
-using data.mapconfig;
 using Mono.Data.Sqlite;
 
 /// <summary>

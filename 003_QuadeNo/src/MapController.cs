@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System;
 using protocol;
 using data;
-using configdata;
-using GameSqlite;
 
 /// <summary>
 /// 野外页地图控制器，控制镜头及点击响应
@@ -208,11 +206,11 @@ public class MapController : MonoBehaviour,IMessageHander
                 continue;
 
             MapCharactorBase mapCharactor = null;
-            if (npcTemplate.npcType == (uint)ENPCType.ENPCType_NPC)
+            if (npcTemplate.npcType == (uint)ENPCType.NPCType_NPC)
             {
                 mapCharactor = Instance.CreateCharactor(MapCharactorBase.EMapCharType.NPC, npcTemplate);
             }
-            else if (npcTemplate.npcType == (uint)ENPCType.ENPCType_BUILDING)
+            else if (npcTemplate.npcType == (uint)ENPCType.NPCType_Building)
             {
                 mapCharactor = Instance.CreateCharactor(MapCharactorBase.EMapCharType.Building, npcTemplate);
             }
@@ -486,13 +484,13 @@ public class MapController : MonoBehaviour,IMessageHander
             OpenPanelTemplate openPanelTemplate = config.GetOpenPanelTempalteById(npcTemplate.openPanelId);
             if (null != openPanelTemplate)
             {
-                uint vipLvl = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_VipLvl);
+                uint vipLvl = ConfigInstance.Instance().GetMyVIPLV();
                 ExchangeConfig exchangeConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange) as ExchangeConfig;
                 uint maxExchangeId = exchangeConfig.GetMaxExchangeId();
 
                 // The enter button of this shop is hidden once the VIP level reaches the highest
                 // exchange id in the config.
-                if (npcTemplate.id == (uint)ENPCID.ENPCID_SHEN_BI_SHOP && vipLvl >= maxExchangeId)
+                if (npcTemplate.id == (uint)ENPCID.ShangDian && vipLvl >= maxExchangeId)
                 {
                     sl.GetButton("enter").gameObject.SetActive(false);
                 }
@@ -517,7 +515,7 @@ public class MapController : MonoBehaviour,IMessageHander
                 uiButtonMessage.target = this.gameObject;
             }
         }
-        else if (npcTemplate.id == (uint)ENPCID.ENPCID_DUNGEON)
+        else if (npcTemplate.id == (uint)ENPCID.Dungeon)
         {
             // If no last dungeon is saved, it is set to 1, both locally and on the server, before
             // the dungeon map opens.
@@ -552,7 +550,7 @@ public class MapController : MonoBehaviour,IMessageHander
         {
             NPCTemplate npcTemplate = (NPCTemplate)btnMessage.data;
             GameObject openPanel = OpenPanelManager.Instance.OpenPanelByID(npcTemplate.openPanelId);
-            if (openPanel != null && npcTemplate.id == (uint)ENPCID.ENPCID_DUNGEON)
+            if (openPanel != null && npcTemplate.id == (uint)ENPCID.Dungeon)
             {
                 NewSingleDungeonController dungeonController = openPanel.GetComponent<NewSingleDungeonController>();
                 if (dungeonController != null)
@@ -848,7 +846,7 @@ public class MapController : MonoBehaviour,IMessageHander
     public void ChangeSingleRoleInfo(PBSyncChangeMapCoordinate data)
     {
         // 非本服 屏蔽掉
-        uint srvRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_RoleId);
+        uint srvRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         // The local hero's own coordinate broadcast is ignored, so no second model of the hero is
         // created.
         if(data.role_id == srvRoleId)

@@ -62,7 +62,7 @@ public class MapHero : MapPlayer
         if (vipLv > 0)
         {
             uint vipNeed = 0;
-            ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.kSpeedUp, ref vipNeed);
+            ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.VCT_AddMoveSpeed, ref vipNeed);
             if (vipLv >= vipNeed)
             {
                 nowMoveSpeed = 16f;
@@ -99,7 +99,7 @@ public class MapHero : MapPlayer
         // elsewhere.
         if (titleLabel != null)
         {
-            uint titleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.kTitleID);
+            uint titleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TitleId);
 
             // A title id of zero means no title and clears the label.
             if (titleId == 0)

@@ -114,7 +114,7 @@ public class MapPlayer : MapCharactorBase
         UILabel playerNameLabel = spriteLink.GetSpriteText("playerName");
 
         //VIP
-        ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.kSpeedUp, ref addSpeedLevel);
+        ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.VCT_AddMoveSpeed, ref addSpeedLevel);
         if (playerBaseInfo.baseInfo.vip_level > 0)
         {
             LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("viplv"), "" + playerBaseInfo.baseInfo.vip_level);
@@ -145,7 +145,7 @@ public class MapPlayer : MapCharactorBase
         else
         {
             //gm玩家
-            if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.kRoleID) && !string.IsNullOrEmpty(PlayerPrefs.GetString("nowServerName")))
+            if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) && !string.IsNullOrEmpty(PlayerPrefs.GetString("nowServerName")))
             {
                 playerTitleLabel.text = "" + PlayerPrefs.GetString("nowServerName");
             }
@@ -158,7 +158,7 @@ public class MapPlayer : MapCharactorBase
         }
      
         //自己的碰撞设置
-        if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.kRoleID))
+        if (playerBaseInfo.baseInfo.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             ((BoxCollider)collider).size = Vector3.zero;
         }

@@ -30,12 +30,12 @@ public class MeetMysteriousStoreModal : MonoBehaviour
     private void Awake()
     {
         spriteLink = gameObject.GetComponent<SpriteLink>();
-        descList[ENpcShopType.NST_LOW] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc01");
-        descList[ENpcShopType.NST_HIGH] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc02");
-        descList[ENpcShopType.NST_SUPERIOR] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc03");
-        nameList[ENpcShopType.NST_LOW] = LanguageManager.Instance.GetTextById("static.mysteriousStore.low");
-        nameList[ENpcShopType.NST_HIGH] = LanguageManager.Instance.GetTextById("static.mysteriousStore.high");
-        nameList[ENpcShopType.NST_SUPERIOR] = LanguageManager.Instance.GetTextById("static.mysteriousStore.super");
+        descList[ENpcShopType.ENpcShop_Low] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc01");
+        descList[ENpcShopType.ENpcShop_High] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc02");
+        descList[ENpcShopType.ENpcShop_Super] = LanguageManager.Instance.GetTextById("static.mysteriousStore.desc03");
+        nameList[ENpcShopType.ENpcShop_Low] = LanguageManager.Instance.GetTextById("static.mysteriousStore.low");
+        nameList[ENpcShopType.ENpcShop_High] = LanguageManager.Instance.GetTextById("static.mysteriousStore.high");
+        nameList[ENpcShopType.ENpcShop_Super] = LanguageManager.Instance.GetTextById("static.mysteriousStore.super");
         descLabel = spriteLink.GetSpriteText("desc");
         leftLabel = spriteLink.GetSpriteText("left");
         timeLabel = spriteLink.GetSpriteText("time");

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using data;
 using protocol;
-using message;
 
 /// <summary>
 /// Panel for system notices and battle reports; the single live instance is exposed through
@@ -189,7 +188,7 @@ public class MessageSubSystem : IPanelBase
     public override void RefreshSpec()
     {
         base.RefreshSpec();
-        ChatDataManager.Instance.ResetNotViewedMsgCount(EMessageType.EMESSAGE_SYSTEM);
+        ChatDataManager.Instance.ResetNotViewedMsgCount(EMessageType.MT_System);
         if (MessagePanel.Instance != null)
         {
             MessagePanel.Instance.RefreshSpec();
@@ -213,9 +212,9 @@ public class MessageSubSystem : IPanelBase
         if (!isDBMsgPreloaded)
         {
             memoryStoredList.Clear();
-            List<MessageData> dbMsgAva = ChatDataManager.Instance.SelectMessageDesc(EMessageType.EMESSAGE_SYSTEM,
+            List<MessageData> dbMsgAva = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_System,
                 PRELOAD_NUM, 0);
-            dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.EMESSAGE_SYSTEM, 0);
+            dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.MT_System, 0);
             // The preloaded rows are not counted twice; dbMsgCount keeps only the rows that were
             // not loaded.
             dbMsgCount -= dbMsgAva.Count;
@@ -256,7 +255,7 @@ public class MessageSubSystem : IPanelBase
         {
             // Reads a single row at this offset. The offset is assumed to follow the same
             // ascending order that the preload reversed into.
-            List<MessageData> list = ChatDataManager.Instance.SelectMessageRange(EMessageType.EMESSAGE_SYSTEM, index, 1, 0);
+            List<MessageData> list = ChatDataManager.Instance.SelectMessageRange(EMessageType.MT_System, index, 1, 0);
             if (list.Count == 1)
             {
                 md = list[0];

@@ -73,7 +73,7 @@ public class MessageSubWorld : IPanelBase
 
 		speakerItemId = p.first;
 
-		selfRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID);
+		selfRoleId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 
 		spriteLink = gameObject.GetComponent<SpriteLink>();
 
@@ -145,7 +145,7 @@ public class MessageSubWorld : IPanelBase
 	{
 		base.RefreshSpec();
 
-		ChatDataManager.Instance.ResetNotViewedMsgCount(EMessageType.WORLD);
+		ChatDataManager.Instance.ResetNotViewedMsgCount(EMessageType.MT_World);
 
 		if (MessagePanel.Instance != null)
 		{
@@ -197,7 +197,7 @@ public class MessageSubWorld : IPanelBase
 
 		Hashtable chatlocalNum = new Hashtable();
 		chatlocalNum.Add("msg", chatMsg);
-		chatlocalNum.Add("msgtype", EMessageType.WORLD);
+		chatlocalNum.Add("msgtype", EMessageType.MT_World);
 		chatlocalNum.Add("target", 0);
 		chatlocalNum.Add("equip", null);
 		chatlocalNum.Add("warrior", null);
@@ -261,7 +261,7 @@ public class MessageSubWorld : IPanelBase
 
 			GameSceneController.Instance.ShowAnim(Consts.GamePrefabPath + Consts.GM_054Record_Ani);
 
-			string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID) + "/AV";
+			string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 			if (!Directory.Exists(dir))
 			{
 				Directory.CreateDirectory(dir);
@@ -298,9 +298,9 @@ public class MessageSubWorld : IPanelBase
 			GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_ANIM);
 
 			NativeInterface.AVAudioRecorderStop_Wrapper(
-				(int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID));
+				(int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId));
 			NativeInterface.AVAudioRecorderSend_Wrapper(
-				(int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID), 5);
+				(int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId), 5);
 		}
 	}
 
@@ -337,9 +337,9 @@ public class MessageSubWorld : IPanelBase
 		{
 			memoryStoredList.Clear();
 
-			List<MessageData> lst = ChatDataManager.Instance.SelectMessageDesc(EMessageType.WORLD, PRELOAD_NUM);
+			List<MessageData> lst = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_World, PRELOAD_NUM);
 
-			dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.WORLD);
+			dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.MT_World);
 
 			dbMsgCount -= lst.Count;
 
@@ -372,7 +372,7 @@ public class MessageSubWorld : IPanelBase
 
 		if (index < dbMsgCount)
 		{
-			List<MessageData> lst = ChatDataManager.Instance.SelectMessageRange(EMessageType.WORLD, index, 1);
+			List<MessageData> lst = ChatDataManager.Instance.SelectMessageRange(EMessageType.MT_World, index, 1);
 
 			if (lst.Count == 1)
 			{
@@ -405,7 +405,7 @@ public class MessageSubWorld : IPanelBase
 
 		GameObject ret = null;
 
-		bool isSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID);
+		bool isSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 
 		ret = (PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao_Res));
 		ret.name = "wc " + index;
@@ -536,7 +536,7 @@ public class MessageSubWorld : IPanelBase
 			isPlaying = true;
 		}
 
-		string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID) + "/AV";
+		string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 		string pathName = dir + "/" + voiceFile;
 
 		if (!File.Exists(pathName))
@@ -558,7 +558,7 @@ public class MessageSubWorld : IPanelBase
 
 		link.GetTransform("anim").GetComponent<UISpriteAnimation>().enabled = true;
 
-		string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID) + "/AV";
+		string dir = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 		string pathName = dir + "/" + voiceFile;
 
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
@@ -591,7 +591,7 @@ public class MessageSubWorld : IPanelBase
 			File.Delete(voiceFile);
 		}
 
-		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID) + "/AV";
+		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 		DirectoryInfo di = new DirectoryInfo(amrFilePath);
 		FileInfo[] fi = di.GetFiles();
 		if (fi.Length != 0)
@@ -670,7 +670,7 @@ public class MessageSubWorld : IPanelBase
 		SpriteLink link = go.GetComponent<SpriteLink>();
 
 		bool isSelf = false;
-		if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ROLE_ID) == md.playerBaseInfo.baseInfo.role_id)
+		if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) == md.playerBaseInfo.baseInfo.role_id)
 		{
 			isSelf = true;
 		}

@@ -180,8 +180,8 @@ public class MysteriousStore : IPanelBase
 			return;
 		}
 		this.spriteLink.GetSpriteText("gold").text = string.Empty + HeroData.Instance.GetRoleGold();
-		this.spriteLink.GetSpriteText("coin").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_COIN);
-		this.spriteLink.GetSpriteText("hun").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_HUN);
+		this.spriteLink.GetSpriteText("coin").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin);
+		this.spriteLink.GetSpriteText("hun").text = string.Empty + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SoulStone);
 		// Skipped until OnStart has loaded the refresh cost, so the item label is not filled with
 		// zeros.
 		if (this.refreshItemId != 0u && this.refreshItemNum != 0u)
@@ -443,7 +443,7 @@ public class MysteriousStore : IPanelBase
 		uIButtonMessage.target = base.gameObject;
 		if (item.ItemType == 11u)
 		{
-			RobInfoBase robInfoByEquleFlag = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.ITEM_MAGIC_WEAPON, item.EqualityFlag);
+			RobInfoBase robInfoByEquleFlag = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.IT_EquipFragment, item.EqualityFlag);
 			if (robInfoByEquleFlag == null)
 			{
 				return null;

@@ -142,7 +142,7 @@ public class MysteriousStoreBase : IAdventureBase
 			{
 				ENpcShopType enpcShopType = enumerator2.Current;
 				num2++;
-				if (this.stores.Length >= num2 && this.stores[num2 - 1].gameObject.activeSelf && enpcShopType != ENpcShopType.ENST_NONE)
+				if (this.stores.Length >= num2 && this.stores[num2 - 1].gameObject.activeSelf && enpcShopType != ENpcShopType.ENpcShop_None)
 				{
 					// An end_time of 0 means the shop never expires, so no countdown is shown.
 					if (this.showInfos[enpcShopType].end_time == 0u)

@@ -419,9 +419,9 @@ public class NewDungeonMapController : MonoBehaviour {
 					nowMapTrans = map;
 					//is new opend map?
 					data.PBGameSetting dat_old = null;
-					EClientSaveData type = EClientSaveData.LastDungeon;
+					data.EClientSaveData type = data.EClientSaveData.LastDungeon;
 					if(nowDungeonType==2){
-						type = EClientSaveData.LastHardDungeon;
+						type = data.EClientSaveData.LastHardDungeon;
 					}
 					dat_old = HeroData.Instance.GameSettingGetValue(type);
 					// The unlock animation plays only when the saved last dungeon is older than

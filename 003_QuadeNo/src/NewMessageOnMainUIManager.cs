@@ -1,4 +1,3 @@
-using Emprise;
 using protocol;
 using System.Collections.Generic;
 using UnityEngine;
@@ -163,10 +162,10 @@ public class NewMessageOnMainUIManager : MonoBehaviour
 
     private void CheckMessageTypeAndGetInfo()
     {
-        if (ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.MT_Chat) > 0)
+        if (ChatDataManager.Instance.GetNotViewedMsgCount(EMessageType.MT_Private) > 0)
         {
             // Private chat comes before system messages; only the newest unread one is shown.
-            List<MessageData> medias = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_Chat, 1, 0);
+            List<MessageData> medias = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_Private, 1, 0);
             MessageData md = medias[0];
             nowState = NMState.Waiting;
             // The array passed along is read by OnGetInfo: first whether it is private, then the
@@ -180,14 +179,14 @@ public class NewMessageOnMainUIManager : MonoBehaviour
             // Sub types not listed leave the state as Checking, so nothing is shown.
             switch ((ESystemMessageType)md.msg.sub_type)
             {
-                case ESystemMessageType.ESMT_Deal:
-                case ESystemMessageType.ESMT_AddFriend:
-                case ESystemMessageType.ESMT_WrestSlot:
-                case ESystemMessageType.ESMT_LunJian:
+                case ESystemMessageType.SMT_Rob:
+                case ESystemMessageType.SMT_Friend:
+                case ESystemMessageType.SMT_WrestSlotWin:
+                case ESystemMessageType.SMT_SwordArenaLost:
                     nowState = NMState.Waiting;
                     LocalCacheInfoController.Instance.GetPlayerBaseInfo(md.msg.@sender, new GetPlayerBaseInfoDelegate(OnGetInfo), new object[] { false, md.msg.sub_type });
                     break;
-                case ESystemMessageType.ESMT_WrestBeRobed:
+                case ESystemMessageType.SMT_WrestSlotLost:
                     // For this message the sender id goes into a hero record of type 3 instead of
                     // being passed directly.
                     data.PBHero fakeHero = new data.PBHero();
@@ -226,7 +225,7 @@ public class NewMessageOnMainUIManager : MonoBehaviour
         {
             switch (subType)
             {
-                case ESystemMessageType.ESMT_AddFriend:
+                case ESystemMessageType.SMT_Friend:
                     if (FriendPanel.Instance != null)
                     {
                         // looking at AddFriendPanel
@@ -236,7 +235,7 @@ public class NewMessageOnMainUIManager : MonoBehaviour
                     // entry under that name.
                     content = LanguageManager.Instance.GetTextByIdWithArgs(string.Empty + subType, new object[] { nick });
                     break;
-                case ESystemMessageType.ESMT_LunJian:
+                case ESystemMessageType.SMT_SwordArenaLost:
                     if (LunJianPanel.Instance != null)
                     {
                         // looking at LunJian Panel
@@ -244,15 +243,15 @@ public class NewMessageOnMainUIManager : MonoBehaviour
                     }
                     content = LanguageManager.Instance.GetTextByIdWithArgs(string.Empty + subType, new object[] { nick });
                     break;
-                case ESystemMessageType.ESMT_WrestSlot:
+                case ESystemMessageType.SMT_WrestSlotWin:
                     if (WrestSlotPanel.Instance != null)
                     {
                         return;
                     }
                     content = LanguageManager.Instance.GetTextByIdWithArgs(string.Empty + subType, new object[] { nick });
                     break;
-                case ESystemMessageType.ESMT_Deal:
-                case ESystemMessageType.ESMT_WrestBeRobed:
+                case ESystemMessageType.SMT_Rob:
+                case ESystemMessageType.SMT_WrestSlotLost:
                     content = LanguageManager.Instance.GetTextByIdWithArgs(string.Empty + subType, new object[] { nick });
                     break;
                 default:

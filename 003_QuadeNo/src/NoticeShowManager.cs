@@ -36,7 +36,7 @@ public class NoticeShowManager : MonoBehaviour {
 				go.transform.localPosition = Vector3.zero;
 				go.transform.localScale = Vector3.one;
 				GameObject __go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_042NoticeShow)) as GameObject;
-				GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, __go);
+				GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_MESSAGE, __go);
 				__go.transform.localPosition = Vector3.zero;
 				__go.transform.localScale = Vector3.one;
 				instance.SetGO(__go);

@@ -413,7 +413,7 @@ public class OneCharactor : MonoBehaviour
 	/// A new call replaces the end callback. The callback fires after length times timeChange, and
 	/// only for non-looping clips.
 	/// </summary>
-	public void PlayAnim(CharactorAnim anim,bool loop,OnAnimEndDelegate del, bool autoSetIdleAnim = true,float timeChange = 1.0f)
+	public void PlayAnim(CharactorAnim anim,bool loop = false,OnAnimEndDelegate del = null, bool autoSetIdleAnim = true,float timeChange = 1.0f)
 	{
 		if(null == boneAnimGO)
 		{

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Emprise;
 using Mono.Xml;
 using System;
 using System.Security;

@@ -68,7 +68,7 @@ public class OrderManager:MonoBehaviour {
 			return;
 		
 		isInited = true;
-		uint rid = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_RoleId);
+		uint rid = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 		// Keys are built from the role id, so Init must run after the role properties are
 		// available; otherwise every role shares the same cache.
 		ORDER_KEY = rid + "_" + ORDER_CACHE_KEY;
@@ -180,7 +180,7 @@ public class OrderManager:MonoBehaviour {
 	{
 		if(!statusCheckCache.ContainsKey(orderId))
 			return;
-		if(Consts.CLIENTTYPE == EClientType.Client_Web)
+		if(Consts.CLIENTTYPE == EClientType.ClientType_Web)
 			return;
 		CGGetOtherBillStatusReq tReq = new CGGetOtherBillStatusReq();
 		tReq.billno = orderId;

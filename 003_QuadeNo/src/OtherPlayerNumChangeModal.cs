@@ -1,9 +1,4 @@
 using UnityEngine;
-using Emprise.ApplicationFacade;
-using EmpriseServicer;
-using EmpriseServicer.Service;
-using Model.MessageDefine;
-using GameMessage;
 
 /// <summary>
 /// Dialog that edits a working copy of the saved other-player count; only the confirm path writes

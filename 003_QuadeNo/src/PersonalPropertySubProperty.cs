@@ -4,8 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using data;
-using LuaInterface;
-using PlayerInfoBase;
+using static PlayerInfoBase;
 
 /// <summary>
 /// Profile panel; one live instance at a time, reachable through Instance from Awake until
@@ -41,7 +40,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 		spriteLink = gameObject.GetComponent<SpriteLink>();
 		
 		//show baseinfo
-		spriteLink.GetSpriteText("id").text = "ID: " + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERV_RoleID);
+		spriteLink.GetSpriteText("id").text = "ID: " + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId);
 		
 		//show temp info
 		Refresh();
@@ -116,7 +115,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 		UILabel sprForceAllPointsTime = spriteLink.GetSpriteText("actionAllPointsTime");
 		
 		RolePropertiesTransfer.TimeRoleVar tv;
-		tv = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ETRV_ActionForce);
+		tv = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
 		
 		sprForce.text = tv.m_Current.ToString() + "/" + tv.m_Max.ToString();
 		
@@ -128,7 +127,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 		}else{
 			uint remainPoints = tv.m_Max - tv.m_Current;
 			uint remainSec = 0;
-			uint interval = ConfigInstance.Instance().GetTimedvarsseting((uint)ERoleTimedRecoverVars.ETRV_ActionForce).interval;
+			uint interval = ConfigInstance.Instance().GetTimedvarsseting((uint)ERoleTimedRecoverVars.RV_TIMED_ActionForce).interval;
 			// Time to the next point is the last recovery plus one interval minus now; e.g.
 			// last=1000, interval=300, now=1100 gives 200 s. All values are uint, so a now past
 			// the due time wraps instead of going negative.
@@ -152,7 +151,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 		UILabel sprYuanliAllPointsTime = spriteLink.GetSpriteText("authenticAirAllPointsTime");
 		
 		RolePropertiesTransfer.TimeRoleVar tv;
-		tv = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.ETRV_Proof);
+		tv = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
 			
 		sprYuanli.text = tv.m_Current.ToString() + "/" + tv.m_Max.ToString();
 			
@@ -162,7 +161,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 		}else{
 			uint remainPoints = tv.m_Max - tv.m_Current;
 			uint remainSec = 0;
-			uint interval = ConfigInstance.Instance().GetTimedvarsseting((uint)ERoleTimedRecoverVars.ETRV_Proof).interval;
+			uint interval = ConfigInstance.Instance().GetTimedvarsseting((uint)ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).interval;
 			remainSec = tv.m_LastRecoverTimestamp + interval - LocalServerTimeManager.Instance.GetNowTime();
 			
 			sprYuanliNextPointTime.text = Utility.IntToTime((int)remainSec);
@@ -191,13 +190,13 @@ public class PersonalPropertySubProperty : IPanelBase {
 		}
 		
 		spriteLink.GetSpriteText("vipLevel").text = "" + vipConfig.GetMyVIPLV();
-		spriteLink.GetSpriteText("arenaPoints").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_Jinge);
+		spriteLink.GetSpriteText("arenaPoints").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SwordArenaIntegral);
 		LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("level"), "lvAppend", HeroData.Instance.HeroLevel);
-		spriteLink.GetSpriteText("coin").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_Money);
+		spriteLink.GetSpriteText("coin").text = "" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin);
 		spriteLink.GetSpriteText("gold").text = "" + HeroData.Instance.GetRoleGold();
 		// The play animation is hidden on every refresh; OnClickPlayVoiceSign turns it back on.
 		spriteLink.GetPackedSprite("voiceAnim").gameObject.SetActive(false);
-		string str = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.ERSV_QianMingWeiYu ); 
+		string str = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.RV_STR_TextSignature ); 
 		bool show = string.IsNullOrEmpty(str);
 		
 		if(show) {
@@ -218,8 +217,8 @@ public class PersonalPropertySubProperty : IPanelBase {
 			}
 		}
 		
-		string amrFile = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingYuYan);
-		uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_QianMingYuYanShiChang);
+		string amrFile = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
+		uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VoiceSignatureLength);
 		// Voice counts as absent only when both the file name is empty and the duration is zero.
 		if (string.IsNullOrEmpty(amrFile) && amrTime <= 0)//没有VOICE信息时显示0；
 		{
@@ -236,7 +235,7 @@ public class PersonalPropertySubProperty : IPanelBase {
             }
             // Voice files live in a per-role "AV" folder under the data path; the folder is
             // created before the path is used.
-            string filepath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID) + "/AV";
+            string filepath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
             if (!Directory.Exists(filepath))
             {
                 Directory.CreateDirectory(filepath);
@@ -283,8 +282,8 @@ public class PersonalPropertySubProperty : IPanelBase {
         
 
 		RoleBase roleConfig = ConfigInstance.Instance().GetRole(
-			ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp( EWarriorIntProps.EWIP_Sex ), 
-			                                         HeroData.Instance.GetHeroIntProp( EWarriorIntProps.EWIP_Profession),
+			ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Gender ), 
+			                                         HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Job),
 			                                         HeroData.Instance.HeroLevel));
 		if (roleConfig == null)
 		{
@@ -355,7 +354,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 	/// <param name='go'>Go.</param>
 	void OnClickAddAction(GameObject go) 
 	{
-		FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Action, ERemindTipType.FB_HeroInfo_Action, null, true);
+		FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_ActionForce, ERemindTipType.FB_HeroInfo_Action, null, true);
 	}
 	/// <summary>
 	/// 增加信物
@@ -363,7 +362,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 	/// <param name='go'>Go.</param>
 	void OnClickAddAuthenticAir(GameObject go) 
 	{
-		FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Proof, ERemindTipType.FB_HeroInfo_Auther, null, true);
+		FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_AuthenticAir, ERemindTipType.FB_HeroInfo_Auther, null, true);
 	}
 	/// <summary>
 	/// 增加My铜钱
@@ -371,7 +370,7 @@ public class PersonalPropertySubProperty : IPanelBase {
 	/// <param name='go'>Go.</param>
 	void OnClickCoinBtn(GameObject go) 
 	{
-		FastBuyController.Instance.SetInitParam(EFastBuyType.EFBT_Coin, ERemindTipType.FB_HeroInfo_Coin, null, true);
+		FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_Coins, ERemindTipType.FB_HeroInfo_Coin, null, true);
 	}
 
 	/// <summary>
@@ -467,7 +466,7 @@ public class PersonalPropertySubProperty : IPanelBase {
         uiBtnMsg = UIButtonMessage.AttachUIButtonMessageForGO(btn.gameObject);
         uiBtnMsg.functionName = "OnClickResetTextSign";
         uiBtnMsg.target = gameObject;
-        string strSign = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingWeiYu);
+        string strSign = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature);
 		
         if (string.IsNullOrEmpty(strSign))//如果个性签名为空
         {
@@ -490,8 +489,8 @@ public class PersonalPropertySubProperty : IPanelBase {
     }
     void OnClickResetTextSign(GameObject go)//重置文本签名
     {
-        string strAmr = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingYuYan);
-        uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_QianMingYuYanShiChang);
+        string strAmr = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
+        uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VoiceSignatureLength);
         // An empty text is sent while the current voice file and duration are resent, so only the
         // text is cleared.
         GSNetManager.Instance.SendCGChangeSignatureReq(string.Empty, strAmr, amrTime);//发送协议，如果chengg，带着服务器处理结果回来
@@ -539,8 +538,8 @@ public class PersonalPropertySubProperty : IPanelBase {
             {
                 strSignName = newSign.value;
             }
-            string strAmr = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingYuYan);//不改变amr文本，把之前的传上去
-            uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_QianMingYuYanShiChang);
+            string strAmr = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);//不改变amr文本，把之前的传上去
+            uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VoiceSignatureLength);
             GSNetManager.Instance.SendCGChangeSignatureReq(strSignName, strAmr, amrTime);
         }
     }
@@ -573,8 +572,8 @@ public class PersonalPropertySubProperty : IPanelBase {
         uiBtnMsg = UIButtonMessage.AttachUIButtonMessageForGO(btn.gameObject);
         uiBtnMsg.functionName = "OnClickResetVoiceSign";
         uiBtnMsg.target = gameObject;
-		string str = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.ERSV_QianMingYuYan ); 
-		uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_QianMingYuYanShiChang);
+		string str = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.RV_STR_VoiceSignature ); 
+		uint amrTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VoiceSignatureLength);
 		
 		// Reset stays disabled only when there is neither a file name nor a duration.
 		if (string.IsNullOrEmpty(str) && amrTime <= 0)//如果没有语音签名
@@ -624,7 +623,7 @@ public class PersonalPropertySubProperty : IPanelBase {
             LanguageManager.Instance.SetSpriteTextWithStringId(signLink.GetSpriteText("voiceBtn"), "static.sign.loosen", null);
             signLink.GetPackedSprite("anim01").gameObject.SetActive(true);
             signLink.GetPackedSprite("anim02").gameObject.SetActive(true);
-			string filepath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID) + "/AV";
+			string filepath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
             if (!Directory.Exists(filepath))
             {
                 Directory.CreateDirectory(filepath);
@@ -651,13 +650,13 @@ public class PersonalPropertySubProperty : IPanelBase {
             LanguageManager.Instance.SetSpriteTextWithStringId(signLink.GetSpriteText("voiceBtn"), "static.sign.voiceBtn", null);
             // Stop then send, both keyed by the role ID; the order matters so the finished file is
             // uploaded.
-            NativeInterface.AVAudioRecorderStop_Wrapper((int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID));
-            NativeInterface.AVAudioRecorderSend_Wrapper((int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID), (int)EDownLoadType.EDownLoadType_VoiceSignature);
+            NativeInterface.AVAudioRecorderStop_Wrapper((int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId));
+            NativeInterface.AVAudioRecorderSend_Wrapper((int)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId), (int)EDownLoadType.EDownLoadType_VoiceSignature);
         }
     }
     void OnClickResetVoiceSign(GameObject go)
     {
-        string strSign = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingWeiYu);
+        string strSign = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature);
         // The text signature is kept, and an empty voice with zero duration is sent.
         GSNetManager.Instance.SendCGChangeSignatureReq(strSign, string.Empty, 0);
     }
@@ -670,9 +669,9 @@ public class PersonalPropertySubProperty : IPanelBase {
         }
         isPlaying = true;
         spriteLink.GetPackedSprite("voiceAnim").gameObject.SetActive(true);
-        string amrFileName = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.ERSV_QianMingYuYan);
-        uint audioTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_QianMingYuYanShiChang);
-        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID) + "/AV";
+        string amrFileName = HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_VoiceSignature);
+        uint audioTime = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_VoiceSignatureLength);
+        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 		string savePath = amrFilePath+"/"+ amrFileName;
         if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
         {
@@ -695,7 +694,7 @@ public class PersonalPropertySubProperty : IPanelBase {
             spriteLink.GetPackedSprite("voiceAnim").gameObject.SetActive(false);
 		}
        
-        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERV_RoleID) + "/AV";
+        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/AV";
 		DirectoryInfo di = new DirectoryInfo(amrFilePath);
 		FileInfo[] fi = di.GetFiles();
 		// After playback every .wav file in the role's AV folder is removed; other extensions are

@@ -46,11 +46,11 @@ public class PlayerData
             
          // No role id yet means nobody is logged in, so no database is opened and DB stays as it
          // was.
-         if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.INT_SELFROLEID) == 0) {
+         if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) == 0) {
             Debug.LogError("can't find this player");
             return;
         }
-          uint id =  HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.INT_SELFROLEID);
+          uint id =  HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         // Same role with an open but broken connection reaches here too, because the earlier check
         // returned only for a live connection.
         if (m_RoleId != id)

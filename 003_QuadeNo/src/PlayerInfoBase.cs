@@ -89,7 +89,7 @@ public class PlayerInfoBase
 
     public uint GetRoleGold()
     {
-        return GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_Gold) + GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_BindGold);
+        return GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold) + GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Free_Gold);
     }
     public uint GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars va)
     {
@@ -398,89 +398,89 @@ public class PlayerInfoBase
         uint val = 0;
         switch (type)
         {
-            case data.EConsumptionParams.CCP_HeroMP:
+            case data.EConsumptionParams.CP_Wisdom:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_Mp);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Wisdom);
                 }
                 break;
-            case data.EConsumptionParams.CCP_SpContioningNum:
+            case data.EConsumptionParams.CP_AuthenticAir:
                 {
                     // This label reads the VAR_MP timed var. The result would be a null reference
                     // if VAR_MP has never been set, because the getter returns null for missing
                     // keys.
-                    val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.VAR_MP).m_Current;
+                    val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
                 }
                 break;
-            case data.EConsumptionParams.CCP_Stamina:
+            case data.EConsumptionParams.CP_ActionForce:
                 {
                     // Same as above for VAR_SP: a missing key throws.
-                    val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.VAR_SP).m_Current;
+                    val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
                 }
                 break;
-            case data.EConsumptionParams.CCP_NoblingGold:
+            case data.EConsumptionParams.CP_Prestige:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_NoblingGold);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Prestige);
                 }
                 break;
-            case data.EConsumptionParams.CCP_FreeCompTimesMax:
+            case data.EConsumptionParams.CP_LoginDays:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_FKDailyMaxCnt);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_LoginDays);
                 }
                 break;
-            case data.EConsumptionParams.CCP_Gold:
+            case data.EConsumptionParams.CP_Gold:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_Gold);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold);
                 }
                 break;
-            case data.EConsumptionParams.CCP_HeroLV:
+            case data.EConsumptionParams.CP_Level:
                 {
                     val = HeroLevel;
                 }
                 break;
-            case data.EConsumptionParams.CCP_MainGold:
+            case data.EConsumptionParams.CP_Coin:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_CoinNum);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
                 }
                 break;
-            case data.EConsumptionParams.CCP_VIP:
+            case data.EConsumptionParams.CP_VIPLevel:
                 {
                     val = ConfigInstance.Instance().GetMyVIPLV();
                 }
                 break;
-            case data.EConsumptionParams.CCP_XZhible:
+            case data.EConsumptionParams.CP_IntensifyPoints:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_XZhible);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_IntensifyPoints);
                 }
                 break;
-            case data.EConsumptionParams.CCP_BuyHorseCount:
+            case data.EConsumptionParams.CP_BlueGem:
                 {
-                    val = this.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_BuyHorseCount);
+                    val = this.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_BlueGem);
                 }
                 break;
-            case data.EConsumptionParams.CCP_BuyLumberCount:
+            case data.EConsumptionParams.CP_PurpleGem:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_BuyLumberCount);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_PurpleGem);
                 }
                 break;
-            case data.EConsumptionParams.CCP_BuyHelmetCount:
+            case data.EConsumptionParams.CP_OrangeGem:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_BuyHelmetCount);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_OrangeGem);
                 }
                 break;
             // CCP_Spirit always yields 0.
-            case data.EConsumptionParams.CCP_Spirit:
+            case data.EConsumptionParams.CP_FightStar:
                 {
 
                 }
                 break;
-            case data.EConsumptionParams.CCP_BuyDZCount:
+            case data.EConsumptionParams.CP_SoulStone:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_BuyDZCount);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_SoulStone);
                 }
                 break;
-            case data.EConsumptionParams.CCP_Emblem:
+            case data.EConsumptionParams.CP_Achievement:
                 {
-                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.Role_Int_EmblemNum);
+                    val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Achievement);
                 }
                 break;
             default:
@@ -567,7 +567,7 @@ public class PlayerInfoBase
 
         // The bag is not cleared here, so existing entries with the same template id are left to
         // Bag.Add to handle.
-        Bag fightWarriorBag = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD);
+        Bag fightWarriorBag = this.GetBagByType(data.EBagType.BagType_WarriorCards);
 
         {
             // The hero is created with the hero flag set to true. All cards are created with
@@ -617,7 +617,7 @@ public class PlayerInfoBase
     {
         get
         {
-            return GetHeroIntProp(data.EWarriorIntProps.EWIP_LEVEL);
+            return GetHeroIntProp(data.EWarriorIntProps.WarriorIntProps_Level);
         }
     }
 
@@ -625,14 +625,14 @@ public class PlayerInfoBase
     {
         get
         {
-            return GetHeroStringProp(data.EWarriorStringProps.EWSP_NAME);
+            return GetHeroStringProp(data.EWarriorStringProps.WarriorStringProps_Nick);
         }
         set
         {
             // The setter assumes a hero is installed; otherwise GetHeroWarrior or its warrior
             // field throws.
             Warrior warrior = this.GetHeroWarrior().warrior;
-            warrior.stringProps[data.EWarriorStringProps.EWSP_NAME] = value;
+            warrior.stringProps[data.EWarriorStringProps.WarriorStringProps_Nick] = value;
         }
     }
 
@@ -640,12 +640,12 @@ public class PlayerInfoBase
     {
         get
         {
-            return GetHeroStringProp(data.EWarriorStringProps.EWSP_ICON);
+            return GetHeroStringProp(data.EWarriorStringProps.WarriorStringProps_Icon);
         }
         set
         {
             Warrior warrior = this.GetHeroWarrior().warrior;
-            warrior.stringProps[data.EWarriorStringProps.EWSP_ICON] = value;
+            warrior.stringProps[data.EWarriorStringProps.WarriorStringProps_Icon] = value;
         }
     }
 
@@ -653,12 +653,12 @@ public class PlayerInfoBase
     {
         get
         {
-            return GetHeroStringProp(data.EWarriorStringProps.EWSP_NOCHECKED_ICON);
+            return GetHeroStringProp(data.EWarriorStringProps.WarriorStringProps_NotCheckedIcon);
         }
         set
         {
             Warrior warrior = this.GetHeroWarrior().warrior;
-            warrior.stringProps[data.EWarriorStringProps.EWSP_NOCHECKED_ICON] = value;
+            warrior.stringProps[data.EWarriorStringProps.WarriorStringProps_NotCheckedIcon] = value;
         }
     }
 
@@ -718,7 +718,7 @@ public class PlayerInfoBase
             return null;
         }
 
-        var fightWarBag = (this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD)).warriorCards;
+        var fightWarBag = (this.GetBagByType(data.EBagType.BagType_WarriorCards)).warriorCards;
         // The dictionary indexer throws if the position's template id is not in the card bag.
         return fightWarBag[m_Formation.GetFightWarriorTemplateIdByPos(pos)];
     }
@@ -737,7 +737,7 @@ public class PlayerInfoBase
         for(int i = 0; i < keyList.Count; ++i)
         {
             uint id = this.m_Formation.fightWarriors[keyList[i]];
-            WrapWarrior w = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD).GetWrapWarrior(id);
+            WrapWarrior w = this.GetBagByType(data.EBagType.BagType_WarriorCards).GetWrapWarrior(id);
             warriors.Add(w);
         }
         return warriors;
@@ -758,7 +758,7 @@ public class PlayerInfoBase
         for (int i = 0; i < keyList.Count; ++i)
         {
             uint id = this.m_Formation.elementWarriors[keyList[i]];
-            WrapWarrior w = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD).GetWrapWarrior(id);
+            WrapWarrior w = this.GetBagByType(data.EBagType.BagType_WarriorCards).GetWrapWarrior(id);
             warriors.Add(w);
         }
         return warriors;
@@ -771,7 +771,7 @@ public class PlayerInfoBase
             return null;
         }
 
-        var fightWarBag = (this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD)).warriorCards;
+        var fightWarBag = (this.GetBagByType(data.EBagType.BagType_WarriorCards)).warriorCards;
         return fightWarBag[m_Formation.GetElementWarriorTemplateIdByPos(pos)];
     }
 
@@ -782,7 +782,7 @@ public class PlayerInfoBase
             return null;
         }
 
-        var fightWarBag = (this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD)).warriorCards;
+        var fightWarBag = (this.GetBagByType(data.EBagType.BagType_WarriorCards)).warriorCards;
         return fightWarBag[m_Formation.GetHeroWarriorTemplateId()];
     }
 
@@ -801,7 +801,7 @@ public class PlayerInfoBase
         wW.disposition = EWhereWarriorGo.EWWG_Fight;
         wW.pos = pos;
         wW.warrior = Warrior.CreateWarriorFromPBWarrior(card.base_warrior, false);
-        GetBagByType(data.EBagType.EBT_WARRIOR_CARD).Add(wW);
+        GetBagByType(data.EBagType.BagType_WarriorCards).Add(wW);
 
         this.GetItemsFromWarrior(card.base_warrior);
     }
@@ -818,7 +818,7 @@ public class PlayerInfoBase
         wW.disposition = EWhereWarriorGo.EWWG_Element;
         wW.pos = pos;
         wW.warrior = Warrior.CreateWarriorFromPBWarrior(card.base_warrior, false);
-        GetBagByType(data.EBagType.EBT_WARRIOR_CARD).Add(wW);
+        GetBagByType(data.EBagType.BagType_WarriorCards).Add(wW);
 
         this.GetItemsFromWarrior(card.base_warrior);
     }
@@ -830,7 +830,7 @@ public class PlayerInfoBase
             return;
         }
 
-        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD).GetWrapWarrior(templateId);
+        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.BagType_WarriorCards).GetWrapWarrior(templateId);
         if (WWarrior == null)
         {
             return;
@@ -840,7 +840,7 @@ public class PlayerInfoBase
         // before the card, while the card's template id is still known.
         m_Formation.UninstallFightWarrior(WWarrior.pos);
         this.DeleteAllItemOnWarrior(templateId);
-        GetBagByType(data.EBagType.EBT_WARRIOR_CARD).DeleteWarrior(templateId);
+        GetBagByType(data.EBagType.BagType_WarriorCards).DeleteWarrior(templateId);
     }
 
     public void UnInstallElementWarrior(uint templateId)
@@ -850,7 +850,7 @@ public class PlayerInfoBase
             return;
         }
 
-        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD).GetWrapWarrior(templateId);
+        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.BagType_WarriorCards).GetWrapWarrior(templateId);
         if (WWarrior == null)
         {
             return;
@@ -858,7 +858,7 @@ public class PlayerInfoBase
 
         m_Formation.UninstallElementWarrior(WWarrior.pos);
         this.DeleteAllItemOnWarrior(templateId);
-        GetBagByType(data.EBagType.EBT_WARRIOR_CARD).DeleteWarrior(templateId);
+        GetBagByType(data.EBagType.BagType_WarriorCards).DeleteWarrior(templateId);
     }
 
     public void ChangeHeroWarriorPos(uint pos)
@@ -868,7 +868,7 @@ public class PlayerInfoBase
             return;
         }
 
-        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD).GetWrapWarrior(m_Formation.GetHeroWarriorTemplateId());
+        WrapWarrior WWarrior = this.GetBagByType(data.EBagType.BagType_WarriorCards).GetWrapWarrior(m_Formation.GetHeroWarriorTemplateId());
         if (WWarrior == null)
         {
             return;
@@ -889,7 +889,7 @@ public class PlayerInfoBase
 
         uint myTemplateId = m_Formation.GetHeroWarriorTemplateId();
 
-        Bag cardBag = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD);
+        Bag cardBag = this.GetBagByType(data.EBagType.BagType_WarriorCards);
         WrapWarrior WWarrior = cardBag.GetWrapWarrior(myTemplateId);
         if (WWarrior == null)
         {
@@ -944,9 +944,9 @@ public class PlayerInfoBase
 
     public void GetItemsFromWarrior(data.PBBaseWarrior pbw)
     {
-        Bag equipBag = this.GetBagByType(data.EBagType.EBT_EQUIP);
-        Bag skillBag = this.GetBagByType(data.EBagType.EBT_SKILL);
-        Bag templateBag = this.GetBagByType(data.EBagType.EBT_CARD_ITEM);
+        Bag equipBag = this.GetBagByType(data.EBagType.BagType_Equips);
+        Bag skillBag = this.GetBagByType(data.EBagType.BagType_Skills);
+        Bag templateBag = this.GetBagByType(data.EBagType.BagType_TemplateItems);
 
         for (int i = 0; i < pbw.equip_slots.slots.Count; ++i)
         {
@@ -974,7 +974,7 @@ public class PlayerInfoBase
     /// <param name="warriorItemId"></param>
     public void DeleteAllItemOnWarrior(uint warriorItemId)
     {
-        Bag equipBag = this.GetBagByType(data.EBagType.EBT_EQUIP);
+        Bag equipBag = this.GetBagByType(data.EBagType.BagType_Equips);
         // Keys are collected first and removed afterwards, because removing from a dictionary
         // while enumerating it throws.
         List<WrapPBUniqueId> needToDelete = new List<WrapPBUniqueId>();
@@ -993,7 +993,7 @@ public class PlayerInfoBase
 
         needToDelete.Clear();
 
-        Bag skillBag = this.GetBagByType(data.EBagType.EBT_SKILL);
+        Bag skillBag = this.GetBagByType(data.EBagType.BagType_Skills);
 
         foreach (KeyValuePair<WrapPBUniqueId, WrapSkill> skillPair in skillBag.skills)
         {
@@ -1008,7 +1008,7 @@ public class PlayerInfoBase
             skillBag.skills.Remove(needToDelete[i]);
         }
 
-        Bag templateBag = this.GetBagByType(data.EBagType.EBT_CARD_ITEM);
+        Bag templateBag = this.GetBagByType(data.EBagType.BagType_TemplateItems);
     }
 
 	//Bag解析
@@ -1280,37 +1280,37 @@ public class PlayerInfoBase
             {
                 // EBT_TEMPLATE lists template ids taken from values; the other cases list
                 // dictionary keys. Key types differ by bag, which is why the list holds object.
-                case (uint)data.EBagType.EBT_TEMPLATE:
+                case (uint)data.EBagType.BagType_TemplateItems:
                     foreach (var pair in bag.templateItems)
                     {
                         items.Add(pair.Value.template_id);
                     }
                     break;
-                case (uint)data.EBagType.EBT_WORD:
+                case (uint)data.EBagType.BagType_Words:
                     foreach (var pair in bag.words)
                     {
                         items.Add(pair.Key);
                     }
                     break;
-                case (uint)data.EBagType.EBT_WARRIOR_CARD:
+                case (uint)data.EBagType.BagType_WarriorCards:
                     foreach (var pair in bag.warriorCards)
                     {
                         items.Add(pair.Key);
                     }
                     break;
-                case (uint)data.EBagType.EBT_GIFT:
+                case (uint)data.EBagType.BagType_FormBookFragment:
                     foreach (var pair in bag.templateItems)
                     {
                         items.Add(pair.Key);
                     }
                     break;
-                case (uint)data.EBagType.EBT_EQUIP:
+                case (uint)data.EBagType.BagType_Equips:
                     foreach (var pair in bag.equips)
                     {
                         items.Add(pair.Key);
                     }
                     break;
-                case (uint)data.EBagType.EBT_SKILL:
+                case (uint)data.EBagType.BagType_Skills:
                     foreach (var pair in bag.skills)
                     {
                         //去除天赋技能
@@ -1320,22 +1320,22 @@ public class PlayerInfoBase
                         }
                     }
                     break;
-                case (uint)data.EBagType.EBT_ORG_AIR:
-                case (uint)data.EBagType.EBT_ENHANCEMENT:
-                case (uint)data.EBagType.EBT_GEM:
-                case (uint)data.EBagType.EBT_SKIN:
+                case (uint)data.EBagType.BagType_OrgAirs:
+                case (uint)data.EBagType.BagType_EquipFragment:
+                case (uint)data.EBagType.BagType_Gem:
+                case (uint)data.EBagType.BagType_SkillFragment:
                     foreach (var pair in bag.templateItems.Keys)
                     {
                         items.Add(pair);
                     }
                     break;
-                case (uint)data.EBagType.EBT_MATERIAL:
+                case (uint)data.EBagType.BagType_WarriorSouls:
                     foreach (var pair in bag.templateItems.Keys)
                     {
                         items.Add(pair);
                     }
                     break;
-                case (uint)data.EBagType.EBT_FORM_BOOK:
+                case (uint)data.EBagType.BagType_FormBooks:
                     foreach (var pair in bag.formBooks.Keys)
                     {
                         items.Add(pair);
@@ -1354,7 +1354,7 @@ public class PlayerInfoBase
     /// <returns></returns>
     public WrapWarrior GetWarriorById(uint warriorId)
     {
-        Bag bag = this.GetBagByType(data.EBagType.EBT_WARRIOR_CARD);
+        Bag bag = this.GetBagByType(data.EBagType.BagType_WarriorCards);
         if (!bag.warriorCards.ContainsKey(warriorId))
         {
             return null;
@@ -1392,10 +1392,10 @@ public class PlayerInfoBase
     public bool IsHasEquipToUse(data.EEquipType equipType)
     {
         bool ret = false;
-        List<object> equips = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.EBT_EQUIP);
+        List<object> equips = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.BagType_Equips);
         for (int i = 0; i < equips.Count; ++i)
         {
-            WrapEquip equip = HeroData.Instance.GetBagByType(data.EBagType.EBT_EQUIP).GetWrapEquip((WrapPBUniqueId)equips[i]);
+            WrapEquip equip = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip((WrapPBUniqueId)equips[i]);
             if (null == equip)
             {
                 continue;
@@ -1454,7 +1454,7 @@ public class PlayerInfoBase
         {
             // GetWrapSkill is not null-checked, so a slot pointing to a missing skill throws
             // before the sk check.
-            data.PBSkill sk = HeroData.Instance.GetBagByType(data.EBagType.EBT_SKILL).GetWrapSkill(skP.Value).skill;
+            data.PBSkill sk = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(skP.Value).skill;
             if (null == sk)
             {
                 continue;
@@ -1467,10 +1467,10 @@ public class PlayerInfoBase
             hasSkillFlag.Add(it.EqualityFlag);
         }
 
-        List<object> skills = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.EBT_SKILL);
+        List<object> skills = HeroData.Instance.GetItemsListByBagType((uint)data.EBagType.BagType_Skills);
         for (int i = 0; i < skills.Count; ++i)
         {
-            WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.EBT_SKILL).GetWrapSkill((WrapPBUniqueId)skills[i]);
+            WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)skills[i]);
             if (null == skill)
             {
                 continue;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using data;
-using LuaInterface;
 
 /// <summary>
 /// Detail panel for another player's fighters: a swipeable roster on top, tabbed sub-panels below
@@ -44,9 +43,9 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			// Setting this rebuilds the roster; if the player has no warrior bag the list stays
 			// empty and the index below throws.
 			nowShowItems.Clear();
-			if(info.allInfo.GetBagByType(EBagType.EBagType_Warrior)!= null)
+			if(info.allInfo.GetBagByType(EBagType.BagType_WarriorCards)!= null)
 			{
-				nowShowItems = info.allInfo.GetItemsListByBagType((uint)EBagType.EBagType_Warrior);
+				nowShowItems = info.allInfo.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
 				// Sort order: hero first, then disposition ascending, then stars ascending, then
 				// level descending, then position or item id.
 				nowShowItems.Sort(SortWarriorList);
@@ -88,13 +87,13 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 		} else {
 			ItemBase itemA = ConfigInstance.Instance().GetItem(warriorA.warrior.templateId);
 			ItemBase itemB = ConfigInstance.Instance().GetItem(warriorB.warrior.templateId);
-			if(warriorA.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_NowStar)!= warriorB.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_NowStar)){
+			if(warriorA.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars)!= warriorB.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars)){
 				// The uint difference is cast to int, so with small values a lower star count
 				// gives a negative result and sorts first.
-				return (int)(warriorA.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_NowStar) - warriorB.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_NowStar));
-			}else if (warriorA.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level) != warriorB.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level)){
+				return (int)(warriorA.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars) - warriorB.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
+			}else if (warriorA.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) != warriorB.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level)){
 				// Operands are swapped here, so higher levels sort first.
-				return (int)(warriorB.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level) - warriorA.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level));
+				return (int)(warriorB.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) - warriorA.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level));
 			} else {
 				// Placed fighters fall back to slot position; bag fighters fall back to item id,
 				// giving a stable final order.
@@ -223,7 +222,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			// Heroes show their own name property; other fighters show the item's configured name.
 			if(w.warrior.isHero)
 			{
-				LanguageManager.Instance.SetSpriteText(nameObj, Consts.ItemQualityColorStr[(EItemQuality)quality] + w.warrior.GetStringProp(EWarriorStringProps.EWarriorStringProps_Name));
+				LanguageManager.Instance.SetSpriteText(nameObj, Consts.ItemQualityColorStr[(EItemQuality)quality] + w.warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick));
 			}
 			else
 			{
@@ -235,7 +234,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			UIHelper.SetJiaYiBingDingByQuality(jiayiSprite, quality);
 			
 			//lv
-			spriteLink.GetSpriteText("lv").text = "" + w.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level);
+			spriteLink.GetSpriteText("lv").text = "" + w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
 			
 			//trait
 			nameObj = spriteLink.GetSpriteText("trait");
@@ -254,9 +253,9 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			nameObj = spriteLink.GetSpriteText("Aptitudes");
 			WarriorPropsConfig propsConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorProps) as WarriorPropsConfig;
 			WarriorPropsBase baseData = propsConfig.GetWarriorPropsById(warrior.warrorPropsId);
-			if(baseData!=null && baseData.allProps.ContainsKey(EWarriorIntProps.EWarriorIntProps_KEA_AttackApt))
+			if(baseData!=null && baseData.allProps.ContainsKey(EWarriorIntProps.WarriorIntProps_Aptitudes))
 			{
-				string strAptitudes = LanguageManager.Instance.GetTextByIdWithArgs("static.Aptitudes", baseData.allProps[EWarriorIntProps.EWarriorIntProps_KEA_AttackApt]);
+				string strAptitudes = LanguageManager.Instance.GetTextByIdWithArgs("static.Aptitudes", baseData.allProps[EWarriorIntProps.WarriorIntProps_Aptitudes]);
 
 				LanguageManager.Instance.SetSpriteText(nameObj, Consts.ItemQualityColorStr[(EItemQuality)quality] + strAptitudes);
 			}
@@ -270,7 +269,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			nameObj = spriteLink.GetSpriteText("exp");
 			UISlider expSlider = spriteLink.GetSlider("exp").GetComponent<UISlider>();
 			
-			uint level = w.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level);
+			uint level = w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
 			uint maxLevel = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetMaxLevel();
 			// At or above max level the bar is shown full instead of a ratio.
 			if(level >= maxLevel)
@@ -280,8 +279,8 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			}
 			else
 			{
-				uint hasExperience = w.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Experience);
-				uint experience = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetLevelUpExpByLevel(w.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_Level),(EItemQuality)item.Quality);
+				uint hasExperience = w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Exp);
+				uint experience = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetLevelUpExpByLevel(w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level),(EItemQuality)item.Quality);
 				LanguageManager.Instance.SetSpriteText(nameObj, string.Format("{0}/{1}", hasExperience, experience));
 				
 				// A zero level-up requirement shows a full bar rather than dividing by zero; e.g.
@@ -309,7 +308,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			}
 			
 			Transform[] stars = spriteLink.GetTransformArr("star");
-			uint hasStar = w.warrior.GetIntProp(EWarriorIntProps.EWarriorIntProps_NowStar);
+			uint hasStar = w.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars);
 			// Star points round up to icons: 5 points give 3 icons, the last a half star; 4 points
 			// give 2 full stars.
 			uint needShowStarCount = 0;

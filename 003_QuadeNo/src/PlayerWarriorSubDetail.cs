@@ -28,26 +28,26 @@ public class PlayerWarriorSubDetail : IPanelBase
 		instance = this;
 		spriteLink = gameObject.GetComponent<SpriteLink>();
 		
-		pos2Prop[0] = EWarriorIntProps.EWarriorIntProps_Hp;
-		pos2Prop[1] = EWarriorIntProps.EWarriorIntProps_AD;
-		pos2Prop[2] = EWarriorIntProps.EWarriorIntProps_AP;
-		pos2Prop[3] = EWarriorIntProps.EWarriorIntProps_AR;
-		pos2Prop[4] = EWarriorIntProps.EWarriorIntProps_MR;
-		pos2Prop[5] = EWarriorIntProps.EWarriorIntProps_EvasionRate;
+		pos2Prop[0] = EWarriorIntProps.WarriorIntProps_Hp;
+		pos2Prop[1] = EWarriorIntProps.WarriorIntProps_Attack;
+		pos2Prop[2] = EWarriorIntProps.WarriorIntProps_InnerPower;
+		pos2Prop[3] = EWarriorIntProps.WarriorIntProps_Defence;
+		pos2Prop[4] = EWarriorIntProps.WarriorIntProps_StaminaPower;
+		pos2Prop[5] = EWarriorIntProps.WarriorIntProps_Dodge;
 		
-		pos2Prop[6] = EWarriorIntProps.EWarriorIntProps_Speed;
-		pos2Prop[7] = EWarriorIntProps.EWarriorIntProps_Crit;
-		pos2Prop[8] = EWarriorIntProps.EWarriorIntProps_Block;
-		pos2Prop[9] = EWarriorIntProps.EWarriorIntProps_Hit;
+		pos2Prop[6] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+		pos2Prop[7] = EWarriorIntProps.WarriorIntProps_Crit;
+		pos2Prop[8] = EWarriorIntProps.WarriorIntProps_Shove;
+		pos2Prop[9] = EWarriorIntProps.WarriorIntProps_Hit;
 		
-		pos2Prop[10] = EWarriorIntProps.EWarriorIntProps_JumyDropChanceAdd;
-		pos2Prop[11] = EWarriorIntProps.EWarriorIntProps_GoldDropChanceAdd;
+		pos2Prop[10] = EWarriorIntProps.WarriorIntProps_Crit;
+		pos2Prop[11] = EWarriorIntProps.WarriorIntProps_Shove;
 		
-		pos2EquipType[0] = EEquipType.EEquipType_Weapon;
-		pos2EquipType[1] = EEquipType.EEquipType_Armor;
-		pos2EquipType[2] = EEquipType.EEquipType_Necklace;
-		pos2EquipType[3] = EEquipType.EEquipType_Ring;
-		pos2EquipType[4] = EEquipType.EEquipType_Shield;
+		pos2EquipType[0] = EEquipType.EquipType_Weapon;
+		pos2EquipType[1] = EEquipType.EquipType_Clothes;
+		pos2EquipType[2] = EEquipType.EquipType_Ornament;
+		pos2EquipType[3] = EEquipType.EquipType_Hat;
+		pos2EquipType[4] = EEquipType.EquipType_Shoes;
 	}
 	
 	protected override void OnDestroyCallBack ()
@@ -119,7 +119,7 @@ public class PlayerWarriorSubDetail : IPanelBase
 
 					WrapPBUniqueId key = w.warrior.equipSlots[et];
 					
-					Bag equipBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(EBagType.EBagType_Equip);
+					Bag equipBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(EBagType.BagType_Equips);
 					WrapEquip we = equipBag.GetWrapEquip(key);
 					
 					// An unresolved equip or item skips the row after the icon was already
@@ -188,7 +188,7 @@ public class PlayerWarriorSubDetail : IPanelBase
 				t.gameObject.SetActive(false);
 				WrapPBUniqueId key = w.warrior.skillSlots[i];
 				
-				Bag skillBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(EBagType.EBagType_Skill);
+				Bag skillBag = PlayerWarriorDetailPanel.Instance.NowPlayerInfo.allInfo.GetBagByType(EBagType.BagType_Skills);
 				WrapSkill ws = skillBag.GetWrapSkill(key);
 				
 				if(ws == null)

@@ -66,7 +66,7 @@ public class PlayerWarriorSubJingMai : IPanelBase
 		}
 		uint unLockLevel = LuaCalcValue.GetAcupointUnlockLevel (0);
 		// Below the first acupoint's unlock level, or with no acupoints, the locked view is shown.
-		if (w.warrior.GetIntProp (EWarriorIntProps.EWarriorIntProps_Level)<unLockLevel || w.warrior.acupoints.Count<=0) 
+		if (w.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level)<unLockLevel || w.warrior.acupoints.Count<=0) 
 		{
 			Reached.gameObject.SetActive(false);
 			NotReached.gameObject.SetActive(true);
@@ -164,7 +164,7 @@ public class PlayerWarriorSubJingMai : IPanelBase
 		effect = LanguageManager.Instance.GetTextById("" + (EWarriorIntProps)temp.effectType);
 		// Drop-chance effects are stored in hundredths of a percent: 250 shows as +2%, since
 		// integer division drops the remainder.
-		if(temp.effectType == (uint)EWarriorIntProps.EWarriorIntProps_JumyDropChanceAdd || temp.effectType == (uint)EWarriorIntProps.EWarriorIntProps_GoldDropChanceAdd)
+		if(temp.effectType == (uint)EWarriorIntProps.WarriorIntProps_Crit || temp.effectType == (uint)EWarriorIntProps.WarriorIntProps_Shove)
 		{
 			effect += "+" + (value/100) + "%";
 		}

@@ -50,7 +50,7 @@ public class RLSNetManaget : INetManager {
         Dealer = new PacketDealer(_ProccessGCSyncInstanceDailyResetNtf);
         Instance.AllDealers.Add("protocol.GCSyncInstanceDailyResetNtf", Dealer);
         Dealer = new PacketDealer(_ProccessGCGCDailyTargetNtf);
-        Instance.AllDealers.Add("protocol.GCGCDailyTargetNtf", Dealer);
+        Instance.AllDealers.Add("protocol.GCDailyTargetNtf", Dealer);
         
         
         // From here on, connect, disconnect and error callbacks from CSocket come to this object.

@@ -82,7 +82,7 @@ public class RankingListPanel : MonoBehaviour
 		gridDyn.initType = UIGridDyn.InitType.FromHead;
 		scrollView = m_SpriteLink.GetScroll("playerList").panel;
 
-		nowRankListType = ERankListType.RANKLIST_STRENGTH;
+		nowRankListType = ERankListType.RLT_FightCapacity;
 	
 		provider = new RankingListProvider(this);
 	}
@@ -109,8 +109,8 @@ public class RankingListPanel : MonoBehaviour
 
 	void OnClickCloseBtn()
 	{
-		ISceneController.Instance.DestroyGO(GameSceneController.CAMERA_LAYER.GS_CMAP, 
-		                                    GameSceneController.ANCHOR_LAYER.GS_UI_POP);
+		ISceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, 
+		                                    (int)GameSceneController.ANCHOR_LAYER.GS_UI_POP);
 	}
 
 	void OnClickOneSubRankingList(object obj)
@@ -287,15 +287,15 @@ public class RankingListPanel : MonoBehaviour
 	{
 		switch(type)
 		{
-		case ERankListType.RANKLIST_STRENGTH:
+		case ERankListType.RLT_FightCapacity:
 			return 0;
-		case ERankListType.RANKLIST_LVL:
+		case ERankListType.RLT_Level:
 			return 1;
-		case ERankListType.RANKLIST_GUILD_GRADE:
+		case ERankListType.RLT_GangForce:
 			return 3;
-		case ERankListType.RANKLIST_ELITEDUPLEX_GRADE:
+		case ERankListType.RLT_LunJian:
 			return 4;
-		case ERankListType.RANKLIST_HONOUR_GRADE:
+		case ERankListType.RLT_Celebrity:
 			return 2;
 		default:
 			Debug.LogError("type" + type.ToString() + "is not used in here!");
@@ -311,18 +311,18 @@ public class RankingListPanel : MonoBehaviour
 		switch(index)
 		{
 			case 0:
-				return ERankListType.RANKLIST_STRENGTH;
+				return ERankListType.RLT_FightCapacity;
 			case 1:
-				return ERankListType.RANKLIST_LVL;
+				return ERankListType.RLT_Level;
 			case 2:
-				return ERankListType.RANKLIST_HONOUR_GRADE;
+				return ERankListType.RLT_Celebrity;
 			case 3:
-				return ERankListType.RANKLIST_GUILD_GRADE;
+				return ERankListType.RLT_GangForce;
 			case 4:
-				return ERankListType.RANKLIST_ELITEDUPLEX_GRADE;
+				return ERankListType.RLT_LunJian;
 		default:
 			Debug.LogError("this index " + index + "is not allowed!");
-			return ERankListType.RANKLIST_NIL;
+			return ERankListType.RLT_None;
 		}
 	}
 

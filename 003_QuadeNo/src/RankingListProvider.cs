@@ -1,5 +1,4 @@
 using UnityEngine;
-using system;
 
 /// <summary>
 /// Grid content provider that passes every call on to the RankingListPanel.

@@ -71,13 +71,13 @@ public class RechargeController : IPanelBase
 
 		Init ();
 
-		rechargeIcons[ERechargeTemplate.PACKAGE_ONE] = "051ChongZhi_001";
-		rechargeIcons[ERechargeTemplate.PACKAGE_TWO] = "051ChongZhi_002";
-		rechargeIcons[ERechargeTemplate.PACKAGE_THREE] = "051ChongZhi_003";
-		rechargeIcons[ERechargeTemplate.PACKAGE_FOUR] = "051ChongZhi_004";
-		rechargeIcons[ERechargeTemplate.PACKAGE_FIVE] = "051ChongZhi_005";
-		rechargeIcons[ERechargeTemplate.PACKAGE_SIX] = "051ChongZhi_006";
-		rechargeIcons[ERechargeTemplate.PACKAGE_SEVEN] = "051ChongZhi_007";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_1] = "051ChongZhi_001";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_2] = "051ChongZhi_002";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_3] = "051ChongZhi_003";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_4] = "051ChongZhi_004";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_5] = "051ChongZhi_005";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_6] = "051ChongZhi_006";
+		rechargeIcons[ERechargeTemplate.RechargeTemplateType_7] = "051ChongZhi_007";
 
 	}
 	
@@ -219,8 +219,8 @@ public class RechargeController : IPanelBase
         // two decimals, or times 100. With a price of 6, the times-100 branches send 600.
         switch (Consts.CLIENTTYPE)
         {
-            case EClientType.APK:
-				case EClientType.D91:
+            case EClientType.ClientType_91Android:
+				case EClientType.ClientType_91IOS:
 	            {
 	                if (nowClient == 3)
 	                {
@@ -233,7 +233,7 @@ public class RechargeController : IPanelBase
 	                }
 									break;
 	            }
-	            case EClientType.PP:
+	            case EClientType.ClientType_25PP_IOS:
 	            {
 									if(PPInit.Instance() != null)
 									{
@@ -244,14 +244,14 @@ public class RechargeController : IPanelBase
 					        OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 					        break;
 	            }
-	            case EClientType.IOS:
+	            case EClientType.ClientType_AppStore_CH:
 	            {
 	                Debug.Log("the appId is " + dataEx.appstore_id);
 	                Debug.Log("the billno is " + data.billno);
 	                NativeInterface.AppStoreBuy_Wrapper(dataEx.appstore_id, data.billno);
 	                break;
 	            }
-	            case EClientType.TB:
+	            case EClientType.ClientType_TongBuTui_IOS:
 	            {
 	                Debug.Log("TB Recharge....");
 	                NativeInterface.BuyGoodsWithTBCoins_Wrapper(data.billno, (int)dataEx.price);
@@ -259,7 +259,7 @@ public class RechargeController : IPanelBase
 	
 	                break;
 	            }
-	            case EClientType.KY:
+	            case EClientType.ClientType_FastUse_IOS:
 	            {
 	                Debug.Log("KY Recharge...");
 	                Debug.Log("the price str is " + dataEx.price.ToString("f2"));
@@ -268,7 +268,7 @@ public class RechargeController : IPanelBase
 	
 	                break;
 	            }
-	            case EClientType.UC:
+	            case EClientType.ClientType_UC_Android:
 	            {
 	                Debug.Log("UC Recharge...");
 									if(UCInit.Instance() != null)
@@ -279,13 +279,13 @@ public class RechargeController : IPanelBase
 
 	                break;
 	            }
-	            case EClientType.DJ:
+	            case EClientType.ClientType_DJ_Android:
 	            {
 								NativeInterface.PayDJ_Wrapper(dataEx.price.ToString(), dataEx.name, data.billno);
 								OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 								break;
 	            }
-	            case EClientType.RK:
+	            case EClientType.ClientType_Rekoo:
 	            {
 	                Debug.Log("RK Recharge...");
 	                NativeInterface.PayWithRK_Wrapper(data.billno, dataEx.price, dataEx.name);
@@ -293,7 +293,7 @@ public class RechargeController : IPanelBase
 	
 					break;
 	            }
-					case EClientType.QIHU360:
+					case EClientType.ClientType_360_Android:
 					{
 		                Debug.Log("360 Recharge...");
 		                NativeInterface.PayForGoods360_Wrapper(new QihooPayTemplate() {
@@ -303,104 +303,104 @@ public class RechargeController : IPanelBase
 			                	productId = dataEx.pay_id.ToString(),
 			                	nitifyUrl = Consts.NITIFY_URL_360,
 			                	appUserName = HeroData.Instance.HeroName,
-			                	appUserId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_USERID).ToString(),
+			                	appUserId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId).ToString(),
 			                	appOrderId = data.billno.ToString()
 			                });
 						OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 
 		                break;
 					}
-		            case EClientType.I4:
+		            case EClientType.ClientType_I4_IOS:
 		            {
-		                NativeInterface.BuyGoodsWithI4_Wrapper((int)dataEx.price, data.billno, dataEx.name, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_USERID).ToString());
+		                NativeInterface.BuyGoodsWithI4_Wrapper((int)dataEx.price, data.billno, dataEx.name, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId).ToString());
 				OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 
 		                break;
 		            }
-								case EClientType.ITOOLS:
+								case EClientType.ClientType_Itools_IOS:
 								{
 								    NativeInterface.PayWithItools_Wrapper(data.billno, dataEx.price, dataEx.name);
 										OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 								    break;
 								}
-								case EClientType.IOSLC:
+								case EClientType.ClientType_AppStore_EN:
 								{
 									break;
 								}
-								case EClientType.HM:
+								case EClientType.ClientType_HM_IOS:
 								{
 									NativeInterface.PayWithHM_Wrapper((int)(dataEx.price * 100), data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 
 									break;
 								}
-								case EClientType.XY:
+								case EClientType.ClientType_XY_IOS:
 								{
 									NativeInterface.BuyGoodsWithXY_Wrapper(dataEx.price, dataEx.pay_id.ToString(), dataEx.content, dataEx.name, data.billno.ToString()); 
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.YM_APPSTORE:
+								case EClientType.ClientType_YmAppStore_IOS:
 								{
 									NativeInterface.BuyGoodsWithYmAppStore_Wrapper(dataEx.price, dataEx.appstore_id, dataEx.content, dataEx.name, data.billno.ToString());
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.YM_ANDROID:
+								case EClientType.ClientType_YouMi_Andriod:
 								{
 									NativeInterface.BuyGoodsWithYmAndroid_Wrapper((int)(dataEx.price * 100), dataEx.content, dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.BAIDU_ANDROID:
+								case EClientType.ClientType_Baidu_Android:
 								{
 									NativeInterface.BuyGoodsWithBaiduAndroid_Wrapper((int)dataEx.price, dataEx.content, dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.OPPO_ANDROID:
+								case EClientType.ClientType_OPPO_Andriod:
 								{
 									NativeInterface.BuyGoodsWithOPPOAndroid_Wrapper((int)(dataEx.price * 100), (int)(dataEx.gold), dataEx.content, dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.D_4399_ANDROID:
+								case EClientType.ClientType_4399_Android:
 								{
 									NativeInterface.BuyGoodsWith4399Android_Wrapper((int)(dataEx.price), (data.billno.ToString()));
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.HUAWEI_ANDROID:
+								case EClientType.ClientType_HuaWei_Android:
 								{
 									NativeInterface.BuyGoodsWithHuaWeiAndroid_Wrapper(dataEx.price.ToString("f2"), dataEx.name, dataEx.content, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.JINLI_ANDROID:
+								case EClientType.ClientType_JinLi_Android:
 								{
 									NativeInterface.BuyGoodsWithJinLiAndroid_Wrapper(data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.VIVO_ANDROID:
+								case EClientType.ClientType_Vivo_Android:
 								{
 									NativeInterface.BuyGoodsWithVivoAndroid_Wrapper(dataEx.price.ToString("f2"), dataEx.name, dataEx.content, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.MEIZU_ANDROID:
+								case EClientType.ClientType_MeiZu_Android:
 								{
 									NativeInterface.BuyGoodsWithMeiZuAndroid_Wrapper((int)dataEx.price, dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.D_37_ANDROID:
+								case EClientType.ClientType_37_Android:
 								{
 									NativeInterface.BuyGoodsWith37Android_Wrapper((int)dataEx.price, dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.KUPAI_ANDROID:
+								case EClientType.ClientType_KuPai_Android:
 								{
 									// appstore_id must be an integer string for these builds, or
 									// int.Parse throws.
@@ -408,13 +408,13 @@ public class RechargeController : IPanelBase
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.LIANXIANG_ANDROID:
+								case EClientType.ClientType_LianXiang_Android:
 								{
 									NativeInterface.BuyGoodsWithLianXiangAndroid_Wrapper((int)(dataEx.price * 100), data.billno, int.Parse(dataEx.appstore_id));
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
 									break;
 								}
-								case EClientType.ANZHI_ANDROID:
+								case EClientType.ClientType_AnZhi_Android:
 								{
 									NativeInterface.BuyGoodsWithAnZhiAndroid_Wrapper(dataEx.price.ToString("f2"), dataEx.name, data.billno);
 									OrderManager.Instance().SendStatusCheckReq(data.billno, string.Empty);
@@ -458,7 +458,7 @@ public class RechargeController : IPanelBase
 			upgradeToLbl.text = ""+nextVip;
 			
 			VIPLevelTemplate nextTemplate = ConfigInstance.Instance().GetVIPTemplateByLevel(nextVip);
-			uint caseGold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.TOTAL_RECHARGE);
+			uint caseGold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TotalRecharge);
 			// Unsigned subtraction. If total recharge already exceeds the next level's need, this
 			// wraps to a large value.
 			uint needMoney = nextTemplate.m_NeedMoney - caseGold;
@@ -532,33 +532,33 @@ public class RechargeController : IPanelBase
 		string priceValue = string.Empty;
 		UILabel priceLbl = null;
 		priceLbl = spriteLink.GetSpriteText("price");
-		if (Consts.CLIENTTYPE == EClientType.APK || Consts.CLIENTTYPE == EClientType.D91)
+		if (Consts.CLIENTTYPE == EClientType.ClientType_91Android || Consts.CLIENTTYPE == EClientType.ClientType_91IOS)
 		{
 			priceValue = ((uint)(rechargeData.price)).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.91coin", new object[] { priceValue });
 		}
-		else if(Consts.CLIENTTYPE == EClientType.PP)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
 		{
 			priceValue = ((uint)(rechargeData.price)).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.ppcoin", new object[] { priceValue });
 		}
-		else if(Consts.CLIENTTYPE == EClientType.TB)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui_IOS)
 		{
 			// TB shows ten times the price. A price of 6 is shown as 60.
 			priceValue = ((uint)(rechargeData.price) * 10).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.tbcoin", new object[] { priceValue });
 		}
-		else if(Consts.CLIENTTYPE == EClientType.I4)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_I4_IOS)
 		{
 			priceValue = ((uint)(rechargeData.price)).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.i4coin", new object[] { priceValue });
 		} 
-		else if(Consts.CLIENTTYPE == EClientType.IOSLC)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_AppStore_EN)
 		{
 			priceValue = ((uint)(rechargeData.price)).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.djcoin", new object[] { priceValue });
 		} 
-		else if(Consts.CLIENTTYPE == EClientType.ITOOLS)
+		else if(Consts.CLIENTTYPE == EClientType.ClientType_Itools_IOS)
 		{
 			priceValue = ((uint)(rechargeData.price)).ToString();
 			LanguageManager.Instance.SetSpriteTextWithStringId(priceLbl, "store.static.itoolscoin", new object[] { priceValue });
@@ -584,9 +584,9 @@ public class RechargeController : IPanelBase
 		GameObject go = scrollList.gridDyn.GetGOByIndex(idx);
 		SpriteLink sl = go.GetComponent<SpriteLink>();
 		// Only the month-card package has time-based state. Other rows pass through unchanged.
-		if(rechargeList[idx].recharge_type == (uint)ERechargeTemplate.PACKAGE_SEVEN)
+		if(rechargeList[idx].recharge_type == (uint)ERechargeTemplate.RechargeTemplateType_7)
 		{
-			uint monthCardEndStamp0 = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.MONTHCARD_ENDSTAMP);
+			uint monthCardEndStamp0 = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_MonthCardEndTime);
 			uint monthCardEndStamp = 0;
 			// An end stamp of 0 means no card. It stays 0, below today's midnight, so the button
 			// is enabled.

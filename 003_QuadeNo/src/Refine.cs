@@ -13,7 +13,7 @@ public class Refine : IPanelBase {
 	private static Refine instance;
 	private SpriteLink spriteLink;
 
-	public EItemType nowRefineType = EItemType.EITEM_KAKA;
+	public EItemType nowRefineType = EItemType.IT_Card;
 	private Transform[] SelectedItemTrans;
 	public List<uint> karmaTemplateIds = new List<uint>(); 
 
@@ -44,27 +44,27 @@ public class Refine : IPanelBase {
 	protected override void OnStart () {
 		GetKaramTemplateIds();
 
-		nowRefineType = EItemType.EITEM_KAKA;
+		nowRefineType = EItemType.IT_Card;
 		UIButtonMessage msg = null;
 		msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("addCard").gameObject);
 		msg.target = gameObject;
 		msg.functionName = "OnClickAddItems";
-		msg.data = EItemType.EITEM_KAKA;
+		msg.data = EItemType.IT_Card;
 		
 		msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("addsoul").gameObject);
 		msg.target = gameObject;
 		msg.functionName = "OnClickAddItems";
-		msg.data = EItemType.EITEM_HUNPO;
+		msg.data = EItemType.IT_CardFragment;
 		
 		msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("addequip").gameObject);
 		msg.target = gameObject;
 		msg.functionName = "OnClickAddItems";
-		msg.data = EItemType.EITEM_EQUIP;
+		msg.data = EItemType.IT_Equip;
 
 		msg = UIButtonMessage.AttachUIButtonMessageForGO(spriteLink.GetButton("addskill").gameObject);
 		msg.target = gameObject;
 		msg.functionName = "OnClickAddItems";
-		msg.data = EItemType.EITEM_SKILL;
+		msg.data = EItemType.IT_Skill;
 
 		SelectedItemTrans = spriteLink.GetTransformArr("items");
 		for (int i = 0; i < SelectedItemTrans.Length; i ++) {
@@ -84,25 +84,25 @@ public class Refine : IPanelBase {
 	}
 
 	private void GetAllData() {
-		RefreshSingleTypeList(EItemType.EITEM_KAKA);
-		RefreshSingleTypeList(EItemType.EITEM_SKILL);
-		RefreshSingleTypeList(EItemType.EITEM_EQUIP);
-		RefreshSingleTypeList(EItemType.EITEM_HUNPO);
+		RefreshSingleTypeList(EItemType.IT_Card);
+		RefreshSingleTypeList(EItemType.IT_Skill);
+		RefreshSingleTypeList(EItemType.IT_Equip);
+		RefreshSingleTypeList(EItemType.IT_CardFragment);
 	}
 
 	private void RefreshSingleTypeList(EItemType type) {
 		switch (type) {
-		case EItemType.EITEM_HUNPO:
+		case EItemType.IT_CardFragment:
 			allSouls.Clear();
-			Bag soulBag = HeroData.Instance.GetBagByType(EBagType.EBT_SOUL);
+			Bag soulBag = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorSouls);
 			foreach (uint soul in soulBag.templateItems.Keys) {
 				allSouls.Add(soul);
 			}
 			allSouls.Sort(SortSoulList);
 			break;
-		case EItemType.EITEM_KAKA:
+		case EItemType.IT_Card:
 			allWarriors.Clear();
-			Bag warriorBag = HeroData.Instance.GetBagByType(EBagType.EBT_WARRIOR);
+			Bag warriorBag = HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards);
 			foreach (WrapWarrior wrapWarrior in warriorBag.warriorCards.Values) {
 				// Only cards lying in the bag can be refined; cards placed elsewhere, such as in
 				// the formation, are left out.
@@ -113,9 +113,9 @@ public class Refine : IPanelBase {
 			}
 			allWarriors.Sort(SortWarriorList);
 			break;
-		case EItemType.EITEM_EQUIP:
+		case EItemType.IT_Equip:
 			allEquips.Clear();
-			Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EBT_EQUIP);
+			Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 			foreach (WrapPBUniqueId uid in equipBag.equips.Keys) {
 				WrapEquip equip = equipBag.equips[uid];
 				// A non-zero cardId means the equipment is worn by a card, so it is excluded;
@@ -127,9 +127,9 @@ public class Refine : IPanelBase {
 			}
 			allEquips.Sort(SortEquipList);
 			break;
-		case EItemType.EITEM_SKILL:
+		case EItemType.IT_Skill:
 			allSkills.Clear();
-			Bag skillBag = HeroData.Instance.GetBagByType(EBagType.EBT_SKILL);
+			Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 			foreach (WrapPBUniqueId uid in skillBag.skills.Keys) {
 				WrapSkill skill = skillBag.skills[uid];
 				if (skill.cardId != 0) {
@@ -174,8 +174,8 @@ public class Refine : IPanelBase {
 	
 	//装备 按 品质|price
 	private int SortEquipList(WrapPBUniqueId a, WrapPBUniqueId b) {
-		WrapEquip ea = HeroData.Instance.GetBagByType(EBagType.EBT_EQUIP).GetWrapEquip(a);
-		WrapEquip eb = HeroData.Instance.GetBagByType(EBagType.EBT_EQUIP).GetWrapEquip(b);
+		WrapEquip ea = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(a);
+		WrapEquip eb = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(b);
 
 		ItemBase ia = ConfigInstance.Instance().GetItem(ea.equip.template_id);
 		ItemBase ib = ConfigInstance.Instance().GetItem(eb.equip.template_id);
@@ -191,8 +191,8 @@ public class Refine : IPanelBase {
 	}
 	//技能 按品质
 	private int SortSkillList(WrapPBUniqueId a, WrapPBUniqueId b) {
-		WrapSkill sa = HeroData.Instance.GetBagByType(EBagType.EBT_SKILL).GetWrapSkill(a);
-		WrapSkill sb = HeroData.Instance.GetBagByType(EBagType.EBT_SKILL).GetWrapSkill(b);
+		WrapSkill sa = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(a);
+		WrapSkill sb = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(b);
 
 		ItemBase ia = ConfigInstance.Instance().GetItem(sa.skill.template_id);
 		ItemBase ib = ConfigInstance.Instance().GetItem(sb.skill.template_id);
@@ -242,13 +242,13 @@ public class Refine : IPanelBase {
 	/// </summary>
 	public object GetItemsListByType(EItemType type) {
 		switch (type) {
-		case EItemType.EITEM_KAKA:
+		case EItemType.IT_Card:
 			return allWarriors;
-		case EItemType.EITEM_HUNPO:
+		case EItemType.IT_CardFragment:
 			return allSouls;
-		case EItemType.EITEM_SKILL:
+		case EItemType.IT_Skill:
 			return allSkills;
-		case EItemType.EITEM_EQUIP:
+		case EItemType.IT_Equip:
 			return allEquips;
 		default:
 			return null;
@@ -265,7 +265,7 @@ public class Refine : IPanelBase {
 		bool confirm = false;
 		// Only souls trigger the warning; quality 4 or above asks for confirmation before the
 		// refine goes ahead.
-		if (nowRefineType == EItemType.EITEM_HUNPO) {
+		if (nowRefineType == EItemType.IT_CardFragment) {
 			foreach (object obj in selectedItems.Values) {
 				PBUIntPair item = (PBUIntPair)obj;
 				ItemBase ib = ConfigInstance.Instance().GetItem(item.first);
@@ -308,8 +308,8 @@ public class Refine : IPanelBase {
 		
 		bool isPurpleHunpo=false;
 		switch (nowRefineType) {
-		case EItemType.EITEM_EQUIP:
-		case EItemType.EITEM_SKILL:
+		case EItemType.IT_Equip:
+		case EItemType.IT_Skill:
 			foreach (object obj in selectedItems.Values) {
 				PBUniqueIdPair item = new PBUniqueIdPair();
 				item.type = (uint)nowRefineType;
@@ -317,7 +317,7 @@ public class Refine : IPanelBase {
 				req.ids.Add(item);				
 			}
 			break;
-		case EItemType.EITEM_KAKA:
+		case EItemType.IT_Card:
 			foreach (object obj in selectedItems.Values) {
 				PBUIntPair item = new PBUIntPair();
 				// Each card is sent with count 1 and keyed by its template id.
@@ -326,7 +326,7 @@ public class Refine : IPanelBase {
 				req.item_ids.Add(item);
 			}
 			break;
-		case EItemType.EITEM_HUNPO:
+		case EItemType.IT_CardFragment:
 			foreach (object obj in selectedItems.Values) {
 				PBUIntPair item = (PBUIntPair)obj;
 				req.item_ids.Add(item);
@@ -360,7 +360,7 @@ public class Refine : IPanelBase {
 		}
 		selectedItems.Clear();
 		switch (itemType) {
-		case EItemType.EITEM_KAKA:
+		case EItemType.IT_Card:
 			// Fills slots starting at the cursor and wraps to the start of the list. It stops
 			// early when the list is shorter than the slots or when it comes back to an item
 			// already picked.
@@ -378,7 +378,7 @@ public class Refine : IPanelBase {
 
 			}
 			break;
-		case EItemType.EITEM_HUNPO:
+		case EItemType.IT_CardFragment:
 			for (int i = 0; i < SelectedItemTrans.Length; i ++) {
 				if (i >= allSouls.Count) {
 					break;
@@ -410,7 +410,7 @@ public class Refine : IPanelBase {
 				}
 			}
 			break;
-		case EItemType.EITEM_EQUIP:
+		case EItemType.IT_Equip:
 			for (int i = 0; i < SelectedItemTrans.Length; i ++) {
 				if (i >= allEquips.Count) {
 					break;
@@ -425,7 +425,7 @@ public class Refine : IPanelBase {
 				
 			}
 			break;
-		case EItemType.EITEM_SKILL:
+		case EItemType.IT_Skill:
 			for (int i = 0; i < SelectedItemTrans.Length; i ++) {
 				if (i >= allSkills.Count) {
 					break;
@@ -501,28 +501,28 @@ public class Refine : IPanelBase {
 				uint q = 0;
 				ItemBase itemInfo = null;
 				switch (nowRefineType) {
-				case EItemType.EITEM_KAKA:
+				case EItemType.IT_Card:
 					templateId = (uint)selectedItems[i];
 					itemInfo = ConfigInstance.Instance().GetItem(templateId);
 					WrapWarrior wwarrior = HeroData.Instance.GetWarriorById(templateId);
 					q = itemInfo.Quality;
 					break;
-				case EItemType.EITEM_SKILL:
+				case EItemType.IT_Skill:
 					WrapPBUniqueId puidSkill = (WrapPBUniqueId)selectedItems[i];
-					WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.EBT_SKILL).GetWrapSkill(puidSkill);
+					WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(puidSkill);
 					itemInfo = ConfigInstance.Instance().GetItem(skill.skill.template_id);
 					q = itemInfo.Quality;
 					break;
-				case EItemType.EITEM_HUNPO:
+				case EItemType.IT_CardFragment:
 					hun.gameObject.SetActive(true);
 					PBUIntPair pair = (PBUIntPair)selectedItems[i];
 					itemInfo = ConfigInstance.Instance().GetItem(pair.first);
 					q = itemInfo.Quality;
 					count = pair.second;
 					break;
-				case EItemType.EITEM_EQUIP:
+				case EItemType.IT_Equip:
 					WrapPBUniqueId puid = (WrapPBUniqueId)selectedItems[i];
-					WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.EBT_EQUIP).GetWrapEquip(puid);
+					WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(puid);
 					// Equipment quality comes from its stars, not from the item config as it does
 					// for the other types.
 					q = LuaCalcValue.GetColorByStar(equip.equip.stars);

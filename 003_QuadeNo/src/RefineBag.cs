@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using data;
-using pb;
 
 public class RefineBag : MonoBehaviour 
 {
@@ -16,7 +15,7 @@ public class RefineBag : MonoBehaviour
 
 	GameObject nowRewardGO = null;
 
-	uint maxNum;			//data == EItemType.SOUL 的时候  ， 用来 显示 魂魄 选择数量详情界面 的 最大值
+	uint maxNum;			//data == EItemType.IT_CardFragment 的时候  ， 用来 显示 魂魄 选择数量详情界面 的 最大值
 	int nowNum;				//用来记录 设置后的原 魂魄值
 	UILabel numLabel;		//显示原 魂魄值的label
 	int nowChangeIdx;		//可被替换的 魂魄idx
@@ -45,16 +44,16 @@ public class RefineBag : MonoBehaviour
 		tmpMsg.functionName = "OnClickSure";
 
 		UIToggle tmpToggle = spriteLink.GetCheckBox("card");
-		tmpToggle.data = EItemType.HERO;
+		tmpToggle.data = EItemType.IT_Card;
 		EventDelegate.Add(tmpToggle.onChange,OnToggleChange);
 		tmpToggle = spriteLink.GetCheckBox("soul");
-		tmpToggle.data = EItemType.SOUL;
+		tmpToggle.data = EItemType.IT_CardFragment;
 		EventDelegate.Add(tmpToggle.onChange,OnToggleChange);
 		tmpToggle = spriteLink.GetCheckBox("equip");
-		tmpToggle.data = EItemType.EQUIP;
+		tmpToggle.data = EItemType.IT_Equip;
 		EventDelegate.Add(tmpToggle.onChange,OnToggleChange);
 		tmpToggle = spriteLink.GetCheckBox("skill");
-		tmpToggle.data = EItemType.SKILL;
+		tmpToggle.data = EItemType.IT_Skill;
 		EventDelegate.Add(tmpToggle.onChange,OnToggleChange);
 
 		//设置toggle
@@ -84,14 +83,14 @@ public class RefineBag : MonoBehaviour
 		if( Refine.Instance == null)return;
 		switch(Refine.Instance.nowRefineType)
 		{
-		case EItemType.EQUIP:
-		case EItemType.SKILL:
+		case EItemType.IT_Equip:
+		case EItemType.IT_Skill:
 			// Only the list for the current type is refilled. The other list keeps its old
 			// contents, and every reader picks a list by nowRefineType.
 			allUniqueItems = Refine.Instance.GetItemsListByType(Refine.Instance.nowRefineType) as List<WrapPBUniqueId>;
 			break;
-		case EItemType.HERO:
-		case EItemType.SOUL:
+		case EItemType.IT_Card:
+		case EItemType.IT_CardFragment:
 			allUintItems = Refine.Instance.GetItemsListByType(Refine.Instance.nowRefineType) as List<uint>;
 			break;
 		}
@@ -115,11 +114,11 @@ public class RefineBag : MonoBehaviour
 	{
 		switch( Refine.Instance.nowRefineType )
 		{
-		case EItemType.EQUIP:
-		case EItemType.SKILL:
+		case EItemType.IT_Equip:
+		case EItemType.IT_Skill:
 			return allUniqueItems.Count;
-		case EItemType.HERO:
-		case EItemType.SOUL:
+		case EItemType.IT_Card:
+		case EItemType.IT_CardFragment:
 			return allUintItems.Count;
 		default:
 			return 0 ;
@@ -156,7 +155,7 @@ public class RefineBag : MonoBehaviour
 
 		switch( Refine.Instance.nowRefineType )
 		{
-		case EItemType.HERO:
+		case EItemType.IT_Card:
 			if( idx >= allUintItems.Count)return;
 			uint tmpUintHeroId = allUintItems[idx];
 			itemConfig = ConfigInstance.Instance().GetItem(tmpUintHeroId);
@@ -169,17 +168,17 @@ public class RefineBag : MonoBehaviour
 			//武将
 			WrapWarrior w = HeroData.Instance.GetWarriorById( tmpUintHeroId );
 			if( w == null )return;
-			nowLevel  = w.warrior.GetIntProp( EWarriorIntProps.LEVEL ) ;
+			nowLevel  = w.warrior.GetIntProp( EWarriorIntProps.WarriorIntProps_Level ) ;
 			WarriorBase wc = ConfigInstance.Instance().GetWarriorById( itemConfig.SublistID );
 			LanguageManager.Instance.SetSpriteTextWithStringId( descLabel , ((EWarriorTraits)wc.growthTrait).ToString());
 			//武将
-			uint tmpWarriorStar = w.warrior.GetIntProp( EWarriorIntProps.BREAK_THROUGH_LEVEL);
+			uint tmpWarriorStar = w.warrior.GetIntProp( EWarriorIntProps.WarriorIntProps_Stars);
 			lastStar = wc.maxStar;
 			nowStar = tmpWarriorStar;
 			nowQuality = itemConfig.Quality;
 			LanguageManager.Instance.SetSpriteTextWithStringId(typeLabel , "bag.warrior.warrior");
 			break;
-		case EItemType.SOUL:
+		case EItemType.IT_CardFragment:
 			if( idx >= allUintItems.Count )return;
 			uint tmpUintItemId = allUintItems[idx];
 			itemConfig = ConfigInstance.Instance().GetItem(tmpUintItemId);
@@ -195,10 +194,10 @@ public class RefineBag : MonoBehaviour
 			LanguageManager.Instance.SetSpriteTextWithStringId(descLabel , "static.hunpo.own" , HeroData.Instance.GetItem(tmpUintItemId));
 			LanguageManager.Instance.SetSpriteTextWithStringId(typeLabel , "bag.warrior.soul");
 			break;
-		case EItemType.EQUIP:
+		case EItemType.IT_Equip:
 			if( idx >= allUniqueItems.Count )return;
 
-			WrapEquip w_equip = HeroData.Instance.GetBagByType(EBagType.EQUIP).GetWrapEquip( allUniqueItems[idx] );
+			WrapEquip w_equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip( allUniqueItems[idx] );
 			if( w_equip == null)return;
 			itemConfig = ConfigInstance.Instance().GetItem(w_equip.equip.template_id);
 			if( itemConfig == null)return;
@@ -219,9 +218,9 @@ public class RefineBag : MonoBehaviour
 			descLabel.text = string.Empty;
 			LanguageManager.Instance.SetSpriteTextWithStringId(typeLabel , ((EEquipType)v_equip.equipType).ToString());
 			break;
-		case EItemType.SKILL:
+		case EItemType.IT_Skill:
 			if( idx >= allUniqueItems.Count)return;
-			WrapSkill w_skill = HeroData.Instance.GetBagByType(EBagType.SKILL).GetWrapSkill( allUniqueItems[idx] );
+			WrapSkill w_skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill( allUniqueItems[idx] );
 			if( w_skill == null)return;
 			itemConfig = ConfigInstance.Instance().GetItem(w_skill.skill.template_id);
 			if( itemConfig == null)return;
@@ -380,7 +379,7 @@ public class RefineBag : MonoBehaviour
 		if( CheckIfContain(idx))
 		{
 			//False 的情况下  去除 记录
-			if( Refine.Instance.nowRefineType == EItemType.SOUL )
+			if( Refine.Instance.nowRefineType == EItemType.IT_CardFragment )
 			{
 				ShowChangeNumModal( idx );
 			}
@@ -401,14 +400,14 @@ public class RefineBag : MonoBehaviour
 			}
 
 			//TRUE 的情况  要区分 魂魄  有选择数量界面的
-			if( Refine.Instance.nowRefineType == EItemType.SOUL )
+			if( Refine.Instance.nowRefineType == EItemType.IT_CardFragment )
 			{
 				ShowChangeNumModal( idx );
 			}
 			else
 			{
 				object objData = null;
-				if( Refine.Instance.nowRefineType == EItemType.HERO)
+				if( Refine.Instance.nowRefineType == EItemType.IT_Card)
 				{
 					objData  = allUintItems[ idx ];
 				}
@@ -457,7 +456,7 @@ public class RefineBag : MonoBehaviour
 		//回收奖励分类
 		switch( Refine.Instance.nowRefineType )
 		{
-		case EItemType.HERO:
+		case EItemType.IT_Card:
 			uint hero_id = allUintItems[idx];
 			WrapWarrior w_warrior = HeroData.Instance.GetWarriorById( hero_id );
 			Dictionary<string,int> warrior_return = LuaCalcValue.CalcWarriorReturn( w_warrior );
@@ -479,17 +478,17 @@ public class RefineBag : MonoBehaviour
 			}
 
 			break;
-		case EItemType.SOUL:
+		case EItemType.IT_CardFragment:
 			uint soul_id = allUintItems[idx];
 			ItemBase soul_itembase = ConfigInstance.Instance().GetItem(soul_id);
 			soul = LuaCalcValue.CalcSoulReturnNum(soul_itembase.Quality);
 			break;
-		case EItemType.EQUIP:
-			money = LuaCalcValue.CalcEquipReturn(HeroData.Instance.GetBagByType(EBagType.EQUIP).GetWrapEquip( allUniqueItems[idx]));
+		case EItemType.IT_Equip:
+			money = LuaCalcValue.CalcEquipReturn(HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip( allUniqueItems[idx]));
 			break;
-		case EItemType.SKILL:
+		case EItemType.IT_Skill:
 
-			money = LuaCalcValue.CalcSkillReturn(HeroData.Instance.GetBagByType(EBagType.SKILL).GetWrapSkill( allUniqueItems[idx]));
+			money = LuaCalcValue.CalcSkillReturn(HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill( allUniqueItems[idx]));
 			break;
 		default:
 			break;
@@ -591,9 +590,9 @@ public class RefineBag : MonoBehaviour
 		{
 			Transform rewardTwoTransform = rewardTranforms[showIdx];
 
-			UIHelper.InitRewardParamSprite( rewardTwoTransform.FindChild("Icon").GetComponent<UISprite>() , EParamAwardType.CARD_LINGHUN);
+			UIHelper.InitRewardParamSprite( rewardTwoTransform.FindChild("Icon").GetComponent<UISprite>() , EParamAwardType.PAT_SoulStone);
 			UIHelper.SetQualitySpriteByQuality( rewardTwoTransform.FindChild("Quality").GetComponent<UISprite>() ,1 );
-			LanguageManager.Instance.SetSpriteTextWithStringId(rewardTwoTransform.FindChild("name").GetComponent<UILabel>() , EParamAwardType.CARD_LINGHUN.ToString());
+			LanguageManager.Instance.SetSpriteTextWithStringId(rewardTwoTransform.FindChild("name").GetComponent<UILabel>() , EParamAwardType.PAT_SoulStone.ToString());
 
 			uint num = soul;
 			if( num >= 1)
@@ -614,7 +613,7 @@ public class RefineBag : MonoBehaviour
 
 			// warrior_up is only set in the HERO case, so allUintItems here holds the hero id.
 			// Only the first fragment of the rob info is shown.
-			RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag( EItemType.SOUL , allUintItems[idx] );
+			RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag( EItemType.IT_CardFragment , allUintItems[idx] );
 
 			if( robInfo == null )return;
 			ItemBase itemDrop = ConfigInstance.Instance().GetItem(robInfo.fragments[0]);
@@ -649,9 +648,9 @@ public class RefineBag : MonoBehaviour
 		{
 			Transform rewardThreeTransform = rewardTranforms[showIdx];
 
-			UIHelper.InitRewardParamSprite( rewardThreeTransform.FindChild("Icon").GetComponent<UISprite>() , EParamAwardType.MONEY );
+			UIHelper.InitRewardParamSprite( rewardThreeTransform.FindChild("Icon").GetComponent<UISprite>() , EParamAwardType.PAT_Coin );
 			UIHelper.SetQualitySpriteByQuality( rewardThreeTransform.FindChild("Quality").GetComponent<UISprite>() ,1 );
-			LanguageManager.Instance.SetSpriteTextWithStringId( rewardThreeTransform.FindChild("name").GetComponent<UILabel>() , EParamAwardType.MONEY.ToString());
+			LanguageManager.Instance.SetSpriteTextWithStringId( rewardThreeTransform.FindChild("name").GetComponent<UILabel>() , EParamAwardType.PAT_Coin.ToString());
 
 			uint num = money;
 
@@ -863,7 +862,7 @@ public class RefineBag : MonoBehaviour
 	{
 		UILabel returnLabel = spriteLink.GetSpriteText("returnWarrioCost");
 
-		if( Refine.Instance.nowRefineType == EItemType.HERO)
+		if( Refine.Instance.nowRefineType == EItemType.IT_Card)
 		{
 			LanguageManager.Instance.SetSpriteTextWithStringId(returnLabel , "refine.returnCost");
 		}
@@ -900,21 +899,21 @@ public class RefineBag : MonoBehaviour
 		{
 			switch(Refine.Instance.nowRefineType)
 			{
-			case EItemType.HERO:
+			case EItemType.IT_Card:
 				if( (uint)nowSelectedItems[v] == allUintItems[idx])
 				{
 					return v;
 				}
 				break;
-			case EItemType.SOUL:
+			case EItemType.IT_CardFragment:
 				PBUIntPair tmpSoul = (PBUIntPair)nowSelectedItems[v];
 				if( tmpSoul.first == allUintItems[idx])
 				{
 					return v;
 				}
 				break;
-			case EItemType.EQUIP:
-			case EItemType.SKILL:
+			case EItemType.IT_Equip:
+			case EItemType.IT_Skill:
 				WrapPBUniqueId tmpEquip = (WrapPBUniqueId)nowSelectedItems[v];
 				if( tmpEquip.Equals( allUniqueItems[idx])	)
 				{

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using data;
 using UnityEngine;
-using Utility;
-using assetloader;
-using PlayerInfoBase.RolePropertiesTransfer;
 
 /// <summary>
 /// Panel listing players a fragment can be taken from; one row per "heros" transform, filled
@@ -62,7 +59,7 @@ public class RobPeopleController : IPanelBase
     public override void Refresh()
     {
         spriteLink.GetSpriteText("worth").text = "" + HeroData.Instance.GetFormation().GetPrice();
-        var auther = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RTRV_Robbing);
+        var auther = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
         LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("auther"), "static.rob.auther", new object[] { auther.m_Current, auther.m_Max });
     }
     /// <summary>
@@ -189,12 +186,12 @@ public class RobPeopleController : IPanelBase
         // With no consumption entry the stamina check is skipped and the fight starts anyway.
         if (con != null)
         {
-            var auther = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RTRV_Robbing);
-            uint costAuther = con.GetConsumptionParamByType(EConsumptionParams.ECP_Value);
+            var auther = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransferCur(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+            uint costAuther = con.GetConsumptionParamByType(EConsumptionParams.CP_AuthenticAir);
             // Too little stamina opens the quick-buy panel instead of fighting.
             if (auther < costAuther)
             {
-                FastBuyController.Instance.SetInitParam(data.EFastBuyType.FBT_RobAuther, ERemindTipType.FB_Rob_Auther);
+                FastBuyController.Instance.SetInitParam(data.EFastBuyType.FastBuy_AuthenticAir, ERemindTipType.FB_Rob_Auther);
                 return;
             }
         }

@@ -1,8 +1,5 @@
-using Utility;
-using assetloader;
 using System.Collections.Generic;
 using data;
-using solmeto.Tools;
 using UnityEngine;
 
 /// <summary>

@@ -336,7 +336,7 @@ public class SaoDangController : MonoBehaviour
 					}
 					if (reward.param_awards[p].param_award_type == 1u)
 					{
-						LanguageManager.Instance.SetSpriteText(expLabel, LanguageManager.Instance.GetTextById(data.EParamAwardType.EPAT_MONEY.ToString()) + ":" + reward.param_awards[p].value);
+						LanguageManager.Instance.SetSpriteText(expLabel, LanguageManager.Instance.GetTextById(data.EParamAwardType.PAT_Exp.ToString()) + ":" + reward.param_awards[p].value);
 					}
 					else
 					{
@@ -353,7 +353,7 @@ public class SaoDangController : MonoBehaviour
 						{
 							paramLink.GetSpriteText("num").text = string.Empty + reward.param_awards[p].value;
 						}
-						LanguageManager.Instance.SetSpriteText(paramLink.GetSpriteText("name"), Consts.ItemQualityColorStr[data.EItemQuality.EIQ_WHITE] + LanguageManager.Instance.GetTextById(((data.EParamAwardType)reward.param_awards[p].param_award_type).ToString()) + "[-]");
+						LanguageManager.Instance.SetSpriteText(paramLink.GetSpriteText("name"), Consts.ItemQualityColorStr[data.EItemQuality.IQ_WHITE] + LanguageManager.Instance.GetTextById(((data.EParamAwardType)reward.param_awards[p].param_award_type).ToString()) + "[-]");
 						paramLink.GetTransform("hun").gameObject.SetActive(false);
 						this.SetRewardItemShowEffect(paramGO, shown);
 						shown += 1u;

@@ -36,7 +36,7 @@ public class SaoDangSetController : MonoBehaviour
 		ConsumptionTemplate consumption = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Consumption) as ConsumptionConfig).GetConsumptionById(consumptionId);
 		if (consumption != null)
 		{
-			this.cost = consumption.GetConsumptionParamByType(data.EConsumptionParams.ECP_ValByte1);
+			this.cost = consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_ActionForce);
 		}
 	}
 	private void Start()
@@ -58,13 +58,13 @@ public class SaoDangSetController : MonoBehaviour
 		{
 			return;
 		}
-		uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.ERTRV_ACTION).m_Current;
-		data.PBDailyTimingRecoverVar buyActionTimes = HeroData.Instance.GetDailyTimingRecoverVar(data.ERoleDailyTimingRecoverVars.EDTRV_BUY_ACTION_TIMES);
+		uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
+		data.PBDailyTimingRecoverVar buyActionTimes = HeroData.Instance.GetDailyTimingRecoverVar(data.ERoleDailyTimingRecoverVars.RV_DT_ActionForceBuff);
 		if (buyActionTimes != null)
 		{
 			action += buyActionTimes.val;
 		}
-		action += HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_DailyTimingWipeClock);
+		action += HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_AddOnActionForce);
 		this.lastTimes = HeroData.Instance.GetMonsterMaxKillTimes(this.dunId) - HeroData.Instance.GetMonsterKillTimes(this.dunId);
 		// limitTimes = min(action / cost, lastTimes). For example, action 50, cost 6 and lastTimes
 		// 5 gives min(8, 5) = 5. The cost must be non-zero, because uint division by zero throws.

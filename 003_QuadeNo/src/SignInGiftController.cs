@@ -76,7 +76,7 @@ public class SignInGiftController : IPanelBase
 	{
 		ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(a.consumptionID);
 		ConsumptionTemplate consumption2 = ConfigInstance.Instance().GetConsumption(b.consumptionID);
-		return (int)(consumption.GetConsumptionParamByType(data.EConsumptionParams.CampId) - consumption2.GetConsumptionParamByType(data.EConsumptionParams.CampId));
+		return (int)(consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_LoginDays) - consumption2.GetConsumptionParamByType(data.EConsumptionParams.CP_LoginDays));
 	}
 
 	public int GetContentCount()
@@ -114,7 +114,7 @@ public class SignInGiftController : IPanelBase
 		{
 			return;
 		}
-		uint consumptionParamByType = consumption.GetConsumptionParamByType(data.EConsumptionParams.CampId);
+		uint consumptionParamByType = consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_LoginDays);
 		LanguageManager.Instance.SetSpriteTextWithStringId(component.GetSpriteText("times"), "static.day", new object[]
 		{
 			consumptionParamByType
@@ -245,7 +245,7 @@ public class SignInGiftController : IPanelBase
 			button.isEnabled = false;
 			LanguageManager.Instance.SetSpriteTextWithStringId(spriteText, "static.hasget", null);
 		}
-		else if (consumptionParamByType > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.FirstPlayDayCount))
+		else if (consumptionParamByType > HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_LoginDays))
 		{
 			button.isEnabled = false;
 			LanguageManager.Instance.SetSpriteTextWithStringId(spriteText, "static.worldBoss.get", null);

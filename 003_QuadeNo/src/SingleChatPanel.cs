@@ -4,17 +4,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using ProtoBuf;
-using EmpireMessage_Defined;
-using EmpireScenes;
-using EmpireModelDyn;
-using EmpireMessage;
-using EmpireModel;
 using data;
 using protocol;
-using comnet;
-using gametable;
-using Ozma.CSV;
-using EmpireEquip;
 
 //该Panel负责聊天时的数据对象展示
 public class SingleChatPanel : IPanelBase
@@ -204,7 +195,7 @@ public class SingleChatPanel : IPanelBase
                 inputStr = inputStr.Replace(fil, "**");
             }
         }
-        ChatDataManager.Instance.SendMsg((EMessageType)ChatDataManager.MessageType.Private,
+        ChatDataManager.Instance.SendMsg((EMessageType)EMessageType.MT_Private,
         RoleId, inputStr, null, null, null, string.Empty);
 
 		inputField.value = string.Empty;
@@ -279,7 +270,7 @@ public class SingleChatPanel : IPanelBase
 			//添加录音代码
 			GameSceneController.Instance.ShowAnim(Consts.GamePrefabPath + Consts.GM_054Record_Ani);
 
-			string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_VAR_1) + "/AV";
+			string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
 			if(!Directory.Exists(amrFilePath))
 			{
 				Directory.CreateDirectory(amrFilePath);
@@ -314,8 +305,8 @@ public class SingleChatPanel : IPanelBase
 		if(!isDBMsgPreloaded)
 		{
             memoryStoredList.Clear();
-			List<MessageData> temp = ChatDataManager.Instance.SelectMessageDesc(EMessageType.Private, PRELOAD_NUM, RoleId);
-            dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.Private, RoleId);
+			List<MessageData> temp = ChatDataManager.Instance.SelectMessageDesc(EMessageType.MT_Private, PRELOAD_NUM, RoleId);
+            dbMsgCount = ChatDataManager.Instance.GetMessageCount(EMessageType.MT_Private, RoleId);
             dbMsgCount -= temp.Count;
 			
 			int preloadCount = temp.Count;
@@ -339,7 +330,7 @@ public class SingleChatPanel : IPanelBase
 		MessageData md = null;
 		if (index < dbMsgCount)
 		{
-            var dbData = ChatDataManager.Instance.SelectMessageRange(EMessageType.Private, index, 1, RoleId);
+            var dbData = ChatDataManager.Instance.SelectMessageRange(EMessageType.MT_Private, index, 1, RoleId);
             if (dbData.Count == 1)
             {
                 md = dbData[0];
@@ -368,7 +359,7 @@ public class SingleChatPanel : IPanelBase
         var md = GetMessageData(index);
 
         // 判断信息发送人的角色ID与本地玩家一致，则认为是本地玩家发送的信息
-        bool isFromRemote = (md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_VAR_1));
+        bool isFromRemote = (md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId));
 		
 		// 该处资源尽量在预实例化时加载完
 		GameObject go = PoolManager.Instance().FetchObj(Consts.GamePrefabPath + Consts.GM_021XiaoXi_SiLiao_Res);
@@ -403,8 +394,8 @@ public class SingleChatPanel : IPanelBase
 			LanguageManager.Instance.SetSpriteText(tmlab, Utility.GetStringFromUnicode(HeroData.Instance.HeroName) + nickWithoutVIP + " :");
 
 			rb = ConfigInstance.Instance().GetRole( ConfigInstance.Instance().GetRoleImageId(
-				HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.JOB), 
-				HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.SEX), 
+				HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Job), 
+				HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Gender), 
 				HeroData.Instance.HeroLevel ) );
 
 			iconurl = HeroData.Instance.HeroIcon;
@@ -477,7 +468,7 @@ public class SingleChatPanel : IPanelBase
             if (decodedObject.Contains("fightType"))
                 fightType = uint.Parse(decodedObject["fightType"].ToString());
 
-			string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_VAR_1) + "/AV";
+			string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
 			if(!Directory.Exists(amrFilePath))
 			{
 				Directory.CreateDirectory(amrFilePath);
@@ -584,7 +575,7 @@ public class SingleChatPanel : IPanelBase
         anim.enabled = true;
 
 		//添加Unity播放语音代码
-		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_VAR_1) + "/AV";
+		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
 		string amrFile = amrFilePath + "/" + voiceFile;
 		if(Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
@@ -614,7 +605,7 @@ public class SingleChatPanel : IPanelBase
 
 		oneLink.GetTransform("tip").gameObject.SetActive(false);
         //删除文件
-		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ROLE_INT_VAR_1) + "/AV";
+		string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
 		DirectoryInfo di = new DirectoryInfo(amrFilePath);
 		FileInfo[] fi = di.GetFiles();
 		if (fi.Length != 0)

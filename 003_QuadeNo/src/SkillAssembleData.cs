@@ -13,6 +13,10 @@ public class SkillAssembleData
     public List<uint> karmaObjTemplateIds = new List<uint>();
     public List<string> recommendSkillType = new List<string>(); 
 
+    // The codes are the keys SkillItem builds: the skill mold, followed by the citta value type for citta skills.
+    private enum skill_Subtype { Subtype_Physics = (int)ESkillMold.ESM_Citta, Subtype_Cure = (int)ESkillMold.ESM_Out, Subtype_Spirit = (int)ESkillMold.ESM_QingGong, Subtype_Magic = (int)ESkillMold.ESM_Inner }
+    private enum skill_Tag { Tag_0 = 0, Tag_1 = 1, Tag_3 = 3, Tag_5 = 5, Tag_7 = 7 }
+
     public SkillAssembleData(uint cardId, uint pos)
     {
         mCardTemplateId = cardId;

@@ -132,38 +132,38 @@ public class SkillConfig : QuadeNo.QuadeNoConfigBase
 		// Active skills get the style with the largest of the three power ratios. Ties go toward
 		// qinggong, and ties between outer and inner go to inner. Example: outer 40, inner 40,
 		// qinggong 20 gives ESM_INNER; outer 50, inner 20, qinggong 50 gives ESM_QINGGONG.
-		if (t.skillType == (int)data.ESkillType.ST_INITIATIVE)
+		if (t.skillType == (int)data.ESkillType.SkillType_Active)
 		{
 			if (t.outPowerRate > t.innerPowerRate)
 			{
 				if (t.outPowerRate > t.qinggongRate)
 				{
-					t.skillMold = (int)data.ESkillMold.ESM_OUTPRI;
+					t.skillMold = (int)ESkillMold.ESM_Out;
 				}
 				else
 				{
-					t.skillMold = (int)data.ESkillMold.ESM_QINGGONG;
+					t.skillMold = (int)ESkillMold.ESM_QingGong;
 				}
 			}
 			else
 			{
 				if (t.innerPowerRate > t.qinggongRate)
 				{
-					t.skillMold = (int)data.ESkillMold.ESM_INNER;
+					t.skillMold = (int)ESkillMold.ESM_Inner;
 				}
 				else
 				{
-					t.skillMold = (int)data.ESkillMold.ESM_QINGGONG;
+					t.skillMold = (int)ESkillMold.ESM_QingGong;
 				}
 			}
 		}
-		else if (t.skillType == (int)data.ESkillType.ST_ULTIMATE)
+		else if (t.skillType == (int)data.ESkillType.SkillType_Passive)
 		{
-			t.skillMold = (int)data.ESkillMold.ESM_ULTIMATE;
+			t.skillMold = (int)ESkillMold.ESM_Citta;
 		}
 		else
 		{
-			t.skillMold = (int)data.ESkillMold.ESM_NONE;
+			t.skillMold = (int)ESkillMold.ESM_None;
 		}
 		allItems[t.Id] = t;
 	}

@@ -23,7 +23,7 @@ public class SkillItem : IBagItemBase
         // click, so stale wrappers are never kept.
         id = info as WrapPBUniqueId;
 
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BaseSkillType).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -45,7 +45,7 @@ public class SkillItem : IBagItemBase
         UIHelper.SetQualitySpriteByQuality(spriteLink.GetPackedSprite("quality"), item.Quality);
         UIHelper.SetQualityBGByQuality(spriteLink.GetPackedSprite("qualityBG"), item.Quality);
         UIHelper.SetJiaYiBingDingByQuality(spriteLink.GetPackedSprite("jiayi"), item.Quality);
-        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("itemName"), Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + item.m_ItemName);
+        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("itemName"), Consts.ItemQualityColorStr[(data.EItemQuality)item.Quality] + item.m_ItemName);
 
         // cardId 0 means no warrior holds the skill, so the owner line is hidden.
         if (skill.cardId == 0)
@@ -67,11 +67,11 @@ public class SkillItem : IBagItemBase
             // The player's hero shows the hero's name instead of its template item name.
             if (ww.warrior.isHero)
             {
-                name = Consts.ItemQualityColorStr[(EItemQuality)ib.Quality] + HeroData.Instance.HeroName;
+                name = Consts.ItemQualityColorStr[(data.EItemQuality)ib.Quality] + HeroData.Instance.HeroName;
             }
             else
             {
-                name = Consts.ItemQualityColorStr[(EItemQuality)ib.Quality] + ib.m_ItemName;
+                name = Consts.ItemQualityColorStr[(data.EItemQuality)ib.Quality] + ib.m_ItemName;
             }
             LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("owner"), "owner", name);
         }
@@ -115,7 +115,7 @@ public class SkillItem : IBagItemBase
                     // Recommendation keys are the skill mold, with the citta value type appended
                     // for citta skills.
                     string typeStr = sb.skillMold.ToString();
-                    if (sb.skillType == (int)ESkillType.Citta)
+                    if (sb.skillType == (int)data.ESkillType.SkillType_Passive)
                     {
                         typeStr += sb.cittaValType.ToString();
                     }
@@ -142,7 +142,7 @@ public class SkillItem : IBagItemBase
 
     public override void Refresh()
     {
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BaseSkillType).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
 
         if (skill == null)
         {
@@ -159,7 +159,7 @@ public class SkillItem : IBagItemBase
         Transform price = spriteLink.GetTransform("price");
         // Active skills show the predicted damage always, and real damage against the owner only
         // when equipped.
-        if (sb.skillType == (int)ESkillType.Active)
+        if (sb.skillType == (int)data.ESkillType.SkillType_Active)
         {
             uint prehurt = 0;
             uint realhurt = 0;
@@ -183,7 +183,7 @@ public class SkillItem : IBagItemBase
             }
             LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("effectValue"), LanguageManager.Instance.GetTextById("skillProp.preHurt") + ":" + name + prehurt);
         }
-        else if (sb.skillType == (int)ESkillType.Citta)
+        else if (sb.skillType == (int)data.ESkillType.SkillType_Passive)
         {
             price.gameObject.SetActive(false);
             float add = (float)LuaCalcValue.CalcSkillPower(skill);
@@ -198,13 +198,13 @@ public class SkillItem : IBagItemBase
                 string value = (add / Consts.PERCENT_BASE * 100).ToString("f2");
                 desc += string.Format("{0}%", value);
             }
-            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("effectValue"), LanguageManager.Instance.GetTextById(string.Empty + (EWarriorIntProps)sb.cittaType) + "+" + desc);
+            LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("effectValue"), LanguageManager.Instance.GetTextById(string.Empty + (data.EWarriorIntProps)sb.cittaType) + "+" + desc);
         }
     }
 
     private void OnClickInstall()
     {
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BaseSkillType).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if(skill==null)
         {
             return;
@@ -227,7 +227,7 @@ public class SkillItem : IBagItemBase
 
     private void OnClickUpgrade()
     {
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BaseSkillType).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;
@@ -247,7 +247,7 @@ public class SkillItem : IBagItemBase
 
     private void OnClickItem()
     {
-        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BaseSkillType).GetWrapSkill(id);
+        WrapSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id);
         if (skill == null)
         {
             return;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using business;
 using data;
 using protocol;
 
@@ -88,7 +87,7 @@ public class SkillUpgradeController : IPanelBase
 	// 从服务器获取数据, 初始化相关结构; 
 	public void RefreshData()
 	{
-		WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill(m_Id);
+		WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(m_Id);
 		if(ws == null)
 		{
 			return;
@@ -116,12 +115,12 @@ public class SkillUpgradeController : IPanelBase
 
 		// Rebuilding the list drops every isSelected flag, so selections never survive a refresh.
 		selectedItemsList.Clear();
-		List<object> skillList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.EBT_Skill);
+		List<object> skillList = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_Skills);
 		for(int i = 0; i < skillList.Count; ++i)
 		{
 			// Rebuilds the candidates from the skill bag, leaving out skills with a nonzero cardId
 			// and the skill being upgraded.
-			ws = HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill((WrapPBUniqueId)skillList[i]);
+			ws = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill((WrapPBUniqueId)skillList[i]);
 			if(ws.cardId != 0)
 			{
 				continue;
@@ -272,7 +271,7 @@ public class SkillUpgradeController : IPanelBase
 		LanguageManager.Instance.SetSpriteText(spriteText, itemTemplate.m_ItemName);
 
 		string desc = string.Empty;
-		WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill(m_Id);
+		WrapSkill ws = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(m_Id);
 		if(sb.skillType == 0)
 		{
 			desc += (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Skill) as SkillConfig).GetActiveEffectDesc(sb);
@@ -524,7 +523,7 @@ public class SkillUpgradeController : IPanelBase
 		
 		WrapPBUniqueId ws = new WrapPBUniqueId(id);
 		// 此处传入ws, 而非ws.skill, 因为需要显示[培养]中的附魂加成; 
-		WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.EBT_Skill).GetWrapSkill(ws);
+		WrapSkill skill = HeroData.Instance.GetBagByType(EBagType.BagType_Skills).GetWrapSkill(ws);
 		GameSceneController.Instance.InitSkillItemSecondaryUI(skill, ENModalType.Check, false, 0);
 	}
 

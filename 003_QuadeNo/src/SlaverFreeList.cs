@@ -571,7 +571,7 @@ public class SlaverFreeList : IPanelBase
         
         PBHero hero = new PBHero();
         hero.type = (int)ERoleType.EROLE_TYPE_PLAYER;
-        hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.EROLE_INT_heroid);
+        hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         
         CheckPlayerInfoController control = tempGo.GetComponent<CheckPlayerInfoController>();
         control.SetInfo(info, hero);

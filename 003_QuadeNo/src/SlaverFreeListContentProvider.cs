@@ -1,6 +1,4 @@
-using Utility;
 using UnityEngine;
-using solmeto.Tools;
 
 /// <summary>
 /// Adapter that passes the dynamic grid's requests straight to SlaverFreeList.

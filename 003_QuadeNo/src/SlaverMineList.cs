@@ -92,8 +92,8 @@ public class SlaverMineList : IPanelBase {
         refreshListCD = (uint)ConfigInstance.Instance().GetConstantFloatValue(701);
 
         uint viplv = ConfigInstance.Instance().GetMyVIPLV();
-        ((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig)
-         .GetParamFuncParam(data.EVIPControlType.kEVIPControlTypeSLAVE, viplv, ref getSlaverMaxNum));
+        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig)
+         .GetParamFuncParam(data.EVIPControlType.VCT_MaxHoldNumDay, viplv, ref getSlaverMaxNum);
 
         RefreshGetSlaverTimes();
 
@@ -215,8 +215,8 @@ public class SlaverMineList : IPanelBase {
         uint slaverCount = 0;
 
         uint viplv = ConfigInstance.Instance().GetMyVIPLV();
-        ((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig)
-         .GetParamFuncParam(data.EVIPControlType.kEVIPControlTypeSLAVE_MAX_COUNT, viplv, ref slaverCount));
+        (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig)
+         .GetParamFuncParam(data.EVIPControlType.VCT_MaxHoldNumMeanWhile, viplv, ref slaverCount);
 
         return (int)slaverCount;
     }
@@ -414,7 +414,7 @@ public class SlaverMineList : IPanelBase {
 
         PBHero pbHero = new PBHero();
         pbHero.type = (uint)Hero_Const.HERO_TYPE_HERO;
-        pbHero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.kERoleIntVarsInRolePropertiesGeneralID);
+        pbHero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 
         CheckPlayerInfoController checkPlayerInfo = iconPrefab.GetComponent<CheckPlayerInfoController>();
         checkPlayerInfo.SetInfo(info, pbHero);

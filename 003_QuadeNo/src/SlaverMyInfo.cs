@@ -461,8 +461,8 @@ public class SlaverMyInfo : IPanelBase
 			(int)GameSceneController.ANCHOR_LAYER.GS_UI_LOWER, inst);
 
 		PBHero hero = new PBHero();
-		hero.type = (uint)EHeroType.EHT_GAMEPLAYER;
-		hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERI_ID);
+		hero.type = (uint)EHeroType.HT_Role;
+		hero.id = info.allInfo.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
 		
 		CheckPlayerInfoController checker = inst.GetComponent<CheckPlayerInfoController>();
 		checker.SetInfo(info, hero);

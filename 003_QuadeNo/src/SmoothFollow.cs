@@ -2,6 +2,7 @@ using UnityEngine;
 /// <summary>
 /// (exceed to the player smoothly),For character camera
 /// </summary>
+[AddComponentMenu("Camera-Control/Smooth Follow")]
 public class SmoothFollow : MonoBehaviour
 {
     /// <summary>
@@ -87,7 +88,6 @@ public class SmoothFollow : MonoBehaviour
     /// <summary>
     /// camera mobile or rotation
     /// </summary>
-    [AddComponentMenu("Camera-Control/Smooth Follow")]
     void LateUpdate()
     {
         if (!target)

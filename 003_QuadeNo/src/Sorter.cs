@@ -50,8 +50,8 @@ public class Sorter
 	{
 		WrapPBUniqueId wrap_a = (WrapPBUniqueId)a;
 		WrapPBUniqueId wrap_b = (WrapPBUniqueId)b;
-		WrapEquip wrap_equip_a = HeroData.Instance.GetBagByType(data.EBagType.HeroEquipBag).GetWrapEquip(wrap_a);
-		WrapEquip wrap_equip_b = HeroData.Instance.GetBagByType(data.EBagType.HeroEquipBag).GetWrapEquip(wrap_b);
+		WrapEquip wrap_equip_a = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(wrap_a);
+		WrapEquip wrap_equip_b = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(wrap_b);
 		ItemBase item_base_a = ConfigInstance.Instance().GetItem(wrap_equip_a.equip.template_id);
 		ItemBase item_base_b = ConfigInstance.Instance().GetItem(wrap_equip_b.equip.template_id);
 		// True only when exactly one of the two card ids is zero, so the zero one sorts first.
@@ -83,8 +83,8 @@ public class Sorter
 	{
 		WrapPBUniqueId wrap_a = (WrapPBUniqueId)a;
 		WrapPBUniqueId wrap_b = (WrapPBUniqueId)b;
-		WrapSkill wrap_skill_a = HeroData.Instance.GetBagByType(data.EBagType.HeroSkillBag).GetWrapSkill(wrap_a);
-		WrapSkill wrap_skill_b = HeroData.Instance.GetBagByType(data.EBagType.HeroSkillBag).GetWrapSkill(wrap_b);
+		WrapSkill wrap_skill_a = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(wrap_a);
+		WrapSkill wrap_skill_b = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(wrap_b);
 		ItemBase item_base_a = ConfigInstance.Instance().GetItem(wrap_skill_a.skill.template_id);
 		ItemBase item_base_b = ConfigInstance.Instance().GetItem(wrap_skill_b.skill.template_id);
 		if (wrap_skill_a.cardId * wrap_skill_b.cardId == 0u && wrap_skill_b.cardId + wrap_skill_a.cardId != 0u)
@@ -132,13 +132,13 @@ public class Sorter
 		{
 			ItemBase item_base_a = ConfigInstance.Instance().GetItem(wrap_warrior_a.warrior.templateId);
 			ItemBase item_base_b = ConfigInstance.Instance().GetItem(wrap_warrior_b.warrior.templateId);
-			if (wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.Quality) != wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.Quality))
+			if (wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars) != wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars))
 			{
-				return (int)(wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.Quality) - wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.Quality));
+				return (int)(wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars) - wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Stars));
 			}
-			if (wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.Level) != wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.Level))
+			if (wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level) != wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level))
 			{
-				return (int)(wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.Level) - wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.Level));
+				return (int)(wrap_warrior_b.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level) - wrap_warrior_a.warrior.GetIntProp(data.EWarriorIntProps.WarriorIntProps_Level));
 			}
 			// Fighters outside the bag share one disposition here, so their slot position breaks
 			// the tie.

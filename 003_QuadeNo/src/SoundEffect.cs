@@ -38,7 +38,7 @@ public class SoundEffect : MonoBehaviour
 				iTweenEvent ev = iTweenEvent.GetEvent(moveGameObject, itweenName);	//获取该游戏对象上的特定的动画组件（可能会有多个）
 				if(null != ev)
 				{
-					if(itemState == ItemState.Start)
+					if(itemState == ItemState.Begin)
 					{
 						// Values.Add throws if the key already exists, so two SoundEffects hooking
 						// the same iTween event and state will fail.
@@ -56,7 +56,7 @@ public class SoundEffect : MonoBehaviour
 					UITweener tween = UITweener.GetEvent(moveGameObject, itweenName);
 					if(null != tween)
 					{
-						if(itemState == ItemState.Start)
+						if(itemState == ItemState.Begin)
 						{
 							tween.startEventReceiver = moveGameObject;
 							tween.callWhenStarted = "StartResponse";
@@ -72,7 +72,7 @@ public class SoundEffect : MonoBehaviour
 						TweenTimer timerTween = TweenTimer.GetEvent(moveGameObject, itweenName);
 						if(null != timerTween)
 						{
-							if(itemState == ItemState.Start)
+							if(itemState == ItemState.Begin)
 							{
 								timerTween.startEventReceiver = moveGameObject;
 								timerTween.callWhenStarted = "StartResponse";
@@ -127,7 +127,7 @@ public class SoundEffect : MonoBehaviour
 		{
 			//do nothing
 		}
-		else if(controlType == PlaySoundControlType.Timer)
+		else if(controlType == PlaySoundControlType.Manual)
 		{
 			if(!m_bStartAttach)
 			{

@@ -107,7 +107,7 @@ public class StoreSubLiBao : IPanelBase
             return 0;
         // The uint subtraction is cast to int, so the sign comes out right only while the two
         // costs differ by less than int.MaxValue.
-        return (int)(bTmp.GetConsumptionParamByType(EConsumptionParams.ECP_prestige) - aTmp.GetConsumptionParamByType(EConsumptionParams.ECP_prestige));
+        return (int)(bTmp.GetConsumptionParamByType(EConsumptionParams.CP_Prestige) - aTmp.GetConsumptionParamByType(EConsumptionParams.CP_Prestige));
     }
 
     /// <summary>
@@ -127,7 +127,7 @@ public class StoreSubLiBao : IPanelBase
         ConsumptionTemplate bTmp = ConfigInstance.Instance().GetConsumption(b.consumptionID);
         if (bTmp == null)
             return 0;
-        return (int)(aTmp.GetConsumptionParamByType(EConsumptionParams.ECP_level) - bTmp.GetConsumptionParamByType(EConsumptionParams.ECP_level));
+        return (int)(aTmp.GetConsumptionParamByType(EConsumptionParams.CP_Level) - bTmp.GetConsumptionParamByType(EConsumptionParams.CP_Level));
     }
 
     public int GetContentCount()
@@ -190,10 +190,10 @@ public class StoreSubLiBao : IPanelBase
                 primiPrice = giftTmp.origPrice;
                 ConsumptionTemplate consumeLevelTemplate = ConfigInstance.Instance().GetConsumption(giftTmp.consumptionID);
                 if (consumeLevelTemplate != null)
-                    buyPrice = consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.ECP_gold);
+                    buyPrice = consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
                 // Buy is enabled only when the hero's level reaches the gift's level requirement.
                 // It is then forced off below if the gift is already bought.
-                store.GetButton("buy").isEnabled = (consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.ECP_level) <= HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWIP_level));
+                store.GetButton("buy").isEnabled = (consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.CP_Level) <= HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level));
                 if (HeroData.Instance.HasBoughtGiftID(giftTmp.giftID))
                 {
                     store.GetButton("buy").isEnabled = false;
@@ -224,7 +224,7 @@ public class StoreSubLiBao : IPanelBase
                 ConsumptionTemplate consumpPrestigeTmp = ConfigInstance.Instance().GetConsumption(prestigeTmp.consumptionID);
                 if (consumpPrestigeTmp != null)
                 {
-                    LanguageManager.Instance.SetSpriteText(store.GetSpriteText("notGoldPrice"), LanguageManager.Instance.GetTextById(EConsumptionParams.ECP_prestige.ToString()) + consumpPrestigeTmp.GetConsumptionParamByType(EConsumptionParams.ECP_prestige));
+                    LanguageManager.Instance.SetSpriteText(store.GetSpriteText("notGoldPrice"), LanguageManager.Instance.GetTextById(EConsumptionParams.CP_Prestige.ToString()) + consumpPrestigeTmp.GetConsumptionParamByType(EConsumptionParams.CP_Prestige));
                     store.GetSpriteText("notGoldPrice").gameObject.SetActive(true);
                 }
                 LanguageManager.Instance.SetSpriteTextWithStringId(store.GetSpriteText("btnLabel"), "static.exchange");
@@ -233,8 +233,8 @@ public class StoreSubLiBao : IPanelBase
 
         UISprite moneyType01 = store.GetPackedSprite("moneyType01");
         UISprite moneyType02 = store.GetPackedSprite("moneyType02");
-        UIHelper.InitConsumeSprite(moneyType01, EConsumptionParams.ECP_gold);
-        UIHelper.InitConsumeSprite(moneyType02, EConsumptionParams.ECP_gold);
+        UIHelper.InitConsumeSprite(moneyType01, EConsumptionParams.CP_Gold);
+        UIHelper.InitConsumeSprite(moneyType02, EConsumptionParams.CP_Gold);
         LanguageManager.Instance.SetSpriteText(store.GetSpriteText("name"), Consts.ItemQualityColorStr[(EItemQuality)(int)item.Quality] + item.m_ItemName);
         LanguageManager.Instance.SetSpriteTextWithStringId(store.GetSpriteText("own"), "store.own", HeroData.Instance.GetItem(item.ItemID));
         Transform trsPrimi = store.GetTransform("primiPrice");
@@ -381,7 +381,7 @@ public class StoreSubLiBao : IPanelBase
     /// </summary>
     public override void Refresh()
     {
-        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("prestige"), LanguageManager.Instance.GetTextById(EConsumptionParams.ECP_prestige.ToString()) + ":" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERIV_knight_prestige));
+        LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("prestige"), LanguageManager.Instance.GetTextById(EConsumptionParams.CP_Prestige.ToString()) + ":" + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Prestige));
     }
 }
 

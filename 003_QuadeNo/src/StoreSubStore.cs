@@ -164,7 +164,7 @@ public class StoreSubStore : IPanelBase
         UILabel priceLab = storeLink.GetSpriteText("price");
         // The row shows the price after RealConsumeMoney adjustments, while the quantity dialog
         // multiplies the raw setting.money.
-        priceLab.text = "" + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.EPBT_StoreConsume, (EConsumptionParams)setting.cost_type, setting.money);
+        priceLab.text = "" + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_Buy, (EConsumptionParams)setting.cost_type, setting.money);
         storeLink.GetTransform("primiPrice").gameObject.SetActive(false);
         storeLink.GetTransform("nowPrice").localPosition = Vector3.zero;
         storeLink.GetTransform("nowPrice").gameObject.SetActive(true);
@@ -188,15 +188,15 @@ public class StoreSubStore : IPanelBase
         Transform signTrans = storeLink.GetTransform("sign");
         switch (item.ItemType)
         {
-            case (uint)EItemType.EIT_ArrowBag:
-            case (uint)EItemType.EIT_SoilContainer:
-            case (uint)EItemType.EIT_Puppet:
-            case (uint)EItemType.EIT_IronMatrix:
-            case (uint)EItemType.EIT_Stone:
+            case (uint)EItemType.IT_EquipFragment:
+            case (uint)EItemType.IT_OrgAirFragment:
+            case (uint)EItemType.IT_FormBookFragment:
+            case (uint)EItemType.IT_WordsFragment:
+            case (uint)EItemType.IT_SkillFragment:
                 signTrans.gameObject.SetActive(true);
                 LanguageManager.Instance.SetSpriteTextWithStringId(signTrans.FindChild("Label").GetComponent<UILabel>(), "static.notfull");
                 break;
-            case (uint)EItemType.EIT_ScorchHerb:
+            case (uint)EItemType.IT_CardFragment:
                 signTrans.gameObject.SetActive(true);
                 LanguageManager.Instance.SetSpriteTextWithStringId(signTrans.FindChild("Label").GetComponent<UILabel>(), "acupoint.hun");
                 break;

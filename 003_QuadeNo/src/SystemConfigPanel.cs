@@ -100,7 +100,7 @@ public class SystemConfigPanel : MonoBehaviour {
 		UIButton btn = this.spriteLink.GetButton("invite");
 		// Once the role's invite flag is nonzero, the invite button is disabled and the player
 		// cannot redeem another code.
-		btn.isEnabled = !(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars.ERIV_INVITE_FLAG))!=0);
+		btn.isEnabled = !(HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer((ERoleIntVars.RV_INT_InviteRewardGot))!=0);
 	}
 
 	void OnClickInviteCode()
@@ -157,11 +157,11 @@ public class SystemConfigPanel : MonoBehaviour {
 
 	void OnClickShare(){
         // The message carries the current server name and the player's own invite code.
-        string content = LanguageManager.Instance.GetTextByIdWithArgs("static.share.content", StoredData.Instance().NowServerName, HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.ERSV_InviteCode));
+        string content = LanguageManager.Instance.GetTextByIdWithArgs("static.share.content", StoredData.Instance().NowServerName, HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer( ERoleStringVars.RV_STR_InviteCode));
         string imgUrl = "http://203.0.113.10/wqcjh/logo.png";
 
         string url = "";
-        if (Consts.CLIENTTYPE == EClientType.EClientType_YYBIOSIjailbreak) {
+        if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod) {
             // For this client type, the template key comes from the stored client type. uint.Parse
             // throws if that stored text is not a non-negative whole number.
             url = ConfigInstance.Instance().GetUrlTemplate(uint.Parse(StoredData.Instance().GetValueByKey(Consts.Store_ClientType))).shareUrl;
@@ -185,25 +185,25 @@ public class SystemConfigPanel : MonoBehaviour {
 
     void OnClickLogOut()
     {
-        if (Consts.CLIENTTYPE == EClientType.EClientType_LeNovo
-            || Consts.CLIENTTYPE == EClientType.EClientType_YuLe
+        if (Consts.CLIENTTYPE == EClientType.ClientType_LianXiang_Android
+            || Consts.CLIENTTYPE == EClientType.ClientType_91Android
             )
         {
             NativeInterface.Logout91_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_PP)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
         {
             PPInit.Instance().PPLogout();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_Taobao )
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_TongBuTui_IOS )
         {
 			NativeInterface.LogOutTB_Wrapper();
 		}
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_KY)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_FastUse_IOS)
         {
             NativeInterface.LogOutKY_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_UC)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_UC_Android)
         {
             // The UC login service may be missing, so its logout is skipped when there is no
             // instance.
@@ -212,56 +212,56 @@ public class SystemConfigPanel : MonoBehaviour {
                 UCInit.Instance().UCLogout();
             }
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_DJ )
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_DJ_IOS )
         {
 			NativeInterface.LogoutDJ_Wrapper();
 		}
 
-		else if (Consts.CLIENTTYPE == EClientType.EClientType_360 )
+		else if (Consts.CLIENTTYPE == EClientType.ClientType_360_Android )
 		{
 			NativeInterface.Logout360_Wrapper();
 		}
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_ITOOLS)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_Itools_IOS)
         {
             NativeInterface.LogOutItools_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_I4)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_I4_IOS)
         {
             NativeInterface.LogOutI4_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_Downjoy)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_DJ_Android)
         {
             DownjoySDKInit.Instance.LogOutDJ();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_XY)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_XY_IOS)
         {
             NativeInterface.LogOutXY_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_YYBIosAppStore)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YmAppStore_IOS)
         {
             NativeInterface.LogOutYmAppStore_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_YYBIOSIjailbreak)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_YouMi_Andriod)
         {
             NativeInterface.LogOutYmAndroid_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_399)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_4399_Android)
         {
             NativeInterface.LogOut4399_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_VivoAndroid)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_Vivo_Android)
         {
             NativeInterface.LogOutVivoAndroid_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_MeiZuAndroid)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_MeiZu_Android)
         {
             NativeInterface.LogOutMeiZuAndroid_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_37Android)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_37_Android)
         {
             NativeInterface.LogOut37Android_Wrapper();
         }
-        else if (Consts.CLIENTTYPE == EClientType.EClientType_AnZhiAndroid)
+        else if (Consts.CLIENTTYPE == EClientType.ClientType_AnZhi_Android)
         {
             NativeInterface.LogOutAnZhiAndroid_Wrapper();
         }

@@ -27,7 +27,7 @@ public class TalkingDataManager : MonoBehaviour
 
                 // iOS takes the channel from the current platform channel; every other client type
                 // reports the fixed channel "UC_Android".
-                if (Consts.CLIENTTYPE == data.EClientType.ECT_IOS)
+                if (Consts.CLIENTTYPE == data.EClientType.ClientType_AppStore_CH)
                 {
                     talkingDataChannelId = NdInterface.Instance().NowChannelBase.talkingDataStr;
                 }

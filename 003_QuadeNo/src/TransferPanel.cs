@@ -64,7 +64,7 @@ public class TransferPanel : IPanelBase {
 	int warriorToggleGroup;
 	int itemToggleGroup;
 
-	ETransmissionType nowSelectType = ETransmissionType.ETT_ONE;
+	ETransmissionType nowSelectType = ETransmissionType.ETransmissionType_Common;
 	uint needItemId;
 	bool isInited = false;
 	bool expMaybeWasted = false;
@@ -75,26 +75,26 @@ public class TransferPanel : IPanelBase {
 	void Awake () {
 		instance = this;
 
-		pos2Prop [0] = EWarriorIntProps.WARRIOR_ATT_MIN;
-		pos2Prop [1] = EWarriorIntProps.WARRIOR_PHY_DEF_MIN;
-		pos2Prop [2] = EWarriorIntProps.WARRIOR_MAG_DEF_MIN;
-		pos2Prop [3] = EWarriorIntProps.WARRIOR_HP_MIN;
-		pos2Prop [4] = EWarriorIntProps.WARRIOR_CRIT_MIN;
+		pos2Prop [0] = EWarriorIntProps.WarriorIntProps_Attack;
+		pos2Prop [1] = EWarriorIntProps.WarriorIntProps_Defence;
+		pos2Prop [2] = EWarriorIntProps.WarriorIntProps_Shove;
+		pos2Prop [3] = EWarriorIntProps.WarriorIntProps_MaxHp;
+		pos2Prop [4] = EWarriorIntProps.WarriorIntProps_Crit;
 
 		TransferPillData oneData = new TransferPillData ();
-		oneData.transferType = ETransmissionType.ETT_ONE;
+		oneData.transferType = ETransmissionType.ETransmissionType_Common;
 		oneData.transferPercentage = ConfigInstance.Instance ().SCGetConstantValueById (7001);
 		oneData.consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7005);
 		allPillShowData.Add (oneData);
 
 		TransferPillData twoData = new TransferPillData ();
-		twoData.transferType = ETransmissionType.ETT_TWO;
+		twoData.transferType = ETransmissionType.ETransmissionType_Better;
 		twoData.transferPercentage = ConfigInstance.Instance ().SCGetConstantValueById (7002);
 		twoData.consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7006);
 		allPillShowData.Add (twoData);
 
 		TransferPillData threeData = new TransferPillData ();
-		threeData.transferType = ETransmissionType.ETT_THREE;
+		threeData.transferType = ETransmissionType.ETransmissionType_Best;
 		threeData.transferPercentage = ConfigInstance.Instance ().SCGetConstantValueById (7003);
 		threeData.consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7007);
 		allPillShowData.Add (threeData);
@@ -157,7 +157,7 @@ public class TransferPanel : IPanelBase {
 	override protected void OnStart () {
 		base.OnStart ();
 
-		var bag = HeroData.Instance.GetBagByType (EBagType.EBT_WARRIOR);
+		var bag = HeroData.Instance.GetBagByType (EBagType.BagType_WarriorCards);
 		// nowWarrior stays null if the card is not in the bag. ShowNowWarrior, called through
 		// RefreshSpec, then dereferences it.
 		if (bag.warriorCards.ContainsKey (warriorTemplateId)) {
@@ -189,7 +189,7 @@ public class TransferPanel : IPanelBase {
 
 		// Candidates exclude cards that are fighting, cards that are in an element slot, cards
 		// below level 2, and the receiving card itself.
-		List<object> allWarrior = HeroData.Instance.GetItemsListByBagType ((uint)EBagType.EBT_WARRIOR);
+		List<object> allWarrior = HeroData.Instance.GetItemsListByBagType ((uint)EBagType.BagType_WarriorCards);
 		swallowedWarriors.Clear ();
 		for (int i = 0; i < allWarrior.Count; ++i) {
 			WrapWarrior ww = HeroData.Instance.GetWarriorById ((uint)allWarrior [i]);
@@ -199,7 +199,7 @@ public class TransferPanel : IPanelBase {
 			if (ww.disposition == EWhereWarriorGo.EWWG_Element) {
 				continue;
 			}
-			if (ww.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL) < 2) {
+			if (ww.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level) < 2) {
 				continue;
 			}
 			if (ww.warrior.templateId == warriorTemplateId) {
@@ -233,7 +233,7 @@ public class TransferPanel : IPanelBase {
 		ConsumptionTemplate ct = null;
 		ItemBase item = null;
 		PBUIntPair consumption = null;
-		if (nowSelectType == ETransmissionType.ETT_ONE) {
+		if (nowSelectType == ETransmissionType.ETransmissionType_Common) {
 			consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7005);
 			ct = ConfigInstance.Instance ().GetConsumption (consumptionId);
 			if (ct == null) {
@@ -244,7 +244,7 @@ public class TransferPanel : IPanelBase {
 			if (item == null) {
 				return;
 			}
-		} else if (nowSelectType == ETransmissionType.ETT_TWO) {
+		} else if (nowSelectType == ETransmissionType.ETransmissionType_Better) {
 			consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7006);
 			ct = ConfigInstance.Instance ().GetConsumption (consumptionId);
 			if (ct == null) {
@@ -255,7 +255,7 @@ public class TransferPanel : IPanelBase {
 			if (item == null) {
 				return;
 			}
-		} else if (nowSelectType == ETransmissionType.ETT_THREE) {
+		} else if (nowSelectType == ETransmissionType.ETransmissionType_Best) {
 			consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7007);
 			ct = ConfigInstance.Instance ().GetConsumption (consumptionId);
 			if (ct == null) {
@@ -272,7 +272,7 @@ public class TransferPanel : IPanelBase {
 		}
 		needItemId = consumption.first;
 
-		var itemBag = HeroData.Instance.GetBagByType (EBagType.EBT_ITEM);
+		var itemBag = HeroData.Instance.GetBagByType (EBagType.BagType_TemplateItems);
 		uint itemNum = itemBag.GetTemplateItemNum (needItemId);
 		if (itemNum < consumption.second) {
 			GameSceneController.Instance.ShowModalDialog (GameSceneController.ANCHOR_LAYER.GS_UI_MODULE
@@ -308,7 +308,7 @@ public class TransferPanel : IPanelBase {
 			if (tobeEngulfedExperience > nowNeedExp) {
 				tobeEngulfedExperience = nowNeedExp;
 			}
-			uint lvl = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL);
+			uint lvl = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level);
 			// Walks level by level from the current level, spending the carried experience on each
 			// level-up cost, to find the level named in the waste warning. The walk stops at the
 			// first level it cannot afford. A level cost of zero from the config would never end
@@ -383,12 +383,12 @@ public class TransferPanel : IPanelBase {
 		if (nowWarrior == null) {
 			return;
 		}
-		uint nowLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL);
-		uint nowExp = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_EXP);
+		uint nowLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level);
+		uint nowExp = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Exp);
 		ItemBase nowItem = ConfigInstance.Instance ().GetItem (warriorTemplateId);
 
-		uint heroLevel = HeroData.Instance.GetHeroIntProp (EWarriorIntProps.WARRIOR_LEVEL);
-		uint heroExp = HeroData.Instance.GetHeroIntProp (EWarriorIntProps.WARRIOR_EXP);
+		uint heroLevel = HeroData.Instance.GetHeroIntProp (EWarriorIntProps.WarriorIntProps_Level);
+		uint heroExp = HeroData.Instance.GetHeroIntProp (EWarriorIntProps.WarriorIntProps_Exp);
 		uint needExp = 0;
 		// Adds up the experience the card needs to climb from its current level up to the hero's
 		// level. The current level counts only what is still missing. Example: at level 3 with 40
@@ -407,15 +407,15 @@ public class TransferPanel : IPanelBase {
 		nowNeedExp = needExp;
 
 		WrapWarrior swallowedWarrior = null;
-		var warriorBag = HeroData.Instance.GetBagByType (EBagType.EBT_WARRIOR);
+		var warriorBag = HeroData.Instance.GetBagByType (EBagType.BagType_WarriorCards);
 		if (warriorBag.warriorCards.ContainsKey (swallowedWarriorTemplateId)) {
 			swallowedWarrior = warriorBag.warriorCards [swallowedWarriorTemplateId];
 		} else {
 			Debug.LogError ("Tobe swallowed warrior not found!");
 			return;
 		}
-		uint totalContribution = swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_EXP);
-		uint swallowedLevel = swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL);
+		uint totalContribution = swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Exp);
+		uint swallowedLevel = swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level);
 		ItemBase swallowedItem = ConfigInstance.Instance ().GetItem (swallowedWarrior.warrior.templateId);
 		// The swallowed card's worth is its current experience plus the full cost of every level
 		// it has already passed. Example: a level 3 card holding 20 experience, with level costs
@@ -492,7 +492,7 @@ public class TransferPanel : IPanelBase {
 			UILabel contribution = sl.GetSpriteText ("exp");
 			LanguageManager.Instance.SetSpriteTextWithStringId (contribution, "transfer.item.warriorContribution", tobeEngulfedExperience);
 
-			uint mayLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL);
+			uint mayLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level);
 			UILabel origLevel = sl.GetSpriteText ("origLevel");
 			LanguageManager.Instance.SetSpriteTextWithStringId (origLevel, "transfer.successor.origLevel", mayLevel);
 
@@ -604,7 +604,7 @@ public class TransferPanel : IPanelBase {
 		UILabel name = dizi.FindChild ("Name").GetComponent<UILabel> ();
 		LanguageManager.Instance.SetSpriteText (name, nowWarriorItem.m_ItemName);
 		name = dizi.FindChild ("LV/Level").GetComponent<UILabel> ();
-		LanguageManager.Instance.SetSpriteTextWithStringId (name, "lvAppend", nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL));
+		LanguageManager.Instance.SetSpriteTextWithStringId (name, "lvAppend", nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level));
 
 		UISprite icon = dizi.FindChild ("Icon/Icon").GetComponent<UISprite> ();
 		IconDynAtlasManager.Instance.SetSprite (icon, nowWarriorItem.m_AtlasPath, nowWarriorItem.m_SpriteName);
@@ -623,11 +623,11 @@ public class TransferPanel : IPanelBase {
 		UISprite quality = bg.FindChild ("QualityBG").GetComponent<UISprite> ();
 
 		WrapWarrior swallowedWarrior = null;
-		var warrior = HeroData.Instance.GetBagByType (EBagType.EBT_WARRIOR);
+		var warrior = HeroData.Instance.GetBagByType (EBagType.BagType_WarriorCards);
 		if (warrior.warriorCards.ContainsKey (swallowedWarriorTemplateId)) {
 			// A selected card that has dropped to level 1 no longer qualifies. The selection is
 			// cleared and the empty slot is shown.
-			if (warrior.warriorCards [swallowedWarriorTemplateId].warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL) > 1) {
+			if (warrior.warriorCards [swallowedWarriorTemplateId].warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level) > 1) {
 				swallowedWarrior = warrior.warriorCards [swallowedWarriorTemplateId];
 			} else {
 				swallowedWarriorTemplateId = 0;
@@ -650,7 +650,7 @@ public class TransferPanel : IPanelBase {
 		UILabel name = dizi.FindChild ("Name").GetComponent<UILabel> ();
 		LanguageManager.Instance.SetSpriteText (name, item.m_ItemName);
 		name = dizi.FindChild ("LV/Level").GetComponent<UILabel> ();
-		LanguageManager.Instance.SetSpriteTextWithStringId (name, "lvAppend", swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL));
+		LanguageManager.Instance.SetSpriteTextWithStringId (name, "lvAppend", swallowedWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level));
 
 		UISprite icon = dizi.FindChild ("Icon/Icon").GetComponent<UISprite> ();
 		IconDynAtlasManager.Instance.SetSprite (icon, item.m_AtlasPath, item.m_SpriteName);
@@ -691,7 +691,7 @@ public class TransferPanel : IPanelBase {
 		if (item == null) {
 			return;
 		}
-		uint nowLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL);
+		uint nowLevel = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level);
 		LanguageManager.Instance.SetSpriteTextWithStringId (spriteLink.GetSpriteText ("newLevel"), "lvAppend", nowLevel);
 		UISlider slider = spriteLink.GetSlider ("nowExp");
 		uint maxLevel = ((WarriorLevelConfig)ConfigInstance.Instance ().GetConfigByType (ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel)).GetMaxLevel ();
@@ -701,8 +701,8 @@ public class TransferPanel : IPanelBase {
 			slider.value = 1.0f;
 			text.text = string.Empty;
 		} else {
-			uint nowExp = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_EXP);
-			uint totalExpInLevel = ((WarriorLevelConfig)ConfigInstance.Instance ().GetConfigByType (ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel)).GetLevelUpExpByLevel (nowWarrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL), (EItemQuality)item.Quality);
+			uint nowExp = nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Exp);
+			uint totalExpInLevel = ((WarriorLevelConfig)ConfigInstance.Instance ().GetConfigByType (ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel)).GetLevelUpExpByLevel (nowWarrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level), (EItemQuality)item.Quality);
 			// A level cost of zero would divide by zero, so the bar is shown as full instead.
 			float progress = totalExpInLevel == 0 ? 1.0f : (float)nowExp / (float)totalExpInLevel;
 			slider.value = progress;
@@ -724,7 +724,7 @@ public class TransferPanel : IPanelBase {
 		UILabel name = sl.GetSpriteText ("name");
 		LanguageManager.Instance.SetSpriteText (name, item.m_ItemName);
 		UILabel level = sl.GetSpriteText ("level");
-		LanguageManager.Instance.SetSpriteTextWithStringId (level, "lvAppend", warrior.warrior.GetIntProp (EWarriorIntProps.WARRIOR_LEVEL));
+		LanguageManager.Instance.SetSpriteTextWithStringId (level, "lvAppend", warrior.warrior.GetIntProp (EWarriorIntProps.WarriorIntProps_Level));
 
 		UISprite icon = sl.GetPackedSprite ("icon").GetComponent<UISprite> ();
 		IconDynAtlasManager.Instance.SetSprite (icon, item.m_AtlasPath, item.m_SpriteName);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using data;
-using EmpriseModel;
 using UnityEngine;
 
 /// <summary>
@@ -20,39 +19,39 @@ public class UIHelper : MonoBehaviour
     //奖励
     static UIHelper()
     {
-        awardIconNames[EParamAwardType.Attack] = "20107";
-        awardIconNames[EParamAwardType.MagicAttack] = "20106";
-        awardIconNames[EParamAwardType.Dexerity] = "20105";
-        awardIconNames[EParamAwardType.HP] = "20100";
-        awardIconNames[EParamAwardType.Technical] = "20108";
-        awardIconNames[EParamAwardType.Defense] = "20104";
-        awardIconNames[EParamAwardType.MagicDefense] = "20101";
-        awardIconNames[EParamAwardType.Vitality] = "20103";
-        awardIconNames[EParamAwardType.DiamondParam] = "Gem01";
-        awardIconNames[EParamAwardType.AgilityParam] = "20150";
-        awardIconNames[EParamAwardType.MagicParam] = "20102";
-        awardIconNames[EParamAwardType.MedicinalHerbsParam] = "Gem03";
-        awardIconNames[EParamAwardType.OreParam] = "Gem02";
-        awardIconNames[EParamAwardType.Precession] = "20153";
+        awardIconNames[EParamAwardType.PAT_Prestige] = "20107";
+        awardIconNames[EParamAwardType.PAT_Gold] = "20106";
+        awardIconNames[EParamAwardType.PAT_Coin] = "20105";
+        awardIconNames[EParamAwardType.PAT_Exp] = "20100";
+        awardIconNames[EParamAwardType.PAT_Wisdom] = "20108";
+        awardIconNames[EParamAwardType.PAT_SoulStone] = "20104";
+        awardIconNames[EParamAwardType.PAT_LaudPoints] = "20101";
+        awardIconNames[EParamAwardType.PAT_ActionForce] = "20103";
+        awardIconNames[EParamAwardType.PAT_BlueGem] = "Gem01";
+        awardIconNames[EParamAwardType.PAT_VipExp] = "20150";
+        awardIconNames[EParamAwardType.PAT_AuthenticAir] = "20102";
+        awardIconNames[EParamAwardType.PAT_OrangeGem] = "Gem03";
+        awardIconNames[EParamAwardType.PAT_PurpleGem] = "Gem02";
+        awardIconNames[EParamAwardType.PAT_IntensifyPoints] = "20153";
 
-        consumeNames[EConsumptionParams.Attack] = "20107";
-        consumeNames[EConsumptionParams.MagicAttack] = "20106";
-        consumeNames[EConsumptionParams.Dexerity] = "20105";
-        consumeNames[EConsumptionParams.Technical] = "20108";
-        consumeNames[EConsumptionParams.Defense] = "20104";
-        consumeNames[EConsumptionParams.MagicDefense] = "20101";
-        consumeNames[EConsumptionParams.Vitality] = "20103";
-        consumeNames[EConsumptionParams.DiamondParam] = "Gem01";
-        consumeNames[EConsumptionParams.AgilityParam] = "20150";
-        consumeNames[EConsumptionParams.MagicParam] = "20102";
-        consumeNames[EConsumptionParams.MedicinalHerbsParam] = "Gem03";
-        consumeNames[EConsumptionParams.OreParam] = "Gem02";
-        consumeNames[EConsumptionParams.Precession] = "20153";
+        consumeNames[EConsumptionParams.CP_Prestige] = "20107";
+        consumeNames[EConsumptionParams.CP_Gold] = "20106";
+        consumeNames[EConsumptionParams.CP_Coin] = "20105";
+        consumeNames[EConsumptionParams.CP_Wisdom] = "20108";
+        consumeNames[EConsumptionParams.CP_SoulStone] = "20104";
+        consumeNames[EConsumptionParams.CP_LaudPoints] = "20101";
+        consumeNames[EConsumptionParams.CP_ActionForce] = "20103";
+        consumeNames[EConsumptionParams.CP_BlueGem] = "Gem01";
+        consumeNames[EConsumptionParams.CP_Achievement] = "20150";
+        consumeNames[EConsumptionParams.CP_AuthenticAir] = "20102";
+        consumeNames[EConsumptionParams.CP_OrangeGem] = "Gem03";
+        consumeNames[EConsumptionParams.CP_PurpleGem] = "Gem02";
+        consumeNames[EConsumptionParams.CP_IntensifyPoints] = "20153";
 
         // Money types are sprite names in the sprite's current atlas, not the item icon atlas.
-        moneyTypeIconNames[EConsumptionParams.Money] = "006Money01";
-        moneyTypeIconNames[EConsumptionParams.SoulParam] = "006Money02";
-        moneyTypeIconNames[EConsumptionParams.ArenaCoin] = "006Money05";
+        moneyTypeIconNames[EConsumptionParams.CP_Coin] = "006Money01";
+        moneyTypeIconNames[EConsumptionParams.CP_Gold] = "006Money02";
+        moneyTypeIconNames[EConsumptionParams.CP_Prestige] = "006Money05";
     }
 
     /// <summary>
@@ -460,7 +459,7 @@ public class UIHelper : MonoBehaviour
     public static void SetCoinText(UILabel coinText)
     {
         uint goldCoin =
-            HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.KE_ROLEINTVARS_MONEY);
+            HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin);
         // Amounts up to 9,999,999 are shown in full. Above that, integer division gives units of
         // ten thousand, so 12,345,678 becomes 1234 for the "static.coinText" string.
         if (goldCoin > 9999999)

@@ -320,11 +320,11 @@ public class UpdateChecker : MonoBehaviour
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 string appStoreUrl = String.Format(Consts.APPSTORE_UPDATE_URL, NativeInterface.GetAppID_Wrapper());
-                if (Consts.CLIENTTYPE == EClientType.APPSTORE || Consts.CLIENTTYPE == EClientType.IOS_APPSTORE || Consts.CLIENTTYPE == EClientType.APPSTORE_97)
+                if (Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH || Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH || Consts.CLIENTTYPE == EClientType.ClientType_AppStore_TW)
                 {
                     NativeInterface.OpenURL_Wrapper(String.Format("itms-apps://{0}", appStoreUrl));
                 }
-                else if (Consts.CLIENTTYPE == EClientType.iOS || Consts.CLIENTTYPE == EClientType.PP)
+                else if (Consts.CLIENTTYPE == EClientType.ClientType_AppStore_CH || Consts.CLIENTTYPE == EClientType.ClientType_25PP_IOS)
                 {
                     string url = String.Format(Consts.JAILBREAD_UPDATE_URL, updateUrl);
                     NativeInterface.OpenURL_Wrapper(url);
@@ -336,7 +336,7 @@ public class UpdateChecker : MonoBehaviour
             }
             else if (Application.platform == RuntimePlatform.Android)
             {
-                if (Consts.CLIENTTYPE == EClientType.Android)
+                if (Consts.CLIENTTYPE == EClientType.ClientType_Android)
                 {
                     AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
                     AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"); 

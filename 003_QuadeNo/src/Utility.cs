@@ -202,7 +202,7 @@ public class Utility
     /// <summary>  
     /// 解析uint为字符串时间, eg:2009-09-09 09:09:09  
     /// </summary>  
-    public static string UTCToTimeString(int time, string format)
+    public static string UTCToTimeString(int time, string format = "yyyy-MM-dd HH:mm:ss")
     {
         long lTime = (long)time * 10000000;
         TimeSpan toNow = new TimeSpan(lTime);

@@ -70,9 +70,9 @@ public class VIPLevelUpModal : MonoBehaviour {
 		for (int i = 0; i < __listFunc.Count; ++i) {
 			VIPControlNewFunction __newItem = __listFunc[i];
 			string __tmpStr = string.Empty;
-			if (__newItem.m_VIPControlType == EVIPControlVarType.EVIPControlVarType_Std) {
+			if (__newItem.m_VIPControlType == EVIPControlVarType.VCVT_Switch) {
 				__tmpStr = LanguageManager.Instance.GetTextById(__newItem.m_VIPDescStringId);
-			} else if (__newItem.m_VIPControlType == EVIPControlVarType.EVIPControlVarType_Param) {
+			} else if (__newItem.m_VIPControlType == EVIPControlVarType.VCVT_Param) {
 				__tmpStr = LanguageManager.Instance.GetTextByIdWithArgs(__newItem.m_VIPDescStringId, __newItem.m_VIPParam);
 			}
 			

@@ -93,11 +93,11 @@ public class VIPPanel : IPanelBase
                 string contentStr = string.Empty;
                 data.EVIPControlVarType controlType = vipNewFunc.m_VIPControlType;
                 // Other control types add a numbered line with empty text.
-                if (controlType == data.EVIPControlVarType.EVVNT_DefaultFalse)
+                if (controlType == data.EVIPControlVarType.VCVT_Switch)
                 {
                     contentStr = LanguageManager.Instance.GetTextById(vipNewFunc.m_VIPDescStringId);
                 }
-                else if (controlType == data.EVIPControlVarType.EVVNT_Int)
+                else if (controlType == data.EVIPControlVarType.VCVT_Param)
                 {
                     object[] args = { vipNewFunc.m_VIPParam };
                     contentStr = LanguageManager.Instance.GetTextByIdWithArgs(vipNewFunc.m_VIPDescStringId, args);
@@ -197,7 +197,7 @@ public class VIPPanel : IPanelBase
 
             VIPLevelTemplate lvTemplate = ConfigInstance.Instance().GetVIPTemplateByLevel(nextLevel);
 
-            uint nowGold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_Gold);
+            uint nowGold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_VipExp);
             // Unsigned subtraction: if gold already exceeds the requirement this wraps to a very
             // large number instead of going negative.
             uint leftGold = lvTemplate.m_NeedMoney - nowGold;
@@ -287,7 +287,7 @@ public class VIPPanel : IPanelBase
             return null;
         }
 
-        uint nowPrice = consumption.GetConsumptionParamByType(data.EConsumptionParams.ECP_Cash);
+        uint nowPrice = consumption.GetConsumptionParamByType(data.EConsumptionParams.CP_Gold);
         sl.GetSpriteText("nowPrice").text = "" + nowPrice;
 
         UIButtonMessage showGift = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("item").gameObject);

@@ -1,7 +1,5 @@
 using UnityEngine;
-using EmpireCommonDef;
 using data;
-using gcc;
 
 /// <summary>
 /// 武将包裹Item
@@ -58,7 +56,7 @@ public class WarriorBagItem : IBagItemBase
 		if( warrior.warrior.isHero )
 		{
 			//如果是主角，需要使用主角的名字
-			LanguageManager.Instance.SetSpriteText(spriteText, Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + warrior.warrior.GetStringProp(EWarriorStringProps.NAME));
+			LanguageManager.Instance.SetSpriteText(spriteText, Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + warrior.warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick));
 		} 
 		else 
 		{
@@ -81,7 +79,7 @@ public class WarriorBagItem : IBagItemBase
 		
 		//等级
 		spriteText = spriteLink.GetSpriteText("level");
-		LanguageManager.Instance.SetSpriteTextWithStringId(spriteText, "lvAppend", new object[] {warrior.warrior.GetIntProp(EWarriorIntProps.LEVEL)});
+		LanguageManager.Instance.SetSpriteTextWithStringId(spriteText, "lvAppend", new object[] {warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level)});
 
 		//价格
 		spriteText = spriteLink.GetSpriteText("price");
@@ -212,7 +210,7 @@ public class WarriorBagItem : IBagItemBase
 		
 		//武将当前星级
 		Transform[] stars = spriteLink.GetTransformArr("star");
-		uint currentStar = warrior.warrior.GetIntProp(EWarriorIntProps.STAR);
+		uint currentStar = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars);
 		uint currentStarNum = 0;
 		// STAR counts half-stars, so the icon count rounds up: 7 gives 4 icons, 8 gives 4, 0 gives
 		// none.
@@ -387,7 +385,7 @@ public class WarriorBagItem : IBagItemBase
 		{
 			// A non-hero warrior must be below the hero's level to transfer; equal level is
 			// refused too.
-			if (warrior.warrior.GetIntProp(EWarriorIntProps.LEVEL) >= HeroData.Instance.HeroLevel)
+			if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) >= HeroData.Instance.HeroLevel)
 			{
 				GameSceneController.Instance.ShowModalDialog(
 					GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,

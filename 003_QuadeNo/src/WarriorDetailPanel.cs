@@ -131,9 +131,9 @@ public class WarriorDetailPanel : ITogglePanelBase {
     {
         nowShowItems.Clear();
 
-		if( HeroData.Instance.GetBagByType(EBagType.BT_WarriorBag) != null)
+		if( HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards) != null)
         {
-			nowShowItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BT_WarriorBag);
+			nowShowItems = HeroData.Instance.GetItemsListByBagType((uint)EBagType.BagType_WarriorCards);
 			nowShowItems.Sort(Sorter.SortWarriorList);
 		}
 
@@ -195,7 +195,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
 			{
 				// The hero's own name is taken from its properties; other warriors use the item
 				// name. Both are prefixed with the quality colour.
-				LanguageManager.Instance.SetSpriteText(spriteText, Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + warrior.warrior.GetStringProp(EWarriorStringProps.SP_HeroName));
+				LanguageManager.Instance.SetSpriteText(spriteText, Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + warrior.warrior.GetStringProp(EWarriorStringProps.WarriorStringProps_Nick));
 			}
 			else
 			{
@@ -203,7 +203,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
 			}
             UIHelper.SetJiaYiBingDingByQuality(spriteLink.GetPackedSprite("jiayi"), item.Quality);
 			
-			spriteLink.GetSpriteText("lv").text = "" + warrior.warrior.GetIntProp(EWarriorIntProps.IP_Level);
+			spriteLink.GetSpriteText("lv").text = "" + warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
 			
 			spriteText = spriteLink.GetSpriteText("trait");
             if (warriorItem.growthTrait == 0)
@@ -218,9 +218,9 @@ public class WarriorDetailPanel : ITogglePanelBase {
             spriteText = spriteLink.GetSpriteText("Aptitudes");
             WarriorPropsConfig PropConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorProps) as WarriorPropsConfig;
             WarriorPropsBase warriorPropbase = PropConfig.GetWarriorPropsById(warriorItem.warrorPropsId);
-            if (warriorPropbase != null  && warriorPropbase.allProps.ContainsKey(EWarriorIntProps.IP_GrowthSum))
+            if (warriorPropbase != null  && warriorPropbase.allProps.ContainsKey(EWarriorIntProps.WarriorIntProps_Aptitudes))
             {
-                string str = LanguageManager.Instance.GetTextByIdWithArgs("static.Aptitudes", new object[] { warriorPropbase.allProps[EWarriorIntProps.IP_GrowthSum] });
+                string str = LanguageManager.Instance.GetTextByIdWithArgs("static.Aptitudes", new object[] { warriorPropbase.allProps[EWarriorIntProps.WarriorIntProps_Aptitudes] });
                 LanguageManager.Instance.SetSpriteText(spriteText, Consts.ItemQualityColorStr[(EItemQuality)item.Quality] + str);
             }
             else
@@ -230,7 +230,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
 
             spriteText = spriteLink.GetSpriteText("exp");
             UISlider silder = spriteLink.GetSlider("exp").GetComponent<UISlider>();
-            uint level = warrior.warrior.GetIntProp( EWarriorIntProps.IP_Level);
+            uint level = warrior.warrior.GetIntProp( EWarriorIntProps.WarriorIntProps_Level);
             uint maxLevel = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetMaxLevel();
             // At or above the top level the label shows the max-level text and the bar is full;
             // the exp lookup runs only below it.
@@ -242,9 +242,9 @@ public class WarriorDetailPanel : ITogglePanelBase {
             else
             {
                 // Exp
-                uint curretnexp = warrior.warrior.GetIntProp( EWarriorIntProps.IP_Exp);
+                uint curretnexp = warrior.warrior.GetIntProp( EWarriorIntProps.WarriorIntProps_Exp);
 				uint nextExp = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).
-					GetLevelUpExpByLevel(warrior.warrior.GetIntProp(EWarriorIntProps.IP_Level),(EItemQuality)item.Quality);
+					GetLevelUpExpByLevel(warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level),(EItemQuality)item.Quality);
                 LanguageManager.Instance.SetSpriteText(spriteText, string.Format("{0}/{1}", curretnexp, nextExp));
                 // nextExp of 0 shows a full bar instead of dividing by zero.
                 float rate = nextExp == 0 ? 1.0f : (float)curretnexp / (float)nextExp;
@@ -269,7 +269,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
             }
 
             Transform[] star = spriteLink.GetTransformArr("star");
-			uint curStar = warrior.warrior.GetIntProp( EWarriorIntProps.IP_Star);
+			uint curStar = warrior.warrior.GetIntProp( EWarriorIntProps.WarriorIntProps_Stars);
             uint shouldShow = 0;//明星的个数
             // Two star levels make one drawn star. An odd count rounds up so the last star is
             // drawn as a half, e.g. curStar 5 gives 3 stars, the third one half.
@@ -330,11 +330,11 @@ public class WarriorDetailPanel : ITogglePanelBase {
 
             //跳转按钮功能开放
             BtnLevCtrConfig btnLevCtrConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_BtnLevCtr) as BtnLevCtrConfig;
-            BtnLevCtrBase ShengXin = btnLevCtrConfig.GetBtnLevCtrById(data.EFunctionLevelOpenType.EFLOT_UpgradeStar);
+            BtnLevCtrBase ShengXin = btnLevCtrConfig.GetBtnLevCtrById(data.EFunctionLevelOpenType.EFLOT_Dizi_ShengXin);
             // The star-upgrade marker can only show once the unlock dungeon is passed (strictly
             // below the current one) and the warrior has reached the unlock level.
             if (ShengXin.dungeonId < HeroData.Instance.CurrentDungeonId
-                && ShengXin.m_Lev <= NowWarrior.warrior.GetIntProp(EWarriorIntProps.IP_Level))
+                && ShengXin.m_Lev <= NowWarrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level))
             {
                 // The player's own hero pays for stars through a consumption entry picked by star
                 // count; other warriors pay coin, an item and souls by quality and star. A
@@ -343,7 +343,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
                 {
                     //主角
                     WarriorUpgradeStarConfig starConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig;
-                    uint consumeId = starConfig.GetLeaderWarriorUpgradeStarConsumtionIdByLevel(warrior.warrior.GetIntProp(EWarriorIntProps.IP_Star));
+                    uint consumeId = starConfig.GetLeaderWarriorUpgradeStarConsumtionIdByLevel(warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                     if (consumeId != 0)
                     {
                         ConsumptionConfig cc = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Consumption) as ConsumptionConfig;
@@ -357,18 +357,18 @@ public class WarriorDetailPanel : ITogglePanelBase {
                 {
                     // 武将
                     WarriorUpgradeStarConfig starConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig;
-                    WarriorUpgradeStarTemplate tpl = starConfig.GetWarriorUpgradeStarConsumByStarAndQualily(item.Quality, NowWarrior.warrior.GetIntProp(EWarriorIntProps.IP_Star));
+                    WarriorUpgradeStarTemplate tpl = starConfig.GetWarriorUpgradeStarConsumByStarAndQualily(item.Quality, NowWarrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                     if (tpl != null)
                     {
                         ItemConfig rb = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig;
-                        RobInfoBase rib = rb.GetRobInfoByEquleFlag(EItemType.GemWarriorUpStar , item.ItemID);
+                        RobInfoBase rib = rb.GetRobInfoByEquleFlag(EItemType.IT_CardFragment , item.ItemID);
                         // Without a matching upgrade-gem entry for this warrior the marker stays
                         // hidden even when the costs are covered.
                         if (rib != null)
                         {
-                            if (tpl.coinConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RIV_Money) &&
+                            if (tpl.coinConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin) &&
                                 tpl.upDanConsum <= HeroData.Instance.GetItem(30020) &&
-                                tpl.soulConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RIV_Souls))
+                                tpl.soulConsum <= HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_SoulStone))
                             {
                                 showUpstar = true;
                             }
@@ -411,7 +411,7 @@ public class WarriorDetailPanel : ITogglePanelBase {
     {
         Transform[] star = spriteLink.GetTransformArr("star");
         WrapWarrior warrior = NowWarrior;
-		uint curstar = warrior.warrior.GetIntProp(EWarriorIntProps.IP_Star);
+		uint curstar = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars);
         // Gives the number of drawn stars after the upgrade, so the new star's slot is index
         // curstar - 1. Star 0 would make the index wrap to uint.MaxValue, so this expects the
         // warrior to have at least one star.

@@ -159,13 +159,13 @@ public class WarriorLevelConfig : QuadeNoConfigBase
         }
         switch (quality)
         {
-            case data.EItemQuality.One:
+            case data.EItemQuality.IQ_WHITE:
                 return levelTemplate.dingNeedExp;
-            case data.EItemQuality.Two:
+            case data.EItemQuality.IQ_GREEN:
                 return levelTemplate.bingNeedExp;
-            case data.EItemQuality.Three:
+            case data.EItemQuality.IQ_BLUE:
                 return levelTemplate.yiNeedExp;
-            case data.EItemQuality.Four:
+            case data.EItemQuality.IQ_PURPLE:
                 return levelTemplate.jiaNeedExp;
             default:
                 return 0;

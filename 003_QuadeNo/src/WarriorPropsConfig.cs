@@ -89,20 +89,20 @@ public class WarriorPropsConfig : QuadeNoConfigBase
                     // The row is cached under this parsed ID, and the lookup at the end relies on
                     // it equalling id.
                     item.Id = uint.Parse(reader.GetString(columnNameToIndexDict["ID"])); //id
-                    item.allProps[data.EWarriorIntProps.HP] = uint.Parse(reader.GetString(columnNameToIndexDict["气血"])); //气血
-                    item.allProps[data.EWarriorIntProps.IP] = uint.Parse(reader.GetString(columnNameToIndexDict["内功"])); //内功
-                    item.allProps[data.EWarriorIntProps.EP] = uint.Parse(reader.GetString(columnNameToIndexDict["外功"])); //外功
-                    item.allProps[data.EWarriorIntProps.AP] = uint.Parse(reader.GetString(columnNameToIndexDict["轻功"])); //轻功
-                    item.allProps[data.EWarriorIntProps.SP] = uint.Parse(reader.GetString(columnNameToIndexDict["耐力"])); //耐力
-                    item.allProps[data.EWarriorIntProps.CRITICAL_RATE] = uint.Parse(reader.GetString(columnNameToIndexDict["暴击"])); //暴击
-                    item.allProps[data.EWarriorIntProps.BLOCK_RATE] = uint.Parse(reader.GetString(columnNameToIndexDict["格挡"])); //格挡
-                    item.allProps[data.EWarriorIntProps.NATURE_POINT] = uint.Parse(reader.GetString(columnNameToIndexDict["成长资质"])); //成长资质
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_Blood] = uint.Parse(reader.GetString(columnNameToIndexDict["气血"])); //气血
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_InnerPower] = uint.Parse(reader.GetString(columnNameToIndexDict["内功"])); //内功
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_OutterPower] = uint.Parse(reader.GetString(columnNameToIndexDict["外功"])); //外功
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_AgilityPower] = uint.Parse(reader.GetString(columnNameToIndexDict["轻功"])); //轻功
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_StaminaPower] = uint.Parse(reader.GetString(columnNameToIndexDict["耐力"])); //耐力
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_Crit] = uint.Parse(reader.GetString(columnNameToIndexDict["暴击"])); //暴击
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_Shove] = uint.Parse(reader.GetString(columnNameToIndexDict["格挡"])); //格挡
+                    item.allProps[data.EWarriorIntProps.WarriorIntProps_Aptitudes] = uint.Parse(reader.GetString(columnNameToIndexDict["成长资质"])); //成长资质
 
-                    item.growthRate[data.EWarriorIntProps.HP] = uint.Parse(reader.GetString(columnNameToIndexDict["气血系数"])); //气血系数
-                    item.growthRate[data.EWarriorIntProps.IP] = uint.Parse(reader.GetString(columnNameToIndexDict["内功系数"])); //内功系数
-                    item.growthRate[data.EWarriorIntProps.EP] = uint.Parse(reader.GetString(columnNameToIndexDict["外功系数"])); //外功系数
-                    item.growthRate[data.EWarriorIntProps.AP] = uint.Parse(reader.GetString(columnNameToIndexDict["轻功系数"])); //轻功系数
-                    item.growthRate[data.EWarriorIntProps.SP] = uint.Parse(reader.GetString(columnNameToIndexDict["耐力系数"])); //耐力系数
+                    item.growthRate[data.EWarriorIntProps.WarriorIntProps_Blood] = uint.Parse(reader.GetString(columnNameToIndexDict["气血系数"])); //气血系数
+                    item.growthRate[data.EWarriorIntProps.WarriorIntProps_InnerPower] = uint.Parse(reader.GetString(columnNameToIndexDict["内功系数"])); //内功系数
+                    item.growthRate[data.EWarriorIntProps.WarriorIntProps_OutterPower] = uint.Parse(reader.GetString(columnNameToIndexDict["外功系数"])); //外功系数
+                    item.growthRate[data.EWarriorIntProps.WarriorIntProps_AgilityPower] = uint.Parse(reader.GetString(columnNameToIndexDict["轻功系数"])); //轻功系数
+                    item.growthRate[data.EWarriorIntProps.WarriorIntProps_StaminaPower] = uint.Parse(reader.GetString(columnNameToIndexDict["耐力系数"])); //耐力系数
                     allItems[item.Id] = item;
                 }
                 reader.Close();

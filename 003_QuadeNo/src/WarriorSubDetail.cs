@@ -67,24 +67,24 @@ public class WarriorSubDetail : IPanelBase
 
         spriteLink = gameObject.GetComponent<SpriteLink>();
 
-        pos2Prop[0] = EWarriorIntProps.EWARRIOR_RANK;
-        pos2Prop[1] = EWarriorIntProps.EWARRIOR_ATT;
-        pos2Prop[2] = EWarriorIntProps.EWARRIOR_STR;
-        pos2Prop[3] = EWarriorIntProps.EWARRIOR_INT;
-        pos2Prop[4] = EWarriorIntProps.EWARRIOR_DEX;
-        pos2Prop[5] = EWarriorIntProps.EWARRIOR_STA;
-        pos2Prop[6] = EWarriorIntProps.EWARRIOR_FIGHTING_SPIRIT;
-        pos2Prop[7] = EWarriorIntProps.EWARRIOR_CONSUME;
-        pos2Prop[8] = EWarriorIntProps.EWARRIOR_POWER;
-        pos2Prop[9] = EWarriorIntProps.EWARRIOR_SPEED;
-        pos2Prop[10] = EWarriorIntProps.EWARRIOR_QUYIC;
-        pos2Prop[11] = EWarriorIntProps.EWARRIOR_POWER_UP;
+        pos2Prop[0] = EWarriorIntProps.WarriorIntProps_Potentiality;
+        pos2Prop[1] = EWarriorIntProps.WarriorIntProps_Blood;
+        pos2Prop[2] = EWarriorIntProps.WarriorIntProps_OutterPower;
+        pos2Prop[3] = EWarriorIntProps.WarriorIntProps_InnerPower;
+        pos2Prop[4] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+        pos2Prop[5] = EWarriorIntProps.WarriorIntProps_StaminaPower;
+        pos2Prop[6] = EWarriorIntProps.WarriorIntProps_SocialStatus;
+        pos2Prop[7] = EWarriorIntProps.WarriorIntProps_Hp;
+        pos2Prop[8] = EWarriorIntProps.WarriorIntProps_Attack;
+        pos2Prop[9] = EWarriorIntProps.WarriorIntProps_Crit;
+        pos2Prop[10] = EWarriorIntProps.WarriorIntProps_Shove;
+        pos2Prop[11] = EWarriorIntProps.WarriorIntProps_Defence;
 
-        pos2EquipType[0] = EEquipType.EET_WEAPON;
-        pos2EquipType[1] = EEquipType.EET_HEADWEAR;
-        pos2EquipType[2] = EEquipType.EET_ARMOR;
-        pos2EquipType[3] = EEquipType.EET_YAPIN;
-        pos2EquipType[4] = EEquipType.EET_SHOES;
+        pos2EquipType[0] = EEquipType.EquipType_Weapon;
+        pos2EquipType[1] = EEquipType.EquipType_Hat;
+        pos2EquipType[2] = EEquipType.EquipType_Clothes;
+        pos2EquipType[3] = EEquipType.EquipType_Ornament;
+        pos2EquipType[4] = EEquipType.EquipType_Shoes;
     }
 
 
@@ -148,11 +148,11 @@ public class WarriorSubDetail : IPanelBase
                     {
                         // Only these five stats produce a floating notice. Changes to the other
                         // rows show silently.
-                        if (pos2Prop[i] == EWarriorIntProps.EWARRIOR_ATT
-                                || pos2Prop[i] == EWarriorIntProps.EWARRIOR_STR
-                                || pos2Prop[i] == EWarriorIntProps.EWARRIOR_INT
-                                || pos2Prop[i] == EWarriorIntProps.EWARRIOR_DEX
-                                || pos2Prop[i] == EWarriorIntProps.EWARRIOR_STA)
+                        if (pos2Prop[i] == EWarriorIntProps.WarriorIntProps_Blood
+                                || pos2Prop[i] == EWarriorIntProps.WarriorIntProps_OutterPower
+                                || pos2Prop[i] == EWarriorIntProps.WarriorIntProps_InnerPower
+                                || pos2Prop[i] == EWarriorIntProps.WarriorIntProps_AgilityPower
+                                || pos2Prop[i] == EWarriorIntProps.WarriorIntProps_StaminaPower)
                         {
                             text = string.Empty;
 
@@ -231,7 +231,7 @@ public class WarriorSubDetail : IPanelBase
 
                 // With no pending equip type, any highlight left over is removed. Otherwise the
                 // slot matching the pending type gets a new highlight.
-                if (WarriorDetailPanel.Instance.nowEquipType == EEquipType.EET_INVALIDITY)
+                if (WarriorDetailPanel.Instance.nowEquipType == EEquipType.EquipType_None)
                 {
                     if (nowAssistGO != null) //销毁技能辅助类
                     {
@@ -254,7 +254,7 @@ public class WarriorSubDetail : IPanelBase
                     // The slot holds only a unique id. The item itself comes from the player's
                     // equip bag, and its display data comes from the item config.
                     WrapPBUniqueId wrapUid = wrapWarrior.warrior.equipSlots[type];
-                    Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP);
+                    Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
                     WrapEquip equip = equipBag.GetWrapEquip(wrapUid);
 
                     if (equip == null)
@@ -365,7 +365,7 @@ public class WarriorSubDetail : IPanelBase
 
 
                 WrapPBUniqueId wrapUid = wrapWarrior.warrior.skillSlots[i];
-                Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL);
+                Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
                 WrapSkill skill = skillBag.GetWrapSkill(wrapUid);
 
                 if (skill == null)
@@ -423,7 +423,7 @@ public class WarriorSubDetail : IPanelBase
                 // above maxSkillSlotNum are shown as locked.
                 LevelConfig levelConfig = ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Level) as LevelConfig;
 
-                LevelTemplate levelTemplate = levelConfig.GetLevelTemplateByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.EWARRIOR_LEVEL));
+                LevelTemplate levelTemplate = levelConfig.GetLevelTemplateByLevel(wrapWarrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level));
 
                 // Without a "Lock" child, an empty slot gets no lock state and no new click
                 // handler.
@@ -459,7 +459,7 @@ public class WarriorSubDetail : IPanelBase
                         {
                             // The highlight is destroyed only when no equip type is pending, so it
                             // does not remove a highlight just added by the equip loop.
-                            if (nowAssistGO != null && WarriorDetailPanel.Instance.nowEquipType == EEquipType.EET_INVALIDITY)//销毁技能辅助类
+                            if (nowAssistGO != null && WarriorDetailPanel.Instance.nowEquipType == EEquipType.EquipType_None)//销毁技能辅助类
                             {
                                 GameObject.Destroy(nowAssistGO);
                             }
@@ -489,7 +489,7 @@ public class WarriorSubDetail : IPanelBase
         }
         
         // Both flags apply to one refresh only, so they are cleared here.
-        WarriorDetailPanel.Instance.nowEquipType = EEquipType.EET_INVALIDITY;//记忆当前装备状态
+        WarriorDetailPanel.Instance.nowEquipType = EEquipType.EquipType_None;//记忆当前装备状态
         WarriorDetailPanel.Instance.wearSkill = false;
 
     }
@@ -514,7 +514,7 @@ public class WarriorSubDetail : IPanelBase
 
         WrapPBUniqueId wrapUid = wrapWarrior.warrior.equipSlots[type];
 
-        Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP);
+        Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 
         WrapEquip wrapEquip = equipBag.GetWrapEquip(wrapUid);
 
@@ -540,7 +540,7 @@ public class WarriorSubDetail : IPanelBase
 
         WrapPBUniqueId wrapUid = wrapWarrior.warrior.equipSlots[currentUninstallEquipType];
 
-        Bag equipBag = HeroData.Instance.GetBagByType(EBagType.EQUIP);
+        Bag equipBag = HeroData.Instance.GetBagByType(EBagType.BagType_Equips);
 
         WrapEquip wrapEquip = equipBag.GetWrapEquip(wrapUid);
 
@@ -601,11 +601,11 @@ public class WarriorSubDetail : IPanelBase
 
         switch (type)
         {
-            case EEquipType.EET_WEAPON: bagUIType = BagUIType.EquipInstallWeapon; break;
-            case EEquipType.EET_ARMOR: bagUIType = BagUIType.EquipInstallClothes; break;
-            case EEquipType.EET_HEADWEAR: bagUIType = BagUIType.EquipInstallHat; break;
-            case EEquipType.EET_YAPIN: bagUIType = BagUIType.EquipInstallOragment; break;
-            case EEquipType.EET_SHOES: bagUIType = BagUIType.EquipInstallShoes; break;
+            case EEquipType.EquipType_Weapon: bagUIType = BagUIType.EquipInstallWeapon; break;
+            case EEquipType.EquipType_Clothes: bagUIType = BagUIType.EquipInstallClothes; break;
+            case EEquipType.EquipType_Hat: bagUIType = BagUIType.EquipInstallHat; break;
+            case EEquipType.EquipType_Ornament: bagUIType = BagUIType.EquipInstallOragment; break;
+            case EEquipType.EquipType_Shoes: bagUIType = BagUIType.EquipInstallShoes; break;
         }
 
         BagShowController controller = BagManager.Instance.CreateNewBagShowController(bagUIType);
@@ -639,7 +639,7 @@ public class WarriorSubDetail : IPanelBase
 
         WrapPBUniqueId wrapUid = wrapWarrior.warrior.skillSlots[pos];
 
-        Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL);
+        Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 
         WrapSkill wrapSkill = skillBag.GetWrapSkill(wrapUid);
 
@@ -670,7 +670,7 @@ public class WarriorSubDetail : IPanelBase
 
         WrapPBUniqueId wrapUid = wrapWarrior.warrior.skillSlots[currentUninstallSkillPos];
 
-        Bag skillBag = HeroData.Instance.GetBagByType(EBagType.SKILL);
+        Bag skillBag = HeroData.Instance.GetBagByType(EBagType.BagType_Skills);
 
         WrapSkill wrapSkill = skillBag.GetWrapSkill(wrapUid);
 

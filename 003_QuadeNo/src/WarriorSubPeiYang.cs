@@ -43,17 +43,17 @@ public class WarriorSubPeiYang : IPanelBase
     {
         instance = this;
         
-        pos2Prop[0] = EWarriorIntProps.eWarriorIntProp_Str;
-        pos2Prop[1] = EWarriorIntProps.eWarriorIntProp_Intellect;
-        pos2Prop[2] = EWarriorIntProps.eWarriorIntProp_Agility;
-        pos2Prop[3] = EWarriorIntProps.eWarriorIntProp_Spirit;
-        pos2Prop[4] = EWarriorIntProps.eWarriorIntProp_Stamina;
+        pos2Prop[0] = EWarriorIntProps.WarriorIntProps_OutterPower;
+        pos2Prop[1] = EWarriorIntProps.WarriorIntProps_InnerPower;
+        pos2Prop[2] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+        pos2Prop[3] = EWarriorIntProps.WarriorIntProps_Blood;
+        pos2Prop[4] = EWarriorIntProps.WarriorIntProps_StaminaPower;
 
-        prop2IncProp[EWarriorIntProps.eWarriorIntProp_Str] = EWarriorIntProps.eWarriorIntProp_DevelopStrMin_Other;
-        prop2IncProp[EWarriorIntProps.eWarriorIntProp_Intellect] = EWarriorIntProps.eWarriorIntProp_DevelopIntMin_Other;
-        prop2IncProp[EWarriorIntProps.eWarriorIntProp_Agility] = EWarriorIntProps.eWarriorIntProp_DevelopAgiMin_Other;
-        prop2IncProp[EWarriorIntProps.eWarriorIntProp_Spirit] = EWarriorIntProps.eWarriorIntProp_DevelopSpiMin_Other;
-        prop2IncProp[EWarriorIntProps.eWarriorIntProp_Stamina] = EWarriorIntProps.eWarriorIntProp_DevelopStaMin_Other;
+        prop2IncProp[EWarriorIntProps.WarriorIntProps_OutterPower] = EWarriorIntProps.WarriorIntProps_IncDevelopOutterPower;
+        prop2IncProp[EWarriorIntProps.WarriorIntProps_InnerPower] = EWarriorIntProps.WarriorIntProps_IncDevelopInnerPower;
+        prop2IncProp[EWarriorIntProps.WarriorIntProps_AgilityPower] = EWarriorIntProps.WarriorIntProps_IncDevelopAgilityPower;
+        prop2IncProp[EWarriorIntProps.WarriorIntProps_Blood] = EWarriorIntProps.WarriorIntProps_IncDevelopBlood;
+        prop2IncProp[EWarriorIntProps.WarriorIntProps_StaminaPower] = EWarriorIntProps.WarriorIntProps_IncDevelopStaminaPower;
 
 
         spriteLink = gameObject.GetComponent<SpriteLink>();
@@ -283,13 +283,13 @@ public class WarriorSubPeiYang : IPanelBase
         for (int i = 0; i < afterValArr.Length; i++)
         {
             //计算下培养之后的属性
-            if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopPropMainRange_Other))
+            if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId1))
             {
-                afterValArr[i].text = string.Empty + (warrior.warrior.GetIntProp(pos2Prop[i]) + warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopAddVal));
+                afterValArr[i].text = string.Empty + (warrior.warrior.GetIntProp(pos2Prop[i]) + warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1));
             }
-            else if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopPropSubRange_Other))
+            else if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId2))
             {
-                afterValArr[i].text = string.Empty + (warrior.warrior.GetIntProp(pos2Prop[i]) + warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopSubAddVal));
+                afterValArr[i].text = string.Empty + (warrior.warrior.GetIntProp(pos2Prop[i]) + warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue2));
             }
             else
             {
@@ -303,29 +303,29 @@ public class WarriorSubPeiYang : IPanelBase
         UILabel[] addValArr = spriteLink.GetLableArr("valPlus");
         for (int i = 0; i < addValArr.Length; i++)
         {
-            if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopPropMainRange_Other))
+            if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId1))
             {
                 // A zero gain leaves the row out of tryDevelopProps and writes no text. The
                 // cleared text from ShowInit stays.
-                if (warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopAddVal) > 0)
+                if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1) > 0)
                 {
-                    addValArr[i].text = "[026f07]+" + warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopAddVal);
+                    addValArr[i].text = "[026f07]+" + warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1);
 
                     PBUIntPair pair = new PBUIntPair();
                     pair.first = (uint)i;
-                    pair.second = warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopAddVal);
+                    pair.second = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1);
                     tryDevelopProps.Add(pair);
                 }
             }
-            else if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopPropSubRange_Other))
+            else if (prop2IncProp[pos2Prop[i]] == (EWarriorIntProps)warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId2))
             {
-                if (warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopSubAddVal) > 0)
+                if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue2) > 0)
                 {
-                    addValArr[i].text = "[026f07]+" + warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopSubAddVal);
+                    addValArr[i].text = "[026f07]+" + warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue2);
 
                     PBUIntPair pair = new PBUIntPair();
                     pair.first = (uint)i;
-                    pair.second = warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopSubAddVal);
+                    pair.second = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue2);
                     tryDevelopProps.Add(pair);
                 }
             }
@@ -352,22 +352,22 @@ public class WarriorSubPeiYang : IPanelBase
 
         //刷新潜力值
         UILabel potertialityLab = spriteLink.GetSpriteText("potentiality");
-        LanguageManager.Instance.SetSpriteTextWithStringId(potertialityLab, "peiyang.potentiality", warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Develop));
+        LanguageManager.Instance.SetSpriteTextWithStringId(potertialityLab, "peiyang.potentiality", warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Potentiality));
 
         //刷新培养丹的数量
-        Bag missionBag = HeroData.Instance.GetBagByType(EBagType.Task);
+        Bag missionBag = HeroData.Instance.GetBagByType(EBagType.BagType_TemplateItems);
         UILabel pillNumLab = spriteLink.GetSpriteText("peiyangDan");
         LanguageManager.Instance.SetSpriteTextWithStringId(pillNumLab, "peiyang.peiyangDan", missionBag.GetTemplateItemNum(developPillTemplateId));
 
         UILabel consumptioLab = spriteLink.GetSpriteText("consuption");
-        LanguageManager.Instance.SetSpriteTextWithStringId(consumptioLab, "peiyang.consumption", LuaCalcValue.GetNowCultivateConsumption(warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Lv), warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Develop)));
+        LanguageManager.Instance.SetSpriteTextWithStringId(consumptioLab, "peiyang.consumption", LuaCalcValue.GetNowCultivateConsumption(warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level), warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Potentiality)));
 
-        uint limitLv = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.eFunctionLevelOpen_WarriorInfo_CultivateBtn).m_Lev;
+        uint limitLv = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.EFLOT_Dizi_PeiYang).m_Lev;
         Transform toggles = spriteLink.GetTransform("toggles");
         UILabel restrainLab = spriteLink.GetSpriteText("levellimit");
         // Below the unlock level, develop and reset are still shown but disabled, and the recipe
         // toggles and cost text are hidden.
-        if (warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Lv) < limitLv)
+        if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) < limitLv)
         {
             UIButton peiyangBtn = spriteLink.GetButton("peiyang");
             peiyangBtn.gameObject.SetActive(true);
@@ -414,7 +414,7 @@ public class WarriorSubPeiYang : IPanelBase
 
         // If both pending gains are zero there is no unsaved result, so the initial view is shown.
         // Otherwise the result view overrides the button states set above.
-        if (warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopAddVal) == 0 && warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_DevelopSubAddVal) == 0)
+        if (warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1) == 0 && warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_TryDevelopIncValue2) == 0)
         {
             ShowInit();
         }

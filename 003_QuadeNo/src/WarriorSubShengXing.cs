@@ -33,17 +33,17 @@ public class WarriorSubShengXing : IPanelBase
 
         spriteLink = gameObject.GetComponent<SpriteLink>();
 
-        pos2Prop[1] = EWarriorIntProps.eWarriorIntProp_Str;
-        pos2Prop[2] = EWarriorIntProps.eWarriorIntProp_Intellect;
-        pos2Prop[3] = EWarriorIntProps.eWarriorIntProp_Agility;
-        pos2Prop[4] = EWarriorIntProps.eWarriorIntProp_Spirit;
-        pos2Prop[5] = EWarriorIntProps.eWarriorIntProp_Stamina;
+        pos2Prop[1] = EWarriorIntProps.WarriorIntProps_OutterPower;
+        pos2Prop[2] = EWarriorIntProps.WarriorIntProps_InnerPower;
+        pos2Prop[3] = EWarriorIntProps.WarriorIntProps_AgilityPower;
+        pos2Prop[4] = EWarriorIntProps.WarriorIntProps_Blood;
+        pos2Prop[5] = EWarriorIntProps.WarriorIntProps_StaminaPower;
 
-        pos2BaseProp[1] = EWarriorIntProps.eWarriorIntProp_BaseStr;
-        pos2BaseProp[2] = EWarriorIntProps.eWarriorIntProp_BaseIntellect;
-        pos2BaseProp[3] = EWarriorIntProps.eWarriorIntProp_BaseAgility;
-        pos2BaseProp[4] = EWarriorIntProps.eWarriorIntProp_BaseSpirit;
-        pos2BaseProp[5] = EWarriorIntProps.eWarriorIntProp_BaseStamina;
+        pos2BaseProp[1] = EWarriorIntProps.WarriorIntProps_BaseOutterPower;
+        pos2BaseProp[2] = EWarriorIntProps.WarriorIntProps_BaseInnerPower;
+        pos2BaseProp[3] = EWarriorIntProps.WarriorIntProps_BaseAgilityPower;
+        pos2BaseProp[4] = EWarriorIntProps.WarriorIntProps_BaseBlood;
+        pos2BaseProp[5] = EWarriorIntProps.WarriorIntProps_BaseStaminaPower;
     }
 
     protected override void OnStart()
@@ -129,8 +129,8 @@ public class WarriorSubShengXing : IPanelBase
             return;
         }
 
-        uint nowStarLevel = warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Star);
-        uint nowWarriorlevel = warrior.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Lv);
+        uint nowStarLevel = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars);
+        uint nowWarriorlevel = warrior.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level);
 
         Dictionary<EWarriorIntProps, uint> nowStarProps = new Dictionary<EWarriorIntProps, uint>();
         foreach (EWarriorIntProps prop in pos2Prop.Values)
@@ -190,10 +190,10 @@ public class WarriorSubShengXing : IPanelBase
         Transform tran_begin = spriteLink.GetTransform("compose");
         UIButton btn_Update = spriteLink.GetButton("UpgradeBtn");
 
-        uint limitLv = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.eFunctionLevelOpen_WarriorInfo_UpgradePanel).m_Lev;
+        uint limitLv = ConfigInstance.Instance().GetBtnLevCtrById(EFunctionLevelOpenType.EFLOT_Dizi_ShengXin).m_Lev;
         // Below the unlock level the cost strip is hidden and the button disabled. The early
         // return leaves the click handler unset on this pass.
-        if (warriorInfo.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Lv) < limitLv)
+        if (warriorInfo.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level) < limitLv)
         {
             tran_begin.gameObject.SetActive(false);
             LanguageManager.Instance.SetSpriteTextWithStringId(MaxStarLabel, "static.shengxinglevellimit", limitLv);
@@ -205,9 +205,9 @@ public class WarriorSubShengXing : IPanelBase
             btn_Update.isEnabled = true;
         }
 
-        if (warriorInfo.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Star) < ConfigInstance.Instance().SCGetConstantValueById(143))
+        if (warriorInfo.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars) < ConfigInstance.Instance().SCGetConstantValueById(143))
         {
-            WarriorUpgradeStarTemplate template = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetWarriorUpgradeStarConsumByStarAndQualily(itemBase.Quality, warriorInfo.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Star));
+            WarriorUpgradeStarTemplate template = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetWarriorUpgradeStarConsumByStarAndQualily(itemBase.Quality, warriorInfo.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
             if (template == null)
             {
                 return;
@@ -223,7 +223,7 @@ public class WarriorSubShengXing : IPanelBase
             if (warriorInfo.warrior.templateId == HeroData.Instance.GetHeroWarrior().warrior.templateId)
             {
                 //主角升星
-                uint walletId = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetLeaderWarriorUpgradeStarConsumtionIdByLevel(warriorInfo.warrior.GetIntProp(EWarriorIntProps.eWarriorIntProp_Star));
+                uint walletId = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorUpgradeStar) as WarriorUpgradeStarConfig).GetLeaderWarriorUpgradeStarConsumtionIdByLevel(warriorInfo.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
             
                 if (walletId != 0)
                 {
@@ -267,7 +267,7 @@ public class WarriorSubShengXing : IPanelBase
                 }
 
                 //消耗魂
-                RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.eItemFeatureType_Warrior, itemBase.ItemID);
+                RobInfoBase robInfo = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Item) as ItemConfig).GetRobInfoByEquleFlag(EItemType.IT_CardFragment, itemBase.ItemID);
                 if (template.soulConsum > 0 && robInfo != null)
                 {
                     // Only the first fragment of the rob info is charged as the soul cost.
@@ -278,7 +278,7 @@ public class WarriorSubShengXing : IPanelBase
                 //消耗货币
                 if (template.coinConsum > 0)
                 {
-                    bool isEnough = InitPropCost(beginNum, EConsumptionParams.eConsumptionParam_YinliangDarkCoin, template.coinConsum);
+                    bool isEnough = InitPropCost(beginNum, EConsumptionParams.CP_Coin, template.coinConsum);
                     beginNum++;
                 }
             }

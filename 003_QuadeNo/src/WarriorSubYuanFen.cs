@@ -239,13 +239,13 @@ public class WarriorSubYuanFen : IPanelBase
 
                     switch (multiWarriorKarmaBase.effectType)
                     {
-                        case (uint)data.EWarriorIntProps.ewip_Addition_PhysicAtk:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_PhysicDef:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_SpellAtk:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_SpellDef:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_HP:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_Accuracy:
-                        case (uint)data.EWarriorIntProps.ewip_Addition_Dodge:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_OutterPower:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_StaminaPower:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_InnerPower:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Defence:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Blood:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Hit:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Dodge:
                             {
                                 // Stored as a fraction of PERCENT_BASE; a value equal to a tenth
                                 // of PERCENT_BASE shows as "10.00".
@@ -255,10 +255,10 @@ public class WarriorSubYuanFen : IPanelBase
                                 karmaStr += string.Format("{0}+{1}%", LanguageManager.Instance.GetTextById(string.Empty + (data.EWarriorIntProps)multiWarriorKarmaBase.effectType), rate);
                             }
                             break;
-                        case (uint)data.EWarriorIntProps.EWIP_CRITICAL:
-                        case (uint)data.EWarriorIntProps.EWIP_CRITDEF:
-                        case (uint)data.EWarriorIntProps.EWIP_PARRY:
-                        case (uint)data.EWarriorIntProps.EWIP_PARRYDEF:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Crit:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Tenacity:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Shove:
+                        case (uint)data.EWarriorIntProps.WarriorIntProps_Wreck:
                             {
                                 // These props are flat amounts and are shown raw, without a
                                 // percent sign.
@@ -297,7 +297,7 @@ public class WarriorSubYuanFen : IPanelBase
             ItemBase karmaItemBase = ConfigInstance.Instance().GetItem(karmaBase.objId);
 
             // Bonds whose object is missing or is a special-buff item are left out entirely.
-            if (null == karmaItemBase || karmaItemBase.ItemType == (uint)ItemBase.EItemType.ewithSpecialBuff)
+            if (null == karmaItemBase || karmaItemBase.ItemType == (uint)data.EItemType.IT_Usable)
             {
                 continue;
             }
@@ -308,7 +308,7 @@ public class WarriorSubYuanFen : IPanelBase
 
             bool meetCondition = false;
             // 武将
-            if (karmaItemBase.ItemType == (uint)ItemBase.EItemType.EIT_HERO)
+            if (karmaItemBase.ItemType == (uint)data.EItemType.IT_Card)
             {
                 // Met only when the partner is owned and placed, and the warrior shown is placed
                 // too.
@@ -334,13 +334,13 @@ public class WarriorSubYuanFen : IPanelBase
                 }
             }
             // 技能
-            else if (karmaItemBase.ItemType == (uint)ItemBase.EItemType.EIT_SKILL)
+            else if (karmaItemBase.ItemType == (uint)data.EItemType.IT_Skill)
             {
                 // Met if any skill slot holds a skill with the bond's template id; slots resolving
                 // to no skill are skipped.
                 foreach (WrapPBUniqueId id in warrior.warrior.skillSlots.Values)
                 {
-                    data.PBSkill skill = HeroData.Instance.GetBagByType(data.EBagType.Skill).GetWrapSkill(id).skill;
+                    data.PBSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id).skill;
                     if (null == skill)
                     {
                         continue;
@@ -361,12 +361,12 @@ public class WarriorSubYuanFen : IPanelBase
                 }
             }
             // 装备
-            else if (karmaItemBase.ItemType == (uint)ItemBase.EItemType.EIT_EQUIP)
+            else if (karmaItemBase.ItemType == (uint)data.EItemType.IT_Equip)
             {
                 // Met if any equipped item has the bond's template id.
                 foreach (WrapPBUniqueId id in warrior.warrior.equipSlots.Values)
                 {
-                    data.PBEquip skill = HeroData.Instance.GetBagByType(data.EBagType.Equip).GetWrapEquip(id).equip;
+                    data.PBEquip skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(id).equip;
                     if (skill.template_id == karmaItemBase.ItemID)
                     {
                         meetCondition = true;
@@ -389,22 +389,22 @@ public class WarriorSubYuanFen : IPanelBase
             {
                 switch (karmaBase.effectPropType)
                 {
-                    case (uint)data.EWarriorIntProps.ewip_Addition_PhysicAtk:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_PhysicDef:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_SpellAtk:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_SpellDef:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_HP:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_Accuracy:
-                    case (uint)data.EWarriorIntProps.ewip_Addition_Dodge:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_OutterPower:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_StaminaPower:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_InnerPower:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Defence:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Blood:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Hit:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Dodge:
                         {
                             string strVal = ((float)karmaBase.effectPropVal / (float)Consts.PERCENT_BASE * 100f).ToString("f2");
                             karmaStr += string.Format("{0}+{1}%", LanguageManager.Instance.GetTextById(string.Empty + (data.EWarriorIntProps)karmaBase.effectPropType), strVal);
                             break;
                         }
-                    case (uint)data.EWarriorIntProps.EWIP_CRITICAL:
-                    case (uint)data.EWarriorIntProps.EWIP_CRITDEF:
-                    case (uint)data.EWarriorIntProps.EWIP_PARRY:
-                    case (uint)data.EWarriorIntProps.EWIP_PARRYDEF:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Crit:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Tenacity:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Shove:
+                    case (uint)data.EWarriorIntProps.WarriorIntProps_Wreck:
                         {
                             karmaStr += string.Format("{0}+{1}", LanguageManager.Instance.GetTextById(string.Empty + (data.EWarriorIntProps)karmaBase.effectPropType), karmaBase.effectPropVal);
                             break;

@@ -19,11 +19,11 @@ public class WarriorUpQualityPropDetail : MonoBehaviour
     void Awake()
     {
         spritelink = gameObject.GetComponent<SpriteLink>();
-        idx2Props[0] = data.EWarriorIntProps.EWIP_Force;
-        idx2Props[1] = data.EWarriorIntProps.EWIP_Endurance;
-        idx2Props[2] = data.EWarriorIntProps.EWIP_Agility;
-        idx2Props[3] = data.EWarriorIntProps.EWIP_Intelligence;
-        idx2Props[4] = data.EWarriorIntProps.EWIP_Potential;
+        idx2Props[0] = data.EWarriorIntProps.WarriorIntProps_OutterPower;
+        idx2Props[1] = data.EWarriorIntProps.WarriorIntProps_StaminaPower;
+        idx2Props[2] = data.EWarriorIntProps.WarriorIntProps_AgilityPower;
+        idx2Props[3] = data.EWarriorIntProps.WarriorIntProps_InnerPower;
+        idx2Props[4] = data.EWarriorIntProps.WarriorIntProps_Potentiality;
     }
 
     /// <summary>

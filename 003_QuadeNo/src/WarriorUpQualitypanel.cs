@@ -15,11 +15,11 @@ public class WarriorUpQualitypanel : MonoBehaviour
 
         // Order matters: values are captured in this order and passed to
         // WarriorUpQualityPropDetail, which maps them by index.
-        idx2Props.Add(data.EWarriorIntProps.EWIP_Force);
-        idx2Props.Add(data.EWarriorIntProps.EWIP_Endurance);
-        idx2Props.Add(data.EWarriorIntProps.EWIP_Agility);
-        idx2Props.Add(data.EWarriorIntProps.EWIP_Intelligence);
-        idx2Props.Add(data.EWarriorIntProps.EWIP_Potential);
+        idx2Props.Add(data.EWarriorIntProps.WarriorIntProps_OutterPower);
+        idx2Props.Add(data.EWarriorIntProps.WarriorIntProps_StaminaPower);
+        idx2Props.Add(data.EWarriorIntProps.WarriorIntProps_AgilityPower);
+        idx2Props.Add(data.EWarriorIntProps.WarriorIntProps_InnerPower);
+        idx2Props.Add(data.EWarriorIntProps.WarriorIntProps_Potentiality);
 }
 
     void Init()

@@ -341,7 +341,7 @@ public class WorldBossBase : IAdventureBase
         // The protection option is locked below the VIP level configured for
         // EVCT_WORLDBOSS_PROTECT. While locked, the required level is shown and the cost is left
         // empty.
-        if ( ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.EVCT_WORLDBOSS_PROTECT, ref vip) )
+        if ( ConfigInstance.Instance().GetOpenFuncVIPLevel(EVIPControlType.VCT_UseScapegoatBaby, ref vip) )
         {
             if (vip > ConfigInstance.Instance().GetMyVIPLV())
             {
@@ -574,7 +574,7 @@ public class WorldBossBase : IAdventureBase
                     // The boss id modulo BOSSID_OFFSET picks the reward row.
                     awardInfo.text = "" + LuaCalcValue.CalcGetWorldBossLastHurtReward(mb.leaderInfo.level, (data.boss_id % (uint)BossId.BOSSID_OFFSET));
                     // The lookup may answer later and writes the nickname into finalAttack.
-                    LocalCacheInfoController.Instance.GetPlayerBaseInfo((int)data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), finalAttack);
+                    LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), finalAttack);
                 }
             }
         }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using data;
-using jsonDll;
-using LuaInterface;
 
 /// <summary>
 /// Entry data for the world-boss adventure.

@@ -187,11 +187,11 @@ public class WorldBossRankController : MonoBehaviour
                         rewardLabel.text = string.Empty + LuaCalcValue.CalcGetWorldBossLastHurtReward(data.my_hurt, (data.boss_id % (uint)BossId.BOSSID_OFFSET));
 
                         SetRankListHurtInfo(hurtLabel, data.last_hurt, bossMaxHP);
-                        LocalCacheInfoController.Instance.GetPlayerBaseInfo((int)data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), nameLabel);
+                        LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.last_hurt_role, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), nameLabel);
 
                         // isInRank is only ever set to true. Once this player appears in any
                         // reply, the rank hint stays hidden.
-                        if (data.last_hurt_role == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.ERIV_ROLE_ID))
+                        if (data.last_hurt_role == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.RV_INT_RoleId))
                         {
                             isInRank = true;
                         }
@@ -203,9 +203,9 @@ public class WorldBossRankController : MonoBehaviour
                         rewardLabel.text = string.Empty + LuaCalcValue.CalcGetWorldBossReward(data.hurt_info[i].hurt, (data.boss_id % (uint)BossId.BOSSID_OFFSET));
 
                         SetRankListHurtInfo(hurtLabel, data.hurt_info[i].hurt, bossMaxHP);
-                        LocalCacheInfoController.Instance.GetPlayerBaseInfo((int)data.hurt_info[i].role_id, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), nameLabel);
+                        LocalCacheInfoController.Instance.GetPlayerBaseInfo(data.hurt_info[i].role_id, new GetPlayerBaseInfoDelegate(OnPlayerBaseInfoGot), nameLabel);
 
-                        if (data.hurt_info[i].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.ERIV_ROLE_ID))
+                        if (data.hurt_info[i].role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(global::data.ERoleIntVars.RV_INT_RoleId))
                         {
                             isInRank = true;
                         }

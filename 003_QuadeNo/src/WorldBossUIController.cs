@@ -196,8 +196,8 @@ public class WorldBossUIController : IPanelBase
 
         // The price shown here is worked out once on start, and worked out again when the button
         // is clicked, so the dialog shows the price at that moment.
-        uint bonus = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.EPlayBehaviorType_WorldBoss_BonusNum, (EConsumptionParams)bonusPair.first, bonusPair.second);
-        uint revive = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.EPlayBehaviorType_WorldBoss_Rreceive, (EConsumptionParams)revivePair.first, revivePair.second);
+        uint bonus = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_WorldBossAddAttack, (EConsumptionParams)bonusPair.first, bonusPair.second);
+        uint revive = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_WorldBossRevive, (EConsumptionParams)revivePair.first, revivePair.second);
         bonusCost.text = "" + bonus;
         reviveCost.text = "" + revive;
 
@@ -240,7 +240,7 @@ public class WorldBossUIController : IPanelBase
 
     void OnClickBounsBtn()
     {
-        uint cost = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.EPlayBehaviorType_WorldBoss_BonusNum, (EConsumptionParams)bonusPair.first, bonusPair.second);
+        uint cost = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_WorldBossAddAttack, (EConsumptionParams)bonusPair.first, bonusPair.second);
         GameSceneController.Instance.ShowCostModalDialogByParam(
             GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
             ERemindTipType.WorldBoss_Bonus,
@@ -264,7 +264,7 @@ public class WorldBossUIController : IPanelBase
 
     void OnClickReviveBtn()
     {
-        uint revive = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.EPlayBehaviorType_WorldBoss_Rreceive, (EConsumptionParams)revivePair.first, revivePair.second);
+        uint revive = (uint)HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_WorldBossRevive, (EConsumptionParams)revivePair.first, revivePair.second);
         GameSceneController.Instance.ShowCostModalDialogByParam(
             GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
             ERemindTipType.WorldBoss_Receive,
@@ -427,7 +427,7 @@ public class WorldBossUIController : IPanelBase
         aniPlay.Play(Consts.AnimName_01DaiJi, 1.0f);
 
         // role
-        FightAnimaBase ffAnim = ConfigInstance.Instance().GetFightAnimaById(System.UInt32.Parse(HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWarriorIntProps_Gender).ToString() + HeroData.Instance.GetHeroIntProp(EWarriorIntProps.EWarriorIntProps_Job).ToString()));
+        FightAnimaBase ffAnim = ConfigInstance.Instance().GetFightAnimaById(System.UInt32.Parse(HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender).ToString() + HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Job).ToString()));
         GameObject heroObj = BoneAnimationElvatoManager.Instance().CreateNewAnimGOByResourceName(ffAnim.m_PrefabPath);
 
         GameObject name = new GameObject("Name");
@@ -638,7 +638,7 @@ public class WorldBossUIController : IPanelBase
             // Picks are random with replacement, so repeats and the player's own role are dropped,
             // and fewer than startNum attackers may appear.
             WorldBossAttackRoleUnit unit = attackRoles[UnityEngine.Random.Range(0, attackRoles.Count)];
-            if(!nowList.ContainsKey(unit.info.role_id) && unit.info.role_id != HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ERoleIntVars_Id))
+            if(!nowList.ContainsKey(unit.info.role_id) && unit.info.role_id != HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
             {
                 nowList[unit.info.role_id] = unit.info;
             }

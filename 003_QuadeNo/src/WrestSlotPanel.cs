@@ -69,7 +69,7 @@ public class WrestSlotPanel : IPanelBase
         {
             LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("totalreward"), "0");
         }
-        uint myId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID);
+        uint myId = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
         Dictionary<uint, uint> tempDic = new Dictionary<uint,uint>();
         for (int i = 0; i < slotData.info.Count; ++i)
         {
@@ -460,8 +460,8 @@ public class WrestSlotPanel : IPanelBase
         // Daily allowance is the constant plus bought free challenges; the remaining count is
         // allowance minus used, e.g. 5 + 2 - 3 shows "4/7". Unsigned subtraction wraps if more
         // have been used than allowed.
-        uint freeChallengeTimes = ConfigInstance.Instance().SCGetConstantValueById(2533) + HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_WRESTSLOT_FREE_CHALLENGE_TIMES);
-        uint haveChallengeTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_WRESTSLOT_CHALLENGE_TIMES);
+        uint freeChallengeTimes = ConfigInstance.Instance().SCGetConstantValueById(2533) + HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes);
+        uint haveChallengeTimes = HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_WrestSlotTime);
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("times"), string.Empty + (freeChallengeTimes - haveChallengeTimes) + "/" + freeChallengeTimes);
     }
 
@@ -471,7 +471,7 @@ public class WrestSlotPanel : IPanelBase
         if (!allSlotInfo.ContainsKey(slotId)) return;
         uint roleId = allSlotInfo[slotId].roleId;
         // Empty slots and the player's own slot open no detail view.
-        if (roleId == 0 || roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID)) return;
+        if (roleId == 0 || roleId == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId)) return;
         PBHero compreAll = new PBHero();
         compreAll.id = roleId;
         compreAll.type = 1;
@@ -545,9 +545,9 @@ public class WrestSlotPanel : IPanelBase
         uint slotId = (uint)go.GetComponent<UIButtonMessage>().data;
         // Challenging an occupied slot needs a remaining challenge; taking an empty slot is always
         // allowed and costs nothing here.
-        if (allSlotInfo[slotId].roleId != 0 && HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_WRESTSLOT_CHALLENGE_TIMES) >= HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.ROLE_DAILY_WRESTSLOT_FREE_CHALLENGE_TIMES) + ConfigInstance.Instance().SCGetConstantValueById(2533))
+        if (allSlotInfo[slotId].roleId != 0 && HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_WrestSlotTime) >= HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes) + ConfigInstance.Instance().SCGetConstantValueById(2533))
         {
-            FastBuyController.Instance.SetInitParam(EFastBuyType.ET_Wres_Count, ERemindTipType.FB_Wrest_ChallengeTimes, null);
+            FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_WrestSlotTimes, ERemindTipType.FB_Wrest_ChallengeTimes, null);
             return;
         }
         FightController.Instance.StartFight(FightType.WrestSlot, slotId);
@@ -588,7 +588,7 @@ public class WrestSlotPanel : IPanelBase
         }
         // Any notice about another player resets mySlotId to 0 even when it concerns a different
         // slot.
-        if (data.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.ROLE_INT_ID))
+        if (data.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             mySlotId = data.id;
             SetSafeAreaInfo(false);
@@ -607,8 +607,8 @@ public class WrestSlotPanel : IPanelBase
     // 安全区信息
     public void SetSafeAreaInfo(bool siteOnSafeArea)
     {
-        RoleBase roleCfg = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp((int)EWarriorIntProps.WAR_INT_JOB),
-            HeroData.Instance.GetHeroWarrior().warrior.GetIntProp((int)EWarriorIntProps.WAR_INT_GENDER),
+        RoleBase roleCfg = ConfigInstance.Instance().GetRole(ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Job),
+            HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Gender),
             HeroData.Instance.HeroLevel));
         if (roleCfg == null)
             return;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System;
 using data;
-using GSGame.Sound;
 using System.Collections.Generic;
 
 /// <summary>
@@ -68,7 +67,7 @@ public class WuLinAnecdotesBase : IAdventureBase
         stateText = spriteLink.GetSpriteText("state");
 
         itemIcon01 = spriteLink.GetPackedSprite("icon01");
-        UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.EPAT_COIN);
+        UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.PAT_Coin);
         itemIcon02 = spriteLink.GetPackedSprite("icon02");
         quality01 = spriteLink.GetPackedSprite("quality01");
         quality02 = spriteLink.GetPackedSprite("quality02");
@@ -224,10 +223,10 @@ public class WuLinAnecdotesBase : IAdventureBase
                     msg.functionName = "OnClickOnlineGiftWithRead";
                     msg.target = gameObject;
                     rewardItem01.text = "+" + signInRewardTem.m_Coin;
-                    UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.EPAT_COIN);
+                    UIHelper.InitRewardParamSprite(itemIcon01, EParamAwardType.PAT_Coin);
                     LanguageManager.Instance.SetSpriteTextWithStringId(rewardItem02, "static.wulinAnecdotes.mysterious");
                     UIHelper.InitSprite(itemIcon02, "Texture02/02Items", "052ShengMi");
-                    UIHelper.SetQualitySpriteByQuality(quality02, (uint)EItemQuality.ITEM_QUALITY_ORANGE);
+                    UIHelper.SetQualitySpriteByQuality(quality02, (uint)EItemQuality.IQ_GOLDEN);
                     break;
                 case WuLinAnecdotesState.HasBrowseWithReward:
                     sleepTime.text = string.Empty;
@@ -253,7 +252,7 @@ public class WuLinAnecdotesBase : IAdventureBase
                     rewardItem01.text = "+" + signInRewardTem.m_Coin;
                     LanguageManager.Instance.SetSpriteTextWithStringId(rewardItem02, "static.wulinAnecdotes.mysterious");
                     UIHelper.InitSprite(itemIcon02, "Texture02/02Items", "052ShengMi");
-                    UIHelper.SetQualitySpriteByQuality(quality02, (uint)EItemQuality.ITEM_QUALITY_ORANGE);
+                    UIHelper.SetQualitySpriteByQuality(quality02, (uint)EItemQuality.IQ_GOLDEN);
                     break;
                 default:
                     break;

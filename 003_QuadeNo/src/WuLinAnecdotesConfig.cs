@@ -110,7 +110,10 @@ public class WuLinAnecdotesConfig : QuadeNoConfigBase
         {
             try
             {
-                allAnecdotesInfos = (Dictionary<uint, uint>)MiniJSON.jsonDecode(sAnecdotesInfo);
+                foreach (KeyValuePair<string, object> kv in (Dictionary<string, object>)MiniJSON.jsonDecode(sAnecdotesInfo))
+                {
+                    allAnecdotesInfos.Add(uint.Parse(kv.Key), Convert.ToUInt32(kv.Value));
+                }
             }
             catch (Exception e)
             {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GSGame.Table;
 using data;
 using System;
 

@@ -193,7 +193,7 @@ public class CheckPlayerInfoController : IPanelBase
 
     private void ShowPlayerSignInfo()
     {
-        string signStr = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.ERSV_Sign);
+        string signStr = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.RV_STR_TextSignature);
         if (String.IsNullOrEmpty(signStr))
         {
             LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("sign"), "static.sign",
@@ -204,8 +204,8 @@ public class CheckPlayerInfoController : IPanelBase
             LanguageManager.Instance.SetSpriteTextWithStringId(spriteLink.GetSpriteText("sign"), "static.sign", signStr);
         }
         //语音
-        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.ERSV_Voice);
-        uint length = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_VoiceLength);
+        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.RV_STR_VoiceSignature);
+        uint length = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_VoiceSignatureLength);
 
         // Both empty voice and zero length are needed to show 0"; a voice name with length 0 still
         // wires the play button.
@@ -217,7 +217,7 @@ public class CheckPlayerInfoController : IPanelBase
         {
             // Voice files live under the viewer's own role id, not the viewed player's, in an AV
             // folder.
-            string dirPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleID) + "/AV";
+            string dirPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
             if (!Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
@@ -386,9 +386,9 @@ public class CheckPlayerInfoController : IPanelBase
         isPlaying = true;
 
         spriteLink.GetPackedSprite("anim").gameObject.SetActive(true);
-        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.ERSV_Voice);
-        uint length = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_VoiceLength);
-        string dirPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleID) + "/AV";
+        string voice = player.allInfo.GetRoleStringVarsInRolePropertiesTransfer(data.ERoleStringVars.RV_STR_VoiceSignature);
+        uint length = player.allInfo.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_VoiceSignatureLength);
+        string dirPath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
         string Path = dirPath + "/" + voice;
         // Native playback runs only on Android and iOS; elsewhere just the animation and the wait
         // run.
@@ -416,7 +416,7 @@ public class CheckPlayerInfoController : IPanelBase
         {
             spriteLink.GetPackedSprite("anim").gameObject.SetActive(false);
         }
-        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.ERIV_RoleID) + "/AV";
+        string amrFilePath = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) + "/AV";
 
         DirectoryInfo di = new DirectoryInfo(amrFilePath);
         FileInfo[] fi = di.GetFiles();

@@ -42,6 +42,7 @@ public class UISprite : UIWidget
     public UIAtlas atlas;
     public string spriteName = "";
     public float brightness;
+    public float fillAmount = 1f;
 
     // Takes the size of the sprite in its atlas.
     public override void MakePixelPerfect()

@@ -116,6 +116,7 @@ namespace UnityEngine
                     case "type":
                         GameObject target = Find(path);
                         if (target == null) return "no object " + path + "\n";
+                        if (!target.activeInHierarchy) return "object " + path + " is not active\n";
                         if (ActOnWidget != null && ActOnWidget(target, cmd, cmd == "type" ? text : null)) break;
                         if (cmd == "type") return "nothing to type into at " + path + "\n";
                         target.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);

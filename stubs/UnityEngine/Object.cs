@@ -49,7 +49,6 @@ namespace UnityEngine
         public override int GetHashCode() { return m_Id; }
 
         public static void Destroy(Object obj) { Engine.DestroyLater(obj); }
-        public static void Destroy(Object obj, float t) { Engine.DestroyLater(obj); }
         public static void DestroyObject(Object obj) { Engine.DestroyLater(obj); }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { Engine.DestroyNow(obj); }
@@ -89,23 +88,17 @@ namespace UnityEngine
                 return copy;
             }
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
-            GameObject root = CloneTree(go ?? comp.gameObject, null, map);
+            GameObject src = go ?? comp.gameObject;
+            GameObject root = CloneTree(src, null, map);
             root.name = root.name + "(Clone)";
+            root.transform.m_LocalPosition = src.transform.position;
+            root.transform.m_LocalRotation = src.transform.rotation;
             foreach (KeyValuePair<Object, Object> pair in map) CopyFields(pair.Key, pair.Value, map);
-            root.m_IsPrefab = false;
             foreach (GameObject g in Engine.Walk(root)) g.m_IsPrefab = false;
             Engine.Roots.Add(root);
             Engine.Refresh(root);
             return map[original];
         }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object copy = Instantiate(original);
-            Transform t = copy is GameObject ? ((GameObject)copy).transform : copy is Component ? ((Component)copy).transform : null;
-            if (t != null) { t.position = position; t.rotation = rotation; }
-            return copy;
-        }
-
         // Copies the objects and components of a tree (held as a template until the fields are copied).
         static GameObject CloneTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
         {

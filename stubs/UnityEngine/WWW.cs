@@ -85,6 +85,8 @@ namespace UnityEngine
                 if (uri.IsFile) { m_Bytes = File.ReadAllBytes(uri.LocalPath); return; }
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
                 request.Timeout = 30000;
+                request.Proxy = null;
+                request.ServicePoint.Expect100Continue = false;
                 if (postData != null)
                 {
                     request.Method = "POST";

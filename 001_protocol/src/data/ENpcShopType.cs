@@ -19,7 +19,14 @@ namespace data
     ENpcShop_High = 1,
     
     [global::ProtoBuf.ProtoEnum(Name=@"ENpcShop_Super", Value=2)]
-    ENpcShop_Super = 2
+    ENpcShop_Super = 2,
+    
+    /// <summary>
+    /// No shop. Not a wire value (zero is ENpcShop_Low); callers compare against it to skip an
+    /// empty entry.
+    /// </summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"ENpcShop_None", Value=-1)]
+    ENpcShop_None = -1
   }
   
 }

@@ -179,7 +179,31 @@ namespace data
     PT_49 = 49,
             
     [global::ProtoBuf.ProtoEnum(Name = @"PT_YingYongHui", Value = 50)]
-    PT_YingYongHui = 50
+    PT_YingYongHui = 50,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_PPS", Value = 51)]
+    PT_PPS = 51,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_WanDouJia", Value = 52)]
+    PT_WanDouJia = 52,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_XunLei", Value = 53)]
+    PT_XunLei = 53,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_Sina", Value = 54)]
+    PT_Sina = 54,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_YmIosNewCmgc", Value = 55)]
+    PT_YmIosNewCmgc = 55,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_YmAndroidApp", Value = 56)]
+    PT_YmAndroidApp = 56,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_YmAndroidAppNewCmgc", Value = 57)]
+    PT_YmAndroidAppNewCmgc = 57,
+            
+    [global::ProtoBuf.ProtoEnum(Name = @"PT_YmHtml5NewCmgc", Value = 58)]
+    PT_YmHtml5NewCmgc = 58
   }
 
 }

@@ -504,6 +504,12 @@ namespace data
         [ProtoEnum(Name = "ESIT_GambleRaffle", Value = 1)]
         ESIT_GambleRaffle = 1,
 
+        /// <summary>
+        /// 首充
+        /// </summary>
+        [ProtoEnum(Name = "ESIT_FirstRecharge", Value = 2)]
+        ESIT_FirstRecharge = 2,
+
     }
 
     /// <summary>
@@ -1123,6 +1129,30 @@ namespace data
         /// </summary>
         [ProtoEnum(Name = "WarriorIntProps_Aptitudes", Value = 847)]
         WarriorIntProps_Aptitudes = 847,
+
+        /// <summary>
+        /// 命中 (the fight attribute EFightBasePro_EMP_Hit; karma effects and detail rows name it)
+        /// </summary>
+        [ProtoEnum(Name = "WarriorIntProps_Hit", Value = 830)]
+        WarriorIntProps_Hit = 830,
+
+        /// <summary>
+        /// 闪避 (EFightBasePro_EMP_Dodge)
+        /// </summary>
+        [ProtoEnum(Name = "WarriorIntProps_Dodge", Value = 831)]
+        WarriorIntProps_Dodge = 831,
+
+        /// <summary>
+        /// 韧性 (EFightBasePro_EMP_Tenacity)
+        /// </summary>
+        [ProtoEnum(Name = "WarriorIntProps_Tenacity", Value = 832)]
+        WarriorIntProps_Tenacity = 832,
+
+        /// <summary>
+        /// 破击 (EFightBasePro_EMP_Wreck)
+        /// </summary>
+        [ProtoEnum(Name = "WarriorIntProps_Wreck", Value = 833)]
+        WarriorIntProps_Wreck = 833,
     }
 
     /// <summary>

@@ -360,7 +360,17 @@ namespace data {
     [global::ProtoBuf.ProtoEnum(Name=@"ClientType_49_Android", Value=54)]
     ClientType_49_Android = 54,
     [global::ProtoBuf.ProtoEnum(Name=@"ClientType_YingYongHui_Android", Value=55)]
-    ClientType_YingYongHui_Android = 55
+    ClientType_YingYongHui_Android = 55,
+    [global::ProtoBuf.ProtoEnum(Name=@"ClientType_UnionBaoPai", Value=56)]
+    ClientType_UnionBaoPai = 56,
+    [global::ProtoBuf.ProtoEnum(Name=@"ClientType_Amazon_Android", Value=57)]
+    ClientType_Amazon_Android = 57,
+    [global::ProtoBuf.ProtoEnum(Name=@"ClientType_Huizi_Android", Value=58)]
+    ClientType_Huizi_Android = 58,
+    [global::ProtoBuf.ProtoEnum(Name=@"ClientType_Web", Value=59)]
+    ClientType_Web = 59,
+    [global::ProtoBuf.ProtoEnum(Name=@"ClientType_Android", Value=60)]
+    ClientType_Android = 60
   }
   
   /// <summary>

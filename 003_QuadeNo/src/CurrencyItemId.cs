@@ -1,0 +1,7 @@
+/// <summary>
+/// Items that are spent like money.
+/// </summary>
+public enum CurrencyItemId
+{
+    KeZhanGoldItemID = (int)EN_ItemId.SummonItemId,
+}

@@ -1,0 +1,754 @@
+using UnityEngine;
+using System.Collections.Generic;
+using data;
+
+/// <summary>
+/// Scene root of 04_Game. The game scene has one UI camera. Panels and dialogs share one stack on
+/// the GS_UI_MAIN anchor, with the main menu at its bottom: ShowGO puts a panel on top, DestroyGO
+/// and CloseModalDialog take the top one away, and DestroyAllGO takes every panel away down to the
+/// main menu. The message strip, chat, fight, animations, level-up popups and the tutorial have
+/// their own anchors. Every other layer number the callers pass is the panel stack.
+/// </summary>
+public class GameSceneController : ISceneController
+{
+    /// <summary>
+    /// The game scene has one UI camera, so every camera layer is camera 0.
+    /// </summary>
+    public enum CAMERA_LAYER
+    {
+        GS_UI = 0,
+        GS_CMAP = 0,
+        GS_CMAIN = 0,
+        GS_MAIN_CANVAS = 0,
+    }
+
+    /// <summary>
+    /// Layers are numbers, and several names stand for one layer. The callers also pass the
+    /// numbers themselves: 8 is the panel stack, 10 the chat, 14 the fight scene, 15 the fight's
+    /// own dialogs and 18 the level-up popups. A number not listed with its own anchor below is
+    /// the panel stack.
+    /// </summary>
+    public enum ANCHOR_LAYER
+    {
+        // The new-message strip over the main menu.
+        GS_MESSAGE = 7,
+
+        // The panel stack: the main menu, the panels opened from it and their dialogs.
+        GS_UI_MAIN = 8,
+        GS_UI = 8,
+        GS_UI_PANEL = 8,
+        GS_PANEL = 8,
+        GS_UI_MAIN_MENU_PANEL = 8,
+        GS_UI_MODULE = 8,
+        GS_UI_MODULE_2 = 8,
+        GS_UI_POP = 8,
+        GS_UI_MIDDLE = 8,
+        GS_UI_PARENT = 8,
+        GS_TOP_MODULE = 8,
+        GS_UI_SECONDARY = 8,
+        GS_UI_MODAL = 8,
+        GS_UI_TOP = 8,
+        GS_UI_PRIORITY_DIALOG = 8,
+        BOTTOM = 8,
+
+        // Private chat, and the new-function animation of the tutorial.
+        GS_UI_MODULE_3 = 10,
+        GS_UI_MODULE_4 = 10,
+
+        // Another player's details, shown over the panels.
+        GS_UI_MESSAGE_BOX = 12,
+        GS_UI_LOWER = 12,
+
+        // The fight scene and the dialogs that end a fight.
+        GS_UI_FIGHT = 14,
+        GS_UI_FIGHT_SCENE_DIALOG = 15,
+
+        // Animations and the tutorial's guide objects.
+        GS_UI_ANIM = 16,
+        GS_UI_ANIM_ANCHOR = 16,
+
+        // Level-up popups.
+        GS_POPUP = 18,
+        GS_UI_ERROR = 18,
+
+        // The tutorial.
+        GS_UI_HELP = 19,
+    }
+
+    /// <summary>
+    /// The layers that have an anchor of their own, from the back to the front, and the names of
+    /// those anchors. The scene's UI camera holds them as its children; ISceneController orders
+    /// anchors by name, which these names keep in this order.
+    /// </summary>
+    private static readonly ANCHOR_LAYER[] OWN_ANCHOR_LAYERS =
+    {
+        ANCHOR_LAYER.GS_MESSAGE,
+        ANCHOR_LAYER.GS_UI_MAIN,
+        ANCHOR_LAYER.GS_UI_MODULE_3,
+        ANCHOR_LAYER.GS_UI_FIGHT,
+        ANCHOR_LAYER.GS_UI_FIGHT_SCENE_DIALOG,
+        ANCHOR_LAYER.GS_UI_ANIM,
+        ANCHOR_LAYER.GS_POPUP,
+        ANCHOR_LAYER.GS_UI_HELP,
+    };
+    public static readonly string[] OWN_ANCHOR_NAMES =
+    {
+        "07_Message",
+        "08_Panels",
+        "10_Chat",
+        "14_Fight",
+        "15_FightDialog",
+        "16_Anim",
+        "18_Popup",
+        "19_Help",
+    };
+
+    /// <summary>
+    /// Names under which some callers pass a camera and a layer.
+    /// </summary>
+    public static class AnchorPos
+    {
+        public const CAMERA_LAYER UPPER_LEFT = CAMERA_LAYER.GS_UI;
+    }
+
+    public static class GoType
+    {
+        public const CAMERA_LAYER GT_Common_Static = CAMERA_LAYER.GS_UI;
+    }
+
+    public static class CommonGo
+    {
+        public const ANCHOR_LAYER GC_WarriorDetailPanel = ANCHOR_LAYER.GS_UI_MAIN;
+    }
+
+    public enum ANCHOR_PANEL
+    {
+        CURRENT_PANEL = (int)ANCHOR_LAYER.GS_UI_MAIN,
+    }
+
+    public enum GAMESCENE_UILAYER
+    {
+        OTHERPANEL = (int)ANCHOR_LAYER.GS_UI_MAIN,
+    }
+
+    public enum GameObjectLayer
+    {
+        NormalMain = (int)CAMERA_LAYER.GS_UI,
+    }
+
+    public enum GameObjectRendererLayer
+    {
+        MainTop = (int)ANCHOR_LAYER.GS_UI_MAIN,
+    }
+
+    /// <summary>
+    /// The kind of object a panel shows on a layer; the layer alone decides where it goes.
+    /// </summary>
+    public enum GO_TYPE
+    {
+        STORE = 1,
+    }
+
+    /// <summary>
+    /// The module a panel belongs to; the layer alone decides where it goes.
+    /// </summary>
+    public enum GameModule
+    {
+        GM_038_FEEDBACK = 38,
+    }
+
+    /// <summary>
+    /// The camera of the modal backgrounds, which is the one UI camera.
+    /// </summary>
+    public const CAMERA_LAYER GS_MODAL_BACKGROUND = CAMERA_LAYER.GS_UI;
+
+    /// <summary>
+    /// Called with the dialog's layer and the button pressed. The dialog stays open until the
+    /// callee closes it.
+    /// </summary>
+    public delegate void NormalModalDelegate(ANCHOR_LAYER anchorLayer, ENModalButtonIndex btnIdx);
+
+    static GameSceneController instance;
+    public static GameSceneController Instance
+    {
+        get { return instance; }
+    }
+
+    CameraAnchorInfo cameraInfo;
+    Dictionary<int, AnchorDepth> layerAnchors = new Dictionary<int, AnchorDepth>();
+
+    /// <summary>
+    /// The main menu, which stays at the bottom of the panel stack.
+    /// </summary>
+    GameObject mainMenuGO;
+
+    /// <summary>
+    /// Panels hidden by HideNowPanel, in the order they were hidden.
+    /// </summary>
+    List<GameObject> hiddenObjs = new List<GameObject>();
+
+    public override void OnAwake()
+    {
+        instance = this;
+
+        cameraInfo = AllCameras[(int)CAMERA_LAYER.GS_UI];
+        for (int i = 0; i < OWN_ANCHOR_LAYERS.Length; i++)
+        {
+            AnchorDepth anchor = cameraInfo.allAnchors.Find(a => a.gameObject.name == OWN_ANCHOR_NAMES[i]);
+            if (anchor == null)
+            {
+                Debug.LogError("Anchor not found: " + OWN_ANCHOR_NAMES[i]);
+                continue;
+            }
+            layerAnchors[(int)OWN_ANCHOR_LAYERS[i]] = anchor;
+        }
+    }
+
+    protected override void OnStart()
+    {
+        BlockManager.Instance().HideLoading();
+        SoundManager.Instance().PlayGameSceneMusic();
+    }
+
+    protected override void OnDestroyCallBack()
+    {
+        base.OnDestroyCallBack();
+        instance = null;
+    }
+
+    #region layers
+
+    AnchorDepth GetAnchor(int anchorLayer)
+    {
+        AnchorDepth anchor;
+        if (layerAnchors.TryGetValue(anchorLayer, out anchor))
+        {
+            return anchor;
+        }
+        return layerAnchors[(int)ANCHOR_LAYER.GS_UI_MAIN];
+    }
+
+    /// <summary>
+    /// The object shown last on the layer, or null when the layer is empty.
+    /// </summary>
+    Transform GetTopChild(int anchorLayer)
+    {
+        Transform parent = GetAnchor(anchorLayer).transform;
+        if (parent.childCount == 0)
+        {
+            return null;
+        }
+        return parent.GetChild(parent.childCount - 1);
+    }
+
+    /// <summary>
+    /// Takes the object off its layer at once, so a ShowGO or DestroyGO later in this frame sees
+    /// the layer without it, and destroys it.
+    /// </summary>
+    void RemoveGO(Transform child)
+    {
+        hiddenObjs.Remove(child.gameObject);
+        child.parent = null;
+        GameObject.Destroy(child.gameObject);
+    }
+
+    public override void ShowGO(int cameraLayer, int anchorLayer, GameObject go)
+    {
+        UIHelper.AddGO2ExistPanel(GetAnchor(anchorLayer).gameObject, go);
+    }
+
+    public void ShowGO(uint cameraLayer, uint anchorLayer, GameObject go)
+    {
+        ShowGO((int)cameraLayer, (int)anchorLayer, go);
+    }
+
+    public void ShowGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer, GameObject go)
+    {
+        ShowGO((int)cameraLayer, (int)anchorLayer, go);
+    }
+
+    public void ShowGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType, GameObject go)
+    {
+        ShowGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer, go);
+    }
+
+    /// <summary>
+    /// Loads the prefab at prefabPath, shows a copy of it on the layer and returns the copy; null
+    /// when there is no such prefab.
+    /// </summary>
+    public GameObject ShowGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer, string prefabPath)
+    {
+        GameObject prefab = ResourceLoader.GetPrefab(prefabPath);
+        if (prefab == null)
+        {
+            Debug.LogError("Prefab not found: " + prefabPath);
+            return null;
+        }
+        GameObject go = Object.Instantiate(prefab) as GameObject;
+        ShowGO(cameraLayer, anchorLayer, go);
+        return go;
+    }
+
+    /// <summary>
+    /// Takes the top object off the layer. The main menu is never taken off.
+    /// </summary>
+    public override void DestroyGO(int cameraLayer, int anchorLayer)
+    {
+        Transform top = GetTopChild(anchorLayer);
+        if (top != null && top.gameObject != mainMenuGO)
+        {
+            RemoveGO(top);
+        }
+    }
+
+    public void DestroyGO(uint cameraLayer, uint anchorLayer)
+    {
+        DestroyGO((int)cameraLayer, (int)anchorLayer);
+    }
+
+    public void DestroyGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
+    {
+        DestroyGO((int)cameraLayer, (int)anchorLayer);
+    }
+
+    public void DestroyGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
+    {
+        DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+    }
+
+    public void DestroyGO(ANCHOR_LAYER anchorLayer, int gameModule)
+    {
+        DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+    }
+
+    /// <summary>
+    /// Takes every object off the layer; on the panel stack everything down to the main menu.
+    /// </summary>
+    public void DestroyAllGO(int cameraLayer, int anchorLayer)
+    {
+        Transform parent = GetAnchor(anchorLayer).transform;
+        for (int i = parent.childCount - 1; i >= 0; i--)
+        {
+            Transform child = parent.GetChild(i);
+            if (child.gameObject != mainMenuGO)
+            {
+                RemoveGO(child);
+            }
+        }
+    }
+
+    public void DestroyAllGO(uint cameraLayer, uint anchorLayer)
+    {
+        DestroyAllGO((int)cameraLayer, (int)anchorLayer);
+    }
+
+    public void DestroyAllGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
+    {
+        DestroyAllGO((int)cameraLayer, (int)anchorLayer);
+    }
+
+    public void DestroyAllGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
+    {
+        DestroyAllGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+    }
+
+    /// <summary>
+    /// Empties the layer, down to the main menu, and shows go on it.
+    /// </summary>
+    public void DestroyAndShow(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer, GameObject go)
+    {
+        DestroyAllGO(cameraLayer, anchorLayer);
+        ShowGO(cameraLayer, anchorLayer, go);
+    }
+
+    /// <summary>
+    /// The object shown last on the layer; on the panel stack the main menu when no panel is open.
+    /// Null when the layer is empty.
+    /// </summary>
+    public GameObject GetNowObj(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
+    {
+        Transform top = GetTopChild((int)anchorLayer);
+        return top == null ? null : top.gameObject;
+    }
+
+    public Rect GetScreenSizeOfCamera(CAMERA_LAYER cameraLayer)
+    {
+        return GetScreenSizeOfCamera((int)cameraLayer);
+    }
+
+    /// <summary>
+    /// True while a panel or dialog is open over the main menu.
+    /// </summary>
+    public bool CheckIfOpenMainUI()
+    {
+        Transform top = GetTopChild((int)ANCHOR_LAYER.GS_UI_MAIN);
+        return top != null && top.gameObject != mainMenuGO;
+    }
+
+    /// <summary>
+    /// Hides the object on top of the panel stack, as a fight starts.
+    /// </summary>
+    public void HideNowPanel()
+    {
+        Transform top = GetTopChild((int)ANCHOR_LAYER.GS_UI_MAIN);
+        if (top != null && top.gameObject.activeSelf)
+        {
+            top.gameObject.SetActive(false);
+            hiddenObjs.Add(top.gameObject);
+        }
+    }
+
+    /// <summary>
+    /// Shows again the panel HideNowPanel hid last.
+    /// </summary>
+    public void ShowNowPanel()
+    {
+        if (hiddenObjs.Count == 0)
+        {
+            return;
+        }
+        GameObject go = hiddenObjs[hiddenObjs.Count - 1];
+        hiddenObjs.RemoveAt(hiddenObjs.Count - 1);
+        if (go != null)
+        {
+            go.SetActive(true);
+        }
+    }
+
+    /// <summary>
+    /// Shows again every panel HideNowPanel hid.
+    /// </summary>
+    public void ShowHiddenObjs()
+    {
+        while (hiddenObjs.Count > 0)
+        {
+            ShowNowPanel();
+        }
+    }
+
+    #endregion
+
+    #region main menu
+
+    /// <summary>
+    /// Puts the main menu at the bottom of the panel stack, once.
+    /// </summary>
+    public void ShowMainMenu()
+    {
+        if (mainMenuGO != null)
+        {
+            return;
+        }
+        // The first role load shows it before any panel can open, so it is the bottom of the stack.
+        mainMenuGO = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_00MainMenu);
+    }
+
+    /// <summary>
+    /// Called once the role data is in. Nothing in the client reads a first count of equipment or
+    /// skills, so there is nothing to keep here.
+    /// </summary>
+    public void SetPrimiEquipNumAndSkillNum()
+    {
+    }
+
+    #endregion
+
+    #region modal dialogs
+
+    /// <summary>
+    /// Shows a dialog of the caller's own on the layer. CloseModalDialog takes it away.
+    /// </summary>
+    public void ShowCustomModalDialog(ANCHOR_LAYER anchorLayer, GameObject go)
+    {
+        ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, go);
+    }
+
+    /// <summary>
+    /// Takes the dialog or popup on top of the layer away.
+    /// </summary>
+    public void CloseModalDialog(ANCHOR_LAYER anchorLayer)
+    {
+        DestroyGO(CAMERA_LAYER.GS_UI, anchorLayer);
+    }
+
+    /// <summary>
+    /// Shows the message dialog: content, an optional title, a left button (left out when its text
+    /// is empty), a right button, and the close button when showCloseBtn is set. Each button calls
+    /// del with the layer and the button's index.
+    /// </summary>
+    public void ShowModalDialog(ANCHOR_LAYER anchorLayer, bool showCloseBtn, string content, string leftBtnText, string rightBtnText, NormalModalDelegate del, string title = "")
+    {
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, Consts.GamePrefabPath + Consts.GM_008Modal);
+        if (go == null)
+        {
+            return;
+        }
+        SpriteLink sl = go.GetComponent<SpriteLink>();
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("content"), content);
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("title"), title);
+
+        UIButton leftBtn = sl.GetButton("leftBtn");
+        leftBtn.gameObject.SetActive(!string.IsNullOrEmpty(leftBtnText));
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("leftText"), leftBtnText);
+        BindModalButton(leftBtn.gameObject, anchorLayer, ENModalButtonIndex.LEFT, del);
+
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("rightText"), rightBtnText);
+        BindModalButton(sl.GetButton("rightBtn").gameObject, anchorLayer, ENModalButtonIndex.RIGHT, del);
+
+        UIButton closeBtn = sl.GetButton("closeBtn");
+        closeBtn.gameObject.SetActive(showCloseBtn);
+        BindModalButton(closeBtn.gameObject, anchorLayer, ENModalButtonIndex.CLOSE, del);
+    }
+
+    void BindModalButton(GameObject btn, ANCHOR_LAYER anchorLayer, ENModalButtonIndex idx, NormalModalDelegate del)
+    {
+        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(btn);
+        msg.target = gameObject;
+        msg.functionName = "OnClickModalBtn";
+        msg.data = new object[] { anchorLayer, idx, del };
+    }
+
+    void OnClickModalBtn(GameObject btn)
+    {
+        object[] data = btn.GetComponent<UIButtonMessage>().data as object[];
+        NormalModalDelegate del = (NormalModalDelegate)data[2];
+        if (del != null)
+        {
+            del((ANCHOR_LAYER)data[0], (ENModalButtonIndex)data[1]);
+        }
+    }
+
+    /// <summary>
+    /// Asks the player to confirm a cost before sure runs with data, unless the player has turned
+    /// this reminder off, in which case sure runs at once. A ticked "noRemind" box turns it off.
+    /// </summary>
+    public void ShowCostModalDialogByParam(ANCHOR_LAYER anchorLayer, ERemindTipType remindType, EConsumptionParams costType, uint cost, object data, string text, OnClickSureDelegate sure)
+    {
+        if (!SystemConfigSave.Instance().CheckShouldRemind(remindType))
+        {
+            sure(data);
+            return;
+        }
+
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, Consts.GamePrefabPath + Consts.GM_035ConsumeModal);
+        if (go == null)
+        {
+            return;
+        }
+        SpriteLink sl = go.GetComponent<SpriteLink>();
+        string costText = LanguageManager.Instance.GetTextById(costType.ToString()) + cost;
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("content"), string.IsNullOrEmpty(text) ? costText : text + "\n" + costText);
+
+        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("sureBtn").gameObject);
+        msg.target = gameObject;
+        msg.functionName = "OnClickCostSure";
+        msg.data = new object[] { anchorLayer, remindType, data, sure, sl.GetCheckBox("noRemind") };
+
+        msg = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("cancelBtn").gameObject);
+        msg.target = gameObject;
+        msg.functionName = "OnClickCostCancel";
+        msg.data = anchorLayer;
+    }
+
+    /// <summary>
+    /// As ShowCostModalDialogByParam, with the cost taken from the consumption's first parameter.
+    /// </summary>
+    public void ShowCostModalDialogByConsumptionId(ANCHOR_LAYER anchorLayer, ERemindTipType remindType, uint consumptionId, object data, string text, OnClickSureDelegate sure)
+    {
+        ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(consumptionId);
+        PBUIntPair cost = consumption.GetFirstConsumptionParam();
+        ShowCostModalDialogByParam(anchorLayer, remindType, (EConsumptionParams)cost.first, cost.second, data, text, sure);
+    }
+
+    void OnClickCostSure(GameObject btn)
+    {
+        object[] data = btn.GetComponent<UIButtonMessage>().data as object[];
+        UIToggle noRemind = data[4] as UIToggle;
+        if (noRemind != null && noRemind.value)
+        {
+            SystemConfigSave.Instance().CloseRemindTip((ERemindTipType)data[1]);
+        }
+        CloseModalDialog((ANCHOR_LAYER)data[0]);
+        ((OnClickSureDelegate)data[3])(data[2]);
+    }
+
+    void OnClickCostCancel(GameObject btn)
+    {
+        CloseModalDialog((ANCHOR_LAYER)btn.GetComponent<UIButtonMessage>().data);
+    }
+
+    #endregion
+
+    #region notices, rewards and animations
+
+    public void ShowError(string text)
+    {
+        ShowErrorGO(text);
+    }
+
+    /// <summary>
+    /// A line of text of the given size that rises from the middle of the screen and goes away.
+    /// </summary>
+    public void ShowNotice(string text, int size)
+    {
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_ANIM, Consts.GamePrefabPath + Consts.GM_RewardGO);
+        if (go == null)
+        {
+            return;
+        }
+        UILabel label = NGUITools.GetComponentInChildren<UILabel>(go);
+        label.fontSize = size;
+        LanguageManager.Instance.SetSpriteText(label, text);
+        RiseAndDestroy(go);
+    }
+
+    /// <summary>
+    /// The success animation with text on it.
+    /// </summary>
+    public void PlaySuccessAnim(string text)
+    {
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_ANIM, Consts.GamePrefabPath + Consts.Ani001_ChengGong);
+        if (go == null)
+        {
+            return;
+        }
+        LanguageManager.Instance.SetSpriteText(NGUITools.GetComponentInChildren<UILabel>(go), text);
+        RiseAndDestroy(go);
+    }
+
+    void RiseAndDestroy(GameObject go)
+    {
+        TweenPosition tween = go.AddComponent<TweenPosition>();
+        tween.from = Vector3.zero;
+        tween.to = new Vector3(0f, 120f, 0f);
+        tween.duration = 1.5f;
+        tween.eventReceiver = gameObject;
+        tween.callWhenFinished = "OnRiseEnd";
+    }
+
+    void OnRiseEnd(UITweener tween)
+    {
+        if (tween.transform.parent != null)
+        {
+            RemoveGO(tween.transform);
+        }
+    }
+
+    /// <summary>
+    /// Shows an animation prefab on the animation layer; it takes itself away, or the caller does.
+    /// </summary>
+    public void ShowAnim(string prefabPath)
+    {
+        ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_ANIM, prefabPath);
+    }
+
+    /// <summary>
+    /// The list of a reward just received, as a dialog that closes itself. The mail and the slave
+    /// screens pass false as the last argument; the list is the same either way.
+    /// </summary>
+    public void ShowRewards(PBLootReward reward, string title = "", bool notify = true)
+    {
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu);
+        if (go == null)
+        {
+            return;
+        }
+        go.GetComponent<GetRewardController>().InitRewardInfo(reward, title);
+    }
+
+    /// <summary>
+    /// Shows a fight's loot when it holds anything.
+    /// </summary>
+    public void CheckLootRewardContantNewItem(PBLootReward reward)
+    {
+        if (reward.param_awards.Count > 0 || reward.template_awards.Count > 0 || reward.equips.Count > 0
+            || reward.warrior_cards.Count > 0 || reward.org_air.Count > 0 || reward.skill.Count > 0
+            || reward.form_book.Count > 0 || reward.words.Count > 0)
+        {
+            ShowRewards(reward);
+        }
+    }
+
+    #endregion
+
+    #region item details
+
+    /// <summary>
+    /// The details of an item template.
+    /// </summary>
+    public void ShowItem(uint templateId)
+    {
+        InitTemplateItemSecondaryUI(templateId, ENModalType.Check);
+    }
+
+    public void InitTemplateItemSecondaryUI(uint templateId, ENModalType modalType)
+    {
+        ShowItemDetail(Consts.GM_ItemInfo, templateId, 0);
+    }
+
+    public void InitEquipItemSecondaryUI(WrapEquip equip, ENModalType modalType, bool isChange)
+    {
+        ShowItemDetail(Consts.GM_EquipInfo, equip.equip.template_id, equip.equip.level);
+    }
+
+    public void InitGemItemSecondaryUI(uint gemId, ENModalType modalType, WrapPBUniqueId equipId, int slot)
+    {
+        ShowItemDetail(Consts.GM_ItemInfo, gemId, 0);
+    }
+
+    public void InitSkillItemSecondaryUI(WrapSkill skill, ENModalType modalType, bool isChange)
+    {
+        ShowItemDetail(Consts.GM_SkillInfo, skill.skill.template_id, skill.skill.level);
+    }
+
+    public void InitSkillItemSecondaryUI(WrapSkill skill, ENModalType modalType, bool isChange, int hurt)
+    {
+        InitSkillItemSecondaryUI(skill, modalType, isChange);
+    }
+
+    public void InitSkillItemSecondaryUI(WrapSkill skill, ENModalType modalType, bool isChange, uint hurt)
+    {
+        InitSkillItemSecondaryUI(skill, modalType, isChange);
+    }
+
+    public void InitWarriorSecondaryUI(WrapWarrior warrior, ENModalType modalType, bool isChange = false)
+    {
+        ShowItemDetail(Consts.GM_ItemInfo, warrior.warrior.templateId, 0);
+    }
+
+    /// <summary>
+    /// Shows the detail popup prefabName of an item: name, description, icon, quality, and the
+    /// level when it has one. Its close button takes it away.
+    /// </summary>
+    void ShowItemDetail(string prefabName, uint templateId, uint level)
+    {
+        ItemBase item = ConfigInstance.Instance().GetItem(templateId);
+        if (item == null)
+        {
+            Debug.LogError("Item not found: " + templateId);
+            return;
+        }
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_SECONDARY, Consts.GamePrefabPath + prefabName);
+        if (go == null)
+        {
+            return;
+        }
+        SpriteLink sl = go.GetComponent<SpriteLink>();
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("name"), item.m_ItemName);
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("desc"), item.explain);
+        LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("level"), level > 0 ? level.ToString() : string.Empty);
+        IconDynAtlasManager.Instance.SetSprite(sl.GetPackedSprite("icon"), item.m_AtlasPath, item.m_SpriteName);
+        UIHelper.SetQualitySpriteByQuality(sl.GetPackedSprite("quality"), item.Quality);
+
+        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("closeBtn").gameObject);
+        msg.target = gameObject;
+        msg.functionName = "OnClickCloseSecondaryUI";
+    }
+
+    void OnClickCloseSecondaryUI()
+    {
+        CloseModalDialog(ANCHOR_LAYER.GS_UI_SECONDARY);
+    }
+
+    #endregion
+}

@@ -1,0 +1,552 @@
+// Stand-in for the game's TCP game server: one client connection. Each request type maps to one
+// handler method (the table in Register, filled by the Handlers*.cs files); a handler reads the
+// request and the account's state, changes the state and sends the replies and notices the
+// client's handlers read. Nothing is sent except in answer to a request.
+using System;
+using System.Collections.Generic;
+using data;
+using protocol;
+
+namespace GameServerStandIn
+{
+    partial class GameSession
+    {
+        readonly Account account;
+        readonly Action<object> send;
+        readonly Dictionary<string, Action<object>> handlers = new Dictionary<string, Action<object>>();
+
+        public GameSession(Account account, Action<object> send)
+        {
+            this.account = account;
+            this.send = send;
+            RegisterLogin();
+            RegisterWarriors();
+            RegisterFights();
+            RegisterAdventures();
+            RegisterShops();
+            RegisterSocial();
+        }
+
+        PBRole Role { get { return account.Role; } }
+
+        void On<T>(Action<T> handler)
+        {
+            handlers[typeof(T).FullName] = msg => handler((T)msg);
+        }
+
+        public void Handle(string name, object msg)
+        {
+            Action<object> handler;
+            if (handlers.TryGetValue(name, out handler))
+            {
+                GameServer.Log("<- " + name);
+                handler(msg);
+            }
+            else
+            {
+                GameServer.Log("<- " + name + " (no reply)");
+            }
+        }
+
+        void Send(object msg)
+        {
+            send(msg);
+        }
+
+        #region role vars
+
+        uint Int(ERoleIntVars id)
+        {
+            foreach (PBIntRoleVar v in Role.properties.int_vars)
+            {
+                if (v.id == (uint)id)
+                    return v.val;
+            }
+            return 0;
+        }
+
+        /// <summary>Sets role int vars (id, value pairs) and tells the client.</summary>
+        void SetInts(params uint[] idValues)
+        {
+            GCSyncPropNtf ntf = new GCSyncPropNtf();
+            ntf.props = new PBRolePropertiesTransfer();
+            for (int i = 0; i + 1 < idValues.Length; i += 2)
+            {
+                PBIntRoleVar found = null;
+                foreach (PBIntRoleVar v in Role.properties.int_vars)
+                {
+                    if (v.id == idValues[i])
+                        found = v;
+                }
+                if (found == null)
+                {
+                    found = new PBIntRoleVar();
+                    found.id = idValues[i];
+                    Role.properties.int_vars.Add(found);
+                }
+                found.val = idValues[i + 1];
+                PBIntRoleVar copy = new PBIntRoleVar();
+                copy.id = found.id;
+                copy.val = found.val;
+                ntf.props.int_vars.Add(copy);
+            }
+            Send(ntf);
+        }
+
+        void AddInt(ERoleIntVars id, uint delta)
+        {
+            SetInts((uint)id, Int(id) + delta);
+        }
+
+        PBTimedRoleVar Timed(ERoleTimedRecoverVars id)
+        {
+            foreach (PBTimedRoleVar v in Role.properties.timed_vars)
+            {
+                if (v.id == (uint)id)
+                    return v;
+            }
+            return null;
+        }
+
+        /// <summary>The timed var after its recovery of one point every 5 minutes.</summary>
+        PBTimedRoleVar Recovered(ERoleTimedRecoverVars id)
+        {
+            PBTimedRoleVar v = Timed(id);
+            uint now = Rules.Now();
+            uint ticks = (now - v.last_recover_timestamp) / 300;
+            if (v.current_val >= v.max_val || ticks == 0)
+            {
+                if (v.current_val >= v.max_val)
+                    v.last_recover_timestamp = now;
+                return v;
+            }
+            v.current_val = Math.Min(v.max_val, v.current_val + ticks);
+            v.last_recover_timestamp += ticks * 300;
+            return v;
+        }
+
+        void SetTimed(ERoleTimedRecoverVars id, uint value)
+        {
+            PBTimedRoleVar v = Recovered(id);
+            v.current_val = value;
+            GCSyncPropNtf ntf = new GCSyncPropNtf();
+            ntf.props = new PBRolePropertiesTransfer();
+            PBTimedRoleVar copy = new PBTimedRoleVar();
+            copy.id = v.id;
+            copy.current_val = v.current_val;
+            copy.max_val = v.max_val;
+            copy.last_recover_timestamp = v.last_recover_timestamp;
+            ntf.props.timed_vars.Add(copy);
+            Send(ntf);
+        }
+
+        void SetString(ERoleStringVars id, string value)
+        {
+            PBStringRoleVar found = null;
+            foreach (PBStringRoleVar v in Role.properties.str_vars)
+            {
+                if (v.id == (uint)id)
+                    found = v;
+            }
+            if (found == null)
+            {
+                found = new PBStringRoleVar();
+                found.id = (uint)id;
+                Role.properties.str_vars.Add(found);
+            }
+            found.val = value;
+            GCSyncPropNtf ntf = new GCSyncPropNtf();
+            ntf.props = new PBRolePropertiesTransfer();
+            PBStringRoleVar copy = new PBStringRoleVar();
+            copy.id = found.id;
+            copy.val = found.val;
+            ntf.props.str_vars.Add(copy);
+            Send(ntf);
+        }
+
+        string GetString(ERoleStringVars id)
+        {
+            foreach (PBStringRoleVar v in Role.properties.str_vars)
+            {
+                if (v.id == (uint)id)
+                    return v.val;
+            }
+            return string.Empty;
+        }
+
+        /// <summary>Pays coins and gold if the role has both; returns the error code (0 = paid).</summary>
+        uint Pay(uint coin, uint gold)
+        {
+            if (Int(ERoleIntVars.RV_INT_Coin) < coin)
+                return Err.NoCoin;
+            if (Int(ERoleIntVars.RV_INT_Gold) < gold)
+                return Err.NoGold;
+            if (coin > 0)
+                AddInt(ERoleIntVars.RV_INT_Coin, unchecked((uint)-(int)coin));
+            if (gold > 0)
+            {
+                AddInt(ERoleIntVars.RV_INT_Gold, unchecked((uint)-(int)gold));
+                AddInt(ERoleIntVars.RV_INT_TotalCosumeGold, gold);
+            }
+            return Err.Ok;
+        }
+
+        uint Pay(Offer offer, uint num)
+        {
+            return offer.Gold ? Pay(0, offer.Price * num) : Pay(offer.Price * num, 0);
+        }
+
+        uint PayStamina(uint n)
+        {
+            PBTimedRoleVar v = Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
+            if (v.current_val < n)
+                return Err.NoStamina;
+            SetTimed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, v.current_val - n);
+            return Err.Ok;
+        }
+
+        uint PayAuthenticAir(uint n)
+        {
+            PBTimedRoleVar v = Recovered(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+            if (v.current_val < n)
+                return Err.NoAuthenticAir;
+            SetTimed(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir, v.current_val - n);
+            return Err.Ok;
+        }
+
+        #endregion
+
+        #region warriors
+
+        PBBaseWarrior Hero { get { return Role.formation_positions.hero.hero.base_warrior; } }
+
+        uint HeroLevel { get { return Rules.GetProp(Hero, EWarriorIntProps.WarriorIntProps_Level); } }
+
+        IEnumerable<PBBaseWarrior> Warriors()
+        {
+            yield return Hero;
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.fight_cards)
+                yield return p.card.base_warrior;
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.five_element_cards)
+                yield return p.card.base_warrior;
+            foreach (PBCardWarrior c in Role.bags.cards)
+                yield return c.base_warrior;
+        }
+
+        PBBaseWarrior FindWarrior(uint templateId)
+        {
+            foreach (PBBaseWarrior w in Warriors())
+            {
+                if (w.template_id == templateId)
+                    return w;
+            }
+            return null;
+        }
+
+        /// <summary>Recomputes a warrior and sends its new state.</summary>
+        void SyncWarrior(PBBaseWarrior w)
+        {
+            Rules.Recalc(w);
+            if (w == Hero)
+            {
+                GCUpdateHeroWarriorNtf ntf = new GCUpdateHeroWarriorNtf();
+                ntf.hero = Role.formation_positions.hero.hero;
+                Send(ntf);
+            }
+            else
+            {
+                GCUpdateCardWarriorNtf ntf = new GCUpdateCardWarriorNtf();
+                ntf.card = new PBCardWarrior();
+                ntf.card.base_warrior = w;
+                Send(ntf);
+            }
+        }
+
+        bool HasWarrior(uint templateId)
+        {
+            return FindWarrior(templateId) != null;
+        }
+
+        #endregion
+
+        #region bags
+
+        uint ItemCount(uint templateId)
+        {
+            foreach (PBTemplateItem item in Role.bags.template_items)
+            {
+                if (item.template_id == templateId)
+                    return item.num;
+            }
+            return 0;
+        }
+
+        /// <summary>Takes items; returns the error code (20000 + id when lacking).</summary>
+        uint TakeItem(uint templateId, uint num)
+        {
+            PBTemplateItem found = null;
+            foreach (PBTemplateItem item in Role.bags.template_items)
+            {
+                if (item.template_id == templateId)
+                    found = item;
+            }
+            if (found == null || found.num < num)
+                return Err.ItemBase + templateId;
+            found.num -= num;
+            if (found.num == 0)
+                Role.bags.template_items.Remove(found);
+            GCBagsDelTemplateItemNtf ntf = new GCBagsDelTemplateItemNtf();
+            ntf.template_id = templateId;
+            ntf.num = num;
+            Send(ntf);
+            return Err.Ok;
+        }
+
+        void GiveItem(uint templateId, uint num)
+        {
+            PBTemplateItem found = null;
+            foreach (PBTemplateItem item in Role.bags.template_items)
+            {
+                if (item.template_id == templateId)
+                    found = item;
+            }
+            if (found == null)
+            {
+                found = new PBTemplateItem();
+                found.template_id = templateId;
+                Role.bags.template_items.Add(found);
+            }
+            found.num += num;
+            GCBagsAddTemplateItemNtf ntf = new GCBagsAddTemplateItemNtf();
+            ntf.template_id = templateId;
+            ntf.num = num;
+            Send(ntf);
+        }
+
+        static bool Same(PBUniqueId a, PBUniqueId b)
+        {
+            return a != null && b != null && a.id == b.id && a.server_id == b.server_id && a.server_init_time == b.server_init_time;
+        }
+
+        /// <summary>An equipment piece in the bag or worn, with its wearer (null when in the bag).</summary>
+        PBEquip FindEquip(PBUniqueId id, out PBBaseWarrior wearer)
+        {
+            wearer = null;
+            foreach (PBEquip e in Role.bags.equips)
+            {
+                if (Same(e.id, id))
+                    return e;
+            }
+            foreach (PBBaseWarrior w in Warriors())
+            {
+                foreach (PBEquipSlot slot in w.equip_slots.slots)
+                {
+                    if (Same(slot.equip.id, id))
+                    {
+                        wearer = w;
+                        return slot.equip;
+                    }
+                }
+            }
+            return null;
+        }
+
+        PBSkill FindSkill(PBUniqueId id, out PBBaseWarrior owner)
+        {
+            owner = null;
+            foreach (PBSkill s in Role.bags.skills)
+            {
+                if (Same(s.id, id))
+                    return s;
+            }
+            foreach (PBBaseWarrior w in Warriors())
+            {
+                foreach (PBSkillSlot slot in w.skill_slots.slots)
+                {
+                    if (Same(slot.skill.id, id))
+                    {
+                        owner = w;
+                        return slot.skill;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Sends the new state of an equipment piece, worn or not.</summary>
+        void SyncEquip(PBEquip equip, PBBaseWarrior wearer)
+        {
+            GCUpdateEquipNtf ntf = new GCUpdateEquipNtf();
+            ntf.equip = equip;
+            Send(ntf);
+            if (wearer != null)
+                SyncWarrior(wearer);
+        }
+
+        void SyncSkill(PBSkill skill, PBBaseWarrior owner)
+        {
+            GCUpdateSkillNtf ntf = new GCUpdateSkillNtf();
+            ntf.skill = skill;
+            Send(ntf);
+            if (owner != null)
+                SyncWarrior(owner);
+        }
+
+        void RemoveEquipFromBag(PBEquip equip)
+        {
+            Role.bags.equips.Remove(equip);
+            GCBagsDelEquipNtf ntf = new GCBagsDelEquipNtf();
+            ntf.id = equip.id;
+            Send(ntf);
+        }
+
+        void RemoveSkillFromBag(PBSkill skill)
+        {
+            Role.bags.skills.Remove(skill);
+            GCBagsDelSkillNtf ntf = new GCBagsDelSkillNtf();
+            ntf.id = skill.id;
+            Send(ntf);
+        }
+
+        void AddCard(uint templateId)
+        {
+            PBCardWarrior card = RoleFactory.Card(templateId, 1);
+            Role.bags.cards.Add(card);
+            GCBagsAddCardWarriorNtf ntf = new GCBagsAddCardWarriorNtf();
+            ntf.card = card;
+            Send(ntf);
+        }
+
+        #endregion
+
+        #region loot
+
+        /// <summary>Makes a reward of one template (items, equipment, skills, ... by its kind).</summary>
+        PBLootReward Loot(uint templateId, uint num)
+        {
+            Template t = Rules.Find(templateId);
+            PBLootReward loot = new PBLootReward();
+            for (uint i = 0; t != null && i < num; ++i)
+            {
+                switch (t.Kind)
+                {
+                    case Kind.Equip:
+                        loot.equips.Add(RoleFactory.Equip(account, templateId));
+                        continue;
+                    case Kind.Skill:
+                        loot.skill.Add(RoleFactory.Skill(account, templateId));
+                        continue;
+                    case Kind.FormBook:
+                        loot.form_book.Add(RoleFactory.FormBook(account, templateId));
+                        continue;
+                    case Kind.Warrior:
+                        loot.warrior_cards.Add(RoleFactory.Card(templateId, 1));
+                        continue;
+                }
+                break;
+            }
+            if (t == null || t.Kind == Kind.Item || t.Kind == Kind.Box || t.Kind == Kind.Soul || t.Kind == Kind.Gem)
+            {
+                PBTemplateItemLootAward item = new PBTemplateItemLootAward();
+                item.template_id = templateId;
+                item.num = num;
+                loot.template_awards.Add(item);
+            }
+            return loot;
+        }
+
+        /// <summary>Gives a reward to the role (with the notices) and returns it for the reply.</summary>
+        PBLootReward Give(PBLootReward loot)
+        {
+            foreach (PBParamLootAward p in loot.param_awards)
+            {
+                switch ((EParamAwardType)p.param_award_type)
+                {
+                    case EParamAwardType.PAT_Coin: AddInt(ERoleIntVars.RV_INT_Coin, p.value); break;
+                    case EParamAwardType.PAT_Gold: AddInt(ERoleIntVars.RV_INT_Gold, p.value); break;
+                    case EParamAwardType.PAT_Prestige: AddInt(ERoleIntVars.RV_INT_Prestige, p.value); break;
+                    case EParamAwardType.PAT_SoulStone: AddInt(ERoleIntVars.RV_INT_SoulStone, p.value); break;
+                    case EParamAwardType.PAT_VipExp: AddInt(ERoleIntVars.RV_INT_VipExp, p.value); break;
+                    case EParamAwardType.PAT_Exp:
+                        Rules.AddExp(Hero, p.value);
+                        SyncWarrior(Hero);
+                        break;
+                    case EParamAwardType.PAT_ActionForce:
+                        SetTimed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce).current_val + p.value);
+                        break;
+                    case EParamAwardType.PAT_AuthenticAir:
+                        SetTimed(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir, Recovered(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).current_val + p.value);
+                        break;
+                }
+            }
+            foreach (PBTemplateItemLootAward item in loot.template_awards)
+            {
+                // Gems are kept as template items, as the client counts them.
+                GiveItem(item.template_id, item.num);
+            }
+            foreach (PBEquip e in loot.equips)
+            {
+                Role.bags.equips.Add(e);
+                GCBagsAddEquipNtf ntf = new GCBagsAddEquipNtf();
+                ntf.equip = e;
+                Send(ntf);
+            }
+            foreach (PBSkill s in loot.skill)
+            {
+                Role.bags.skills.Add(s);
+                GCBagsAddSkillNtf ntf = new GCBagsAddSkillNtf();
+                ntf.skill = s;
+                Send(ntf);
+            }
+            foreach (PBFormBook f in loot.form_book)
+            {
+                Role.bags.form_book.Add(f);
+                GCBagsAddFormBookNtf ntf = new GCBagsAddFormBookNtf();
+                ntf.form_book = f;
+                Send(ntf);
+            }
+            for (int i = loot.warrior_cards.Count - 1; i >= 0; --i)
+            {
+                // A warrior held already comes as its soul instead, or as coins when it has none.
+                PBCardWarrior c = loot.warrior_cards[i];
+                if (HasWarrior(c.base_warrior.template_id))
+                {
+                    loot.warrior_cards.RemoveAt(i);
+                    uint soul = SoulOf(c.base_warrior.template_id);
+                    if (soul != 0)
+                    {
+                        PBTemplateItemLootAward s = new PBTemplateItemLootAward();
+                        s.template_id = soul;
+                        s.num = Ids.SoulsPerDuplicate;
+                        loot.template_awards.Add(s);
+                        GiveItem(soul, s.num);
+                    }
+                    else
+                    {
+                        uint coin = Rules.RefineCoin(c.base_warrior.quality, 1);
+                        Rules.AddParam(loot, EParamAwardType.PAT_Coin, coin);
+                        AddInt(ERoleIntVars.RV_INT_Coin, coin);
+                    }
+                    continue;
+                }
+                Role.bags.cards.Add(c);
+                GCBagsAddCardWarriorNtf ntf = new GCBagsAddCardWarriorNtf();
+                ntf.card = c;
+                Send(ntf);
+            }
+            return loot;
+        }
+
+        static uint SoulOf(uint warrior)
+        {
+            foreach (Template t in Ids.Templates)
+            {
+                if (t.Kind == Kind.Soul && t.Sub == warrior)
+                    return t.Id;
+            }
+            return 0;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,295 @@
+// Stand-in for the game's game server: the store, gift packs, fast buy, recharge (billing always
+// answers unpaid), exchanges, the inn, gift codes and mail.
+using System;
+using System.Collections.Generic;
+using data;
+using protocol;
+
+namespace GameServerStandIn
+{
+    partial class GameSession
+    {
+        void RegisterShops()
+        {
+            On<CGGetStoreConfigReq>(OnGetStoreConfig);
+            On<CGBuyReq>(OnBuy);
+            On<CGGetGiftReq>(OnGetGift);
+            On<CGFastBuyReq>(OnFastBuy);
+            On<CGGetRechargeOptionListReq>(OnRechargeOptions);
+            On<CGGetRechargeBillnoReq>(req => { GCGetRechargeBillnoAck ack = new GCGetRechargeBillnoAck(); ack.pay_id = req.pay_id; ack.billno = "B" + account.NextBill++; Send(ack); });
+            On<CGGetOtherBillStatusReq>(req => { GCGetOtherBillStatusAck ack = new GCGetOtherBillStatusAck(); ack.billno = req.billno; ack.err_code = Err.Unpaid; Send(ack); });
+            On<CGGetRechargeResultReq>(req => { GCGetRechargeResultAck ack = new GCGetRechargeResultAck(); ack.billno = req.billno; ack.err_code = Err.Unpaid; Send(ack); });
+            On<CGExchangeReq>(OnExchange);
+            On<CGSwordExchangeInfosReq>(OnSwordExchangeInfos);
+            On<CGSwordExchangeReq>(OnSwordExchange);
+            On<CGFreeInnSummonReq>(req => { GCFreeInnSummonAck ack = new GCFreeInnSummonAck(); ack.id = req.id; PBLootReward r; ack.err_code = Summon(req.id, true, out r); ack.reward = r; Send(ack); });
+            On<CGPayInnSummonReq>(req => { GCPayInnSummonAck ack = new GCPayInnSummonAck(); ack.id = req.id; PBLootReward r; ack.err_code = Summon(req.id, false, out r); ack.reward = r; Send(ack); });
+            On<CGSeriesInnSummonReq>(OnSeriesInnSummon);
+            On<CGGetCdKeyGiftReq>(OnGetCdKeyGift);
+            On<CGPeekMailGiftReq>(OnPeekMailGift);
+            On<CGGetMailGiftReq>(OnGetMailGift);
+        }
+
+        void OnGetStoreConfig(CGGetStoreConfigReq req)
+        {
+            GCGetStoreConfigAck ack = new GCGetStoreConfigAck();
+            ack.settings = new PBStoreSettiingsDB();
+            foreach (Offer o in Ids.StoreGoods)
+            {
+                PBStoreSetting s = new PBStoreSetting();
+                s.goods_id = o.Id;
+                s.goods = Rules.ItemLoot(o.Template, o.Num);
+                s.cost_type = (uint)(o.Gold ? EConsumptionParams.CP_Gold : EConsumptionParams.CP_Coin);
+                s.money = o.Price;
+                ack.settings.settings.Add(s);
+            }
+            Send(ack);
+        }
+
+        void OnBuy(CGBuyReq req)
+        {
+            GCBuyAck ack = new GCBuyAck();
+            Offer o = Rules.FindOffer(Ids.StoreGoods, req.order_id);
+            uint num = Math.Max(1, req.num);
+            ack.err_code = o == null ? Err.NotFound : Pay(o, num);
+            if (ack.err_code == Err.Ok)
+                ack.loot = Give(Loot(o.Template, o.Num * num));
+            Send(ack);
+        }
+
+        void OnGetGift(CGGetGiftReq req)
+        {
+            // Each gift pack once; the free one costs nothing.
+            GCGetGiftAck ack = new GCGetGiftAck();
+            ack.id = req.id;
+            Offer o = Rules.FindOffer(Ids.Gifts, req.id);
+            if (o == null)
+                ack.err_code = Err.NotFound;
+            else if (Role.have_buy_gift_ids.have_buy_gift_id.Contains(req.id))
+                ack.err_code = Err.Limit;
+            else
+                ack.err_code = Pay(o, 1);
+            if (ack.err_code == Err.Ok)
+            {
+                Role.have_buy_gift_ids.have_buy_gift_id.Add(req.id);
+                ack.loot_reward = Give(Loot(o.Template, o.Num));
+            }
+            Send(ack);
+        }
+
+        void OnFastBuy(CGFastBuyReq req)
+        {
+            // The n-th buy of a kind costs 20 * n gold and gives 60 stamina or 10 energy; coins
+            // cost 10 * n gold for 10000; a stage's wins cost 10 * n gold for 3 more (param[0] =
+            // stage), as formula.lua calc_price.* tells the client.
+            GCFastBuyAck ack = new GCFastBuyAck();
+            ack.fast_buy_type = req.fast_buy_type;
+            uint n;
+            account.FastBuys.TryGetValue(req.fast_buy_type, out n);
+            n++;
+            EFastBuyType type = (EFastBuyType)req.fast_buy_type;
+            Dungeon d = req.param.Count > 0 ? Rules.FindDungeon(req.param[0]) : null;
+            bool killTimes = type == EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes || type == EFastBuyType.FastBuy_HardInstanceMonsterKillTimes
+                || type == EFastBuyType.FastBuy_HeroInstanceMonsterKillTimes;
+            if (type == EFastBuyType.FastBuy_ActionForce || type == EFastBuyType.FastBuy_AuthenticAir)
+                ack.err_code = Pay(0, 20 * n);
+            else if (type == EFastBuyType.FastBuy_Coins || killTimes)
+                ack.err_code = killTimes && d == null ? Err.NotFound : Pay(0, 10 * n);
+            else
+                ack.err_code = Err.NotFound;
+            if (ack.err_code == Err.Ok)
+            {
+                account.FastBuys[req.fast_buy_type] = n;
+                if (type == EFastBuyType.FastBuy_ActionForce)
+                    Give(Rules.ParamLoot(EParamAwardType.PAT_ActionForce, 60));
+                else if (type == EFastBuyType.FastBuy_AuthenticAir)
+                    Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, 10));
+                else if (type == EFastBuyType.FastBuy_Coins)
+                    Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 10000));
+                else
+                {
+                    PBInstance inst = InstanceOf(d.Type);
+                    PBInstanceMonsterAdditionKillTimes extra = inst.monster_additional_counts.Find(m => m.id == d.Id);
+                    if (extra == null)
+                    {
+                        extra = new PBInstanceMonsterAdditionKillTimes();
+                        extra.id = d.Id;
+                        inst.monster_additional_counts.Add(extra);
+                    }
+                    extra.additional_kill_times += 3;
+                    extra.buy_times++;
+                    GCSyncInstanceMonsterAdditionalKillCountNtf ntf = new GCSyncInstanceMonsterAdditionalKillCountNtf();
+                    ntf.instance_type = d.Type;
+                    ntf.id = d.Id;
+                    ntf.addtional_kill_count = extra.additional_kill_times;
+                    ntf.buy_times = extra.buy_times;
+                    Send(ntf);
+                }
+            }
+            Send(ack);
+        }
+
+        void OnRechargeOptions(CGGetRechargeOptionListReq req)
+        {
+            GCGetRechargeOptionListAck ack = new GCGetRechargeOptionListAck();
+            for (int i = 0; i < Ids.RechargeOptions.GetLength(0); ++i)
+            {
+                PBRechargeSetting s = new PBRechargeSetting();
+                s.pay_id = Ids.RechargeOptions[i, 0];
+                s.gold = Ids.RechargeOptions[i, 1];
+                s.price = Ids.RechargeOptions[i, 2];
+                s.name = s.gold + " gold";
+                s.first_gold = s.gold;
+                ack.recharge_option_list.Add(s);
+            }
+            Send(ack);
+        }
+
+        void OnExchange(CGExchangeReq req)
+        {
+            GCExchangeAck ack = new GCExchangeAck();
+            Offer o = Rules.FindOffer(Ids.Exchanges, req.id);
+            ack.err_code = o == null ? Err.NotFound : TakeItem(o.Template, o.Num);
+            if (ack.err_code == Err.Ok)
+                ack.reward = Give(Loot(Ids.ExchangeReward, 1));
+            Send(ack);
+        }
+
+        void OnSwordExchangeInfos(CGSwordExchangeInfosReq req)
+        {
+            GCSwordExchangeInfosAck ack = new GCSwordExchangeInfosAck();
+            foreach (KeyValuePair<uint, uint> e in account.SwordExchanged)
+            {
+                PBUIntPair p = new PBUIntPair();
+                p.first = e.Key;
+                p.second = e.Value;
+                ack.exchange_ids.Add(p);
+            }
+            Send(ack);
+        }
+
+        void OnSwordExchange(CGSwordExchangeReq req)
+        {
+            GCSwordExchangeAck ack = new GCSwordExchangeAck();
+            Offer o = Rules.FindOffer(Ids.SwordExchanges, req.id);
+            if (o == null)
+                ack.err_code = Err.NotFound;
+            else if (account.ArenaPoints < o.Price)
+                ack.err_code = Err.Failed;
+            else
+            {
+                account.ArenaPoints -= o.Price;
+                uint times;
+                account.SwordExchanged.TryGetValue(o.Id, out times);
+                account.SwordExchanged[o.Id] = times + 1;
+                SetInts((uint)ERoleIntVars.RV_INT_SwordArenaIntegral, account.ArenaPoints);
+                ack.reward = Give(Loot(o.Template, o.Num));
+            }
+            Send(ack);
+        }
+
+        PBInnSummonTimesInfo InnInfo(uint id)
+        {
+            if (Role.inn_infos.last_reset_timestamp < Rules.TodayStart())
+            {
+                // A new day gives the free summons back.
+                Role.inn_infos.last_reset_timestamp = Rules.TodayStart();
+                foreach (PBInnSummonTimesInfo i in Role.inn_infos.infos)
+                    i.daily_free_times = i.id == Ids.InnFree ? Ids.InnFreePerDay : 0;
+            }
+            return Role.inn_infos.infos.Find(i => i.id == id);
+        }
+
+        /// <summary>One summon: free (a daily free time) or paid (gold); a random warrior of the pool.</summary>
+        uint Summon(uint innId, bool free, out PBLootReward reward)
+        {
+            reward = null;
+            PBInnSummonTimesInfo info = InnInfo(innId);
+            uint err;
+            if (info == null || (free && innId != Ids.InnFree) || (!free && innId != Ids.InnPay))
+                err = Err.NotFound;
+            else if (free && info.daily_free_times == 0)
+                err = Err.Limit;
+            else
+                err = free ? Err.Ok : Pay(0, Ids.InnPayGold);
+            if (err != Err.Ok)
+                return err;
+            if (free)
+            {
+                info.daily_free_times--;
+                info.last_free_timestamp = Rules.Now();
+            }
+            info.first_flag = 1;
+            reward = Give(Loot(Ids.InnPool[random.Next(Ids.InnPool.Length)], 1));
+            GCInnSummonTimesInfoChangeNtf ntf = new GCInnSummonTimesInfoChangeNtf();
+            ntf.infos = Role.inn_infos;
+            Send(ntf);
+            return Err.Ok;
+        }
+
+        void OnSeriesInnSummon(CGSeriesInnSummonReq req)
+        {
+            // Ten paid summons for the price of nine.
+            GCSeriesInnsummonAck ack = new GCSeriesInnsummonAck();
+            ack.id = req.id;
+            ack.err_code = req.id != Ids.InnPay ? Err.NotFound : Pay(0, Rules.InnSeriesGold());
+            if (ack.err_code == Err.Ok)
+            {
+                for (int i = 0; i < 10; ++i)
+                    ack.reward.Add(Give(Loot(Ids.InnPool[random.Next(Ids.InnPool.Length)], 1)));
+            }
+            Send(ack);
+        }
+
+        void OnGetCdKeyGift(CGGetCdKeyGiftReq req)
+        {
+            // Gift codes work once each; type 4 is a friend's invite code, once per role.
+            GCGetCdKeyGiftAck ack = new GCGetCdKeyGiftAck();
+            string code = (req.cd_key ?? string.Empty).Trim().ToUpperInvariant();
+            uint item;
+            if (req.cd_type == 4)
+            {
+                if (code.Length == 0 || code == GetString(ERoleStringVars.RV_STR_InviteCode).ToUpperInvariant())
+                    ack.err_code = Err.NotFound;
+                else if (GetString(ERoleStringVars.RV_STR_OtherInviteCode) != string.Empty)
+                    ack.err_code = Err.Limit;
+                else
+                {
+                    SetString(ERoleStringVars.RV_STR_OtherInviteCode, code);
+                    ack.reward = Give(Loot(Ids.InviteReward, 1));
+                }
+            }
+            else if (!Ids.CdKeys.TryGetValue(code, out item))
+                ack.err_code = Err.NotFound;
+            else if (!account.UsedCdKeys.Add(code))
+                ack.err_code = Err.Limit;
+            else
+                ack.reward = Give(Loot(item, 1));
+            Send(ack);
+        }
+
+        void OnPeekMailGift(CGPeekMailGiftReq req)
+        {
+            GCPeekMailGiftAck ack = new GCPeekMailGiftAck();
+            ack.gifts = new PBMailGifts();
+            ack.gifts.gifts.AddRange(account.Mails);
+            Send(ack);
+        }
+
+        void OnGetMailGift(CGGetMailGiftReq req)
+        {
+            GCGetMailGiftAck ack = new GCGetMailGiftAck();
+            ack.id = req.id;
+            PBMailGift mail = account.Mails.Find(m => m.id == req.id);
+            if (mail == null)
+                ack.err_code = Err.NotFound;
+            else
+            {
+                account.Mails.Remove(mail);
+                ack.mail_title = mail.name;
+                ack.reward = Give(mail.reward);
+            }
+            Send(ack);
+        }
+    }
+}

@@ -1,0 +1,448 @@
+// Stand-in for the game's game server: friends and enemies, chat, other players' info, ranking,
+// activities, daily targets, profile (signature, name), game settings and the town map. The
+// other players are the few roles listed in Ids.
+using System;
+using System.Collections.Generic;
+using data;
+using protocol;
+
+namespace GameServerStandIn
+{
+    partial class GameSession
+    {
+        void RegisterSocial()
+        {
+            On<CGAddEnemyReq>(OnAddEnemy);
+            On<CGDelEnemyReq>(OnDelEnemy);
+            On<CGLockEnemyReq>(OnLockEnemy);
+            On<CGRespectReq>(OnRespect);
+            On<CGDespiseReq>(OnDespise);
+            On<CGSearchFriendReq>(OnSearchFriend);
+            On<CGSendMessageReq>(OnSendMessage);
+            On<CGLoadOfflineMessageReq>(OnLoadOfflineMessage);
+            On<CGGetRoleBaseInfoReq>(req => { GCGetRoleBaseInfoAck ack = new GCGetRoleBaseInfoAck(); ack.role_base = BaseInfo(req.role_id); Send(ack); });
+            On<CGGetRoleInfoReq>(OnGetRoleInfo);
+            On<CGGetRankListReq>(OnGetRankList);
+            On<CGGetActivityInfoReq>(OnGetActivityInfo);
+            On<CGRunActivityReq>(OnRunActivity);
+            On<CGDailyTargetRewardReq>(OnDailyTargetReward);
+            On<CGChangeSignatureReq>(OnChangeSignature);
+            On<CGChangeNameReq>(OnChangeName);
+            On<CGSetGameSettingReq>(OnSetGameSetting);
+            On<CGDelGameSettingReq>(OnDelGameSetting);
+            On<CGChangeMapReq>(OnChangeMap);
+            On<CGGetMapRolesCoordinateReq>(OnGetMapRolesCoordinate);
+        }
+
+        static bool IsOther(uint roleId)
+        {
+            return Array.IndexOf(Ids.OtherRoles, roleId) >= 0;
+        }
+
+        #region friends
+
+        void OnAddEnemy(CGAddEnemyReq req)
+        {
+            GCAddEnemyAck ack = new GCAddEnemyAck();
+            if (!IsOther(req.role_id))
+                ack.err_code = Err.NotFound;
+            else if (Role.friends.enemies.Exists(e => e.enemy == req.role_id))
+                ack.err_code = Err.Limit;
+            else
+            {
+                PBEnemyInfo enemy = new PBEnemyInfo();
+                enemy.enemy = req.role_id;
+                enemy.timestamp = Rules.Now();
+                Role.friends.enemies.Add(enemy);
+                GCAddEnemyNtf ntf = new GCAddEnemyNtf();
+                ntf.enemy = enemy;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        void OnDelEnemy(CGDelEnemyReq req)
+        {
+            GCDelEnemyAck ack = new GCDelEnemyAck();
+            if (Role.friends.enemies.RemoveAll(e => e.enemy == req.role_id) == 0)
+                ack.err_code = Err.NotFound;
+            else
+            {
+                GCDelEnemyNtf ntf = new GCDelEnemyNtf();
+                ntf.role_id = req.role_id;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        void OnLockEnemy(CGLockEnemyReq req)
+        {
+            // Locks an unlocked enemy, unlocks a locked one.
+            GCLockEnemyAck ack = new GCLockEnemyAck();
+            PBEnemyInfo enemy = Role.friends.enemies.Find(e => e.enemy == req.role_id);
+            if (enemy == null)
+                ack.err_code = Err.NotFound;
+            else
+            {
+                enemy.locked = !enemy.locked;
+                GCModEnemyNtf ntf = new GCModEnemyNtf();
+                ntf.enemy = enemy;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        void OnRespect(CGRespectReq req)
+        {
+            GCRespectAck ack = new GCRespectAck();
+            if (!IsOther(req.role_id))
+                ack.err_code = Err.NotFound;
+            else if (Role.friends.respects.Contains(req.role_id))
+                ack.err_code = Err.Limit;
+            else
+            {
+                Role.friends.respects.Add(req.role_id);
+                GCAddRespectNtf ntf = new GCAddRespectNtf();
+                ntf.role_id = req.role_id;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        void OnDespise(CGDespiseReq req)
+        {
+            GCDespiseAck ack = new GCDespiseAck();
+            if (!Role.friends.respects.Remove(req.role_id))
+                ack.err_code = Err.NotFound;
+            else
+            {
+                GCDelRespectNtf ntf = new GCDelRespectNtf();
+                ntf.role_id = req.role_id;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        void OnSearchFriend(CGSearchFriendReq req)
+        {
+            GCSearchFriendAck ack = new GCSearchFriendAck();
+            string cond = req.condition ?? string.Empty;
+            for (int i = 0; i < Ids.OtherRoles.Length; ++i)
+            {
+                if (Ids.OtherNicks[i].IndexOf(cond, StringComparison.OrdinalIgnoreCase) >= 0 || Ids.OtherRoles[i].ToString() == cond)
+                    ack.roles.Add(Ids.OtherRoles[i]);
+            }
+            Send(ack);
+        }
+
+        #endregion
+
+        #region chat
+
+        void OnSendMessage(CGSendMessageReq req)
+        {
+            // The message is kept and comes back to the sender as everyone would see it.
+            GCSendMessageAck ack = new GCSendMessageAck();
+            if (string.IsNullOrEmpty(req.message) && req.equip_ids.Count == 0 && req.warrior_card_ids.Count == 0 && req.template_item_ids.Count == 0)
+                ack.err_code = Err.Failed;
+            Send(ack);
+            if (ack.err_code != Err.Ok)
+                return;
+            GCRecvMessageNtf msg = new GCRecvMessageNtf();
+            msg.type = req.type;
+            msg.sender = Ids.RoleId;
+            msg.target = req.target;
+            msg.timestamp = Rules.Now();
+            msg.seq = (uint)account.Messages.Count + 1;
+            msg.nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
+            msg.message = new PBMessageDB();
+            msg.message.message = req.message;
+            msg.message.add_info = req.add_info;
+            msg.message.template_items.AddRange(req.template_item_ids);
+            foreach (PBUniqueId id in req.equip_ids)
+            {
+                PBBaseWarrior wearer;
+                PBEquip e = FindEquip(id, out wearer);
+                if (e != null)
+                    msg.message.equips.Add(e);
+            }
+            account.Messages.Add(msg);
+            Send(msg);
+        }
+
+        void OnLoadOfflineMessage(CGLoadOfflineMessageReq req)
+        {
+            foreach (GCRecvMessageNtf msg in account.Messages)
+            {
+                if (msg.timestamp > req.timestamp || (msg.timestamp == req.timestamp && msg.seq > req.seq))
+                    Send(msg);
+            }
+        }
+
+        #endregion
+
+        #region players
+
+        PBRoleBaseInfo BaseInfo(uint roleId)
+        {
+            PBRoleBaseInfo info = new PBRoleBaseInfo();
+            info.role_id = roleId;
+            int i = Array.IndexOf(Ids.OtherRoles, roleId);
+            if (roleId == Ids.RoleId)
+            {
+                info.existance = true;
+                info.nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
+                info.gender = Rules.GetProp(Hero, EWarriorIntProps.WarriorIntProps_Gender);
+                info.job = Rules.GetProp(Hero, EWarriorIntProps.WarriorIntProps_Job);
+                info.icon = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Icon);
+                info.level = HeroLevel;
+                info.template_id = Hero.template_id;
+                info.price = Hero.social_status;
+            }
+            else if (i >= 0)
+            {
+                info.existance = true;
+                info.nick = Ids.OtherNicks[i];
+                info.gender = 1;
+                info.job = 1;
+                info.level = Ids.OtherLevels[i];
+                info.template_id = Ids.OtherWarrior;
+                info.price = RoleFactory.Warrior(Ids.OtherWarrior, Ids.OtherLevels[i]).social_status;
+            }
+            return info;
+        }
+
+        void OnGetRoleInfo(CGGetRoleInfoReq req)
+        {
+            GCGetRoleInfoAck ack = new GCGetRoleInfoAck();
+            ack.role_id = req.role_id;
+            int i = Array.IndexOf(Ids.OtherRoles, req.role_id);
+            if (req.role_id == Ids.RoleId)
+            {
+                ack.existance = true;
+                ack.formation = Role.formation_positions;
+                ack.props.AddRange(Role.properties.int_vars);
+                ack.str_vars.AddRange(Role.properties.str_vars);
+                ack.price = Hero.social_status;
+            }
+            else if (i >= 0)
+            {
+                // Another role: its warrior leads its formation.
+                ack.existance = true;
+                PBBaseWarrior w = RoleFactory.Warrior(Ids.OtherWarrior, Ids.OtherLevels[i]);
+                Rules.SetStringProp(w, EWarriorStringProps.WarriorStringProps_Nick, Ids.OtherNicks[i]);
+                ack.formation = new PBFormation();
+                ack.formation.hero = new PBHeroWarriorFormationPosition();
+                ack.formation.hero.hero = new PBHeroWarrior();
+                ack.formation.hero.hero.base_warrior = w;
+                ack.formation.hero.pos = RoleFactory.HeroPos;
+                PBIntRoleVar id = new PBIntRoleVar();
+                id.id = (uint)ERoleIntVars.RV_INT_RoleId;
+                id.val = req.role_id;
+                ack.props.Add(id);
+                ack.price = w.social_status;
+            }
+            Send(ack);
+        }
+
+        void OnGetRankList(CGGetRankListReq req)
+        {
+            // Every list ranks by level: this role and the others.
+            GCGetRankListAck ack = new GCGetRankListAck();
+            List<PBRankListEntry> all = new List<PBRankListEntry>();
+            PBRankListEntry me = new PBRankListEntry();
+            me.role_id = Ids.RoleId;
+            me.role_nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
+            me.role_level = HeroLevel;
+            me.role_value = HeroLevel;
+            me.role_capability = Hero.social_status;
+            all.Add(me);
+            for (int i = 0; i < Ids.OtherRoles.Length; ++i)
+            {
+                PBRankListEntry e = new PBRankListEntry();
+                e.role_id = Ids.OtherRoles[i];
+                e.role_nick = Ids.OtherNicks[i];
+                e.role_level = Ids.OtherLevels[i];
+                e.role_value = Ids.OtherLevels[i];
+                e.role_capability = RoleFactory.Warrior(Ids.OtherWarrior, Ids.OtherLevels[i]).social_status;
+                all.Add(e);
+            }
+            all.Sort((a, b) => b.role_value.CompareTo(a.role_value));
+            ack.self_rank = (uint)all.IndexOf(me) + 1;
+            uint limit = req.limit == 0 ? 100 : req.limit;
+            for (int i = (int)req.offset; i < all.Count && i < req.offset + limit; ++i)
+                ack.entries.Add(all[i]);
+            Send(ack);
+        }
+
+        #endregion
+
+        #region activities and daily targets
+
+        void OnRunActivity(CGRunActivityReq req)
+        {
+            GCRunActivityAck ack = new GCRunActivityAck();
+            PBRunActivityUnit unit = new PBRunActivityUnit();
+            unit.title = Ids.ActivityTitle;
+            unit.activity_type = Ids.ActivityType;
+            ack.activities.Add(unit);
+            Send(ack);
+        }
+
+        void OnGetActivityInfo(CGGetActivityInfoReq req)
+        {
+            // The one activity: win stages today; its line shows the daily-target progress.
+            GCGetActivityInfoAck ack = new GCGetActivityInfoAck();
+            ack.info = new PBActivityInfoUnitDB();
+            ack.info.type = req.type;
+            ack.info.title = Ids.ActivityTitle;
+            ack.info.time_info = new PBActivityTimeInfo();
+            ack.info.time_info.begin_timestamp = Rules.TodayStart();
+            ack.info.time_info.end_timestamp = Rules.TodayStart() + 86400;
+            ack.info.time_info.close_timestamp = ack.info.time_info.end_timestamp;
+            PBActivityDetailUnit des = new PBActivityDetailUnit();
+            des.title = Ids.ActivityTitle;
+            des.des = Ids.ActivityTitle;
+            ack.info.des_info.Add(des);
+            PBActivityDetailLine line = new PBActivityDetailLine();
+            line.description = Ids.ActivityTitle;
+            line.reward = Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.DailyTargetCoin);
+            line.parameter = 1;
+            PBDailyTargetUnit unit = Role.dailytarget_infos.units.Find(u => u.type == Ids.DailyTargetWins);
+            line.value = unit != null ? unit.done_times : 0;
+            ack.info.details.Add(line);
+            Send(ack);
+        }
+
+        void DailyTargetDone(uint type)
+        {
+            PBDailyTargetUnit unit = Role.dailytarget_infos.units.Find(u => u.type == type);
+            if (unit == null)
+            {
+                unit = new PBDailyTargetUnit();
+                unit.type = type;
+                Role.dailytarget_infos.units.Add(unit);
+            }
+            unit.done_times++;
+            GCDailyTargetNtf ntf = new GCDailyTargetNtf();
+            ntf.unit = unit;
+            Send(ntf);
+        }
+
+        void OnDailyTargetReward(CGDailyTargetRewardReq req)
+        {
+            GCDailyTargetRewardAck ack = new GCDailyTargetRewardAck();
+            ack.type = req.type;
+            PBDailyTargetUnit unit = Role.dailytarget_infos.units.Find(u => u.type == req.type);
+            if (unit == null || unit.done_times == 0)
+                ack.err_code = Err.Failed;
+            else if (unit.rewarded)
+                ack.err_code = Err.Limit;
+            else
+            {
+                unit.rewarded = true;
+                ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.DailyTargetCoin));
+                GCDailyTargetNtf ntf = new GCDailyTargetNtf();
+                ntf.unit = unit;
+                Send(ntf);
+            }
+            Send(ack);
+        }
+
+        #endregion
+
+        #region profile and settings
+
+        void OnChangeSignature(CGChangeSignatureReq req)
+        {
+            GCChangeSignatureAck ack = new GCChangeSignatureAck();
+            ack.old_voice_name = GetString(ERoleStringVars.RV_STR_VoiceSignature);
+            SetString(ERoleStringVars.RV_STR_TextSignature, req.text_signature ?? string.Empty);
+            SetString(ERoleStringVars.RV_STR_VoiceSignature, req.voice_signature ?? string.Empty);
+            SetInts((uint)ERoleIntVars.RV_INT_VoiceSignatureLength, req.voice_signature_length);
+            Send(ack);
+        }
+
+        void OnChangeName(CGChangeNameReq req)
+        {
+            // A rename card pays for it, else gold.
+            GCChangeNameAck ack = new GCChangeNameAck();
+            string name = (req.name ?? string.Empty).Trim();
+            if (name.Length == 0 || name.Length > 12 || Array.IndexOf(Ids.OtherNicks, name) >= 0)
+                ack.err_code = Err.BadName;
+            else if (ItemCount(Ids.RenameCard) > 0)
+                ack.err_code = TakeItem(Ids.RenameCard, 1);
+            else
+                ack.err_code = Pay(0, Ids.RenameGold);
+            if (ack.err_code == Err.Ok)
+            {
+                Rules.SetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick, name);
+                ack.name = name;
+            }
+            Send(ack);
+        }
+
+        void OnSetGameSetting(CGSetGameSettingReq req)
+        {
+            PBGameSetting s = Role.game_setting.settings.Find(x => x.id == req.id);
+            if (s == null)
+            {
+                s = new PBGameSetting();
+                s.id = req.id;
+                Role.game_setting.settings.Add(s);
+            }
+            s.int_val = req.int_val;
+            s.str_val = req.str_val;
+            Send(new GCSetGameSettingAck());
+            GCGameSettingChangeNtf ntf = new GCGameSettingChangeNtf();
+            ntf.id = s.id;
+            ntf.int_val = s.int_val;
+            ntf.str_val = s.str_val;
+            Send(ntf);
+        }
+
+        void OnDelGameSetting(CGDelGameSettingReq req)
+        {
+            GCDelGameSettingAck ack = new GCDelGameSettingAck();
+            if (Role.game_setting.settings.RemoveAll(x => x.id == req.id) == 0)
+                ack.err_code = Err.NotFound;
+            Send(ack);
+            if (ack.err_code == Err.Ok)
+            {
+                GCDelGameSettingNtf ntf = new GCDelGameSettingNtf();
+                ntf.id = req.id;
+                Send(ntf);
+            }
+        }
+
+        void OnChangeMap(CGChangeMapReq req)
+        {
+            SetInts((uint)ERoleIntVars.RV_INT_MapInfo, req.map, (uint)ERoleIntVars.RV_INT_MapX, req.x,
+                (uint)ERoleIntVars.RV_INT_MapY, req.y, (uint)ERoleIntVars.RV_INT_MapParam, req.map_param);
+            GCChangeMapAck ack = new GCChangeMapAck();
+            ack.map = req.map;
+            ack.x = req.x;
+            ack.y = req.y;
+            ack.map_param = req.map_param;
+            Send(ack);
+        }
+
+        void OnGetMapRolesCoordinate(CGGetMapRolesCoordinateReq req)
+        {
+            // The other roles stand in a row on every map.
+            GCSyncChangeMapCoordinateNtf ntf = new GCSyncChangeMapCoordinateNtf();
+            for (int i = 0; i < Ids.OtherRoles.Length; ++i)
+            {
+                PBSyncChangeMapCoordinate c = new PBSyncChangeMapCoordinate();
+                c.role_id = Ids.OtherRoles[i];
+                c.map_id = req.map_id;
+                c.x = (uint)(500 + 200 * i);
+                c.y = 300;
+                ntf.info.Add(c);
+            }
+            Send(ntf);
+        }
+
+        #endregion
+    }
+}

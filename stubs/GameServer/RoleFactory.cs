@@ -1,0 +1,230 @@
+// Stand-in for the game's servers: builds the role and the things a role holds (warriors,
+// equipment, skills, gems, form books) as the protocol's data classes.
+using System.Collections.Generic;
+using data;
+
+namespace GameServerStandIn
+{
+    static class RoleFactory
+    {
+        public const uint HeroPos = 1;
+
+        public static PBRole Create(Account account, string nick, uint gender, uint job)
+        {
+            uint now = Rules.Now();
+            PBRole role = new PBRole();
+
+            role.properties = new PBRoleProperties();
+            SetInt(role, ERoleIntVars.RV_INT_RoleId, Ids.RoleId);
+            SetInt(role, ERoleIntVars.RV_INT_Coin, Ids.StartCoin);
+            SetInt(role, ERoleIntVars.RV_INT_Gold, Ids.StartGold);
+            SetInt(role, ERoleIntVars.RV_INT_CreateTime, now);
+            SetInt(role, ERoleIntVars.RV_INT_LastLoginTime, now);
+            SetInt(role, ERoleIntVars.RV_INT_LoginDays, 1);
+            SetInt(role, ERoleIntVars.RV_INT_ContinueLoginDays, 1);
+            SetInt(role, ERoleIntVars.RV_INT_PlatformGender, gender);
+            role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, Ids.StartStamina, Ids.MaxStamina, now));
+            role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir, Ids.StartAuthenticAir, Ids.MaxAuthenticAir, now));
+            PBStringRoleVar code = new PBStringRoleVar();
+            code.id = (uint)ERoleStringVars.RV_STR_InviteCode;
+            code.val = "SI" + Ids.RoleId;
+            role.properties.str_vars.Add(code);
+
+            // The hero, wearing a weapon and a skill, and one card beside it.
+            PBBaseWarrior hero = Warrior(Ids.HeroTemplate(job, gender), 1);
+            Rules.SetStringProp(hero, EWarriorStringProps.WarriorStringProps_Nick, nick);
+            Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Gender, gender);
+            Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Job, job);
+            Wear(hero, Equip(account, Ids.HeroWeapon));
+            PBSkillSlot skillSlot = new PBSkillSlot();
+            skillSlot.pos = 1;
+            skillSlot.skill = Skill(account, Ids.HeroSkill);
+            hero.skill_slots.slots.Add(skillSlot);
+            Rules.Recalc(hero);
+
+            role.formation_positions = new PBFormation();
+            role.formation_positions.hero = new PBHeroWarriorFormationPosition();
+            role.formation_positions.hero.hero = new PBHeroWarrior();
+            role.formation_positions.hero.hero.base_warrior = hero;
+            role.formation_positions.hero.pos = HeroPos;
+            PBCardWarriorFormationPosition fc = new PBCardWarriorFormationPosition();
+            fc.card = Card(Ids.CardInFormation, 1);
+            fc.pos = 2;
+            role.formation_positions.fight_cards.Add(fc);
+
+            role.bags = new PBBags();
+            foreach (uint id in Ids.CardsInBag)
+                role.bags.cards.Add(Card(id, 1));
+            foreach (uint id in Ids.EquipsInBag)
+                role.bags.equips.Add(Equip(account, id));
+            foreach (uint id in Ids.SkillsInBag)
+                role.bags.skills.Add(Skill(account, id));
+            foreach (uint id in Ids.FormBooksInBag)
+                role.bags.form_book.Add(FormBook(account, id));
+            for (int i = 0; i < Ids.ItemsInBag.GetLength(0); ++i)
+            {
+                PBTemplateItem item = new PBTemplateItem();
+                item.template_id = Ids.ItemsInBag[i, 0];
+                item.num = Ids.ItemsInBag[i, 1];
+                role.bags.template_items.Add(item);
+            }
+
+            role.instances = new PBInstances();
+            role.instances.normal_instance = Instance(1, now);
+            role.instances.hard_instance = Instance(2, now);
+            role.instances.hero_instance = Instance(3, now);
+
+            role.timing_reward_info = new PBTimingRewardInfo();
+            foreach (uint type in Ids.TimingRewardTypes)
+            {
+                PBSingleTimingRewardInfo info = new PBSingleTimingRewardInfo();
+                info.type = type;
+                role.timing_reward_info.infos.Add(info);
+            }
+
+            role.friends = new PBFriends();
+            role.game_setting = new PBGameSettings();
+            role.have_buy_gift_ids = new PBHaveBuyGiftIds();
+            role.inn_infos = new PBInnInfos();
+            role.inn_infos.last_reset_timestamp = Rules.TodayStart();
+            foreach (uint innId in new uint[] { Ids.InnFree, Ids.InnPay })
+            {
+                PBInnSummonTimesInfo inn = new PBInnSummonTimesInfo();
+                inn.id = innId;
+                inn.daily_free_times = innId == Ids.InnFree ? Ids.InnFreePerDay : 0;
+                role.inn_infos.infos.Add(inn);
+            }
+            role.rob_infos = new PBRobInfos();
+            role.expert_advices = new PBExpertAdvices();
+            foreach (uint type in Ids.ExpertAdvices)
+            {
+                PBExpertAdvice advice = new PBExpertAdvice();
+                advice.id = type;
+                advice.type = type;
+                advice.left_time = 0;
+                role.expert_advices.advices.Add(advice);
+            }
+            role.consecrate = new PBConsecrate();
+            role.dailytarget_infos = new PBDailyTargetInfos();
+            role.dailytarget_infos.ts_reset = Rules.TodayStart() + 86400;
+            role.login_raffle = new PBLoginRaffle();
+            role.fake_random_infos = new PBFakeRandomInfos();
+            role.joust = new PBInstanceJoust();
+            role.grow_gift_process = new PBGrowGiftProcess();
+            return role;
+        }
+
+        static PBInstance Instance(uint type, uint now)
+        {
+            PBInstance inst = new PBInstance();
+            foreach (Dungeon d in Ids.Dungeons)
+            {
+                if (d.Type == type)
+                {
+                    inst.current_instance_object_id = d.Id;
+                    break;
+                }
+            }
+            inst.daily_instance_reset_timestamp = Rules.TodayStart() + 86400;
+            return inst;
+        }
+
+        static PBTimedRoleVar Timed(ERoleTimedRecoverVars id, uint cur, uint max, uint now)
+        {
+            PBTimedRoleVar v = new PBTimedRoleVar();
+            v.id = (uint)id;
+            v.current_val = cur;
+            v.max_val = max;
+            v.last_recover_timestamp = now;
+            return v;
+        }
+
+        static void SetInt(PBRole role, ERoleIntVars id, uint val)
+        {
+            PBIntRoleVar v = new PBIntRoleVar();
+            v.id = (uint)id;
+            v.val = val;
+            role.properties.int_vars.Add(v);
+        }
+
+        public static PBBaseWarrior Warrior(uint templateId, uint level)
+        {
+            Template t = Rules.Find(templateId);
+            PBBaseWarrior w = new PBBaseWarrior();
+            w.template_id = templateId;
+            w.quality = t != null ? t.Quality : 1;
+            w.equip_slots = new PBEquipsSlots();
+            w.skill_slots = new PBSkillSlots();
+            w.skill_slots.size = 3;
+            w.meridians = new PBMeridians();
+            Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Level, level);
+            Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Exp, 0);
+            Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Stars, 0);
+            if (t != null)
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Job, t.Sub);
+            Rules.Recalc(w);
+            return w;
+        }
+
+        public static PBCardWarrior Card(uint templateId, uint level)
+        {
+            PBCardWarrior card = new PBCardWarrior();
+            card.base_warrior = Warrior(templateId, level);
+            return card;
+        }
+
+        public static PBEquip Equip(Account account, uint templateId)
+        {
+            Template t = Rules.Find(templateId);
+            PBEquip e = new PBEquip();
+            e.id = account.NewId();
+            e.template_id = templateId;
+            e.quality = t != null ? t.Quality : 1;
+            e.level = 1;
+            e.holes.Add(0);
+            e.holes.Add(0);
+            e.cost = Rules.EquipUpgradeCoin(e);
+            return e;
+        }
+
+        public static PBSkill Skill(Account account, uint templateId)
+        {
+            PBSkill s = new PBSkill();
+            s.id = account.NewId();
+            s.template_id = templateId;
+            s.level = 1;
+            return s;
+        }
+
+        public static PBFormBook FormBook(Account account, uint templateId)
+        {
+            PBFormBook f = new PBFormBook();
+            f.id = account.NewId();
+            f.template_id = templateId;
+            f.level = 1;
+            return f;
+        }
+
+        /// <summary>Puts the equipment in the warrior's slot of its type, returning what was there.</summary>
+        public static PBEquip Wear(PBBaseWarrior w, PBEquip equip)
+        {
+            Template t = Rules.Find(equip.template_id);
+            uint type = t != null ? t.Sub : (uint)EEquipType.EquipType_Weapon;
+            PBEquip old = null;
+            for (int i = 0; i < w.equip_slots.slots.Count; ++i)
+            {
+                if (w.equip_slots.slots[i].type == type)
+                {
+                    old = w.equip_slots.slots[i].equip;
+                    w.equip_slots.slots.RemoveAt(i);
+                    break;
+                }
+            }
+            PBEquipSlot slot = new PBEquipSlot();
+            slot.type = type;
+            slot.equip = equip;
+            w.equip_slots.slots.Add(slot);
+            return old;
+        }
+    }
+}

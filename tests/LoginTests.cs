@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using GameServerStandIn;
+using UnityEngine;
+using Xunit;
+
+namespace QuadeNo.Tests
+{
+    public class LoginTests
+    {
+        /// <summary>
+        /// The login scene against the server stand-in: the HTTP steps, the login screen, then
+        /// sign-in, connect, login and the role list, ending in the game scene with its one role.
+        /// </summary>
+        [Fact]
+        public void LoginStepsRunInOrderAndStoreTheRoleList()
+        {
+            string root = RepoRoot();
+            string dataDir = Path.Combine(Path.GetTempPath(), "LoginTests." + Guid.NewGuid().ToString("N"));
+            StandInHost.ResourcesRoot = Path.Combine(root, "003_QuadeNo", "Resources");
+            StandInHost.StreamingAssetsPath = Path.Combine(root, "003_QuadeNo", "StreamingAssets");
+            StandInHost.PersistentDataPath = dataDir;
+            StandInHost.DataPath = dataDir;
+            Directory.CreateDirectory(dataDir);
+
+            int httpPort = FreePort();
+            int tcpPort = FreePort();
+            GameServer server = new GameServer(Path.Combine(root, "003_QuadeNo", "StreamingAssets", "script"));
+            server.Start(httpPort, tcpPort);
+
+            TextWriter console = Console.Out;
+            LogLines log = new LogLines(console);
+            Console.SetOut(log);
+            try
+            {
+                Consts.ServerListUrl = "http://127.0.0.1:" + httpPort + "/api.php?";
+                Consts.ListOfServerList = "http://127.0.0.1:" + httpPort + "/list.txt";
+
+                StandInHost.RegisterScene(Consts.SCENE_LOGIN, BuildLoginScene);
+                StandInHost.RegisterScene(Consts.SCENE_ROLE, () => { });
+                StandInHost.RegisterScene(Consts.SCENE_GAME, () => { });
+                Application.LoadLevel(Consts.SCENE_LOGIN);
+
+                // The HTTP steps end on the login screen, showing the server from the list.
+                RunUntil(() => LoginSceneController.Instance != null
+                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                Assert.Equal(1, ServerManager.Instance().ServerList.Count);
+                string serverName = (ServerManager.Instance().ServerList[0] as DistrictSetting).serverName;
+                Assert.Contains("serverName  label \"" + serverName + "\"", StandInHost.Command("screen"));
+
+                StandInHost.Command("click startBtn");
+                RunUntil(() => Application.loadedLevelName == Consts.SCENE_GAME);
+
+                Assert.Equal(new string[]
+                {
+                    "State_CheckUrl", "State_CheckUpdate", "State_GetServerList", "State_ChooseServer",
+                    "State_CheckServerState", "State_LoadScript", "State_LoadConfig", "State_LoadResource",
+                    "State_Notice", "State_SignIn", "State_Connect", "State_Login",
+                }, log.States.ToArray());
+
+                // What each step left behind.
+                Assert.Equal(ServerManager.Instance().NowServerInfo.clientConfigUrl, StoredData.Instance().GetValueByKey(Consts.Store_ClientConfigUrl));
+                Assert.Equal(30f, LuaScriptWrapper.Instance.CalcWithFormula("equip.max_level", new Dictionary<string, float> { { "quality", 3 } })["max_level"]);
+                Assert.Equal("" + (uint)data.EPlatformType.PT_UC, StoredData.Instance().GetValueByKey(Consts.Store_PlatformType));
+                Assert.Equal(NativeInterface.GetDeviceUDID_Wrapper(), StoredData.Instance().GetValueByKey(Consts.Store_UC_Uin));
+                Assert.False(string.IsNullOrEmpty(INetManager.m_ReConnectSessionId));
+                Assert.Single(StoredData.Instance().RoleList);
+                Assert.NotEqual(0u, StoredData.Instance().RoleList[0].role_id);
+            }
+            finally
+            {
+                Console.SetOut(console);
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The login scene's root objects: the UI root with its camera and two anchors, the login
+        /// net manager and the scene controller.
+        /// </summary>
+        static void BuildLoginScene()
+        {
+            GameObject uiRoot = new GameObject("LoginScene");
+            uiRoot.AddComponent<UIRoot>();
+            GameObject camera = new GameObject("Camera");
+            camera.transform.parent = uiRoot.transform;
+            camera.AddComponent<Camera>();
+            camera.AddComponent<UICamera>();
+            foreach (string anchor in new string[] { "01UI", "02Pop" })
+            {
+                GameObject go = new GameObject(anchor);
+                go.transform.parent = camera.transform;
+                go.AddComponent<UIPanel>();
+            }
+            uiRoot.AddComponent<LSNetManager>();
+            uiRoot.AddComponent<LoginSceneController>();
+        }
+
+        static void RunUntil(Func<bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(60), "timed out; dialogs: " + StandInHost.Command("screen"));
+                StandInHost.Frame();
+                Thread.Sleep(5);
+            }
+        }
+
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// Passes the output on, keeping the login states the scene controller logs.
+        /// </summary>
+        class LogLines : TextWriter
+        {
+            const string Mark = "Login state: ";
+            readonly TextWriter next;
+            public readonly List<string> States = new List<string>();
+
+            public LogLines(TextWriter next)
+            {
+                this.next = next;
+            }
+
+            public override Encoding Encoding
+            {
+                get { return next.Encoding; }
+            }
+
+            public override void WriteLine(string value)
+            {
+                if (value != null && value.Contains(Mark))
+                {
+                    lock (States)
+                    {
+                        States.Add(value.Substring(value.IndexOf(Mark) + Mark.Length));
+                    }
+                }
+                next.WriteLine(value);
+            }
+        }
+    }
+}
