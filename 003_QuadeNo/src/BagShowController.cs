@@ -374,9 +374,6 @@ public class BagShowController : IPanelBase
                 case EBagType.BagType_EquipFragment:
                     nowItems.Sort(Sorter.SortEquipFragmentList);
                     break;
-                case EBagType.BagType_Words:
-                case EBagType.BagType_FormBooks:
-                    break;
                 default:
                     nowItems.Sort(Sorter.SortItemsByTemplateId);
                     break;
@@ -436,6 +433,10 @@ public class BagShowController : IPanelBase
                     Formation formation = HeroData.Instance.GetFormation();
                     return !formation.fightWarriors.ContainsValue(templateId) && !formation.elementWarriors.ContainsValue(templateId);
                 }
+            case EBagType.BagType_Words:
+            case EBagType.BagType_FormBooks:
+                // No bag card shows words or formation books; the formation panel lists the books.
+                return false;
             case EBagType.BagType_Gem:
                 {
                     GemAssembleData gemData = assemblyData as GemAssembleData;

@@ -16,6 +16,7 @@ public class ConfigInstance
 {
     public enum ConfigIndex
     {
+        ConfigIdx_BagShowController,
         ConfigIdx_BagType,
         ConfigIdx_Box,
         ConfigIdx_BtnLevCtr,
@@ -37,6 +38,9 @@ public class ConfigInstance
         ConfigIdx_FormBookData,
         ConfigIdx_Gem,
         ConfigIdx_Gift,
+        ConfigIdx_Help,
+        ConfigIdx_InviteReward,
+        ConfigIdx_Instraction,
         ConfigIdx_Item,
         ConfigIdx_Karma,
         ConfigIdx_LastDungeon,
@@ -76,7 +80,7 @@ public class ConfigInstance
     private static ConfigInstance instance;
 
     /// <summary>
-    /// Every table by its name in server.db, in the order they are made.
+    /// Every table by its name in server.db.
     /// </summary>
     private Dictionary<string, QuadeNoConfigBase> allConfigs = new Dictionary<string, QuadeNoConfigBase>();
     private Dictionary<ConfigIndex, QuadeNoConfigBase> configByIndex = new Dictionary<ConfigIndex, QuadeNoConfigBase>();
@@ -173,7 +177,7 @@ public class ConfigInstance
         AddConfig(ConfigIndex.ConfigIdx_WrestSlotTime, "wrest_slot_time", n => new WrestSlotTimeConfig(n));
 
         acupointConfig = AddConfig("acupoint", n => new AcupointConfig(n));
-        AddConfig("bag_show", n => new BagShowControllerConfig(n));
+        AddConfig(ConfigIndex.ConfigIdx_BagShowController, "bag_show", n => new BagShowControllerConfig(n));
         bloodFightConfig = AddConfig("blood_fight", n => new BloodFightConfig(n));
         AddConfig("card_skill_effect", n => new CardSkillEffectConfig(n));
         AddConfig("channel_table", n => new ChannelTableConfig(n));
@@ -181,11 +185,11 @@ public class ConfigInstance
         AddConfig("dungeon_respect", n => new DungeonRespectConfig(n));
         fightBuffConfig = AddConfig("fight_buff", n => new FightBuffConfig(n));
         filterConfig = AddConfig("filter", n => new NickNameFilterConfig(n));
-        AddConfig("help", n => new HelpConfig(n));
+        AddConfig(ConfigIndex.ConfigIdx_Help, "help", n => new HelpConfig(n));
         iconUpdateConfig = AddConfig("icon_update", n => new IconUpdateConfig(n));
         innConfig = AddConfig("inn", n => new InnConfig(n));
-        AddConfig("instraction", n => new InstractionConfig(n));
-        AddConfig("invite_reward", n => new InviteRewardConfig(n));
+        AddConfig(ConfigIndex.ConfigIdx_Instraction, "instraction", n => new InstractionConfig(n));
+        AddConfig(ConfigIndex.ConfigIdx_InviteReward, "invite_reward", n => new InviteRewardConfig(n));
         langTextConfig = AddConfig("lang_text", n => new LangTextConfig(n));
         localPushConfig = AddConfig("local_push", n => new LocalPushConfig(n));
         lootConfig = AddConfig("loot", n => new LootConfig(n));

@@ -267,6 +267,6 @@ public class ExpertAdvice : IAdventureBase
         CGExpertAdviceGiftReq cGExpertAdviceGiftReq = new CGExpertAdviceGiftReq();
         cGExpertAdviceGiftReq.choose_type = isDouble;
         cGExpertAdviceGiftReq.id = idx;
-        GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", cGExpertAdviceGiftReq, autoRelease: false);
+        GSNetManager.Instance.SendData("protocol.CGExpertAdviceGiftReq", cGExpertAdviceGiftReq, false);
     }
 }

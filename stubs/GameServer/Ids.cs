@@ -182,8 +182,8 @@ namespace GameServerStandIn
             new Dungeon(101,  1,    1,   1,   300,  40,  5,   200,  50,  5001),
             new Dungeon(102,  1,    1,   2,   600,  70,  5,   300,  80,  3004),
             new Dungeon(103,  1,    1,   5,   5000, 400, 6,   500,  120, 5005),
-            new Dungeon(201,  2,    1,   3,   900,  90,  10,  600,  150, 6001),
-            new Dungeon(301,  3,    1,   4,   1200, 110, 12,  800,  200, 8001),
+            new Dungeon(1000101, 2,    1,   3,   900,  90,  10,  600,  150, 6001),
+            new Dungeon(2000101, 3,    1,   4,   1200, 110, 12,  800,  200, 8001),
         };
         /// <summary>Daily wins allowed on a stage.</summary>
         public const uint DailyKills = 10;

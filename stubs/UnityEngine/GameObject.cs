@@ -66,6 +66,7 @@ namespace UnityEngine
                 foreach (Type need in new[] { rc.m_Type0, rc.m_Type1 })
                     if (need != null && GetComponent(need) == null) AddComponent(need);
             Component c = (Component)New(componentType);
+            EmptySerializedLists(c);
             Attach(c);
             Engine.Refresh(c);
             return c;

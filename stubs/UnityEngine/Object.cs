@@ -128,6 +128,20 @@ namespace UnityEngine
             catch (MissingMethodException) { return FormatterServices.GetUninitializedObject(t); }
         }
 
+        // As Unity's serializer does, a new script component's serialized arrays and lists are empty, never null.
+        internal static void EmptySerializedLists(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
+                    if (!f.IsPublic && f.GetCustomAttributes(typeof(SerializeField), true).Length == 0) continue;
+                    bool list = f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>);
+                    if ((!f.FieldType.IsArray && !list) || !Serializable(f.FieldType)) continue;
+                    f.SetValue(c, f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : Activator.CreateInstance(f.FieldType));
+                }
+        }
+
         // Copies the fields a copy must share with its template: of the engine's own types every field, of script
         // types every field of a type Unity can serialize, whatever its access (a template never runs, so its
         // private fields hold only what its constructor or its view set), but not [NonSerialized] ones.

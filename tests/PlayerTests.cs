@@ -1,0 +1,104 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using GameServerStandIn;
+using UnityEngine;
+using Xunit;
+
+namespace QuadeNo.Tests
+{
+    [Collection("Engine")]
+    public class PlayerTests
+    {
+        /// <summary>
+        /// The Player's start flow, headless, against the server stand-in in this process: the
+        /// logo, the login screen with the server list, then sign-in and the main menu, each
+        /// step read from `screen`.
+        /// </summary>
+        [Fact]
+        public void StartFlowReachesTheMainMenu()
+        {
+            string root = RepoRoot();
+            string dataDir = Path.Combine(Path.GetTempPath(), "PlayerTests." + Guid.NewGuid().ToString("N"));
+            int httpPort = FreePort();
+            int tcpPort = FreePort();
+            GameServer server = new GameServer(Path.Combine(root, "003_QuadeNo", "StreamingAssets", "script"));
+            server.Start(httpPort, tcpPort);
+            try
+            {
+                Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", dataDir);
+                Application.LoadLevel(Consts.SCENE_LOADTEXT);
+
+                // The logo, then the login screen showing the server of the list.
+                string screen = RunUntil(s => s.Contains("06Logo"));
+                Assert.Contains("/logo  sprite ", screen);
+                RunUntil(s => LoginSceneController.Instance != null
+                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                DistrictSetting setting = ServerManager.Instance().ServerList[0] as DistrictSetting;
+                Assert.Contains("serverName  label \"" + setting.serverName + "\"", StandInHost.Command("screen"));
+
+                // The server list holds it; choosing it closes the list.
+                StandInHost.Command("click serverBtn");
+                screen = RunUntil(s => s.Contains("/server" + setting.index + "/"));
+                Assert.Contains("label \"" + setting.serverName + "\"", screen);
+                StandInHost.Command("click server" + setting.index);
+                RunUntil(s => !s.Contains("/server" + setting.index + "/"));
+
+                // Start: sign-in, the role and the game scene, where the role data opens the main menu.
+                StandInHost.Command("click startBtn");
+                screen = RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
+                Assert.Equal(Consts.SCENE_GAME, Application.loadedLevelName);
+                Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroName));
+                Assert.Contains("hud/lv  label \"" + HeroData.Instance.HeroLevel + "\"", screen);
+                Assert.Contains("hud/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"", screen);
+                Assert.Contains("lineDown/warriorBtn  button", screen);
+            }
+            finally
+            {
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Runs frames until the condition holds for the screen; returns that screen.
+        /// </summary>
+        static string RunUntil(Func<string, bool> done)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (true)
+            {
+                string screen = StandInHost.Command("screen");
+                if (done(screen))
+                {
+                    return screen;
+                }
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(60), "timed out; screen:\n" + screen);
+                StandInHost.Frame();
+                Thread.Sleep(5);
+            }
+        }
+
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+    }
+}
