@@ -12,6 +12,7 @@ using Xunit;
 
 namespace QuadeNo.Tests
 {
+    [Collection("Engine")]
     public class LoginTests
     {
         /// <summary>
@@ -26,8 +27,9 @@ namespace QuadeNo.Tests
             StandInHost.ResourcesRoot = Path.Combine(root, "003_QuadeNo", "Resources");
             StandInHost.StreamingAssetsPath = Path.Combine(root, "003_QuadeNo", "StreamingAssets");
             StandInHost.PersistentDataPath = dataDir;
-            StandInHost.DataPath = dataDir;
-            Directory.CreateDirectory(dataDir);
+            // The client keeps its data path once read, so an earlier test's folder stays in use.
+            StandInHost.PersistentDataPath = Utility.GetDataPath().TrimEnd('/');
+            Directory.CreateDirectory(StandInHost.PersistentDataPath);
 
             int httpPort = FreePort();
             int tcpPort = FreePort();
@@ -39,6 +41,10 @@ namespace QuadeNo.Tests
             Console.SetOut(log);
             try
             {
+                // What the login leaves behind, cleared of any earlier test's.
+                INetManager.m_ReConnectSessionId = string.Empty;
+                StoredData.Instance().RoleList = null;
+
                 Consts.ServerListUrl = "http://127.0.0.1:" + httpPort + "/api.php?";
                 Consts.ListOfServerList = "http://127.0.0.1:" + httpPort + "/list.txt";
 
@@ -138,7 +144,8 @@ namespace QuadeNo.Tests
         /// </summary>
         class LogLines : TextWriter
         {
-            const string Mark = "Login state: ";
+            // Debug.Log's line; NetDriver logs every message again as an error, which is skipped.
+            const string Mark = "[Log] Login state: ";
             readonly TextWriter next;
             public readonly List<string> States = new List<string>();
 
@@ -154,11 +161,11 @@ namespace QuadeNo.Tests
 
             public override void WriteLine(string value)
             {
-                if (value != null && value.Contains(Mark))
+                if (value != null && value.StartsWith(Mark))
                 {
                     lock (States)
                     {
-                        States.Add(value.Substring(value.IndexOf(Mark) + Mark.Length));
+                        States.Add(value.Substring(Mark.Length));
                     }
                 }
                 next.WriteLine(value);

@@ -21,11 +21,10 @@ namespace QuadeNo.Tests
         [Fact]
         public void StartFlowReachesTheMainMenu()
         {
-            string root = RepoRoot();
             string dataDir = Path.Combine(Path.GetTempPath(), "PlayerTests." + Guid.NewGuid().ToString("N"));
             int httpPort = FreePort();
             int tcpPort = FreePort();
-            GameServer server = new GameServer(Path.Combine(root, "003_QuadeNo", "StreamingAssets", "script"));
+            GameServer server = new GameServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
             server.Start(httpPort, tcpPort);
             try
             {
@@ -89,16 +88,6 @@ namespace QuadeNo.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir;
         }
     }
 }

@@ -64,6 +64,10 @@ public class LoginSceneController : ISceneController
         get { return nowState; }
     }
 
+    /// <summary>
+    /// The scene's step helpers live on this object; ServerManager, LuaScriptWrapper and
+    /// WWWResourceLoader make their own persistent objects.
+    /// </summary>
     public override void OnAwake()
     {
         instance = this;
