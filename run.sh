@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # The start: builds and starts the server stand-in and the Player together. Type the Player's
 # commands (screen, click PATH, press PATH, type PATH TEXT, dialog BUTTON, wait SECONDS, quit).
+# Arguments go to the server (--no-role: the account has no role yet, so the client creates one).
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -8,8 +9,8 @@ HTTP_PORT=${HTTP_PORT:-18080}
 TCP_PORT=${TCP_PORT:-18081}
 DATA=${PLAYER_DATA:-Player/bin/PlayerData}
 
-dotnet build stubs/GameServer/GameServer.csproj -nologo -v q
-dotnet build Player/Player.csproj -nologo -v q
+dotnet build stubs/GameServer/GameServer.csproj -nologo -v q -clp:NoSummary
+dotnet build Player/Player.csproj -nologo -v q -clp:NoSummary
 mkdir -p "$DATA"
 
 # The server stops when it reads "quit" on its standard input: it gets a pipe that stays open.
@@ -17,7 +18,7 @@ fifo=$(mktemp -u)
 mkfifo "$fifo"
 exec 3<>"$fifo"
 rm "$fifo"
-mono stubs/GameServer/bin/Debug/net48/GameServer.exe "$HTTP_PORT" "$TCP_PORT" 003_QuadeNo/StreamingAssets/script \
+mono stubs/GameServer/bin/Debug/net48/GameServer.exe "$HTTP_PORT" "$TCP_PORT" 003_QuadeNo/StreamingAssets/script "$@" \
   <&3 >"$DATA/GameServer.log" 2>&1 &
 server=$!
 trap 'echo quit >&3; wait $server' EXIT

@@ -5,6 +5,7 @@ using System.IO;
 using Mono.Data.Sqlite;
 using UnityEngine;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
@@ -147,33 +148,6 @@ namespace QuadeNo.Tests
         static string UniqueTableName(string prefix)
         {
             return "test_" + prefix + "_" + Guid.NewGuid().ToString("N");
-        }
-
-        /// <summary>
-        /// Points the engine at the shipped resources and opens server.db. The data folder is fixed
-        /// by whichever test first asks for it (the client keeps its data path once read), so this
-        /// folder is only used when no other test came first.
-        /// </summary>
-        static DbAccess OpenServerDB()
-        {
-            StandInHost.ResourcesRoot = Path.Combine(RepoRoot(), "003_QuadeNo", "Resources");
-            string dataDir = Path.Combine(Path.GetTempPath(), "ConfigTests." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            StandInHost.PersistentDataPath = dataDir;
-            Directory.CreateDirectory(Utility.GetDataPath());
-            DbAccess db = ServerData.Instance.DB;
-            Assert.True(db.IsConnectSuccess);
-            return db;
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir;
         }
     }
 }

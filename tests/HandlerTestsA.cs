@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
@@ -19,51 +20,6 @@ namespace QuadeNo.Tests
     [Collection("CSocket")]
     public class HandlerTestsA
     {
-        /// <summary>
-        /// The game scene's net manager past its login sequence (every reply reaches its dealer),
-        /// with the server clock and a help manager that is in no tutorial.
-        /// </summary>
-        static GSNetManager Manager()
-        {
-            if (GSNetManager.Instance == null)
-            {
-                new GameObject("GSNetManager").AddComponent<GSNetManager>();
-            }
-            GSNetManager manager = GSNetManager.Instance;
-            FieldInfo nowState = typeof(GSNetManager).GetField("nowState", BindingFlags.Instance | BindingFlags.NonPublic);
-            nowState.SetValue(manager, Enum.Parse(nowState.FieldType, "GSState_GotRoleData"));
-
-            // HelpManager.Instance() would hang its overlay under the game scene's UI; the tests
-            // have no game scene, so it gets a bare one.
-            FieldInfo help = typeof(HelpManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
-            if (help.GetValue(null) == null)
-            {
-                help.SetValue(null, new GameObject("HelpManager").AddComponent<HelpManager>());
-            }
-            if (LocalServerTimeManager.Instance == null)
-            {
-                new GameObject("LocalServerTimeManager").AddComponent<LocalServerTimeManager>();
-            }
-            return manager;
-        }
-
-        /// <summary>Hands the reply to the manager and returns what was logged meanwhile.</summary>
-        static List<string> Deal(string name, object reply)
-        {
-            GSNetManager manager = Manager();
-            List<string> logs = new List<string>();
-            Application.RegisterLogCallback((condition, stackTrace, type) => logs.Add(condition));
-            try
-            {
-                manager.DealPacket(name, reply);
-            }
-            finally
-            {
-                Application.RegisterLogCallback(null);
-            }
-            return logs;
-        }
-
         [Theory]
         [InlineData("GCTestMonsterFightAck")]
         [InlineData("GCExpertAdviceGiftAck")]
@@ -170,6 +126,74 @@ namespace QuadeNo.Tests
             Assert.NotEqual(500u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
         }
 
+        static bool HasAdvice(uint id)
+        {
+            return AdventureDataManager.Instance.AllAdventures.Exists(a => a is ExpertAdviceData && ((ExpertAdviceData)a).Idx == id);
+        }
+
+        [Fact]
+        public void AnExpertAdviceIsAmongTheAdventuresUntilItIsClaimed()
+        {
+            LoadConfigs();
+            using (GameScene())
+            {
+                Deal("protocol.GCExpertAdviceGiftNtf", new protocol.GCExpertAdviceGiftNtf
+                {
+                    advice = new data.PBExpertAdvice { id = 9101, type = 1, left_time = 600 },
+                });
+                Assert.True(HasAdvice(9101));
+
+                Deal("protocol.GCExpertAdviceGiftAck", new protocol.GCExpertAdviceGiftAck { id = 9101, exp = 50 });
+                Assert.False(HasAdvice(9101));
+                Transform notices = GameSceneController.Instance.transform.Find("Camera/16_Anim");
+                Assert.Equal("Exp +50", notices.GetChild(notices.childCount - 1).Find("label").GetComponent<UILabel>().text);
+            }
+        }
+
+        [Fact]
+        public void ARobbedFragmentKindStaysInTheRobListForAWhile()
+        {
+            LoadConfigs();
+            Manager();
+            uint now = LocalServerTimeManager.Instance.GetNowTime();
+            // Item 8001 is a card fragment of equality flag 0.
+            Deal("protocol.GCRobInfoChangeNtf", new protocol.GCRobInfoChangeNtf { template_id = 8001, timestamp = now + 1 });
+
+            Assert.Equal(now + 1, HeroData.Instance.GetRobFlagLastTimeStamp((uint)data.EItemType.IT_CardFragment, 0));
+            Assert.Contains(0u, HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_CardFragment));
+        }
+
+        [Fact]
+        public void AnAppearingTravellingShopCountsAsNotSeenAgain()
+        {
+            // The fight controller, asked whether a fight meets the shop, reads its config on waking.
+            LoadConfigs();
+            AdventureDataManager.Instance.hasOpenMysteriousStorePanel = true;
+
+            Deal("protocol.GCAppearNpcShopNtf", new protocol.GCAppearNpcShopNtf { type = 1, end_time = 3600 });
+
+            Assert.False(AdventureDataManager.Instance.hasOpenMysteriousStorePanel);
+        }
+
+        /// <summary>A bought NPC shop item and the world boss's last-hit loot show in the reward dialog.</summary>
+        [Theory]
+        [InlineData("GCBuyNpcShopAck", "loot", "")]
+        [InlineData("CGWorldBossLastHurtNtf", "loot_reward", "Last hit")]
+        public void TheRewardIsShownWithItsTitle(string name, string lootField, string title)
+        {
+            LoadConfigs();
+            using (GameScene())
+            {
+                object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
+                reply.GetType().GetProperty(lootField).SetValue(reply, Loot(5003, 2));
+
+                Deal("protocol." + name, reply);
+
+                Assert.Equal(new List<string> { "Treasure Box x2" }, ShownRewards());
+                Assert.Equal(title, GetRewardController.Instance.transform.Find("title").GetComponent<UILabel>().text);
+            }
+        }
+
         /// <summary>The socket's far end for one test; keeps the frames the client sends.</summary>
         class SilentNetManager : INetManager
         {
@@ -178,24 +202,6 @@ namespace QuadeNo.Tests
             public override void OnConnect() { connects++; }
             public override void OnDisconnect() { }
             public override void OnError(int errorCode) { }
-        }
-
-        static byte[] Read(Socket server, int count)
-        {
-            byte[] bytes = new byte[count];
-            int got = 0;
-            while (got < count)
-            {
-                int n = server.Receive(bytes, got, count - got, SocketFlags.None);
-                Assert.True(n > 0);
-                got += n;
-            }
-            return bytes;
-        }
-
-        static int BigEndian32(byte[] bytes, int offset)
-        {
-            return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
@@ -19,51 +20,6 @@ namespace QuadeNo.Tests
     [Collection("CSocket")]
     public class HandlerTestsB
     {
-        /// <summary>
-        /// The game scene's net manager past its login sequence (every reply reaches its dealer),
-        /// with the server clock and a help manager that is in no tutorial.
-        /// </summary>
-        static GSNetManager Manager()
-        {
-            if (GSNetManager.Instance == null)
-            {
-                new GameObject("GSNetManager").AddComponent<GSNetManager>();
-            }
-            GSNetManager manager = GSNetManager.Instance;
-            FieldInfo nowState = typeof(GSNetManager).GetField("nowState", BindingFlags.Instance | BindingFlags.NonPublic);
-            nowState.SetValue(manager, Enum.Parse(nowState.FieldType, "GSState_GotRoleData"));
-
-            // HelpManager.Instance() would hang its overlay under the game scene's UI; the tests
-            // have no game scene, so it gets a bare one.
-            FieldInfo help = typeof(HelpManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
-            if (help.GetValue(null) == null)
-            {
-                help.SetValue(null, new GameObject("HelpManager").AddComponent<HelpManager>());
-            }
-            if (LocalServerTimeManager.Instance == null)
-            {
-                new GameObject("LocalServerTimeManager").AddComponent<LocalServerTimeManager>();
-            }
-            return manager;
-        }
-
-        /// <summary>Hands the reply to the manager and returns what was logged meanwhile.</summary>
-        static List<string> Deal(string name, object reply)
-        {
-            GSNetManager manager = Manager();
-            List<string> logs = new List<string>();
-            Application.RegisterLogCallback((condition, stackTrace, type) => logs.Add(condition));
-            try
-            {
-                manager.DealPacket(name, reply);
-            }
-            finally
-            {
-                Application.RegisterLogCallback(null);
-            }
-            return logs;
-        }
-
         [Theory]
         [InlineData("GCChangeAcupointAck")]
         [InlineData("GCAcupointSaveAck")]
@@ -232,6 +188,50 @@ namespace QuadeNo.Tests
             Assert.Equal(4u, HeroData.Instance.GetConsectateInfo().consecrate_days);
         }
 
+        [Fact]
+        public void APrivateMessageIsKeptAndCountsAsUnreadFromItsSender()
+        {
+            // The chat is kept in the hero's own database in the data folder.
+            OpenServerDB();
+            if (HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId) == 0)
+            {
+                HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId, 9700);
+            }
+            uint unread = ChatDataManager.Instance.GetNotViewedPrivateChat(9701);
+
+            Deal("protocol.GCRecvMessageNtf", new protocol.GCRecvMessageNtf
+            {
+                type = (uint)protocol.EMessageType.MT_Private,
+                sender = 9701,
+                target = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId),
+                timestamp = 100,
+                seq = 1,
+                message = new data.PBMessageDB { message = "Well met" },
+            });
+
+            List<MessageData> kept = ChatDataManager.Instance.SelectMessageDesc(protocol.EMessageType.MT_Private, 1, 9701);
+            Assert.Equal("Well met", kept[0].msg.message.message);
+            Assert.Equal(unread + 1, ChatDataManager.Instance.GetNotViewedPrivateChat(9701));
+        }
+
+        /// <summary>An arena exchange and a wrest slot's earnings show in the reward dialog.</summary>
+        [Theory]
+        [InlineData("GCSwordExchangeAck", "reward")]
+        [InlineData("GCWrestSlotRewardNtf", "loot_reward")]
+        public void TheRewardIsShown(string name, string lootField)
+        {
+            LoadConfigs();
+            using (GameScene())
+            {
+                object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
+                reply.GetType().GetProperty(lootField).SetValue(reply, Loot(5003, 2));
+
+                Deal("protocol." + name, reply);
+
+                Assert.Equal(new List<string> { "Treasure Box x2" }, ShownRewards());
+            }
+        }
+
         /// <summary>A socket end that only counts its connects, so the requests can be read.</summary>
         class ConnectCounter : INetManager
         {
@@ -240,24 +240,6 @@ namespace QuadeNo.Tests
             public override void OnConnect() { connects++; }
             public override void OnDisconnect() { }
             public override void OnError(int errorCode) { }
-        }
-
-        static byte[] Read(Socket server, int count)
-        {
-            byte[] bytes = new byte[count];
-            int got = 0;
-            while (got < count)
-            {
-                int n = server.Receive(bytes, got, count - got, SocketFlags.None);
-                Assert.True(n > 0);
-                got += n;
-            }
-            return bytes;
-        }
-
-        static int BigEndian32(byte[] bytes, int offset)
-        {
-            return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
         }
 
         /// <summary>The next request on the wire, by name and body.</summary>

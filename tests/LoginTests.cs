@@ -9,6 +9,7 @@ using System.Threading;
 using GameServerStandIn;
 using UnityEngine;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
@@ -127,16 +128,6 @@ namespace QuadeNo.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir;
         }
 
         /// <summary>

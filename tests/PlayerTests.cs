@@ -21,7 +21,10 @@ namespace QuadeNo.Tests
         [Fact]
         public void StartFlowReachesTheMainMenu()
         {
-            string dataDir = Path.Combine(Path.GetTempPath(), "PlayerTests." + Guid.NewGuid().ToString("N"));
+            // The client fixes its data folder when it first reads it, as on a device: a fresh one,
+            // unless an earlier test in this process fixed it already.
+            StandInHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "PlayerTests." + Guid.NewGuid().ToString("N"));
+            string dataDir = Utility.GetDataPath();
             int httpPort = FreePort();
             int tcpPort = FreePort();
             GameServer server = new GameServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
@@ -50,7 +53,7 @@ namespace QuadeNo.Tests
                 StandInHost.Command("click startBtn");
                 screen = RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
                 Assert.Equal(Consts.SCENE_GAME, Application.loadedLevelName);
-                Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroName));
+                Assert.Equal(StoredData.Instance().RoleList[0].nick, HeroData.Instance.HeroName);
                 Assert.Contains("hud/lv  label \"" + HeroData.Instance.HeroLevel + "\"", screen);
                 Assert.Contains("hud/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"", screen);
                 Assert.Contains("lineDown/warriorBtn  button", screen);

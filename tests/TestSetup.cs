@@ -1,5 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
 using Xunit;
 
 // The client keeps its state in singletons (CSocket, ServerData, LanguageManager, the engine's scenes):
 // tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// Setup the test classes share. Tests run in any order, so each asks here for what it needs.
+    /// </summary>
+    static class TestSetup
+    {
+        public static string RepoRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// Points the engine at the shipped resources and opens server.db. The data folder is fixed
+        /// by whichever test first asks for it (the client keeps its data path once read), so this
+        /// folder is only used when no other test came first.
+        /// </summary>
+        public static DbAccess OpenServerDB()
+        {
+            StandInHost.ResourcesRoot = Path.Combine(RepoRoot(), "003_QuadeNo", "Resources");
+            string dataDir = Path.Combine(Path.GetTempPath(), "QuadeNo.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dataDir);
+            StandInHost.PersistentDataPath = dataDir;
+            Directory.CreateDirectory(Utility.GetDataPath());
+            DbAccess db = ServerData.Instance.DB;
+            Assert.True(db.IsConnectSuccess);
+            return db;
+        }
+
+        /// <summary>The shipped config tables, loaded as the client loads them at start.</summary>
+        public static void LoadConfigs()
+        {
+            OpenServerDB();
+            Assert.True(ConfigInstance.Instance().LoadAllConfig());
+        }
+
+        /// <summary>
+        /// The game scene's net manager past its login sequence (every reply reaches its dealer),
+        /// with the server clock and a help manager that is in no tutorial.
+        /// </summary>
+        public static GSNetManager Manager()
+        {
+            // Before anything reads Consts or the language texts.
+            StandInHost.ResourcesRoot = Path.Combine(RepoRoot(), "003_QuadeNo", "Resources");
+            if (GSNetManager.Instance == null)
+            {
+                new GameObject("GSNetManager").AddComponent<GSNetManager>();
+            }
+            GSNetManager manager = GSNetManager.Instance;
+            FieldInfo nowState = typeof(GSNetManager).GetField("nowState", BindingFlags.Instance | BindingFlags.NonPublic);
+            nowState.SetValue(manager, Enum.Parse(nowState.FieldType, "GSState_GotRoleData"));
+
+            // HelpManager.Instance() would hang its overlay under the game scene's UI; the tests
+            // have no game scene, so it gets a bare one.
+            FieldInfo help = typeof(HelpManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+            if (help.GetValue(null) == null)
+            {
+                help.SetValue(null, new GameObject("HelpManager").AddComponent<HelpManager>());
+            }
+            if (LocalServerTimeManager.Instance == null)
+            {
+                new GameObject("LocalServerTimeManager").AddComponent<LocalServerTimeManager>();
+            }
+            return manager;
+        }
+
+        /// <summary>Hands the reply to the manager and returns what was logged meanwhile.</summary>
+        public static List<string> Deal(string name, object reply)
+        {
+            GSNetManager manager = Manager();
+            List<string> logs = new List<string>();
+            Application.RegisterLogCallback((condition, stackTrace, type) => logs.Add(condition));
+            try
+            {
+                manager.DealPacket(name, reply);
+            }
+            finally
+            {
+                Application.RegisterLogCallback(null);
+            }
+            return logs;
+        }
+
+        public static byte[] Read(Socket server, int count)
+        {
+            byte[] bytes = new byte[count];
+            int got = 0;
+            while (got < count)
+            {
+                int n = server.Receive(bytes, got, count - got, SocketFlags.None);
+                Assert.True(n > 0);
+                got += n;
+            }
+            return bytes;
+        }
+
+        public static int BigEndian32(byte[] bytes, int offset)
+        {
+            return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
+        }
+
+        /// <summary>
+        /// The game scene's UI (a UI root, its camera and the anchors GameSceneController looks up)
+        /// with its controller, for replies that show something on it; gone again on Dispose.
+        /// </summary>
+        public static IDisposable GameScene()
+        {
+            Manager();
+            GameObject root = new GameObject("GameScene");
+            root.AddComponent<UIRoot>();
+            GameObject camera = new GameObject("Camera");
+            camera.transform.parent = root.transform;
+            camera.AddComponent<Camera>();
+            camera.AddComponent<UICamera>();
+            foreach (string anchor in GameSceneController.OWN_ANCHOR_NAMES)
+            {
+                GameObject child = new GameObject(anchor);
+                child.transform.parent = camera.transform;
+                child.AddComponent<UIPanel>();
+            }
+            root.AddComponent<GameSceneController>();
+            return new SceneRoot(root);
+        }
+
+        class SceneRoot : IDisposable
+        {
+            readonly GameObject root;
+            public SceneRoot(GameObject root) { this.root = root; }
+            public void Dispose() { UnityEngine.Object.DestroyImmediate(root); }
+        }
+
+        /// <summary>A reward of num items of one template.</summary>
+        public static data.PBLootReward Loot(uint templateId, uint num)
+        {
+            data.PBLootReward loot = new data.PBLootReward();
+            loot.template_awards.Add(new data.PBTemplateItemLootAward { template_id = templateId, num = num });
+            return loot;
+        }
+
+        /// <summary>
+        /// The rows of the reward dialog on screen, each as its name (without NGUI's colour tags)
+        /// and its number.
+        /// </summary>
+        public static List<string> ShownRewards()
+        {
+            List<string> rows = new List<string>();
+            Transform grid = GetRewardController.Instance.transform.Find("reward/grid");
+            for (int i = 0; i < grid.childCount; i++)
+            {
+                Transform row = grid.GetChild(i);
+                string name = Regex.Replace(row.Find("name").GetComponent<UILabel>().text, @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
+                rows.Add(name + " x" + row.Find("num").GetComponent<UILabel>().text);
+            }
+            return rows;
+        }
+    }
+}
