@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using Mono.Data.Sqlite;
 using UnityEngine;
 using Xunit;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -28,18 +29,32 @@ namespace QuadeNo.Tests
             return dir;
         }
 
+        static string dataDir;
+
         /// <summary>
-        /// Points the engine at the shipped resources and opens server.db. The data folder is fixed
-        /// by whichever test first asks for it (the client keeps its data path once read), so this
-        /// folder is only used when no other test came first.
+        /// Points the engine at the shipped Resources and StreamingAssets and at one data folder for
+        /// the whole run. The client keeps the language texts it loads first and its data path once
+        /// read, and tests run in any order: so every test class calls this from its constructor,
+        /// before anything reads Consts or the language texts. Calling it again changes nothing.
         /// </summary>
+        public static void UseShippedFiles()
+        {
+            string root = RepoRoot();
+            StandInHost.ResourcesRoot = Path.Combine(root, "003_QuadeNo", "Resources");
+            StandInHost.StreamingAssetsPath = Path.Combine(root, "003_QuadeNo", "StreamingAssets");
+            if (dataDir == null)
+            {
+                StandInHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "QuadeNo.Tests." + Guid.NewGuid().ToString("N"));
+                dataDir = Utility.GetDataPath().TrimEnd('/');
+            }
+            StandInHost.PersistentDataPath = dataDir;
+            Directory.CreateDirectory(dataDir);
+        }
+
+        /// <summary>Opens server.db in the data folder.</summary>
         public static DbAccess OpenServerDB()
         {
-            StandInHost.ResourcesRoot = Path.Combine(RepoRoot(), "003_QuadeNo", "Resources");
-            string dataDir = Path.Combine(Path.GetTempPath(), "QuadeNo.Tests." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dataDir);
-            StandInHost.PersistentDataPath = dataDir;
-            Directory.CreateDirectory(Utility.GetDataPath());
+            UseShippedFiles();
             DbAccess db = ServerData.Instance.DB;
             Assert.True(db.IsConnectSuccess);
             return db;
@@ -58,8 +73,7 @@ namespace QuadeNo.Tests
         /// </summary>
         public static GSNetManager Manager()
         {
-            // Before anything reads Consts or the language texts.
-            StandInHost.ResourcesRoot = Path.Combine(RepoRoot(), "003_QuadeNo", "Resources");
+            UseShippedFiles();
             if (GSNetManager.Instance == null)
             {
                 new GameObject("GSNetManager").AddComponent<GSNetManager>();
@@ -97,6 +111,16 @@ namespace QuadeNo.Tests
                 Application.RegisterLogCallback(null);
             }
             return logs;
+        }
+
+        /// <summary>A loopback port free at the moment.</summary>
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
         }
 
         public static byte[] Read(Socket server, int count)

@@ -1,0 +1,82 @@
+using data;
+using protocol;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// The game scene as the Player builds it, fed the game server's replies through GSNetManager.
+    /// </summary>
+    [Collection("Engine")]
+    public class GameSceneTests
+    {
+        public GameSceneTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// After the time sync, the role data reply fills HeroData with the role and opens the main
+        /// menu, whose labels show its name, level and gold.
+        /// </summary>
+        [Fact]
+        public void TheRoleDataReplyFillsHeroDataAndOpensTheMainMenu()
+        {
+            LoadConfigs();
+            // No server: the scene only gets the replies handed to it below.
+            Player.Program.Setup("http://127.0.0.1:1/", Utility.GetDataPath());
+            Application.LoadLevel(Consts.SCENE_GAME);
+            StandInHost.Frame();
+            Assert.Null(MainMenu.Instance);
+
+            GSNetManager.Instance.DealPacket("protocol.GCSyncTimeAck", new GCSyncTimeAck { server_time = 1700000000 });
+            GSNetManager.Instance.DealPacket("protocol.GCLoadRoleDataAck", new GCLoadRoleDataAck { role = Role() });
+            StandInHost.Frame();
+
+            Assert.Equal("Tester", HeroData.Instance.HeroName);
+            Assert.Equal(12u, HeroData.Instance.HeroLevel);
+            Assert.Equal(54321u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+            Assert.Equal(321u, HeroData.Instance.GetRoleGold());
+            Assert.Equal(2001u, HeroData.Instance.GetFightWarriorByPos(2).warrior.templateId);
+
+            Assert.NotNull(MainMenu.Instance);
+            Assert.Equal("00MainMenu", MainMenu.Instance.name);
+            string screen = StandInHost.Command("screen");
+            Assert.Contains("hud/name  label \"Tester\"", screen);
+            Assert.Contains("hud/lv  label \"12\"", screen);
+            Assert.Contains("hud/gold  label \"321\"", screen);
+            Assert.Contains("lineDown/warriorBtn  button", screen);
+        }
+
+        /// <summary>
+        /// A role of a returning player: its name, level, coins and gold, the hero in the formation
+        /// at 1 and one warrior beside it at 2.
+        /// </summary>
+        static PBRole Role()
+        {
+            PBRole role = new PBRole();
+            role.properties = new PBRoleProperties();
+            role.properties.int_vars.Add(new PBIntRoleVar { id = (uint)ERoleIntVars.RV_INT_RoleId, val = 20002 });
+            role.properties.int_vars.Add(new PBIntRoleVar { id = (uint)ERoleIntVars.RV_INT_Coin, val = 54321 });
+            role.properties.int_vars.Add(new PBIntRoleVar { id = (uint)ERoleIntVars.RV_INT_Gold, val = 321 });
+            role.properties.int_vars.Add(new PBIntRoleVar { id = (uint)ERoleIntVars.RV_INT_LoginInfo, val = 1 });
+
+            PBBaseWarrior hero = Warrior(1001, 12);
+            hero.string_props.Add(new PBWarriorStringProp { prop_id = (uint)EWarriorStringProps.WarriorStringProps_Nick, value = "Tester" });
+            role.formation_positions = new PBFormation();
+            role.formation_positions.hero = new PBHeroWarriorFormationPosition { hero = new PBHeroWarrior { base_warrior = hero }, pos = 1 };
+            role.formation_positions.fight_cards.Add(new PBCardWarriorFormationPosition { card = new PBCardWarrior { base_warrior = Warrior(2001, 5) }, pos = 2 });
+            role.timing_reward_info = new PBTimingRewardInfo();
+            return role;
+        }
+
+        static PBBaseWarrior Warrior(uint templateId, uint level)
+        {
+            PBBaseWarrior warrior = new PBBaseWarrior { template_id = templateId, quality = 1 };
+            warrior.int_props.Add(new PBWarriorIntProp { prop_id = (uint)EWarriorIntProps.WarriorIntProps_Level, value = level });
+            return warrior;
+        }
+    }
+}
