@@ -15,6 +15,11 @@ namespace QuadeNo.Tests
     /// </summary>
     public class ConfigTests
     {
+        public ConfigTests()
+        {
+            UseShippedFiles();
+        }
+
         [Fact]
         public void TableMadeFromTextIsReadBackByItsConfigClass()
         {

@@ -1,3 +1,4 @@
+using System.Collections;
 using data;
 using protocol;
 using UnityEngine;
@@ -25,11 +26,15 @@ namespace QuadeNo.Tests
         public void TheRoleDataReplyFillsHeroDataAndOpensTheMainMenu()
         {
             LoadConfigs();
+            // What the login leaves: the chosen server and the platform signed in with.
+            ServerManager.Instance().ServerList = new ArrayList { new DistrictSetting { serverID = 1, serverName = "Test server" } };
+            StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, "" + (uint)EPlatformType.PT_UC);
             // No server: the scene only gets the replies handed to it below.
             Player.Program.Setup("http://127.0.0.1:1/", Utility.GetDataPath());
             Application.LoadLevel(Consts.SCENE_GAME);
             StandInHost.Frame();
-            Assert.Null(MainMenu.Instance);
+            // An earlier scene's menu is gone with its scene (destroyed objects compare equal to null).
+            Assert.True(MainMenu.Instance == null);
 
             GSNetManager.Instance.DealPacket("protocol.GCSyncTimeAck", new GCSyncTimeAck { server_time = 1700000000 });
             GSNetManager.Instance.DealPacket("protocol.GCLoadRoleDataAck", new GCLoadRoleDataAck { role = Role() });
@@ -41,13 +46,14 @@ namespace QuadeNo.Tests
             Assert.Equal(321u, HeroData.Instance.GetRoleGold());
             Assert.Equal(2001u, HeroData.Instance.GetFightWarriorByPos(2).warrior.templateId);
 
-            Assert.NotNull(MainMenu.Instance);
-            Assert.Equal("00MainMenu", MainMenu.Instance.name);
+            // The main menu's view, under the game scene's panels anchor, showing the role.
+            Assert.True(MainMenu.Instance != null);
             string screen = StandInHost.Command("screen");
-            Assert.Contains("hud/name  label \"Tester\"", screen);
-            Assert.Contains("hud/lv  label \"12\"", screen);
-            Assert.Contains("hud/gold  label \"321\"", screen);
-            Assert.Contains("lineDown/warriorBtn  button", screen);
+            Assert.Contains("GameScene/Camera/08_Panels/00MainMenu(Clone)/hud/name  label \"Tester\"", screen);
+            Assert.Contains("00MainMenu(Clone)/hud/lv  label \"12\"", screen);
+            Assert.Contains("00MainMenu(Clone)/hud/coin  label \"54321\"", screen);
+            Assert.Contains("00MainMenu(Clone)/hud/gold  label \"321\"", screen);
+            Assert.Contains("00MainMenu(Clone)/lineDown/warriorBtn  button", screen);
         }
 
         /// <summary>
@@ -74,7 +80,7 @@ namespace QuadeNo.Tests
 
         static PBBaseWarrior Warrior(uint templateId, uint level)
         {
-            PBBaseWarrior warrior = new PBBaseWarrior { template_id = templateId, quality = 1 };
+            PBBaseWarrior warrior = new PBBaseWarrior { template_id = templateId, quality = 1, equip_slots = new PBEquipsSlots(), skill_slots = new PBSkillSlots() };
             warrior.int_props.Add(new PBWarriorIntProp { prop_id = (uint)EWarriorIntProps.WarriorIntProps_Level, value = level });
             return warrior;
         }

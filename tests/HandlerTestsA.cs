@@ -19,6 +19,11 @@ namespace QuadeNo.Tests
     [Collection("CSocket")]
     public class HandlerTestsA
     {
+        public HandlerTestsA()
+        {
+            UseShippedFiles();
+        }
+
         [Theory]
         [InlineData("GCTestMonsterFightAck")]
         [InlineData("GCExpertAdviceGiftAck")]

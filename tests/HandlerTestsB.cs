@@ -19,6 +19,11 @@ namespace QuadeNo.Tests
     [Collection("CSocket")]
     public class HandlerTestsB
     {
+        public HandlerTestsB()
+        {
+            UseShippedFiles();
+        }
+
         [Theory]
         [InlineData("GCChangeAcupointAck")]
         [InlineData("GCAcupointSaveAck")]

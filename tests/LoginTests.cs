@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using GameServerStandIn;
@@ -16,6 +14,11 @@ namespace QuadeNo.Tests
     [Collection("Engine")]
     public class LoginTests
     {
+        public LoginTests()
+        {
+            UseShippedFiles();
+        }
+
         /// <summary>
         /// The login scene against the server stand-in: the HTTP steps, the login screen, then
         /// sign-in, connect, login and the role list, ending in the game scene with its one role.
@@ -24,14 +27,6 @@ namespace QuadeNo.Tests
         public void LoginStepsRunInOrderAndStoreTheRoleList()
         {
             string root = RepoRoot();
-            string dataDir = Path.Combine(Path.GetTempPath(), "LoginTests." + Guid.NewGuid().ToString("N"));
-            StandInHost.ResourcesRoot = Path.Combine(root, "003_QuadeNo", "Resources");
-            StandInHost.StreamingAssetsPath = Path.Combine(root, "003_QuadeNo", "StreamingAssets");
-            StandInHost.PersistentDataPath = dataDir;
-            // The client keeps its data path once read, so an earlier test's folder stays in use.
-            StandInHost.PersistentDataPath = Utility.GetDataPath().TrimEnd('/');
-            Directory.CreateDirectory(StandInHost.PersistentDataPath);
-
             int httpPort = FreePort();
             int tcpPort = FreePort();
             GameServer server = new GameServer(Path.Combine(root, "003_QuadeNo", "StreamingAssets", "script"));
@@ -119,15 +114,6 @@ namespace QuadeNo.Tests
                 StandInHost.Frame();
                 Thread.Sleep(5);
             }
-        }
-
-        static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
 
         /// <summary>

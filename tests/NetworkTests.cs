@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
@@ -19,6 +20,11 @@ namespace QuadeNo.Tests
     [Collection("CSocket")]
     public class NetworkTests
     {
+        public NetworkTests()
+        {
+            UseShippedFiles();
+        }
+
         /// <summary>A scene's net manager that keeps what the socket hands it.</summary>
         class RecordingNetManager : INetManager
         {
@@ -74,24 +80,6 @@ namespace QuadeNo.Tests
             // Anything the closed socket still reports goes to this test's handler, not the next.
             Thread.Sleep(100);
             CSocket.Instance.Run();
-        }
-
-        static byte[] Read(Socket server, int count)
-        {
-            byte[] bytes = new byte[count];
-            int got = 0;
-            while (got < count)
-            {
-                int n = server.Receive(bytes, got, count - got, SocketFlags.None);
-                Assert.True(n > 0);
-                got += n;
-            }
-            return bytes;
-        }
-
-        static int BigEndian32(byte[] bytes, int offset)
-        {
-            return (bytes[offset] << 24) | (bytes[offset + 1] << 16) | (bytes[offset + 2] << 8) | bytes[offset + 3];
         }
 
         [Fact]
@@ -182,6 +170,11 @@ namespace QuadeNo.Tests
     /// sequence only the reply that state waits for reaches its dealer.</summary>
     public class GSNetManagerGateTests
     {
+        public GSNetManagerGateTests()
+        {
+            UseShippedFiles();
+        }
+
         static readonly string[] replies =
         {
             "protocol.GCSyncTimeAck", "protocol.GCLoadRoleDataAck", "protocol.GCReloginAck",

@@ -1,18 +1,22 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using GameServerStandIn;
 using UnityEngine;
 using Xunit;
+using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
     [Collection("Engine")]
     public class PlayerTests
     {
+        public PlayerTests()
+        {
+            UseShippedFiles();
+        }
+
         /// <summary>
         /// The Player's start flow, headless, against the server stand-in in this process: the
         /// logo, the login screen with the server list, then sign-in and the main menu, each
@@ -21,9 +25,6 @@ namespace QuadeNo.Tests
         [Fact]
         public void StartFlowReachesTheMainMenu()
         {
-            // The client fixes its data folder when it first reads it, as on a device: a fresh one,
-            // unless an earlier test in this process fixed it already.
-            StandInHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "PlayerTests." + Guid.NewGuid().ToString("N"));
             string dataDir = Utility.GetDataPath();
             int httpPort = FreePort();
             int tcpPort = FreePort();
@@ -82,15 +83,6 @@ namespace QuadeNo.Tests
                 StandInHost.Frame();
                 Thread.Sleep(5);
             }
-        }
-
-        static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
         }
     }
 }

@@ -190,6 +190,10 @@ public class GameSceneController : ISceneController
     public override void OnAwake()
     {
         instance = this;
+        PoolManager.CreateInstance();
+        BagManager.CreateInstance();
+        StoryTalkController.CreateInstance();
+        NewMessageOnMainUIManager.CreateInstance();
 
         cameraInfo = AllCameras[(int)CAMERA_LAYER.GS_UI];
         for (int i = 0; i < OWN_ANCHOR_LAYERS.Length; i++)
@@ -313,12 +317,12 @@ public class GameSceneController : ISceneController
 
     public void DestroyGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
     {
-        DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+        ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
     }
 
     public void DestroyGO(ANCHOR_LAYER anchorLayer, int gameModule)
     {
-        DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+        ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
     }
 
     /// <summary>

@@ -123,10 +123,11 @@ namespace GameServerStandIn
 
         void OnSysIconShow(CGSysIconShowReq req)
         {
-            // The first-recharge icon shows while the role has never paid, which here is always.
+            // The client reads one icon from this answer, the gamble raffle's (MainMenu.CheckSysIcon
+            // takes no other id), whatever icon it asked about; the gamble board is always open here.
             GCSysIconShowAck ack = new GCSysIconShowAck();
-            ack.id = req.id;
-            ack.type = Int(ERoleIntVars.RV_INT_RechargeTimes) == 0 ? 1u : 0u;
+            ack.id = (uint)ESysIconType.ESIT_GambleRaffle;
+            ack.type = 1;
             Send(ack);
         }
 

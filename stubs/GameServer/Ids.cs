@@ -77,8 +77,9 @@ namespace GameServerStandIn
         // Starting values of the role.
         public const uint StartCoin = 100000;
         public const uint StartGold = 1000;
-        public const uint StartStamina = 100;
-        public const uint MaxStamina = 100;
+        // The HUD has room for two digits of stamina (MainMenu shows "??" above 99).
+        public const uint StartStamina = 60;
+        public const uint MaxStamina = 60;
         public const uint StartAuthenticAir = 50;
         public const uint MaxAuthenticAir = 50;
 

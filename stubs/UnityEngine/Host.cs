@@ -95,6 +95,7 @@ namespace UnityEngine
             string[] parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0) return "";
             string cmd = parts[0], path = parts.Length > 1 ? parts[1] : "", text = parts.Length > 2 ? parts[2] : "";
+            if (cmd == "click" || cmd == "press") path = line.Trim().Substring(cmd.Length).Trim(); // a name may hold spaces
             StringBuilder sb = new StringBuilder();
             try
             {
