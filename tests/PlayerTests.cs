@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using GameServerStandIn;
 using UnityEngine;
 using Xunit;
@@ -63,25 +61,6 @@ namespace QuadeNo.Tests
             {
                 CSocket.Instance.Close(true);
                 server.Stop();
-            }
-        }
-
-        /// <summary>
-        /// Runs frames until the condition holds for the screen; returns that screen.
-        /// </summary>
-        static string RunUntil(Func<string, bool> done)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (true)
-            {
-                string screen = StandInHost.Command("screen");
-                if (done(screen))
-                {
-                    return screen;
-                }
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(60), "timed out; screen:\n" + screen);
-                StandInHost.Frame();
-                Thread.Sleep(5);
             }
         }
     }

@@ -195,5 +195,55 @@ namespace QuadeNo.Tests
             }
             return rows;
         }
+
+        /// <summary>
+        /// Runs frames until the condition holds for the screen; returns that screen.
+        /// </summary>
+        public static string RunUntil(Func<string, bool> done)
+        {
+            System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+            while (true)
+            {
+                string screen = StandInHost.Command("screen");
+                if (done(screen))
+                {
+                    return screen;
+                }
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(60), "timed out; screen:\n" + screen);
+                StandInHost.Frame();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
+        /// <summary>
+        /// Starts the server stand-in in this process and the Player, signs in from the login
+        /// screen and runs until the main menu shows; disposing it closes the socket and stops
+        /// the server. For the jobs reached from the main menu.
+        /// </summary>
+        public static IDisposable StartGame()
+        {
+            UseShippedFiles();
+            int httpPort = FreePort();
+            GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
+            server.Start(httpPort, FreePort());
+            Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
+            Application.LoadLevel(Consts.SCENE_LOADTEXT);
+            RunUntil(s => LoginSceneController.Instance != null
+                && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+            StandInHost.Command("click startBtn");
+            RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
+            return new RunningGame(server);
+        }
+
+        class RunningGame : IDisposable
+        {
+            readonly GameServerStandIn.GameServer server;
+            public RunningGame(GameServerStandIn.GameServer server) { this.server = server; }
+            public void Dispose()
+            {
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
     }
 }
