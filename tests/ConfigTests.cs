@@ -146,7 +146,7 @@ namespace QuadeNo.Tests
             Assert.Null(configs.GetItem(999999));
             Assert.Null(configs.GetFightAnimaById(999));
             Assert.Null(configs.GetError(999));
-            Assert.Null(configs.GetRechargeByID(1));
+            Assert.Null(configs.GetRechargeByID(999));
         }
 
         static string UniqueTableName(string prefix)

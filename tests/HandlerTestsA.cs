@@ -160,11 +160,11 @@ namespace QuadeNo.Tests
             LoadConfigs();
             Manager();
             uint now = LocalServerTimeManager.Instance.GetNowTime();
-            // Item 8001 is a card fragment of equality flag 0.
+            // Item 8001 is a card fragment (the healer's soul) of equality flag 2004, the healer.
             Deal("protocol.GCRobInfoChangeNtf", new protocol.GCRobInfoChangeNtf { template_id = 8001, timestamp = now + 1 });
 
-            Assert.Equal(now + 1, HeroData.Instance.GetRobFlagLastTimeStamp((uint)data.EItemType.IT_CardFragment, 0));
-            Assert.Contains(0u, HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_CardFragment));
+            Assert.Equal(now + 1, HeroData.Instance.GetRobFlagLastTimeStamp((uint)data.EItemType.IT_CardFragment, 2004));
+            Assert.Contains(2004u, HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_CardFragment));
         }
 
         [Fact]

@@ -46,7 +46,10 @@ public class AdventureDataManager
         allAdventures.Add(new BloodFightDataBase());
         allAdventures.Add(new MysteriousStoreDataBase());
         allAdventures.Add(new WorldBossDataBase());
-        allAdventures.Add(new WrestSlotData());
+        // The wrest slot page looks its time windows up by this slot type.
+        WrestSlotData wrestSlot = new WrestSlotData();
+        wrestSlot.wrestSlotType = (uint)EWrestSlotType.EWrestSlotType_WrestSlot;
+        allAdventures.Add(wrestSlot);
     }
 
     public void AddNewAdventure(IAdventureDataBase adventure)

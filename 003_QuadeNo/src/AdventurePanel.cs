@@ -63,12 +63,16 @@ public class AdventurePanel : IPanelBase
 
     /// <summary>
     /// Lists the adventures again (a level up may enable more) and redraws the marks, keeping the
-    /// page shown.
+    /// page shown while its adventure is still listed (a claimed advice leaves; the first is shown).
     /// </summary>
     public override void RefreshSpec()
     {
         base.RefreshSpec();
         BuildList();
+        if (nowAdventure != null && !shownAdventures.Contains(nowAdventure))
+        {
+            ShowAdventure(0);
+        }
     }
 
     /// <summary>

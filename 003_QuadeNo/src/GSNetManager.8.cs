@@ -589,6 +589,10 @@ public partial class GSNetManager : INetManager
         RefreshBloodFight();
     }
 
+    /// <summary>
+    /// The fight plays over the ladder, which shows the spot and stars the property sync before
+    /// this reply brought (the ladder is no panel that the sync refreshes).
+    /// </summary>
     private void _ProccessGCBloodFightChooseMonsterAck(object obj)
     {
         protocol.GCBloodFightChooseMonsterAck ack = (protocol.GCBloodFightChooseMonsterAck)obj;
@@ -596,6 +600,7 @@ public partial class GSNetManager : INetManager
         {
             FightController.Instance.InitWithFightData(FightType.BloodFight, ack);
         }
+        RefreshBloodFight();
     }
 
     /// <summary>

@@ -322,6 +322,13 @@ public class GameSceneController : ISceneController
 
     public void DestroyGO(ANCHOR_LAYER anchorLayer, int gameModule)
     {
+        // A call DestroyGO(0, layer) also binds here, as a constant 0 converts to the enum: the 0
+        // is then the camera layer and the number the layer.
+        if (anchorLayer == 0)
+        {
+            ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, gameModule);
+            return;
+        }
         ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
     }
 

@@ -352,7 +352,9 @@ public class ItemConfig : QuadeNoConfigBase
                     {
                         case 10:
                             {
-                                if (type != data.EItemType.IT_Equip)
+                                // The callers ask by fragment kind: the whole item goes with its
+                                // fragments (IT_Equip here left every equipment rob info empty).
+                                if (type != data.EItemType.IT_EquipFragment)
                                     break;
 
                                 info.equleFlag = itemBase.EqualityFlag;
@@ -362,7 +364,7 @@ public class ItemConfig : QuadeNoConfigBase
 
                         case 20:
                             {
-                                if (type != data.EItemType.IT_Skill)
+                                if (type != data.EItemType.IT_SkillFragment)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;
@@ -371,7 +373,7 @@ public class ItemConfig : QuadeNoConfigBase
 
                         case 50:
                             {
-                                if (type != data.EItemType.IT_FormBook)
+                                if (type != data.EItemType.IT_FormBookFragment)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;
@@ -379,7 +381,7 @@ public class ItemConfig : QuadeNoConfigBase
                             break;
                         case 70:
                             {
-                                if (type != data.EItemType.IT_Words)
+                                if (type != data.EItemType.IT_WordsFragment)
                                     break;
                                 info.equleFlag = itemBase.EqualityFlag;
                                 info.templateId = itemBase.ItemID;

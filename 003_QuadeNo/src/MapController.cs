@@ -185,6 +185,8 @@ public class MapController : MonoBehaviour,IMessageHander
         Step2_LoadHero();
         SendCGGetMapRolesCoordinateReq();
 
+        // Ends the block that Start put up: the map is ready for input.
+        BlockManager.Instance().Unblock();
         OnLoadMapCompleted();
     }
 

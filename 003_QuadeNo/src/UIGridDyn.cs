@@ -91,32 +91,14 @@ public class UIGridDyn : MonoBehaviour
     }
 
     /// <summary>
-    /// Adds rows for a count that grew, lets go of rows past a count that shrank, and fills every
-    /// row again.
+    /// Makes every row again from the provider for the count it now gives, keeping the view where
+    /// it is: a row's kind may have changed with the data (the friends panel switches between
+    /// friend rows, enemy rows and empty slots this way).
     /// </summary>
     public void Refresh()
     {
-        int count = GetCount();
-        List<int> gone = new List<int>();
-        foreach (int index in allItems.Keys)
-        {
-            if (index >= count)
-            {
-                gone.Add(index);
-            }
-        }
-        for (int i = 0; i < gone.Count; i++)
-        {
-            Release(gone[i]);
-        }
-        for (int i = 0; i < count; i++)
-        {
-            if (!allItems.ContainsKey(i))
-            {
-                Fetch(i);
-            }
-        }
-        ReInitAllShowedItemWithoutRefresh();
+        ReleaseAll();
+        FetchAll();
         Reposition(true);
     }
 

@@ -17,6 +17,7 @@ namespace GameServerStandIn
         public readonly HashSet<string> UsedCdKeys = new HashSet<string>();
         public readonly HashSet<uint> ThirtyDayDays = new HashSet<uint>();
         public uint ThirtyDayLastTime;
+        public readonly List<uint> InviteRewardsGot = new List<uint>();
         public uint ArenaPoints;
         public uint ArenaRank = 50;
         public readonly List<uint> Slaves = new List<uint>();
@@ -33,6 +34,7 @@ namespace GameServerStandIn
         public string IconPending;
         public uint BloodFightSpot;
         public uint BloodFightStars;
+        public uint ExpertAdvicesMet;
         public uint WrestSlotHeld;
         public uint WrestSlotSince;
         public readonly Dictionary<uint, uint> Develops = new Dictionary<uint, uint>();

@@ -164,6 +164,35 @@ namespace GameServerStandIn
             Send(ntf);
         }
 
+        /// <summary>Today's value of a daily role var (0 when last set before today).</summary>
+        uint Daily(ERoleDailyVars id)
+        {
+            PBDailyRoleVar v = Role.properties.daily_vars.Find(d => d.id == (uint)id);
+            return v != null && v.last_reset_timestamp >= Rules.TodayStart() ? v.val : 0;
+        }
+
+        /// <summary>Sets a daily role var, as counted from today, and tells the client.</summary>
+        void SetDaily(ERoleDailyVars id, uint value)
+        {
+            PBDailyRoleVar found = Role.properties.daily_vars.Find(v => v.id == (uint)id);
+            if (found == null)
+            {
+                found = new PBDailyRoleVar();
+                found.id = (uint)id;
+                Role.properties.daily_vars.Add(found);
+            }
+            found.val = value;
+            found.last_reset_timestamp = Rules.Now();
+            GCSyncPropNtf ntf = new GCSyncPropNtf();
+            ntf.props = new PBRolePropertiesTransfer();
+            PBDailyRoleVar copy = new PBDailyRoleVar();
+            copy.id = found.id;
+            copy.val = found.val;
+            copy.last_reset_timestamp = found.last_reset_timestamp;
+            ntf.props.daily_vars.Add(copy);
+            Send(ntf);
+        }
+
         string GetString(ERoleStringVars id)
         {
             foreach (PBStringRoleVar v in Role.properties.str_vars)

@@ -37,8 +37,8 @@ namespace GameServerStandIn
 
         void OnExpertAdviceGift(CGExpertAdviceGiftReq req)
         {
-            // Claims the advice's exp (double for 20 gold), then the advice waits its cd
-            // (formula.lua expert_advice.get_info_by_type: cd 3600 * type, exp 100 * level * type).
+            // Claims the advice's exp (double for wine, one per advice type); the advice is used up
+            // (formula.lua expert_advice.get_info_by_type: exp 100 * level * type).
             GCExpertAdviceGiftAck ack = new GCExpertAdviceGiftAck();
             ack.id = req.id;
             PBExpertAdvice advice = Role.expert_advices.advices.Find(a => a.id == req.id);
@@ -47,17 +47,32 @@ namespace GameServerStandIn
             else if (advice.left_time > Rules.Now())
                 ack.err_code = Err.Limit;
             else if (req.choose_type == 1)
-                ack.err_code = Pay(0, 20);
+                ack.err_code = TakeItem(Ids.AdviceWine, advice.type);
             if (ack.err_code == Err.Ok)
             {
                 ack.exp = 100 * HeroLevel * advice.type * (req.choose_type == 1 ? 2u : 1u);
                 Give(Rules.ParamLoot(EParamAwardType.PAT_Exp, ack.exp));
-                advice.left_time = Rules.Now() + 3600 * advice.type;
-                GCExpertAdviceGiftNtf ntf = new GCExpertAdviceGiftNtf();
-                ntf.advice = advice;
-                Send(ntf);
+                Role.expert_advices.advices.Remove(advice);
             }
             Send(ack);
+        }
+
+        /// <summary>
+        /// A dungeon win meets an expert while the role holds no advice: a low one, claimable after
+        /// its cd (formula.lua expert_advice.get_info_by_type: 3600 * type).
+        /// </summary>
+        void MeetExpert()
+        {
+            if (Role.expert_advices.advices.Count > 0)
+                return;
+            PBExpertAdvice advice = new PBExpertAdvice();
+            advice.id = ++account.ExpertAdvicesMet + (uint)Ids.ExpertAdvices.Length;
+            advice.type = 1;
+            advice.left_time = Rules.Now() + 3600 * advice.type;
+            Role.expert_advices.advices.Add(advice);
+            GCExpertAdviceGiftNtf ntf = new GCExpertAdviceGiftNtf();
+            ntf.advice = advice;
+            Send(ntf);
         }
 
         void OnSignIn(CGSignInReq req)
@@ -70,6 +85,9 @@ namespace GameServerStandIn
             else
             {
                 c.last_consecrate_time = Rules.Now();
+                // The day's online rewards start over, the first one due after its wait.
+                c.last_sign_reward_time = c.last_consecrate_time;
+                c.sign_tmpl_index = 1;
                 c.consecrate_days++;
                 c.consecrate_tmpl_id = c.consecrate_days;
                 ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.SignInCoin));
@@ -80,17 +98,19 @@ namespace GameServerStandIn
 
         void OnOnlineReward(CGOnlineRewardReq req)
         {
-            // Due an hour after the day's sign-in, once.
+            // After the day's sign-in, each online reward is due its wait after the one before;
+            // the last one's wait then repeats.
             GCOnlineRewardAck ack = new GCOnlineRewardAck();
             PBConsecrate c = Role.consecrate;
-            if (c.last_consecrate_time < Rules.TodayStart() || c.last_sign_reward_time >= c.last_consecrate_time)
+            if (c.last_consecrate_time < Rules.TodayStart() || c.sign_tmpl_index < 1 || c.sign_tmpl_index > Ids.OnlineRewardCd.Length)
                 ack.err_code = Err.Limit;
-            else if (Rules.Now() < c.last_consecrate_time + 3600)
+            else if (Rules.Now() < c.last_sign_reward_time + Ids.OnlineRewardCd[c.sign_tmpl_index - 1])
                 ack.err_code = Err.Failed;
             else
             {
                 c.last_sign_reward_time = Rules.Now();
-                c.sign_tmpl_index++;
+                if (c.sign_tmpl_index < Ids.OnlineRewardCd.Length)
+                    c.sign_tmpl_index++;
                 ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.OnlineRewardCoin));
                 c.sign_reward = ack.loot_reward;
             }
@@ -279,6 +299,14 @@ namespace GameServerStandIn
 
         void OnLoginRaffleInfo(CGLoginRaffleInfoReq req)
         {
+            // Every card's prize is drawn up front: the client shows the n-th flip's prize as reward
+            // n and the unflipped cards' prizes after the flipped ones.
+            while (Role.login_raffle.raffle_loots.Count < Ids.LoginRaffleCards)
+            {
+                int i = random.Next(Ids.LoginRafflePool.GetLength(0));
+                Role.login_raffle.raffle_loots.Add(Ids.LoginRafflePool[i, 0]);
+                account.LoginRaffleRewards.Add(Loot(Ids.LoginRafflePool[i, 0], Ids.LoginRafflePool[i, 1]));
+            }
             GCLoginRaffleInfoAck ack = new GCLoginRaffleInfoAck();
             ack.pos.AddRange(Role.login_raffle.reward_pos);
             ack.reward.AddRange(account.LoginRaffleRewards);
@@ -293,13 +321,13 @@ namespace GameServerStandIn
                 ack.err_code = Err.Limit;
             else if (Role.login_raffle.reward_pos.Count >= Ids.LoginRaffleFlips + HeroLevel / 10)
                 ack.err_code = Err.Limit;
+            else if (Role.login_raffle.reward_pos.Count >= account.LoginRaffleRewards.Count)
+                ack.err_code = Err.Limit;
             else
             {
-                int i = random.Next(Ids.LoginRafflePool.GetLength(0));
-                PBLootReward loot = Give(Loot(Ids.LoginRafflePool[i, 0], Ids.LoginRafflePool[i, 1]));
+                Give(account.LoginRaffleRewards[Role.login_raffle.reward_pos.Count]);
                 Role.login_raffle.reward_pos.Add(req.pos);
-                Role.login_raffle.raffle_loots.Add(Ids.LoginRafflePool[i, 0]);
-                account.LoginRaffleRewards.Add(loot);
+                SetDaily(ERoleDailyVars.RV_DAILY_LoginRaffleNums, (uint)Role.login_raffle.reward_pos.Count);
             }
             Send(ack);
         }
@@ -322,7 +350,8 @@ namespace GameServerStandIn
             ack.cost_gold1 = Ids.GambleGold[0];
             ack.cost_gold2 = Ids.GambleGold[1];
             ack.cost_gold3 = Ids.GambleGold[2];
-            ack.day_refresh_times = account.GambleRefreshes;
+            ack.day_refresh_times = 0;
+            ack.extract_free_times = Math.Min(Daily(ERoleDailyVars.RV_DAILY_GambleRaffleExtractTimes), Ids.GambleFreeDraws);
             ack.index.AddRange(account.GambleOpened);
             ack.show_pos.AddRange(account.GambleShown);
             ack.big_loot = account.GambleBoard[account.GambleBoard.Count - 1];
@@ -331,8 +360,9 @@ namespace GameServerStandIn
 
         void OnGambleRaffleGo(CGGambleRaffleGoReq req)
         {
-            // Draws an unopened prize at random for the shown position; the n-th draw of a board
-            // costs GambleGold[n].
+            // Draws an unopened prize at random for the shown position; the day's first draws are
+            // free, then the n-th draw of the day costs GambleGold[n] (the last tier after that), as
+            // the client shows from today's draws in its daily var. A board gives three draws.
             if (account.GambleBoard.Count == 0)
                 FillGambleBoard();
             GCGambleRaffleGoAck ack = new GCGambleRaffleGoAck();
@@ -341,7 +371,12 @@ namespace GameServerStandIn
             if (n >= Ids.GambleGold.Length || account.GambleShown.Contains(req.show_pos))
                 ack.err_code = Err.Limit;
             else
-                ack.err_code = Pay(0, Ids.GambleGold[n]);
+            {
+                uint today = Daily(ERoleDailyVars.RV_DAILY_GambleRaffleExtractTimes);
+                ack.err_code = today < Ids.GambleFreeDraws ? Err.Ok : Pay(0, Ids.GambleGold[Math.Min(today, Ids.GambleGold.Length - 1)]);
+                if (ack.err_code == Err.Ok)
+                    SetDaily(ERoleDailyVars.RV_DAILY_GambleRaffleExtractTimes, today + 1);
+            }
             if (ack.err_code == Err.Ok)
             {
                 List<uint> left = new List<uint>();

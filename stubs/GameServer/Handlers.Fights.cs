@@ -261,13 +261,14 @@ namespace GameServerStandIn
 
             List<Fighter> mine = MyFighters();
             bool win;
-            ack.fight_procedure = Fight(mine, Me, new List<Fighter> { Fighter.Monster(d.Id, d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
+            ack.fight_procedure = Fight(mine, Me, new List<Fighter> { Fighter.Monster(Ids.DungeonMonsters[d.Id], d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
             PBInstanceStarInfo star = inst.star_infos.Find(s => s.id == id);
             ack.is_first = win && star == null;
             if (win)
             {
                 ack.rewards = Give(DungeonLoot(d));
                 RecordWin(type, inst, d, mine);
+                MeetExpert();
             }
             return ack;
         }
@@ -358,7 +359,7 @@ namespace GameServerStandIn
             {
                 List<Fighter> mine = MyFighters();
                 bool win;
-                Fight(mine, Me, new List<Fighter> { Fighter.Monster(d.Id, d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
+                Fight(mine, Me, new List<Fighter> { Fighter.Monster(Ids.DungeonMonsters[d.Id], d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
                 // 901: too weak to sweep this stage.
                 ack.error_code = win ? PayStamina(d.Stamina) : 901u;
                 if (ack.error_code == Err.Ok)
@@ -524,10 +525,11 @@ namespace GameServerStandIn
 
         void OnFragmentCompose(CGFragmentComposeReq req)
         {
-            // equality_id names the fragment; enough of them make the item.
+            // equality_id is the fragments' equality flag, the item they make (item config);
+            // enough of them make the item.
             GCFragmentComposeAck ack = new GCFragmentComposeAck();
             ack.equality_id = req.equality_id;
-            Template t = Rules.Find(req.equality_id);
+            Template t = Array.Find(Ids.Templates, f => f.Kind == Kind.Fragment && f.Sub == req.equality_id);
             if (t == null || t.Kind != Kind.Fragment)
                 ack.err_code = Err.NotFound;
             else
@@ -584,6 +586,9 @@ namespace GameServerStandIn
             ack.err_code = PayAuthenticAir(2);
             if (ack.err_code == Err.Ok)
             {
+                // The client counts today's attempts left from this daily var.
+                PBDailyRoleVar used = Role.properties.daily_vars.Find(v => v.id == (uint)ERoleDailyVars.RV_DAILY_SwordArenaChallengeTimes);
+                SetDaily(ERoleDailyVars.RV_DAILY_SwordArenaChallengeTimes, (used != null && used.last_reset_timestamp >= Rules.TodayStart() ? used.val : 0) + 1);
                 uint rival = req.hero != null ? req.hero.id : Ids.OtherRoles[0];
                 uint rank = RankOf(rival);
                 bool win;
@@ -606,13 +611,14 @@ namespace GameServerStandIn
 
         void OnWrestSlot(CGWrestSlotReq req)
         {
-            // Three slots of the type: the first held by me when I won it, the others by rivals.
+            // The slots are WrestSlotConfig ids 1..3; the client keeps the first as the safe area,
+            // where nobody is listed. The others are held by rivals, or by me once I won one.
             GCWrestSlotAck ack = new GCWrestSlotAck();
-            for (uint i = 1; i <= 3; ++i)
+            for (uint i = 2; i <= 3; ++i)
             {
                 PBWrestSlotUnitInfo unit = new PBWrestSlotUnitInfo();
-                unit.id = req.type * 100 + i;
-                unit.role_id = account.WrestSlotHeld == unit.id ? Ids.RoleId : Ids.OtherRoles[i - 1];
+                unit.id = i;
+                unit.role_id = account.WrestSlotHeld == unit.id ? Ids.RoleId : Ids.OtherRoles[i - 2];
                 ack.info.Add(unit);
             }
             Send(ack);
@@ -621,15 +627,18 @@ namespace GameServerStandIn
         void OnGotoWrestSlot(CGGotoWrestSlotReq req)
         {
             GCGotoWrestSlotAck ack = new GCGotoWrestSlotAck();
-            uint i = req.id % 100;
-            if (i < 1 || i > 3)
+            uint i = req.id;
+            if (i < 2 || i > 3)
                 ack.err_code = Err.NotFound;
             else if (account.WrestSlotHeld != 0)
                 ack.err_code = Err.Limit;
             else
             {
+                // The client counts today's challenges left from this daily var.
+                PBDailyRoleVar used = Role.properties.daily_vars.Find(v => v.id == (uint)ERoleDailyVars.RV_DAILY_WrestSlotTime);
+                SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotTime, (used != null && used.last_reset_timestamp >= Rules.TodayStart() ? used.val : 0) + 1);
                 bool win;
-                ack.fight_procedure = RoleFight(Ids.OtherRoles[i - 1], 100, out win);
+                ack.fight_procedure = RoleFight(Ids.OtherRoles[i - 2], 100, out win);
                 if (win)
                 {
                     account.WrestSlotHeld = req.id;
@@ -748,33 +757,39 @@ namespace GameServerStandIn
 
         void SyncBloodFight()
         {
+            // The three monsters on offer: each slot's star factor is the stars its win gives.
             SetInts((uint)ERoleIntVars.RV_INT_BloodFightSpot, account.BloodFightSpot,
-                (uint)ERoleIntVars.RV_INT_BloodFightCurrentStars, account.BloodFightStars);
+                (uint)ERoleIntVars.RV_INT_BloodFightCurrentStars, account.BloodFightStars,
+                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor1, 1,
+                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor2, 2,
+                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor3, 3);
         }
 
-        /// <summary>Monster of difficulty index (1..3) at the current spot.</summary>
+        /// <summary>Monster of difficulty index (1..3) at the current spot: the warrior of the blood
+        /// fight's monster (MonsterConfig id), stronger by spot and difficulty.</summary>
         Fighter BloodFightMonster(uint index)
         {
             uint spot = account.BloodFightSpot + 1;
-            return Fighter.Monster(900 + index, spot, 200 * spot * index, 30 * spot * index, 1);
+            return Fighter.Monster(Ids.DungeonMonsters[Ids.BloodFightMonster], spot, 200 * spot * index, 30 * spot * index, 1);
         }
 
         void OnBloodFightChooseMonster(CGBloodFightChooseMonsterReq req)
         {
-            // Difficulty 1..3 gives as many stars on a win; a loss ends the run.
+            // A win gives the fight's stars times the difficulty (1..3), as the result screen shows
+            // them; a loss ends the run.
             GCBloodFightChooseMonsterAck ack = new GCBloodFightChooseMonsterAck();
             if (req.index < 1 || req.index > 3)
                 ack.err_code = Err.NotFound;
             else
             {
                 bool win;
-                ack.fight_procedure = Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(req.index) }, HeroRef(EHeroType.HT_Monster, 900 + req.index), out win);
+                ack.fight_procedure = Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(req.index) }, HeroRef(EHeroType.HT_Monster, Ids.BloodFightMonster), out win);
                 ack.factor = req.index;
                 if (win)
                 {
                     account.BloodFightSpot++;
-                    account.BloodFightStars += req.index;
-                    ack.stars = req.index;
+                    ack.stars = FightStars(ack.fight_procedure) * req.index;
+                    account.BloodFightStars += ack.stars;
                     ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 200 * req.index));
                 }
                 ack.pos = account.BloodFightSpot;
@@ -841,12 +856,20 @@ namespace GameServerStandIn
             Send(ack);
         }
 
+        /// <summary>The stars the client rates a played fight with: 3 for up to 3 rounds, 2 for up to 5,
+        /// else none.</summary>
+        static uint FightStars(PBFightProcedure proc)
+        {
+            int rounds = proc.sequences[0].rounds.Count;
+            return rounds <= 3 ? 3u : rounds <= 5 ? 2u : 0u;
+        }
+
         void OnBloodFightMopUp(CGBloodFightMopUpReq req)
         {
             // Sweeps the next spot at difficulty 1.
             GCBloodFightMopUpAck ack = new GCBloodFightMopUpAck();
             bool win;
-            Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(1) }, HeroRef(EHeroType.HT_Monster, 901), out win);
+            Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(1) }, HeroRef(EHeroType.HT_Monster, Ids.BloodFightMonster), out win);
             ack.win = win;
             ack.factor = 1;
             if (win)

@@ -26,6 +26,9 @@ namespace GameServerStandIn
             On<CGGetInviteReq>(OnGetInvite);
             On<CGGetInviteRewardReq>(OnGetInviteReward);
             On<CGDeviceTokenChangeReq>(req => { });
+            // No make-up gift and no dated gift here; the replies end the client's wait for them.
+            On<CGCheckCurrentGmMakingUpGiftReq>(req => Send(new GCCheckCurrentGmMakingUpGiftAck()));
+            On<CGGetDateGiftInfoReq>(req => Send(new GCGetDateGiftInfoAck()));
             On<CGSetAuthStateReq>(req => SetInts((uint)ERoleIntVars.RV_INT_AuthState, req.state));
         }
 
@@ -116,6 +119,9 @@ namespace GameServerStandIn
             {
                 Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
                 Recovered(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
+                // Logging in meets the day's login target.
+                if (Role.dailytarget_infos.units.Find(u => u.type == Ids.DailyTargetLogin) == null)
+                    Role.dailytarget_infos.units.Add(new PBDailyTargetUnit { type = Ids.DailyTargetLogin, done_times = 1 });
                 ack.role = Role;
             }
             Send(ack);
@@ -174,19 +180,49 @@ namespace GameServerStandIn
             Send(ack);
         }
 
+        /// <summary>Invited players at or above the level (type 1); none has recharged (type 2).</summary>
+        uint InviteProgress(uint type, uint condition)
+        {
+            uint num = 0;
+            foreach (uint level in Ids.InviteeLevels)
+                if (type == 1 && level >= condition)
+                    ++num;
+            return num;
+        }
+
         void OnGetInvite(CGGetInviteReq req)
         {
-            // Nobody has used the role's invite code here.
+            // Each reward's key (level or amount) with the invited players who have reached it.
             GCGetInviteNtf ntf = new GCGetInviteNtf();
+            for (int i = 0; i < Ids.InviteRewards.GetLength(0); ++i)
+            {
+                PBClientInvite info = new PBClientInvite();
+                info.key = Ids.InviteRewards[i, 2];
+                info.num = InviteProgress(Ids.InviteRewards[i, 1], info.key);
+                (Ids.InviteRewards[i, 1] == 1 ? ntf.level_info : ntf.recharge_info).Add(info);
+            }
+            ntf.have_get_rewards.AddRange(account.InviteRewardsGot);
             Send(ntf);
         }
 
         void OnGetInviteReward(CGGetInviteRewardReq req)
         {
-            // There are no invitees, so no invite reward is due.
             GCGetInviteRewardAck ack = new GCGetInviteRewardAck();
-            ack.err_code = Err.Limit;
+            int i = 0;
+            while (i < Ids.InviteRewards.GetLength(0) && Ids.InviteRewards[i, 0] != req.templ_id)
+                ++i;
+            if (i == Ids.InviteRewards.GetLength(0) || InviteProgress(Ids.InviteRewards[i, 1], Ids.InviteRewards[i, 2]) < Ids.InviteRewards[i, 3])
+                ack.err_code = Err.Failed;
+            else if (account.InviteRewardsGot.Contains(req.templ_id))
+                ack.err_code = Err.Limit;
+            else
+            {
+                account.InviteRewardsGot.Add(req.templ_id);
+                ack.loot = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.InviteRewards[i, 4]));
+            }
             Send(ack);
+            if (ack.err_code == 0)
+                OnGetInvite(null);
         }
     }
 }

@@ -100,12 +100,22 @@ namespace GameServerStandIn
             if (ack.err_code == Err.Ok)
             {
                 account.FastBuys[req.fast_buy_type] = n;
+                // The client prices the next buy from today's count in the role's daily vars.
                 if (type == EFastBuyType.FastBuy_ActionForce)
+                {
+                    SetDaily(ERoleDailyVars.RV_DAILY_FastBuyActionForce, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_ActionForce, 60));
+                }
                 else if (type == EFastBuyType.FastBuy_AuthenticAir)
+                {
+                    SetDaily(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, 10));
+                }
                 else if (type == EFastBuyType.FastBuy_Coins)
+                {
+                    SetDaily(ERoleDailyVars.RV_DAILY_FastBuyCoins, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 10000));
+                }
                 else
                 {
                     PBInstance inst = InstanceOf(d.Type);
@@ -151,7 +161,11 @@ namespace GameServerStandIn
             Offer o = Rules.FindOffer(Ids.Exchanges, req.id);
             ack.err_code = o == null ? Err.NotFound : TakeItem(o.Template, o.Num);
             if (ack.err_code == Err.Ok)
+            {
+                // The client offers the exchange after the last one done.
+                SetInts((uint)ERoleIntVars.RV_INT_ExchangeProgressId, o.Id);
                 ack.reward = Give(Loot(Ids.ExchangeReward, 1));
+            }
             Send(ack);
         }
 
@@ -195,7 +209,7 @@ namespace GameServerStandIn
                 // A new day gives the free summons back.
                 Role.inn_infos.last_reset_timestamp = Rules.TodayStart();
                 foreach (PBInnSummonTimesInfo i in Role.inn_infos.infos)
-                    i.daily_free_times = i.id == Ids.InnFree ? Ids.InnFreePerDay : 0;
+                    i.daily_free_times = 0;
             }
             return Role.inn_infos.infos.Find(i => i.id == id);
         }
@@ -208,7 +222,7 @@ namespace GameServerStandIn
             uint err;
             if (info == null || (free && innId != Ids.InnFree) || (!free && innId != Ids.InnPay))
                 err = Err.NotFound;
-            else if (free && info.daily_free_times == 0)
+            else if (free && info.daily_free_times >= Ids.InnFreePerDay)
                 err = Err.Limit;
             else
                 err = free ? Err.Ok : Pay(0, Ids.InnPayGold);
@@ -216,7 +230,7 @@ namespace GameServerStandIn
                 return err;
             if (free)
             {
-                info.daily_free_times--;
+                info.daily_free_times++;
                 info.last_free_timestamp = Rules.Now();
             }
             info.first_flag = 1;
@@ -256,6 +270,8 @@ namespace GameServerStandIn
                 else
                 {
                     SetString(ERoleStringVars.RV_STR_OtherInviteCode, code);
+                    // The settings panel turns its invite button off on this flag.
+                    SetInts((uint)ERoleIntVars.RV_INT_InviteRewardGot, 1);
                     ack.reward = Give(Loot(Ids.InviteReward, 1));
                 }
             }

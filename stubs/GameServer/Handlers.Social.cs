@@ -247,15 +247,16 @@ namespace GameServerStandIn
 
         void OnGetRankList(CGGetRankListReq req)
         {
-            // Every list ranks by level: this role and the others.
+            // The fight list ranks by fighting capacity, every other list by level: this role and the
+            // others. The client counts the role's rank from 0.
             GCGetRankListAck ack = new GCGetRankListAck();
             List<PBRankListEntry> all = new List<PBRankListEntry>();
             PBRankListEntry me = new PBRankListEntry();
             me.role_id = Ids.RoleId;
             me.role_nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
             me.role_level = HeroLevel;
-            me.role_value = HeroLevel;
             me.role_capability = Hero.social_status;
+            me.role_value = req.type == (uint)ERankListType.RLT_FightCapacity ? me.role_capability : HeroLevel;
             all.Add(me);
             for (int i = 0; i < Ids.OtherRoles.Length; ++i)
             {
@@ -263,12 +264,12 @@ namespace GameServerStandIn
                 e.role_id = Ids.OtherRoles[i];
                 e.role_nick = Ids.OtherNicks[i];
                 e.role_level = Ids.OtherLevels[i];
-                e.role_value = Ids.OtherLevels[i];
                 e.role_capability = RoleFactory.Warrior(Ids.OtherWarrior, Ids.OtherLevels[i]).social_status;
+                e.role_value = req.type == (uint)ERankListType.RLT_FightCapacity ? e.role_capability : Ids.OtherLevels[i];
                 all.Add(e);
             }
             all.Sort((a, b) => b.role_value.CompareTo(a.role_value));
-            ack.self_rank = (uint)all.IndexOf(me) + 1;
+            ack.self_rank = (uint)all.IndexOf(me);
             uint limit = req.limit == 0 ? 100 : req.limit;
             for (int i = (int)req.offset; i < all.Count && i < req.offset + limit; ++i)
                 ack.entries.Add(all[i]);
@@ -291,7 +292,8 @@ namespace GameServerStandIn
 
         void OnGetActivityInfo(CGGetActivityInfoReq req)
         {
-            // The one activity: win stages today; its line shows the daily-target progress.
+            // The one activity: win stages today. Its one row is a description: the client's notice
+            // panel takes every row as a PBActivityDetailUnit, so no detail lines are sent.
             GCGetActivityInfoAck ack = new GCGetActivityInfoAck();
             ack.info = new PBActivityInfoUnitDB();
             ack.info.type = req.type;
@@ -303,14 +305,8 @@ namespace GameServerStandIn
             PBActivityDetailUnit des = new PBActivityDetailUnit();
             des.title = Ids.ActivityTitle;
             des.des = Ids.ActivityTitle;
+            des.open_pannel_id = Ids.RankingPanel;
             ack.info.des_info.Add(des);
-            PBActivityDetailLine line = new PBActivityDetailLine();
-            line.description = Ids.ActivityTitle;
-            line.reward = Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.DailyTargetCoin);
-            line.parameter = 1;
-            PBDailyTargetUnit unit = Role.dailytarget_infos.units.Find(u => u.type == Ids.DailyTargetWins);
-            line.value = unit != null ? unit.done_times : 0;
-            ack.info.details.Add(line);
             Send(ack);
         }
 

@@ -213,7 +213,8 @@ namespace GameServerStandIn
             PBSkill skill = FindSkill(req.id, out owner);
             if (warrior == null || skill == null || owner != null)
                 ack.err_code = Err.NotFound;
-            else if (req.pos < 1 || req.pos > warrior.skill_slots.size)
+            // The client numbers skill slots from 0, as many as the warrior's level opens.
+            else if (req.pos >= warrior.skill_slots.size)
                 ack.err_code = Err.Limit;
             else
             {
@@ -268,7 +269,8 @@ namespace GameServerStandIn
             Send(ack);
         }
 
-        /// <summary>Raises equipment one level, or (fast) as many levels as the coins allow.</summary>
+        /// <summary>Raises equipment one level, or (fast) as many levels as the coins allow, never past
+        /// the hero's level (the cap the client shows).</summary>
         uint UpgradeEquip(PBUniqueId id, bool fast)
         {
             PBBaseWarrior wearer;
@@ -281,7 +283,7 @@ namespace GameServerStandIn
             uint err = Err.Ok;
             do
             {
-                if (equip.level >= Rules.EquipMaxLevel(equip.quality) || equip.level >= HeroLevel + 10)
+                if (equip.level >= Rules.EquipMaxLevel(equip.quality) || equip.level >= HeroLevel)
                 {
                     err = Err.MaxLevel;
                     break;
@@ -451,17 +453,20 @@ namespace GameServerStandIn
 
         void OnUpQuality(CGUpQualityReq req)
         {
+            // The price the client shows (consumption rows 4 and 5 by the constants 535 and 536):
+            // one quality stone at quality 2, two at quality 3, with 1000 coins a stone.
             GCUpQualityAck ack = new GCUpQualityAck();
             uint next;
+            uint stones = Hero.quality - 1;
             if (!Ids.NextQualityHero.TryGetValue(Hero.template_id, out next))
                 ack.err_code = Err.MaxLevel;
-            else if (ItemCount(Ids.QualityStone) < 1)
+            else if (ItemCount(Ids.QualityStone) < stones)
                 ack.err_code = Err.ItemBase + Ids.QualityStone;
             else
-                ack.err_code = Pay(Ids.UpQualityCoin, 0);
+                ack.err_code = Pay(Ids.UpQualityCoin * stones, 0);
             if (ack.err_code == Err.Ok)
             {
-                TakeItem(Ids.QualityStone, 1);
+                TakeItem(Ids.QualityStone, stones);
                 Hero.template_id = next;
                 Hero.quality = Rules.Find(next).Quality;
                 SyncWarrior(Hero);
@@ -471,22 +476,39 @@ namespace GameServerStandIn
 
         void OnStarUpgrade(CGStarUpgradeReq req)
         {
+            // The price the client shows: the hero pays consumption 27 (five star stones and 1000
+            // coins) for every star; another warrior the coins, and the souls when it has a soul
+            // item, of warrior_upgrade_star by its quality and stars. Stars stop at constant 143.
             GCStarUpgradeAck ack = new GCStarUpgradeAck();
             ack.warrior_id = req.template_id;
             PBBaseWarrior w = FindWarrior(req.template_id);
             uint stars = w != null ? Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Stars) : 0;
-            uint stones = Ids.StarStonesPerStar * (stars + 1);
+            uint stones = w == Hero ? Ids.StarStonesPerStar : 0;
+            uint soul = w != null && w != Hero ? SoulOf(w.template_id) : 0;
+            uint souls = 0;
+            uint coin = 1000;
+            uint[] cardCost;
+            if (w != null && w != Hero && Ids.StarCardCost.TryGetValue(w.quality, out cardCost))
+            {
+                coin = cardCost[0] * (stars + 1);
+                if (soul != 0)
+                    souls = cardCost[1] * (stars + 1);
+            }
             if (w == null)
                 ack.err_code = Err.NotFound;
-            else if (stars >= Ids.MaxStars)
+            else if (stars >= Ids.MaxWarriorStars)
                 ack.err_code = Err.MaxLevel;
             else if (ItemCount(Ids.StarStone) < stones)
                 ack.err_code = Err.ItemBase + Ids.StarStone;
+            else if (ItemCount(soul) < souls)
+                ack.err_code = Err.ItemBase + soul;
             else
-                ack.err_code = Pay(1000 * (stars + 1), 0);
+                ack.err_code = Pay(coin, 0);
             if (ack.err_code == Err.Ok)
             {
                 TakeItem(Ids.StarStone, stones);
+                if (souls > 0)
+                    TakeItem(soul, souls);
                 Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Stars, stars + 1);
                 SyncWarrior(w);
             }
@@ -510,7 +532,9 @@ namespace GameServerStandIn
                 TakeItem(Ids.DevelopPill, 1);
                 uint gain = (uint)random.Next(1, (int)(Ids.DevelopMaxHp * Math.Max(1u, req.recipe)) + 1);
                 account.Develops[req.warrior] = gain;
-                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_DecDevelopBlood, gain);
+                // The client shows the try from these two props: the develop prop raised, and by how much.
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId1, (uint)EWarriorIntProps.WarriorIntProps_IncDevelopBlood);
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1, gain);
                 SyncWarrior(w);
             }
             Send(ack);
@@ -527,7 +551,7 @@ namespace GameServerStandIn
             {
                 account.Develops.Remove(req.warrior);
                 Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_IncDevelopBlood, Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_IncDevelopBlood) + gain);
-                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_DecDevelopBlood, 0);
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1, 0);
                 SyncWarrior(w);
             }
             Send(ack);
@@ -541,7 +565,7 @@ namespace GameServerStandIn
                 ack.err_code = Err.NotFound;
             else
             {
-                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_DecDevelopBlood, 0);
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1, 0);
                 SyncWarrior(w);
             }
             Send(ack);
@@ -560,7 +584,7 @@ namespace GameServerStandIn
             {
                 account.Develops.Remove(req.warrior);
                 Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_IncDevelopBlood, 0);
-                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_DecDevelopBlood, 0);
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncValue1, 0);
                 SyncWarrior(w);
             }
             Send(ack);

@@ -105,6 +105,8 @@ namespace GameServerStandIn
             { 8001, 30 },   // soul of warrior 2004 (soul recruit)
             { 6001, 5 },    // gem (inlay, synthesis)
             { 6002, 2 },    // gem
+            { 9001, 5 },    // fragments of equipment 3003 (rob list, compose)
+            { 5008, 2 },    // wine (expert advice at double reward)
         };
 
         public const uint ExpPill = 5001;
@@ -112,6 +114,10 @@ namespace GameServerStandIn
         public const uint QualityStone = 5004;
         public const uint StarStone = 5005;
         public const uint DevelopPill = 5006;
+        /// <summary>Wine: an expert advice at double reward takes as many as its type (consumptions 13 to 15).</summary>
+        public const uint AdviceWine = 5008;
+        /// <summary>The blood fight's monster (MonsterConfig id, as blood_fight.txt names for its first spot).</summary>
+        public const uint BloodFightMonster = 101;
 
         public static readonly Template[] Templates =
         {
@@ -138,6 +144,7 @@ namespace GameServerStandIn
             new Template(5004, Kind.Item, 3, 0, 0),
             new Template(5005, Kind.Item, 2, 0, 0),
             new Template(5006, Kind.Item, 1, 0, 0),
+            new Template(5008, Kind.Item, 1, 0, 0),        // wine
             new Template(6001, Kind.Gem, 1, 6003, 15),     // gem; sub = the gem three of it make
             new Template(6002, Kind.Gem, 1, 6004, 15),
             new Template(6003, Kind.Gem, 2, 0, 40),
@@ -154,10 +161,10 @@ namespace GameServerStandIn
         public static readonly uint[] Acupoints = { 1, 2, 3, 4, 5, 6 };
         public const uint AcupointExpPerItem = 10;
         /// <summary>Warrior develop: a pill and coins per try; the hp it may add at most.</summary>
-        public const uint DevelopCoin = 1000;
+        public const uint DevelopCoin = 500;
         public const uint DevelopMaxHp = 50;
-        /// <summary>Hero quality upgrade price in coins (besides one quality stone).</summary>
-        public const uint UpQualityCoin = 10000;
+        /// <summary>Hero quality upgrade price in coins per quality stone it takes.</summary>
+        public const uint UpQualityCoin = 1000;
         public const uint MaxStars = 10;
 
         /// <summary>What a treasure box (5003) gives when used.</summary>
@@ -169,8 +176,15 @@ namespace GameServerStandIn
 
         /// <summary>Souls a warrior held already comes as.</summary>
         public const uint SoulsPerDuplicate = 10;
-        /// <summary>Star stones per star upgrade, times the current stars + 1.</summary>
+        /// <summary>Star stones the hero pays for each star (consumption 27).</summary>
         public const uint StarStonesPerStar = 5;
+        /// <summary>Warrior stars (server constant 143), and the coins and souls of a card's first
+        /// star by its quality (warrior_upgrade_star), times the star reached.</summary>
+        public const uint MaxWarriorStars = 5;
+        public static readonly Dictionary<uint, uint[]> StarCardCost = new Dictionary<uint, uint[]>
+        {
+            { 4, new uint[] { 1000, 10 } }, { 3, new uint[] { 800, 8 } }, { 2, new uint[] { 500, 5 } },
+        };
         /// <summary>The hero after a quality upgrade, by hero template.</summary>
         public static readonly Dictionary<uint, uint> NextQualityHero = new Dictionary<uint, uint>
         {
@@ -186,15 +200,25 @@ namespace GameServerStandIn
             new Dungeon(1000101, 2,    1,   3,   900,  90,  10,  600,  150, 6001),
             new Dungeon(2000101, 3,    1,   4,   1200, 110, 12,  800,  200, 8001),
         };
+        /// <summary>The warrior each stage's monster fields (MonsterConfig of the stage's object id,
+        /// its warrior at position 1): the client names and draws a fighter by its ItemConfig id.</summary>
+        public static readonly Dictionary<uint, uint> DungeonMonsters = new Dictionary<uint, uint>
+        {
+            { 101, 2001 }, { 102, 2002 }, { 103, 2005 }, { 1000101, 2003 }, { 2000101, 2004 },
+        };
         /// <summary>Daily wins allowed on a stage.</summary>
         public const uint DailyKills = 10;
 
         // Inn (InnConfig ids): free summon and paid summon (gold); a series is ten paid ones.
-        public const uint InnFree = 1;
-        public const uint InnPay = 2;
+        // The client frees a summon at the middle inn (EIT_Middle) and never at the final one
+        // (EIT_Final, gold only); it counts daily_free_times as the free summons used today.
+        public const uint InnFree = 2;
+        public const uint InnPay = 3;
         public const uint InnPayGold = 100;
-        public const uint InnFreePerDay = 3;
-        public static readonly uint[] InnPool = { 2002, 2003, 2004, 2005, 8001 };
+        public const uint InnFreePerDay = 1;
+        // The client shows each summon as a new warrior's card or, for a warrior held already,
+        // as its soul: the pool holds warriors that have a soul.
+        public static readonly uint[] InnPool = { 2004 };
 
         /// <summary>Store goods (goods_id, template, count, price in gold).</summary>
         public static readonly Offer[] StoreGoods =
@@ -209,7 +233,9 @@ namespace GameServerStandIn
         {
             new Offer(1, 5003, 2, 0, true),
             new Offer(2, 5001, 10, 100, true),
-            new Offer(3, 6002, 2, 200, true),
+            new Offer(3, 5003, 2, 200, true),
+            new Offer(5, 5003, 2, 400, true),
+            new Offer(6, 5003, 2, 800, true),
         };
 
         /// <summary>Travelling shop goods (index in the shop).</summary>
@@ -245,6 +271,11 @@ namespace GameServerStandIn
             { "STANDIN2", 5001 },
         };
         public const uint InviteReward = 5001;
+        /// <summary>Invite rewards (InviteRewardConfig rows): id, progress type (1 level, 2 recharge),
+        /// its level or amount, the invited players needed, and the coins of its loot.</summary>
+        public static readonly uint[,] InviteRewards = { { 1, 1, 1, 1, 300 } };
+        /// <summary>The levels of the players who came with the role's invite code.</summary>
+        public static readonly uint[] InviteeLevels = { 3 };
 
         // Other players the stand-in shows (robots of the arena, rob, friends and slaves): role id,
         // nick, level and a card warrior.
@@ -253,8 +284,8 @@ namespace GameServerStandIn
         public static readonly uint[] OtherLevels = { 3, 6, 10 };
         public static readonly uint OtherWarrior = 2003;
 
-        /// <summary>World boss: id, hp, attack.</summary>
-        public const uint WorldBossId = 1;
+        /// <summary>World boss: id (the MonsterConfig id of WorldBossConfig's boss), hp, attack.</summary>
+        public const uint WorldBossId = 201;
         public const uint WorldBossHp = 100000;
         public const uint WorldBossAttack = 100;
 
@@ -264,28 +295,39 @@ namespace GameServerStandIn
 
         /// <summary>Daily sign-in reward (coins) and online reward (coins).</summary>
         public const uint SignInCoin = 1000;
-        public const uint OnlineRewardCoin = 500;
+        public const uint OnlineRewardCoin = 1000;
+        /// <summary>Online rewards (SignInRewardConfig ids 1..): the wait after the last one.</summary>
+        public static readonly uint[] OnlineRewardCd = { 60, 120 };
         /// <summary>Timing reward (feast) types and the stamina each gives.</summary>
         public static readonly uint[] TimingRewardTypes = { 1, 2 };
         public const uint TimingRewardStamina = 30;
         /// <summary>30-day sign-in: one reward item a day.</summary>
         public const uint ThirtyDayItem = 5001;
-        /// <summary>Login raffle prizes (item, count), one drawn per flip; free flips a day.</summary>
+        /// <summary>Login raffle prizes (item, count), one drawn per card; free flips a day.</summary>
         public static readonly uint[,] LoginRafflePool = { { 5001, 2 }, { 5003, 1 }, { 6001, 1 }, { 5005, 5 } };
         public const uint LoginRaffleFlips = 1;
+        /// <summary>The cards of the login raffle panel (its view 027ChouJiang has six).</summary>
+        public const int LoginRaffleCards = 6;
         /// <summary>Gamble board: prizes (item, count) and the gold of the 1st, 2nd and 3rd draw.</summary>
-        public static readonly uint[,] GamblePool = { { 5001, 1 }, { 5001, 3 }, { 5003, 1 }, { 6001, 1 }, { 6002, 1 }, { 5005, 5 }, { 8001, 5 }, { 6003, 1 } };
+        public static readonly uint[,] GamblePool = { { 5001, 1 }, { 5001, 3 }, { 5003, 1 }, { 6001, 1 }, { 6002, 1 }, { 5005, 5 }, { 8001, 5 }, { 6002, 3 } };
         public static readonly uint[] GambleGold = { 10, 20, 30 };
-        public const uint GambleRefreshGold = 10;
+        /// <summary>Free gamble draws a day (server constant 10006) and the gold of a board refresh
+        /// (constant 10005; no refresh is free).</summary>
+        public const uint GambleFreeDraws = 1;
+        public const uint GambleRefreshGold = 20;
         /// <summary>Slaves: coins a flog or a collection gives.</summary>
         public const uint SlaveCollectCoin = 300;
 
-        /// <summary>Daily targets (DailyTargetConfig types): stage wins, and its reward.</summary>
+        /// <summary>Daily targets (DailyTargetConfig types): stage wins, logging in, and the reward
+        /// (the coins of their loot).</summary>
         public const uint DailyTargetWins = 1;
-        public const uint DailyTargetCoin = 2000;
+        public const uint DailyTargetLogin = 4;
+        public const uint DailyTargetCoin = 300;
         /// <summary>The running activity the notice panel lists.</summary>
         public const uint ActivityType = 1;
         public const string ActivityTitle = "Stand-in activity";
+        /// <summary>The open_panel row (config) of the ranking list, where the activity's line leads.</summary>
+        public const uint RankingPanel = 6;
         /// <summary>Renaming without a rename card costs this gold.</summary>
         public const uint RenameGold = 100;
 

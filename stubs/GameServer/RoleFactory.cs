@@ -1,5 +1,6 @@
 // Stand-in for the game's servers: builds the role and the things a role holds (warriors,
 // equipment, skills, gems, form books) as the protocol's data classes.
+using System;
 using System.Collections.Generic;
 using data;
 
@@ -22,9 +23,19 @@ namespace GameServerStandIn
             SetInt(role, ERoleIntVars.RV_INT_LastLoginTime, now);
             SetInt(role, ERoleIntVars.RV_INT_LoginDays, 1);
             SetInt(role, ERoleIntVars.RV_INT_ContinueLoginDays, 1);
+            SetInt(role, ERoleIntVars.RV_INT_SuccessiveDays, 1);
             SetInt(role, ERoleIntVars.RV_INT_PlatformGender, gender);
             role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, Ids.StartStamina, Ids.MaxStamina, now));
             role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir, Ids.StartAuthenticAir, Ids.MaxAuthenticAir, now));
+            // The client reads daily counts (login raffle flips, arena and wrest slot attempts...)
+            // without a check for their absence: every one is there from the start.
+            foreach (ERoleDailyVars id in Enum.GetValues(typeof(ERoleDailyVars)))
+            {
+                PBDailyRoleVar daily = new PBDailyRoleVar();
+                daily.id = (uint)id;
+                daily.last_reset_timestamp = now;
+                role.properties.daily_vars.Add(daily);
+            }
             PBStringRoleVar code = new PBStringRoleVar();
             code.id = (uint)ERoleStringVars.RV_STR_InviteCode;
             code.val = "SI" + Ids.RoleId;
@@ -83,6 +94,13 @@ namespace GameServerStandIn
             }
 
             role.friends = new PBFriends();
+            // One of the other players follows the role and another robbed it: the friends panel
+            // has a fan and an enemy to show.
+            role.friends.fans.Add(Ids.OtherRoles[0]);
+            PBEnemyInfo enemy = new PBEnemyInfo();
+            enemy.enemy = Ids.OtherRoles[1];
+            enemy.timestamp = now;
+            role.friends.enemies.Add(enemy);
             role.game_setting = new PBGameSettings();
             role.have_buy_gift_ids = new PBHaveBuyGiftIds();
             role.inn_infos = new PBInnInfos();
@@ -91,7 +109,6 @@ namespace GameServerStandIn
             {
                 PBInnSummonTimesInfo inn = new PBInnSummonTimesInfo();
                 inn.id = innId;
-                inn.daily_free_times = innId == Ids.InnFree ? Ids.InnFreePerDay : 0;
                 role.inn_infos.infos.Add(inn);
             }
             role.rob_infos = new PBRobInfos();
@@ -105,6 +122,9 @@ namespace GameServerStandIn
                 role.expert_advices.advices.Add(advice);
             }
             role.consecrate = new PBConsecrate();
+            // The client looks the tale and the online reward up by these config ids.
+            role.consecrate.consecrate_tmpl_id = 1;
+            role.consecrate.sign_tmpl_index = 1;
             role.dailytarget_infos = new PBDailyTargetInfos();
             role.dailytarget_infos.ts_reset = Rules.TodayStart() + 86400;
             role.login_raffle = new PBLoginRaffle();

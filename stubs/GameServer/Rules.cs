@@ -197,6 +197,10 @@ namespace GameServerStandIn
             SetProp(w, EWarriorIntProps.WarriorIntProps_StaminaPower, hp / 10);
             w.social_status = attack * 2 + defence + hp / 10;
             SetProp(w, EWarriorIntProps.WarriorIntProps_SocialStatus, w.social_status);
+            // Every stat the warrior detail lists is sent, as the client compares them by key.
+            SetProp(w, EWarriorIntProps.WarriorIntProps_Crit, attack / 20);
+            SetProp(w, EWarriorIntProps.WarriorIntProps_Shove, defence / 20);
+            SetProp(w, EWarriorIntProps.WarriorIntProps_Potentiality, GetProp(w, EWarriorIntProps.WarriorIntProps_Potentiality));
         }
 
         public static uint GetProp(PBBaseWarrior w, EWarriorIntProps id)

@@ -1,0 +1,202 @@
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// Activity jobs (arena and its points shop, black-market exchange, inn summon), each driven from
+    /// the main menu through the Player and the server stand-in, read from what `screen` shows.
+    /// </summary>
+    [Collection("Engine")]
+    public class ActivityJobTests
+    {
+        public ActivityJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        static void Click(string path)
+        {
+            Assert.DoesNotContain("no object", StandInHost.Command("click " + path));
+        }
+
+        /// <summary>
+        /// The game at the main menu, once the tutorial's opening step (which closes every panel
+        /// when it starts) has come up.
+        /// </summary>
+        static System.IDisposable StartAtMainMenu()
+        {
+            System.IDisposable game = StartGame();
+            StandInHost.Wait(2);
+            return game;
+        }
+
+        /// <summary>The path of the list row (under the given list) that shows this label.</summary>
+        static string Row(string screen, string list, string label)
+        {
+            Match row = Regex.Match(screen, "(" + Regex.Escape(list) + @"/[^ ]+?)/[^ /]+  label """ + Regex.Escape(label) + @"""");
+            Assert.True(row.Success, label + " not listed:\n" + screen);
+            return row.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// Walks the hero to the NPC that a main menu button leads to and enters its panel.
+        /// </summary>
+        static void EnterNpc(string menuButton)
+        {
+            Click(menuButton);
+            RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+            Click("062NPC_DuiHuaKuang(Clone)/enter");
+        }
+
+        /// <summary>
+        /// J29 and J30: the arena lists the rivals around the hero's rank; beating the one a place
+        /// above costs 2 energy and one of the day's 5 challenges, takes its place and earns 10
+        /// points, which the points shop then spends on two exp pills.
+        /// </summary>
+        [Fact]
+        public void ArenaChallengeTakesTheRivalsPlaceAndItsPointsBuyFromTheShop()
+        {
+            using (StartAtMainMenu())
+            {
+                EnterNpc("rowRight/arena");
+                string screen = RunUntil(s => Regex.IsMatch(s, @"015LunJian\(Clone\)/rankList/grid/\S+/name  label ""Rival A"""));
+                Assert.Contains("015LunJian(Clone)/rank  label \"51\"", screen);
+                Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"", screen);
+                string rival = Row(screen, "015LunJian(Clone)/rankList/grid", "Rival A");
+                Assert.Contains(rival + "/myRank/rank  label \"Rank 50\"", screen);
+
+                Click(rival + "/challenge");
+                screen = RunUntil(s => s.Contains("015LunJian(Clone)/rank  label \"50\""));
+                Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 4/5\"", screen);
+                Assert.Contains("015LunJian(Clone)/vigor  label \"48/50\"", screen);
+
+                Click("015LunJian(Clone)/reward");
+                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"10\"") && s.Contains("Exp Pill"));
+                string pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
+                Assert.Contains(pill + "/exchange  button", screen);
+                Assert.DoesNotContain(pill + "/exchange  button (disabled)", screen);
+                Click(pill + "/exchange");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)"));
+                Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
+            }
+        }
+
+        /// <summary>
+        /// J31: the bag's exp pills lead to the black market, which takes three of them for a
+        /// treasure box.
+        /// </summary>
+        [Fact]
+        public void BlackMarketExchangesThreePillsForATreasureBox()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineDown/bagBtn");
+                string screen = RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
+                string pill = Row(screen, "001BeiBao(Clone)/items/grid", "[000000]Exp Pill[-]");
+                Assert.Contains(pill + "/num  label \"10\"", screen);
+                Assert.Contains(pill + "/use/btnName  label \"Exchange\"", screen);
+                Click(pill + "/use");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"Exp Pill\""));
+                Assert.Contains("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
+                Assert.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"", screen);
+
+                Click("069HeiShiShangRen_Res(Clone)/exchange");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
+                Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
+                Assert.Equal(7u, HeroData.Instance.GetItem(5001));
+            }
+        }
+
+        /// <summary>
+        /// J34: a paid summon at the final inn costs 100 gold and shows the new warrior; the same
+        /// warrior summoned again comes as its souls.
+        /// </summary>
+        [Fact]
+        public void InnSummonShowsTheWarriorThenItsSouls()
+        {
+            using (StartAtMainMenu())
+            {
+                EnterNpc("lineDown/kezhanBtn");
+                string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
+                Click("highQuality/03HireBtn");
+                screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
+                Assert.Contains("066KeZhan_Res(Clone)/onceCost  label \"100\"", screen);
+                Click("066KeZhan_Res(Clone)/once");
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[054c88]Healer[-]\""));
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
+                Assert.Contains("030DiZiZhanShi(Clone)/soulAnim/changetosoul  label \"\"", screen);
+
+                Click("030DiZiZhanShi(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)"));
+                Click("highQuality/03HireBtn");
+                RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
+                Click("066KeZhan_Res(Clone)/once");
+                screen = RunUntil(s => s.Contains("changetosoul  label \"Already held"));
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"800\"", screen);
+            }
+        }
+        /// <summary>
+        /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
+        /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
+        /// challenges, puts the hero there with the leave button.
+        /// </summary>
+        [Fact]
+        public void WrestSlotWonFromARivalShowsTheHeroInIt()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("/btn/name  label \"Wrest slot\""));
+                Click(Regex.Match(screen, @"011QiYu\(Clone\)/list/grid/adventure \d+/btn(?=/name  label ""Wrest slot"")").Value);
+                RunUntil(s => s.Contains("011QiYu_07DaZhanLuanShiGu(Clone)/challenge  button"));
+                Click("011QiYu_07DaZhanLuanShiGu(Clone)/challenge");
+                const string slot = "011QiYu_07DaZhanLuanShiGu_01(Clone)/slotList/grid/page1/01/Child/";
+                const string times = "011QiYu_07DaZhanLuanShiGu_01(Clone)/times  label ";
+                screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Rival A\"") && s.Contains(slot + "Button/Label  label \"Occupy\""));
+                Assert.Contains(times + "\"3/3\"", screen);
+
+                Click(slot + "Button");
+                RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Hero\""));
+                Assert.Contains(slot + "Button/Label  label \"Leave\"", screen);
+                Assert.Contains(times + "\"2/3\"", screen);
+            }
+        }
+        /// <summary>
+        /// J33: an empty worker slot lists the free players; capturing one (the server's fight
+        /// decides, the hands only show it) shows the win and puts the worker in the slot.
+        /// </summary>
+        [Fact]
+        public void SlaverCapturesAFreePlayerIntoAnEmptySlot()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/slave");
+                string screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn  button"));
+                Click(Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn(?=  button)").Value);
+                screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_FreeList\(Clone\)/list/grid/\S+/name  label ""Rival A"""));
+                Click(Row(screen, "071NuLi_FreeList(Clone)/list/grid", "Rival A") + "/getBtn");
+                RunUntil(s => s.Contains("071NuLi_CaiQuan(Clone)/item1  button"));
+                Click("071NuLi_CaiQuan(Clone)/item1");
+                // The result taps away once its badge has shown.
+                screen = RunUntil(s => s.Contains("071NuLi_CaiQuan02_Ani(Clone)/01/01  sprite NuLi_Sheng") && s.Contains("071NuLi_CaiQuan02(Clone)  button"));
+                Assert.Contains("071NuLi_CaiQuan02(Clone)/otherName  label \"Rival A\"", screen);
+                Assert.Contains("071NuLi_CaiQuan02(Clone)/mySelect  sprite NuLi_ST", screen);
+                Assert.Contains("071NuLi_CaiQuan02(Clone)/otherSelect  sprite NuLi_JD", screen);
+
+                Click("071NuLi_CaiQuan02(Clone)");
+                screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
+                Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
+            }
+        }
+    }
+}

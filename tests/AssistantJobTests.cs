@@ -1,0 +1,286 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// Jobs of the dungeon stages, gift packs, VIP gifts, the 30-day sign-in, the assistant and the
+    /// tutorial and help, each driven from the main menu through the Player and the server
+    /// stand-in, read from what `screen` shows.
+    /// </summary>
+    [Collection("Engine")]
+    public class AssistantJobTests
+    {
+        public AssistantJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// The game at the main menu once the new role's first tutorial step is up: the step
+        /// begins by closing every open panel, so a job starts after it.
+        /// </summary>
+        static System.IDisposable StartAtMainMenu()
+        {
+            System.IDisposable game = StartGame();
+            RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
+            return game;
+        }
+
+        /// <summary>Taps the object, a few frames after it shows (a panel wires its buttons when it
+        /// starts).</summary>
+        static void Click(string path)
+        {
+            StandInHost.Wait(0.2f);
+            string result = StandInHost.Command("click " + path);
+            Assert.True(result == string.Empty, result);
+        }
+
+        /// <summary>The path of the row (a list entry) whose widget shows this line.</summary>
+        static string RowOf(string screen, string widgetAndText)
+        {
+            string line = screen.Split('\n').First(l => l.Contains(widgetAndText));
+            string path = line.Substring(0, line.IndexOf("  "));
+            return path.Substring(0, path.LastIndexOf('/'));
+        }
+
+        static void CloseRewards()
+        {
+            Click("060HuoDeDaoJu(Clone)/closeBtn");
+            RunUntil(s => !s.Contains("060HuoDeDaoJu(Clone)"));
+        }
+
+        /// <summary>
+        /// J19: the dungeon NPC opens the stage list of the first main dungeon with its first stage
+        /// and a chest that needs 3 stars; the stage's fight is won, and the list then shows a
+        /// fight fewer left, the sweep, the next stage and the stars that open the chest.
+        /// </summary>
+        [Fact]
+        public void DungeonStageFightIsWonAndTheNextStageOpens()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/dungeon");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter"));
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                string screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 1\""));
+                Assert.Contains("018FB(Clone)/title  label \"Bamboo Forest\"", screen);
+                Assert.Contains("018FB(Clone)/boxes/mapStar  label \"0\"", screen);
+                Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
+                Assert.DoesNotContain("Bandit Camp 2", screen);
+                string row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
+                Assert.Contains(row + "/times  label \"10/10\"", screen);
+
+                Click(row + "/fight");
+                RunUntil(s => s.Contains("003ZhanDou(Clone)"));
+                // The story lines are tapped away as they come, until the result shows; its exit
+                // leads back to the stage list.
+                RunUntil(s =>
+                {
+                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
+                    if (talk != null)
+                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
+                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
+                });
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 2\"") && !s.Contains("003ZhanDou(Clone)"));
+                row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
+                Assert.Contains(row + "/times  label \"9/10\"", screen);
+                Assert.Contains(row + "/saodang  button", screen);
+                // A win without a loss gives 3 stars, enough for the first chest, which opens once.
+                Assert.Contains("018FB(Clone)/boxes/mapStar  label \"3\"", screen);
+                Assert.Contains("018FB(Clone)/boxes/box1  button\n", screen);
+                Click("018FB(Clone)/boxes/box1");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Coins x1000", "Gold x10" }, ShownRewards());
+                Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J35: the store sells the server's goods: two lots of Exp Pills cost twice the price and
+        /// give twice the lot. The assistant's gift tab lists the level gift; its preview shows
+        /// what the box holds; getting it (after the cost dialog) gives two boxes, and the gift is
+        /// then marked got.
+        /// </summary>
+        [Fact]
+        public void StoreSellsGoodsAndLevelGiftPackIsPreviewedAndGot()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineDown/store");
+                string screen = RunUntil(s => s.Contains("/name  label \"[000000]Exp Pill\""));
+                string row = RowOf(screen, "/name  label \"[000000]Exp Pill\"");
+                Assert.Contains(row + "/nowPrice/price  label \"50\"", screen);
+                Assert.Contains("022ShangCheng(Clone)/gold  label \"1000\"", screen);
+                uint pills = HeroData.Instance.GetItem(5001);
+                Click(row + "/buy");
+                RunUntil(s => s.Contains("067GouMai(Clone)/ok"));
+                Click("067GouMai(Clone)/add");
+                screen = RunUntil(s => s.Contains("067GouMai(Clone)/num  label \"2\""));
+                Assert.Contains("067GouMai(Clone)/cost  label \"100\"", screen);
+                Click("067GouMai(Clone)/ok");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Contains("022ShangCheng(Clone)/gold  label \"900\"", screen);
+                uint lot = (HeroData.Instance.GetItem(5001) - pills) / 2;
+                Assert.True(lot > 0);
+                Assert.Equal(new[] { "Exp Pill x" + lot * 2 }, ShownRewards());
+                CloseRewards();
+                Click("022ShangCheng(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("022ShangCheng(Clone)"));
+
+                Click("rowRight/nvpu");
+                RunUntil(s => s.Contains("tabs/gift  toggle"));
+                RunUntil(s => s.Contains("/title  label \"Log in\""));
+                Click("tabs/gift");
+                screen = RunUntil(s => s.Contains("/name  label \"[148805]Treasure Box\""));
+                row = RowOf(screen, "/name  label \"[148805]Treasure Box\"");
+                Assert.Contains(row + "/own  label \"Owned: 3\"", screen);
+
+                Click(row + "/check");
+                screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/name"));
+                Assert.Contains("014LiBaoYuLan(Clone)/name  label \"[148805]Treasure Box\"", screen);
+                Assert.Contains("reward 0/name  label \"[000000]Exp Pill\"", screen);
+                Assert.Contains("reward 0/num  label \"2\"", screen);
+                Assert.Contains("reward 1/name  label \"[148805]Red Gem\"", screen);
+                Click("014LiBaoYuLan(Clone)/close");
+                RunUntil(s => !s.Contains("014LiBaoYuLan(Clone)"));
+
+                Click(row + "/buy");
+                RunUntil(s => s.Contains("035ConsumeModal(Clone)/sureBtn"));
+                Click("035ConsumeModal(Clone)/sureBtn");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Treasure Box x2" }, ShownRewards());
+                Assert.Contains(row + "/own  label \"Owned: 5\"", screen);
+                Assert.Contains(row + "/buy  button (disabled)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
+        /// per VIP level at its price, closed to a VIP 0 player; the VIP 1 gift previews its box.
+        /// </summary>
+        [Fact]
+        public void VipPanelShowsTheGiftsOfEachLevel()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("hud/chargeBtn");
+                RunUntil(s => s.Contains("043ChongZhi(Clone)/vip  button"));
+                Click("043ChongZhi(Clone)/vip");
+                string screen = RunUntil(s => s.Contains("/descTitle  label \"VIP 3\""));
+                Assert.Contains("043VIP(Clone)/nowLevel  label \"0\"", screen);
+                Assert.Contains("043VIP(Clone)/nextLevel/needGold  label \"60\"", screen);
+                Assert.Contains("043VIP(Clone)/progress/label  label \"0/60\"", screen);
+                string row = RowOf(screen, "/descTitle  label \"VIP 1\"");
+                Assert.Contains(row + "/nowPrice  label \"200\"", screen);
+                Assert.Contains(row + "/origPrice  label \"300\"", screen);
+                Assert.Contains(row + "/buy  button (disabled)", screen);
+                Assert.Contains(RowOf(screen, "/descTitle  label \"VIP 2\"") + "/nowPrice  label \"400\"", screen);
+
+                Click(row + "/item");
+                screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/name"));
+                Assert.Contains("014LiBaoYuLan(Clone)/name  label \"[148805]Treasure Box\"", screen);
+                Assert.Contains("reward 0/name  label \"[000000]Exp Pill\"", screen);
+            }
+        }
+
+        /// <summary>
+        /// J40: the sign-in lists 30 days with only day 1 to claim; claiming it gives its reward,
+        /// counts one day and leaves nothing more to claim today.
+        /// </summary>
+        [Fact]
+        public void ThirtyDaySignInClaimsTheFirstDay()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/qiandao");
+                string screen = RunUntil(s => s.Contains("/day 30/day  label \"30\""));
+                Assert.Contains("072QianDao(Clone)/count  label \"0\"", screen);
+                Assert.Contains("/day 1/get  button", screen);
+                Assert.Single(screen.Split('\n').Where(l => l.Contains("/get  button")));
+
+                Click("day 1/get");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Exp Pill x1" }, ShownRewards());
+                Assert.Contains("072QianDao(Clone)/count  label \"1\"", screen);
+                Assert.DoesNotContain("/get  button", screen);
+            }
+        }
+
+        /// <summary>
+        /// J49: the login target is met at login and its 300 coins are claimed once; the invite tab
+        /// counts the one invited player at level 1 or more, and that reward is claimed once.
+        /// </summary>
+        [Fact]
+        public void AssistantDailyTargetAndInviteRewardAreClaimed()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/nvpu");
+                string screen = RunUntil(s => s.Contains("/title  label \"Fight 15 stages\""));
+                string login = RowOf(screen, "/title  label \"Log in\"");
+                string wins = RowOf(screen, "/title  label \"Fight 15 stages\"");
+                Assert.Contains(login + "/progress  label \"1/1\"", screen);
+                Assert.Contains(wins + "/progress  label \"0/15\"", screen);
+                Assert.DoesNotContain(wins + "/get", screen);
+
+                Click(login + "/get");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Coins x300" }, ShownRewards());
+                Assert.DoesNotContain(login + "/get", screen);
+                CloseRewards();
+
+                Click("tabs/invite");
+                screen = RunUntil(s => s.Contains("invite 0/progress"));
+                Assert.Contains("invite 0/desc  label \"1 invited players at level 1\"", screen);
+                Assert.Contains("invite 0/progress  label \"1/1\"", screen);
+                Click("invite 0/get");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward") && !s.Contains("invite 0/get"));
+                Assert.Equal(new[] { "Coins x300" }, ShownRewards());
+            }
+        }
+
+        /// <summary>
+        /// J56: the new role's first tutorial talks in turn on each tap, then points at the dungeon
+        /// button and, tapped, walks to the dungeon NPC; the adventure hub's help button opens the
+        /// help on its topic and the blood fight's instruction button its instruction page.
+        /// </summary>
+        [Fact]
+        public void TutorialLeadsToTheDungeonAndHelpButtonsOpenTheirPages()
+        {
+            using (StartGame())
+            {
+                RunUntil(s => s.Contains("064YinDao02(Clone)/talk  label \"Welcome, young hero. The town is yours to explore.\""));
+                Click("37Help(Clone)/btn");
+                RunUntil(s => s.Contains("064YinDao01(Clone)/talk  label \"Thank you. Where should I begin?\""));
+                Click("37Help(Clone)/btn");
+                RunUntil(s => s.Contains("talk  label \"Bandits roam outside the town. Prove yourself in the dungeons.\""));
+                Click("37Help(Clone)/btn");
+                RunUntil(s => s.Contains("talk  label \"Then I will head to the dungeons.\""));
+                Click("37Help(Clone)/btn");
+                RunUntil(s => s.Contains("37Help(Clone)/btn/Ani016_Hand(Clone)  sprite hand") && !s.Contains("064YinDao"));
+                Click("37Help(Clone)/btn");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter"));
+                Click("062NPC_DuiHuaKuang(Clone)/closeBtn");
+
+                Click("rowRight/qiyu");
+                RunUntil(s => s.Contains("011QiYu(Clone)/helpBtn"));
+                Click("011QiYu(Clone)/helpBtn");
+                string screen = RunUntil(s => s.Contains("048XiaoZhuShou_01BangZhu(Clone)/details/grid/detail 0/content"));
+                Assert.Contains("048XiaoZhuShou_01BangZhu(Clone)/title  label \"Adventures\"", screen);
+                Assert.Contains("detail 0/title  label \"Daily adventures\"", screen);
+                Assert.Contains("detail 0/content  label \"Each adventure opens at its level and resets every day.\"", screen);
+                Click("048XiaoZhuShou_01BangZhu(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)"));
+
+                Click("011QiYu_06XueZhan(Clone)/instructBtn");
+                screen = RunUntil(s => s.Contains("075Help(Clone)/list/grid/content 0/content"));
+                Assert.Contains("075Help(Clone)/title  label \"Blood fight\"", screen);
+                Assert.Contains("content 0/subTitle  label \"Rush\"", screen);
+            }
+        }
+    }
+}

@@ -1,0 +1,236 @@
+using System.Text.RegularExpressions;
+using data;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// The bag and the pickers it opens for a slot (warrior equipment and skills, gem holes), and the
+    /// formation with its books, each driven from the main menu through the Player and the server
+    /// stand-in, read from what `screen` shows.
+    /// </summary>
+    [Collection("Engine")]
+    public class BagJobTests
+    {
+        public BagJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// The game at the main menu once the town map is in: at level 1 the map's first load
+        /// starts the tutorial, which takes every panel off, so panels are opened after it.
+        /// </summary>
+        static System.IDisposable StartInTown()
+        {
+            System.IDisposable game = StartGame();
+            try
+            {
+                RunUntil(s => s.Contains("Map/Hero/playerInfo/playerName"));
+                StandInHost.Wait(1);
+            }
+            catch
+            {
+                game.Dispose();
+                throw;
+            }
+            return game;
+        }
+
+        static string Click(string path)
+        {
+            string result = StandInHost.Command("click " + path);
+            Assert.DoesNotContain("no object", result);
+            return result;
+        }
+
+        /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
+        /// widget shows this text.</summary>
+        static string Find(string screen, string pathPattern, string shown)
+        {
+            Match m = Regex.Match(screen, "(" + pathPattern + ")" + Regex.Escape(shown));
+            Assert.True(m.Success, pathPattern + shown + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>The card of the open bag lists that shows this text.</summary>
+        static string BagCard(string screen, string shown)
+        {
+            return Find(screen, @"001BeiBao\(Clone\)/items/grid/Prefab/01Game/[^/ ]+", "/" + shown);
+        }
+
+        /// <summary>The text a label at this path (ending) shows.</summary>
+        static string Label(string screen, string path)
+        {
+            Match m = Regex.Match(screen, Regex.Escape(path) + "  label \"([^\"]*)\"");
+            Assert.True(m.Success, path + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// J03: the treasure box's preview lists what its loot holds; using it from there gives
+        /// those items, which the bag's cards count at once.
+        /// </summary>
+        [Fact]
+        public void TheBoxPreviewUsesTheBoxAndTheBagCountsWhatItGave()
+        {
+            using (StartInTown())
+            {
+                Click("lineDown/bagBtn");
+                string screen = RunUntil(s => s.Contains("label \"[148805]Treasure Box[-]\""));
+                string box = BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"");
+                Assert.Equal("3", Label(screen, box + "/num"));
+                Assert.Equal("10", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
+
+                Click(box + "/item");
+                screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/num"));
+                Assert.Equal("[000000]Exp Pill", Label(screen, "reward 0/name"));
+                Assert.Equal("2", Label(screen, "reward 0/num"));
+                Assert.Equal("[148805]Red Gem", Label(screen, "reward 1/name"));
+
+                Click("014LiBaoYuLan(Clone)/use");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)") && !s.Contains("014LiBaoYuLan(Clone)"));
+                Assert.Equal("2", Label(screen, BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"") + "/num"));
+                Assert.Equal("12", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
+                Assert.Equal(6u, HeroData.Instance.GetItem(6001));
+            }
+        }
+
+        /// <summary>
+        /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
+        /// there fills the slot. A long press takes a piece off again.
+        /// </summary>
+        [Fact]
+        public void TheWarriorDetailFillsItsSlotsFromThePickerAndEmptiesThemOnLongPress()
+        {
+            using (StartInTown())
+            {
+                Click("lineDown/warriorBtn");
+                string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
+                string heroCheck = BagCard(screen, "name  label \"[054c88]Hero\"") + "/check";
+                Click(heroCheck);
+                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
+                Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
+                Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
+
+                // The hat slot's bag holds the one hat, and nothing else.
+                Click("005DiZi_XinXi(Clone)/equips/equip1");
+                screen = RunUntil(s => s.Contains("label \"Hats\""));
+                Assert.DoesNotContain("Cloth Robe", screen);
+                string hat = BagCard(screen, "itemName  label \"[000000]Straw Hat\"");
+                Assert.Equal("Wear", Label(screen, hat + "/use/btnName"));
+                Click(hat + "/use");
+                screen = RunUntil(s => s.Contains("equips/equip1/Name/Label01  label \"Straw Hat\""));
+                Assert.DoesNotContain("label \"Hats\"", screen);
+
+                Click("005DiZi_XinXi(Clone)/skills/skill0");
+                screen = RunUntil(s => s.Contains("label \"[148805]Inner Breath\""));
+                Click(BagCard(screen, "itemName  label \"[148805]Inner Breath\"") + "/use");
+                RunUntil(s => s.Contains("skills/skill0/Name/Label01  label \"Inner Breath[-]\""));
+
+                string result = StandInHost.Command("press 005DiZi_XinXi(Clone)/equips/equip0");
+                Assert.DoesNotContain("no object", result);
+                screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
+                Assert.Equal("Take off Iron Sword?", Label(screen, "008Modal(Clone)/content"));
+                Click("008Modal(Clone)/rightBtn");
+                RunUntil(s => !HeroData.Instance.GetHeroWarrior().warrior.equipSlots.ContainsKey(EEquipType.EquipType_Weapon));
+
+                // The reply closes what is on top of the panels, as it closes the item's popup
+                // there; the detail opened again shows the slot empty and the hat worn.
+                screen = RunUntil(s => !s.Contains("005DiZi(Clone)") && s.Contains("label \"[054c88]Hero\""));
+                Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/check");
+                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
+                Assert.DoesNotContain("equips/equip0/Name/Label01", screen);
+                Assert.Equal("Straw Hat", Label(screen, "equips/equip1/Name/Label01"));
+            }
+        }
+
+        /// <summary>
+        /// J08: an empty hole of the worn sword opens the gems that fit it; the gem chosen fills the
+        /// hole and adds its stat, and a long press gives it back.
+        /// </summary>
+        [Fact]
+        public void TheGemPickerFillsTheHoleAndALongPressEmptiesIt()
+        {
+            using (StartInTown())
+            {
+                Click("lineDown/equipBtn");
+                string screen = RunUntil(s => s.Contains("label \"[000000]Iron Sword\""));
+                Click(BagCard(screen, "itemName  label \"[000000]Iron Sword\"") + "/use");
+                // The tabs answer once the strengthen page, the first, is up.
+                RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/itemName"));
+                Click("013Equip(Clone)/tabs/inlay");
+                // The holes are drawn when the page starts: an empty one hides its gem.
+                screen = RunUntil(s => s.Contains("013Equip_XIangQian(Clone)/gemprop1") && !s.Contains("hole00/Item/name"));
+                Assert.Equal("None", Label(screen, "013Equip_XIangQian(Clone)/gemprop1"));
+
+                Click("013Equip_XIangQian(Clone)/hole00");
+                screen = RunUntil(s => s.Contains("label \"[148805]Red Gem\""));
+                string gem = BagCard(screen, "itemName  label \"[148805]Red Gem\"");
+                Assert.Equal("5", Label(screen, gem + "/num"));
+                Click(gem + "/use");
+                screen = RunUntil(s => s.Contains("hole00/Item/name  label \"Red Gem\"") && !s.Contains("BaoShi"));
+                Assert.Equal("Outer power+15", Label(screen, "013Equip_XIangQian(Clone)/gemprop1"));
+                Assert.Equal(4u, HeroData.Instance.GetItem(6001));
+
+                string result = StandInHost.Command("press 013Equip_XIangQian(Clone)/hole00");
+                Assert.DoesNotContain("no object", result);
+                RunUntil(s => s.Contains("008Modal(Clone)/rightBtn"));
+                Click("008Modal(Clone)/rightBtn");
+                screen = RunUntil(s => s.Contains("013Equip_XIangQian(Clone)/gemprop1  label \"None\""));
+                Assert.DoesNotContain("hole00/Item/name", screen);
+                Assert.Equal(5u, HeroData.Instance.GetItem(6001));
+            }
+        }
+
+        /// <summary>
+        /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
+        /// swallowing the other is put to use, and the formation page shows it.
+        /// </summary>
+        [Fact]
+        public void TheFormationShowsItsFightersAndUsesTheChosenBook()
+        {
+            using (StartInTown())
+            {
+                Click("lineDown/formationBtn");
+                string screen = RunUntil(s => s.Contains("009ZhenFa_01BuZhen(Clone)/figterNum"));
+                Assert.Equal("2/2", Label(screen, "figterNum"));
+                Assert.Equal("[054c88]Hero", Label(screen, "warriors/warrior1/Name"));
+                Assert.Equal("[148805]Young Blade", Label(screen, "warriors/warrior2/Name"));
+
+                Click("009ZhenFa_01BuZhen(Clone)/positions/pos3");
+                RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
+                Assert.DoesNotContain("001BeiBao(Clone)", StandInHost.Command("screen"));
+
+                Click("009ZhenFa(Clone)/tabs/formBook");
+                screen = RunUntil(s => s.Contains("009ZhenFa_02ZhenFa(Clone)/props/00"));
+                Assert.Equal("[000000]Book of Stone", Label(screen, "009ZhenFa_02ZhenFa(Clone)/name"));
+                Assert.Equal("Stamina+15", Label(screen, "009ZhenFa_02ZhenFa(Clone)/props/00"));
+
+                // The book shown is raised by swallowing the other one, ticked on the upgrade page.
+                Click("009ZhenFa_02ZhenFa(Clone)/upgrade");
+                screen = RunUntil(s => Regex.IsMatch(s, @"009ZhenFaZhenJueShengJi_Res_\d+/formName  label ""\[148805\]Book of Wind"""));
+                Click(Find(screen, @"009ZhenFaZhenJueShengJi\(Clone\)/formList/grid/Prefab/01Game/[^/ ]+", "/formName  label \"[148805]Book of Wind\"") + "/select");
+                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/destLevel  label \"+2\""));
+                Click("009ZhenFaZhenJueShengJi(Clone)/okBtn");
+                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/lv  label \"Lv.2\""));
+                Assert.Equal("Stamina+18", Label(screen, "009ZhenFaZhenJueShengJi(Clone)/props/00/prop1/Label01"));
+                Assert.DoesNotContain("ZhenJueShengJi_Res", screen);
+                Click("009ZhenFaZhenJueShengJi(Clone)/closeBtn");
+
+                Click("009ZhenFa_02ZhenFa(Clone)/use");
+                screen = RunUntil(s => s.Contains("009ZhenFa_02ZhenFa(Clone)/use/Label  label \"In use\""));
+                Assert.Contains("009ZhenFa_02ZhenFa(Clone)/use  button (disabled)", screen);
+                Assert.Equal("Stamina+18", Label(screen, "009ZhenFa_02ZhenFa(Clone)/props/00"));
+
+                Click("009ZhenFa(Clone)/tabs/formation");
+                screen = RunUntil(s => s.Contains("009ZhenFa_01BuZhen(Clone)/formbook/Name"));
+                Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
+                Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
+                Assert.Equal("3", Label(screen, "formbestuselevel"));
+            }
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// The main screen, the town's NPCs, a dungeon fight and the sweep, played through the running
+    /// Player against the in-process server stand-in. The account starts with 100000 coins, 1000
+    /// gold, 60/60 stamina and 50/50 energy; the first stage ("Bandit Camp 1") costs 5 stamina and
+    /// a win gives 200 coins, 50 exp and one exp pill.
+    /// </summary>
+    [Collection("Engine")]
+    public class GameplayJobTests
+    {
+        const string Hud = "00MainMenu(Clone)/hud/";
+        // The town map has placed its NPCs: the main menu's NPC buttons can walk there.
+        const string TownNpc = "Map/Dungeons/npcName  label \"Dungeons\"";
+
+        public GameplayJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// J01: after login the HUD shows the role the server sent; a fight's reply changes the
+        /// coins and stamina it shows.
+        /// </summary>
+        [Fact]
+        public void TheHudShowsTheRoleAndFollowsItsChanges()
+        {
+            using (StartGame())
+            {
+                // The stamina and energy counters are drawn on the menu's first update.
+                string screen = RunUntil(s => s.Contains(Hud + "xingdong  label \"60/60\""));
+                Shows(screen, Hud + "name  label \"Hero\"");
+                Shows(screen, Hud + "lv  label \"1\"");
+                Shows(screen, Hud + "coin  label \"100000\"");
+                Shows(screen, Hud + "gold  label \"1000\"");
+                Shows(screen, Hud + "zhenqi  label \"50/50\"");
+
+                screen = OpenStageList();
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                screen = RunUntil(s => s.Contains(Hud + "coin  label \"100200\""));
+                Shows(screen, Hud + "xingdong  label \"55/60\"");
+                Shows(screen, Hud + "gold  label \"1000\"");
+            }
+        }
+
+        /// <summary>
+        /// J02: the dungeon button walks the hero to the dungeon NPC, whose greeting opens the
+        /// panel its OpenPanel row names (the stage list).
+        /// </summary>
+        [Fact]
+        public void ReachingTheDungeonNpcOpensItsPanel()
+        {
+            using (StartGame())
+            {
+                RunUntil(s => s.Contains(TownNpc));
+                StandInHost.Command("click rowRight/dungeon");
+                string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
+                Assert.DoesNotContain("018FB(Clone)", screen);
+
+                StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
+                // The greeting closes as the panel opens.
+                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
+                Shows(screen, "018FB(Clone)/title  label \"Bamboo Forest\"");
+                Assert.Matches("018FB_Res01_[0-9]+/name  label \"Bandit Camp 1\"", screen);
+            }
+        }
+
+        /// <summary>
+        /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
+        /// on), and the result panel shows the win with the rewards the server gave.
+        /// </summary>
+        [Fact]
+        public void AStageFightPlaysToItsResult()
+        {
+            using (StartGame())
+            {
+                string screen = OpenStageList();
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                screen = RunUntil(s => s.Contains("003ZhanDou(Clone)/fightUI/TopUI/Top/right/nameLabel  label \"Young Blade\""));
+                Shows(screen, "003ZhanDou(Clone)/fightUI/TopUI/Top/left/namelabel  label \"Hero\"");
+
+                PlayFight();
+                const string Panel = "024ZhanDouShengLi(Clone)/bg/";
+                // The panel slides in, then fills in the rewards.
+                screen = RunUntil(s => s.Contains(Panel + "win/rewards/Reward0/L04  label \"Exp Pill\""));
+                Shows(screen, Panel + "win/stars/Xin03");
+                Assert.DoesNotContain(Panel + "lose", screen);
+                Shows(screen, Panel + "win/rewards/Reward0/L05  label \"1\"");
+                Shows(screen, Panel + "reward/rewardVal  label \"50\"");
+                Shows(screen, Panel + "win/warriors/Warrior0/L04  label \"[054c88]Hero\"");
+
+                StandInHost.Command("click " + Panel + "continue");
+                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("024ZhanDouShengLi"));
+                Shows(screen, "/times  label \"9/10\"");
+            }
+        }
+
+        /// <summary>
+        /// J21: a cleared stage's sweep runs as many times as the stamina and the fights left
+        /// allow, one server reply a row, each listing what that run gave.
+        /// </summary>
+        [Fact]
+        public void SweepingAClearedStageListsEachRunsRewards()
+        {
+            using (StartGame())
+            {
+                string screen = OpenStageList();
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                PlayFight();
+                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("024ZhanDouShengLi"));
+
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/saodang");
+                // 55 stamina at 5 a run, 9 fights left today: 9 runs.
+                screen = RunUntil(s => s.Contains("033SaoDang_Set(Clone)/curtimes"));
+                Shows(screen, "033SaoDang_Set(Clone)/curtimes  label \"9\"");
+                Shows(screen, "033SaoDang_Set(Clone)/cost  label \"45\"");
+                Shows(screen, "033SaoDang_Set(Clone)/myaction  label \"55\"");
+
+                StandInHost.Command("click 033SaoDang_Set(Clone)/start");
+                screen = RunUntil(s => s.Contains("point/num  label \"Round 2\""));
+                Shows(screen, "033SaoDang(Clone)/list/grid/033SaoDang_Res01(Clone)/point/num  label \"Round 1\"");
+                Shows(screen, "033SaoDang_Res01(Clone)/dropText/exp  label \"Exp:50\"");
+                Shows(screen, "033SaoDang_Res01(Clone)/dropItem/Item0/name  label \"[000000]Exp Pill[-]\"");
+                Shows(screen, "033SaoDang_Res01(Clone)/dropItem/Item1/num  label \"200\"");
+                // Each run is paid for: two runs and the fight before them.
+                Shows(screen, Hud + "xingdong  label \"45/60\"");
+
+                screen = RunUntil(s => s.Contains("point/num  label \"Sweep over.\""));
+                Shows(screen, "point/num  label \"Round 9\"");
+                Assert.DoesNotContain("Round 10", screen);
+                Shows(screen, Hud + "xingdong  label \"10/60\"");
+                Shows(screen, Hud + "coin  label \"102000\"");
+            }
+        }
+
+        static void Shows(string screen, string text)
+        {
+            Assert.True(screen.Contains(text), "not on screen: " + text + "\n" + screen);
+        }
+
+        /// <summary>From the main menu to the stage list of the dungeon NPC.</summary>
+        static string OpenStageList()
+        {
+            RunUntil(s => s.Contains(TownNpc));
+            StandInHost.Command("click rowRight/dungeon");
+            RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+            StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
+            return RunUntil(s => s.Contains("018FB(Clone)/title") && s.Contains("/name  label \"Bandit Camp 1\""));
+        }
+
+        /// <summary>The path of the stage list's row for that stage.</summary>
+        static string Row(string screen, string stage)
+        {
+            Match m = Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"" + stage + "\"$", RegexOptions.Multiline);
+            Assert.True(m.Success, screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>Runs the fight to its result panel, tapping on through its story bubbles.</summary>
+        static string PlayFight()
+        {
+            while (true)
+            {
+                string screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
+                if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
+                {
+                    return screen;
+                }
+                Match bubble = Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline);
+                StandInHost.Command("click " + bubble.Groups[1].Value);
+                StandInHost.Wait(0.5f);
+            }
+        }
+    }
+}

@@ -1,0 +1,481 @@
+using System.Text.RegularExpressions;
+using data;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// Jobs of the shops, raffles, mail, friends and profile, each driven from the main menu through
+    /// the Player and the server stand-in, read from what `screen` shows.
+    /// </summary>
+    [Collection("Engine")]
+    public class SocialJobTests
+    {
+        public SocialJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// The game at the main menu once the new role's first tutorial step is up: the step
+        /// begins by closing every open panel, so a job starts after it.
+        /// </summary>
+        static System.IDisposable StartAtMainMenu()
+        {
+            ForgetOtherPlayers();
+            System.IDisposable game = StartGame();
+            RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
+            return game;
+        }
+
+        /// <summary>
+        /// The other players' info is cached for the process, with its requests in flight: a new
+        /// run of the client starts without it.
+        /// </summary>
+        static void ForgetOtherPlayers()
+        {
+            typeof(LocalCacheInfoController).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        static string Click(string path)
+        {
+            // A view shown this frame has its handlers once it has started.
+            StandInHost.Frame();
+            string result = StandInHost.Command("click " + path);
+            Assert.True(result == string.Empty, result);
+            return result;
+        }
+
+        static string Gold()
+        {
+            return "hud/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"";
+        }
+
+        /// <summary>
+        /// J36: from the profile, buying action force asks 20 gold for 60 points; the buy pays it,
+        /// adds the points and says so; the next buy of the day is priced at 40.
+        /// </summary>
+        [Fact]
+        public void FastBuyOfActionForcePaysAndRaisesTheNextPrice()
+        {
+            using (StartAtMainMenu())
+            {
+                uint gold = HeroData.Instance.GetRoleGold();
+                uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
+                Click("hud/role");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label \"" + action + "/"));
+                Click("addAction");
+                string screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                Assert.Contains("desc  label \"Spend 20 gold for 60", screen);
+
+                Click("052KuaiJieGouMai(Clone)/buyBtn");
+                RunUntil(s => s.Contains("label \"Got action force 60.\""));
+                Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
+                Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
+                RunUntil(s => s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
+
+                Click("addAction");
+                screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                Assert.Contains("desc  label \"Spend 40 gold for 60", screen);
+            }
+        }
+
+        /// <summary>
+        /// J37: the recharge panel lists the server's options; buying one gets a bill, hands it to
+        /// the channel's payment, and the bill's status comes back unpaid: the error shows and no
+        /// gold or VIP progress is added.
+        /// </summary>
+        [Fact]
+        public void RechargeEndsUnpaid()
+        {
+            using (StartAtMainMenu())
+            {
+                uint gold = HeroData.Instance.GetRoleGold();
+                Click("hud/chargeBtn");
+                string screen = RunUntil(s => s.Contains("price  label \"6 yuan\""));
+                Assert.Contains("043ChongZhi(Clone)/progress/label  label \"0/60\"", screen);
+                string row = Regex.Match(screen, @"(043ChongZhi_Res_\d+)/name  label ""60 gold""").Groups[1].Value;
+                Click(row + "/btn");
+                RunUntil(s => s.Contains("errortext  label \"The payment was not made.\""));
+                Assert.Equal(gold, HeroData.Instance.GetRoleGold());
+                Assert.Equal(0u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_TotalRecharge));
+                Assert.Contains("043ChongZhi(Clone)/progress/label  label \"0/60\"", StandInHost.Command("screen"));
+            }
+        }
+
+        /// <summary>
+        /// J42: the gamble board opens with its prizes; after the shuffle the day's first draw is
+        /// free and shows the prize behind the card; the second costs the 20 gold shown.
+        /// </summary>
+        [Fact]
+        public void GambleDrawsFirstFreeThenForTheGoldShown()
+        {
+            using (StartAtMainMenu())
+            {
+                uint gold = HeroData.Instance.GetRoleGold();
+                RunUntil(s => s.Contains("dynamic/gamble  button"));
+                Click("dynamic/gamble");
+                RunUntil(s => s.Contains("056DuBo(Clone)/washBtn/cost  label \"0\"") && s.Contains("Draws: 3/3"));
+                Click("056DuBo(Clone)/washBtn");
+                RunUntil(s => s.Contains("cards/card2  button\n"));
+                Click("cards/card2");
+                string screen = RunUntil(s => s.Contains("cards/card2/Info  label") && s.Contains("Draws: 2/3"));
+                Assert.Contains("washBtn/cost  label \"20\"", screen);
+                Assert.Equal(gold, HeroData.Instance.GetRoleGold());
+
+                Click("cards/card4");
+                screen = RunUntil(s => s.Contains("cards/card4/Info  label") && s.Contains("Draws: 1/3"));
+                Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
+                Assert.Contains("056DuBo(Clone)/mygold  label \"" + (gold - 20) + "\"", screen);
+                Assert.Contains("washBtn/cost  label \"30\"", screen);
+            }
+        }
+        /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>
+        static string Row(string screen, string view, string line)
+        {
+            Match row = Regex.Match(screen, @"(" + Regex.Escape(view) + @"_\d+)/" + Regex.Escape(line));
+            Assert.True(row.Success, line + " not listed:\n" + screen);
+            return row.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// J43: the mail list shows the waiting gift with its reward; claiming it puts the item in
+        /// the bag and the mail leaves the list and the main menu.
+        /// </summary>
+        [Fact]
+        public void MailGiftIsClaimedIntoTheBag()
+        {
+            using (StartAtMainMenu())
+            {
+                uint boxes = HeroData.Instance.GetItem(5003);
+                RunUntil(s => s.Contains("dynamic/mail/Nom/Nom  label \"1\""));
+                Click("dynamic/mail");
+                string screen = RunUntil(s => s.Contains("/reward  label \"Reward: Treasure Box\u00d71\""));
+                string row = Row(screen, "037YouJian_Res", "explain  label \"Welcome\"");
+                Click(row + "/getBtn");
+                RunUntil(s => !s.Contains("dynamic/mail  button") && !s.Contains(row + "/"));
+                Assert.Equal(boxes + 1, HeroData.Instance.GetItem(5003));
+            }
+        }
+
+        /// <summary>
+        /// J44: the friends panel lists the fan and the enemy the role has; locking the enemy turns
+        /// its lock button into delete, and deleting takes it off the list.
+        /// </summary>
+        [Fact]
+        public void FriendsPanelLocksThenDeletesAnEnemy()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineDown/friend");
+                RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
+                Click("041HaoYou(Clone)/tabs/fans");
+                string screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
+                Assert.Contains("/worth  label \"300\"", screen);
+                Click("041HaoYou(Clone)/tabs/enemy");
+                screen = RunUntil(s => s.Contains("/name  label \"Rival B\""));
+                string row = Row(screen, "041HaoYou_EnemyRes", "name  label \"Rival B\"");
+                Assert.Contains(row + "/lock  button", screen);
+                Assert.DoesNotContain(row + "/delete", screen);
+
+                Click(row + "/lock");
+                screen = RunUntil(s => s.Contains("041HaoYou_EnemyRes") && s.Contains("/delete  button"));
+                Assert.DoesNotContain("/lock  button", screen);
+                Assert.True(HeroData.Instance.GetEnemy(20002).locked);
+
+                row = Row(screen, "041HaoYou_EnemyRes", "name  label \"Rival B\"");
+                Click(row + "/delete");
+                RunUntil(s => !s.Contains("label \"Rival B\""));
+                Assert.Null(HeroData.Instance.GetEnemy(20002));
+            }
+        }
+
+        /// <summary>
+        /// J45: a fan's row opens that player's profile, read from the server; following them from
+        /// it makes them a friend (they follow the role back), listed on the friends tab.
+        /// </summary>
+        [Fact]
+        public void OtherPlayersProfileIsShownAndFollowingMakesAFriend()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineDown/friend");
+                RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
+                Click("041HaoYou(Clone)/tabs/fans");
+                string screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
+                Click(Row(screen, "041HaoYou_Res", "name  label \"Rival A\"") + "/detect");
+                screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
+                Assert.Contains("053ChaKanTaRenXinXi(Clone)/ID  label \"ID:20001\"", screen);
+                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"300\"", screen);
+                Assert.Contains("053ChaKanTaRenXinXi(Clone)/friend/label  label \"Add friend\"", screen);
+
+                Click("053ChaKanTaRenXinXi(Clone)/friend");
+                RunUntil(s => HeroData.Instance.HasRespect(20001));
+                Click("041HaoYou(Clone)/tabs/friend");
+                screen = RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on") && s.Contains("/name  label \"Rival A\""));
+                Assert.DoesNotContain("053ChaKanTaRenXinXi(Clone)", screen);
+            }
+        }
+        /// <summary>
+        /// J48: the notice button lists the running activity and shows its page, whose line leads on
+        /// to a panel.
+        /// </summary>
+        [Fact]
+        public void ActivityNoticeShowsTheActivityPage()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/gonggao");
+                string screen = RunUntil(s => s.Contains("/detail  label \"Stand-in activity\"") && s.Contains("/btnAnchor/btn  button"));
+                Assert.Contains("065GengLuGongGao(Clone)/title  label \"Stand-in activity\"", screen);
+                Assert.Contains("/checkBtn  toggle on", screen);
+            }
+        }
+
+        /// <summary>
+        /// J47: the activity's line opens the ranking list: by fighting power the hero leads, by level
+        /// the hero (level 1) comes fourth behind the three others.
+        /// </summary>
+        [Fact]
+        public void RankingListRanksByTheChosenList()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/gonggao");
+                string screen = RunUntil(s => s.Contains("/btnAnchor/btn  button"));
+                Click(Row(screen, "065GengLuGongGao_Res02", "btnAnchor/btn  button") + "/btnAnchor/btn");
+                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 1\"") && s.Contains("layout0/03Name  label \"Rival A\""));
+                string first = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"1\"");
+                Assert.Contains(first + "/layouts/layout0/03Name  label \"Hero\"", screen);
+
+                Click("077PaiHangBang(Clone)/tabs/level");
+                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 4\"") && s.Contains("layout1/03Name  label \"Hero\""));
+                string last = Row(screen, "077PaiHangBang_Res", "layouts/layout1/02PaiMing/L01  label \"Rank 4\"");
+                Assert.Contains(last + "/layouts/layout1/03Name  label \"Hero\"", screen);
+                first = Row(screen, "077PaiHangBang_Res", "layouts/layout1/01PaiMing123/L02  label \"1\"");
+                Assert.Contains(first + "/layouts/layout1/03Name  label \"Rival C\"", screen);
+            }
+        }
+        /// <summary>
+        /// J50: the profile shows the role's figures; a new text signature, once confirmed, is
+        /// kept by the server and shown on the profile.
+        /// </summary>
+        [Fact]
+        public void ProfileSignatureIsChanged()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("hud/role");
+                string screen = RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"No signature yet.\""));
+                Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/id  label \"ID: 10001\"", screen);
+                Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"", screen);
+                Click("031GeRenShuXing_01ShuXing(Clone)/signTextBtn");
+                RunUntil(s => s.Contains("054LiuYan(Clone)/text/text  label \"Write a signature.\""));
+                StandInHost.Command("type 054LiuYan(Clone)/text/newSign Hello all");
+                Click("054LiuYan(Clone)/text/textBtn");
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your signature to Hello all?\""));
+                Click("008Modal(Clone)/rightBtn");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"Hello all\""));
+                Assert.Equal("Hello all", HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature));
+            }
+        }
+
+        /// <summary>
+        /// J51: renaming from the profile costs one of the role's two rename cards; the new name
+        /// shows on the profile and the main menu.
+        /// </summary>
+        [Fact]
+        public void NicknameIsChangedForARenameCard()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("hud/role");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeName  button"));
+                Click("031GeRenShuXing_01ShuXing(Clone)/changeName");
+                RunUntil(s => s.Contains("046XiuGaiNiCheng(Clone)/desc  label \"Change the name for 1 Rename Card? (2)\""));
+                StandInHost.Command("type 046XiuGaiNiCheng(Clone)/newNick Newbie");
+                Click("046XiuGaiNiCheng(Clone)/useBtn");
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your name to Newbie?\""));
+                Click("008Modal(Clone)/rightBtn");
+                string screen = RunUntil(s => s.Contains("hud/name  label \"Newbie\""));
+                Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/name  label \"Newbie\"", screen);
+                Assert.Equal(1u, HeroData.Instance.GetItem(5002));
+            }
+        }
+
+        /// <summary>
+        /// J52: the photo the picker left in the data folder is uploaded over HTTP and registered;
+        /// it shows on the profile as waiting for review, and once the menu's status poll finds
+        /// it passed, on the main menu.
+        /// </summary>
+        [Fact]
+        public void AvatarPhotoIsUploadedAndPassesReview()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("hud/role");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeImage  button"));
+                Click("031GeRenShuXing_01ShuXing(Clone)/changeImage");
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/useBtn  button"));
+                System.IO.File.WriteAllBytes(Utility.GetDataPath() + "icon_custom.png", new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+                Click("047XiuGaiTouXiang(Clone)/useBtn");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
+                Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroNotCheckedIcon));
+                string icon = HeroData.Instance.HeroNotCheckedIcon;
+                RunUntil(s => HeroData.Instance.HeroIcon == icon);
+                Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
+                Assert.False(System.IO.File.Exists(Utility.GetDataPath() + "icon_custom.png"));
+            }
+        }
+
+        /// <summary>
+        /// J53: the settings keep the music switch; a friend's invite code is redeemed once for
+        /// its reward, after which the invite button is off.
+        /// </summary>
+        [Fact]
+        public void SettingsKeepMusicAndRedeemAnInviteCodeOnce()
+        {
+            using (StartAtMainMenu())
+            {
+                bool music = SystemConfigSave.Instance().IsMusicOn;
+                Click("lineTop/system");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/set/ChkMusic  toggle " + (music ? "on" : "off")));
+                Click("010SheZhi(Clone)/set/ChkMusic");
+                Assert.Equal(!music, SystemConfigSave.Instance().IsMusicOn);
+                Click("010SheZhi(Clone)/set/ChkMusic");
+                Assert.Equal(music, SystemConfigSave.Instance().IsMusicOn);
+
+                Click("010SheZhi(Clone)/tabs/account");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button\n"));
+                Click("010SheZhi(Clone)/account/invite");
+                RunUntil(s => s.Contains("010SheZhi_YaoQingMa(Clone)/exchange  button"));
+                StandInHost.Command("type 010SheZhi_YaoQingMa(Clone)/code FRIEND7");
+                Click("010SheZhi_YaoQingMa(Clone)/exchange");
+                RunUntil(s => s.Contains("060HuoDeDaoJu_Res(Clone)/name  label \"[000000]Exp Pill[-]\""));
+                Assert.Equal(1u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_InviteRewardGot));
+
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("010SheZhi(Clone)/btnClose");
+                RunUntil(s => !s.Contains("010SheZhi(Clone)"));
+                Click("lineTop/system");
+                Click("010SheZhi(Clone)/tabs/account");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)"));
+            }
+        }
+
+        /// <summary>
+        /// J54: a gift code gives its item once; the same code again is refused.
+        /// </summary>
+        [Fact]
+        public void CdKeyGivesItsGiftOnce()
+        {
+            using (StartAtMainMenu())
+            {
+                uint boxes = HeroData.Instance.GetItem(5003);
+                Click("lineTop/system");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/tabs/account"));
+                Click("010SheZhi(Clone)/tabs/account");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/cdKey  button"));
+                Click("010SheZhi(Clone)/account/cdKey");
+                RunUntil(s => s.Contains("010SheZhi_Res02(Clone)/ok  button"));
+                StandInHost.Command("type 010SheZhi_Res02(Clone)/key standin1");
+                Click("010SheZhi_Res02(Clone)/ok");
+                string screen = RunUntil(s => s.Contains("060HuoDeDaoJu_Res(Clone)/name  label \"[148805]Treasure Box[-]\""));
+                Assert.DoesNotContain("010SheZhi_Res02(Clone)", screen);
+                Assert.Equal(boxes + 1, HeroData.Instance.GetItem(5003));
+
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("010SheZhi(Clone)/account/cdKey");
+                RunUntil(s => s.Contains("010SheZhi_Res02(Clone)/ok  button"));
+                StandInHost.Command("type 010SheZhi_Res02(Clone)/key STANDIN1");
+                Click("010SheZhi_Res02(Clone)/ok");
+                RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                Assert.Equal(boxes + 1, HeroData.Instance.GetItem(5003));
+            }
+        }
+
+        /// <summary>
+        /// J55: feedback text goes to the feedback service over HTTP, which confirms it; the
+        /// reply tab then lists it with the service's answer.
+        /// </summary>
+        [Fact]
+        public void FeedbackIsSentAndListedWithItsReply()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/feedback");
+                RunUntil(s => s.Contains("38Feedback(Clone)/feedback/send  button (disabled)"));
+                StandInHost.Command("type 38Feedback(Clone)/feedback/content The map is too dark");
+                RunUntil(s => s.Contains("38Feedback(Clone)/feedback/send  button\n"));
+                Click("38Feedback(Clone)/feedback/send");
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Sent!\""));
+                Click("008Modal(Clone)/rightBtn");
+                Click("38Feedback(Clone)/tabs/reply");
+                string screen = RunUntil(s => s.Contains("/content  label \"The map is too dark\""));
+                string row = Row(screen, "38Feedback_Res01", "content  label \"The map is too dark\"");
+                Assert.Contains(row + "/gmReply/gmcontent  label \"Thanks for your feedback.\"", screen);
+            }
+        }
+        /// <summary>Signs in from the login screen against the server at this port and runs to the main menu.</summary>
+        static void Enter(int httpPort)
+        {
+            Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
+            Application.LoadLevel(Consts.SCENE_LOADTEXT);
+            RunUntil(s => LoginSceneController.Instance != null
+                && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+            Click("startBtn");
+            RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
+        }
+
+        /// <summary>
+        /// J41: a role past level 1 (raised by an expert advice) gets the login raffle on its next
+        /// entry; its one free flip shows and gives the card's prize, then the other cards are
+        /// turned and the panel can be closed.
+        /// </summary>
+        [Fact]
+        public void LoginRaffleComesOnTheNextEntryAndFlipsOneCard()
+        {
+            ForgetOtherPlayers();
+            int httpPort = FreePort();
+            GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
+            server.Start(httpPort, FreePort());
+            try
+            {
+                Enter(httpPort);
+                RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
+                Assert.DoesNotContain("027ChouJiang(Clone)", StandInHost.Command("screen"));
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("/btn/name  label \"Expert advice\""));
+                Click(Regex.Match(screen, @"(011QiYu\(Clone\)/list/grid/adventure \d+)/btn/name  label ""Expert advice""").Groups[1].Value + "/btn");
+                RunUntil(s => s.Contains("btnTrans/normalBtn  button"));
+                Click("btnTrans/normalBtn");
+                RunUntil(s => HeroData.Instance.HeroLevel == 2);
+                CSocket.Instance.Close(true);
+
+                uint[] prizes = { 5001, 5003, 6001, 5005 };
+                uint before = 0;
+                foreach (uint id in prizes) before += HeroData.Instance.GetItem(id);
+                Enter(httpPort);
+                screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/rewards/5  button") && s.Contains("027ChouJiang(Clone)/times/0/make"));
+                Assert.DoesNotContain("027ChouJiang(Clone)/closeBtn", screen);
+                Click("027ChouJiang(Clone)/rewards/2");
+                screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/closeBtn  button"));
+                for (int i = 0; i < 6; i++)
+                {
+                    Assert.Matches("027ChouJiang\\(Clone\\)/rewards/" + i + "/Child/Name  label \"\\[[0-9a-f]{6}\\]\\w", screen);
+                }
+                uint after = 0;
+                foreach (uint id in prizes) after += HeroData.Instance.GetItem(id);
+                Assert.True(after > before, before + " -> " + after);
+                Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_LoginRaffleNums));
+            }
+            finally
+            {
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System.Text.RegularExpressions;
+using data;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// Jobs on warriors, equipment and skills (soul recruit, strengthen, rebuild, skill upgrade,
+    /// hero quality, stars, develop), each driven from the main menu through the Player and the
+    /// server stand-in, read from what `screen` shows.
+    /// </summary>
+    [Collection("Engine")]
+    public class WarriorJobTests
+    {
+        public WarriorJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// The game at its main menu, past the moment the tutorial starts: its first step closes
+        /// the panels open then, a few frames after the menu shows.
+        /// </summary>
+        static System.IDisposable StartAtMenu()
+        {
+            System.IDisposable game = StartGame();
+            StandInHost.Wait(1);
+            return game;
+        }
+
+        /// <summary>A tap, on the next frame: what the last frame made has run its Start then, as a
+        /// player only taps what a drawn frame shows.</summary>
+        static string Click(string path)
+        {
+            StandInHost.Frame();
+            string result = StandInHost.Command("click " + path);
+            Assert.DoesNotContain("no object", result);
+            return result;
+        }
+
+        /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
+        /// widget shows this text.</summary>
+        static string Find(string screen, string pathPattern, string shown)
+        {
+            Match m = Regex.Match(screen, "(" + pathPattern + ")" + Regex.Escape(shown));
+            Assert.True(m.Success, pathPattern + shown + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>The card of the bag list that shows this name label.</summary>
+        static string BagCard(string screen, string name)
+        {
+            return Find(screen, @"001BeiBao\(Clone\)/items/grid/Prefab/01Game/[^/ ]+", "/" + name);
+        }
+
+        /// <summary>The text a label at this path (ending) shows.</summary>
+        static string Label(string screen, string path)
+        {
+            Match m = Regex.Match(screen, Regex.Escape(path) + "  label \"([^\"]*)\"");
+            Assert.True(m.Success, path + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// J04: thirty healer souls recruit the healer: the card shows the count against the cost,
+        /// the recruit shows the new warrior, and the souls are spent.
+        /// </summary>
+        [Fact]
+        public void SoulRecruitSpendsTheSoulsForTheWarrior()
+        {
+            using (StartAtMenu())
+            {
+                Click("lineDown/bagBtn");
+                RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
+                Click("001BeiBao(Clone)/tabs/tab1");
+                string screen = RunUntil(s => s.Contains("label \"[054c88]Healer Soul\""));
+                string card = BagCard(screen, "name  label \"[054c88]Healer Soul\"");
+                Assert.Equal("30/30", Label(screen, card + "/num"));
+                Assert.Equal("Can recruit", Label(screen, card + "/composeNum"));
+
+                Click(card + "/btn");
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"["));
+                Assert.Equal("[054c88]Healer[-]", Label(screen, "030DiZiZhanShi(Clone)/dizi/name"));
+                Assert.NotNull(HeroData.Instance.GetWarriorById(2004));
+                Assert.Equal(0u, HeroData.Instance.GetItem(8001));
+
+                Click("030DiZiZhanShi(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)") && !s.Contains("Healer Soul"));
+            }
+        }
+
+        /// <summary>
+        /// J06: equipment may be raised up to the hero's level: at level 2 (after an expert advice)
+        /// the sword goes from level 1 to 2 for the 200 coins shown, and then the button stops; the
+        /// fast strengthen asks for VIP 1 first.
+        /// </summary>
+        [Fact]
+        public void EquipStrengthenRaisesTheLevelForCoinsUpToTheHeroLevel()
+        {
+            using (StartAtMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("label \"Expert advice\""));
+                Click(Find(screen, @"011QiYu\(Clone\)/list/grid/adventure \d+", "/btn/name  label \"Expert advice\"") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_03GaoRenZhiDian(Clone)/exp  label \"Exp +100\""));
+                Click("btnTrans/normalBtn");
+                RunUntil(s => HeroData.Instance.HeroLevel == 2);
+                Click("011QiYu(Clone)/closeBtn");
+
+                Click("lineDown/equipBtn");
+                screen = RunUntil(s => s.Contains("label \"[000000]Iron Sword\""));
+                Click(BagCard(screen, "itemName  label \"[000000]Iron Sword\"") + "/use");
+                screen = RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/maxlv  label \"Max"));
+                Assert.Equal("Level1", Label(screen, "013Equip_QiangHua(Clone)/lv"));
+                Assert.Equal("Max level 2", Label(screen, "013Equip_QiangHua(Clone)/maxlv"));
+                Assert.Equal("200", Label(screen, "013Equip_QiangHua(Clone)/cost"));
+                Assert.Equal("100000", Label(screen, "013Equip_QiangHua(Clone)/gold"));
+
+                Click("oneKeyStrengthenBtn");
+                RunUntil(s => s.Contains("errortext  label \"Needs VIP 1.\""));
+
+                Click("013Equip_QiangHua(Clone)/strengthenBtn");
+                screen = RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/lv  label \"Level2\""));
+                Assert.Equal("99800", Label(screen, "013Equip_QiangHua(Clone)/gold"));
+                Assert.Equal("To level 2", Label(screen, "Ani011_HeCheng(Clone)/Label"));
+                Assert.Contains("013Equip_QiangHua(Clone)/strengthenBtn  button (disabled)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J07: the robe chosen on the rebuild page gives the sword the star its preview shows, and
+        /// is gone from the list.
+        /// </summary>
+        [Fact]
+        public void EquipRebuildSwallowsTheChosenEquipment()
+        {
+            using (StartAtMenu())
+            {
+                Click("lineDown/equipBtn");
+                string screen = RunUntil(s => s.Contains("label \"[000000]Iron Sword\""));
+                Click(BagCard(screen, "itemName  label \"[000000]Iron Sword\"") + "/use");
+                RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/itemName  label \"[000000]Iron Sword[-]\""));
+                Click("013Equip(Clone)/tabs/rebuild");
+                screen = RunUntil(s => s.Contains("013Equip_ChongZhu(Clone)/equiplist/grid/"));
+                string robe = Find(screen, @"013Equip_ChongZhu\(Clone\)/equiplist/grid/Prefab/01Game/[^/ ]+", "/itemName  label \"[000000]Cloth Robe[-]\"");
+                Assert.Equal("Exp +20", Label(screen, robe + "/prop"));
+                Assert.Equal("0/20", Label(screen, "013Equip_ChongZhu(Clone)/exp/Label"));
+
+                Click(robe);
+                screen = StandInHost.Command("screen");
+                string preview = Label(screen, "013Equip_ChongZhu(Clone)/aftertotalvalue");
+                Assert.NotEqual(Label(screen, "013Equip_ChongZhu(Clone)/totalvalue"), preview);
+
+                Click("013Equip_ChongZhu(Clone)/rebuild");
+                screen = RunUntil(s => s.Contains("Ani011_HeCheng(Clone)/Label  label \"Rebuilt!\""));
+                Assert.Equal(preview, Label(screen, "013Equip_ChongZhu(Clone)/totalvalue"));
+                Assert.DoesNotContain("Cloth Robe", screen);
+            }
+        }
+
+        /// <summary>
+        /// J09: swallowing the inner breath (200 exp) raises the light step (200 exp a level at
+        /// quality 1) to level 2, as the preview said.
+        /// </summary>
+        [Fact]
+        public void SkillUpgradeSwallowsTheChosenSkill()
+        {
+            using (StartAtMenu())
+            {
+                Click("lineDown/skillBtn");
+                string screen = RunUntil(s => s.Contains("label \"[000000]Light Step\""));
+                Click(BagCard(screen, "itemName  label \"[000000]Light Step\"") + "/use");
+                screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/skillList/grid/"));
+                Assert.Equal("1", Label(screen, "019WuGongShengJi(Clone)/xinxi/lv"));
+                string breath = Find(screen, @"019WuGongShengJi\(Clone\)/skillList/grid/Prefab/01Game/[^/ ]+", "/skillName  label \"[148805]Inner Breath\"");
+                Assert.Equal("Exp +200", Label(screen, breath + "/skillExp"));
+
+                Click(breath + "/select");
+                RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/destLevel  label \"+2\""));
+
+                Click("019WuGongShengJi(Clone)/okBtn");
+                screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/lv  label \"2\""));
+                Assert.DoesNotMatch(@"019WuGongShengJi\(Clone\)/skillList/.*Inner Breath", screen);
+            }
+        }
+
+        /// <summary>
+        /// J10: the hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
+        /// the quality 4 hero; the result shows the stats before and after.
+        /// </summary>
+        [Fact]
+        public void HeroQualityUpgradeSpendsTheStonesShown()
+        {
+            using (StartAtMenu())
+            {
+                Click("lineDown/warriorBtn");
+                string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
+                Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/btn");
+                screen = RunUntil(s => s.Contains("068WanJia_LVup01(Clone)/num  label \"["));
+                Assert.Equal("[00ff00]5[-]/2", Label(screen, "068WanJia_LVup01(Clone)/num"));
+                uint price = HeroData.Instance.GetHeroWarrior().GetPrice();
+
+                Click("068WanJia_LVup01(Clone)/useBtn");
+                screen = RunUntil(s => s.Contains("068WanJia_LVup02(Clone)/props/prop5/Label03"));
+                Assert.Contains("068WanJia_LVup02(Clone)/after/icon  sprite Texture02/02Itemsitem1005", screen);
+                Assert.Equal(price.ToString(), Label(screen, "068WanJia_LVup02(Clone)/props/prop5/Label02"));
+                Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), Label(screen, "068WanJia_LVup02(Clone)/props/prop5/Label03"));
+                Assert.Equal(3u, HeroData.Instance.GetItem(5004));
+                Assert.Equal(98000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+            }
+        }
+
+        /// <summary>Opens the hero's detail on the named tab.</summary>
+        static void OpenHeroTab(string tab)
+        {
+            Click("lineDown/warriorBtn");
+            string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
+            Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/check");
+            RunUntil(s => s.Contains("005DiZi(Clone)/name  label \"[054c88]Hero\""));
+            Click("005DiZi(Clone)/tabs/" + tab);
+        }
+
+        /// <summary>
+        /// J11: the hero's first star costs the five star stones and 1000 coins shown; the stone
+        /// count drops and the star shows.
+        /// </summary>
+        [Fact]
+        public void WarriorStarUpgradePaysTheCostShown()
+        {
+            using (StartAtMenu())
+            {
+                OpenHeroTab("shengxing");
+                string screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label"));
+                Assert.Equal("[00ff00]20[-]/5", Label(screen, "compose/compose1/Label"));
+                Assert.Equal("[00ff00]1000", Label(screen, "compose/compose2/Label"));
+                Assert.DoesNotContain("005DiZi(Clone)/stars/star0", screen);
+
+                Click("005DiZi_shengxing(Clone)/UpgradeBtn");
+                screen = RunUntil(s => s.Contains("compose/compose1/Label  label \"[00ff00]15[-]/5\""));
+                Assert.Contains("005DiZi(Clone)/stars/star0  sprite", screen);
+                Assert.Equal(1u, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
+                Assert.Equal(99000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+            }
+        }
+
+        /// <summary>
+        /// J11, a card: the healer's first star asks for eight of its souls besides 800 coins; just
+        /// recruited with all its souls, it has none, and the server refuses as the red count says.
+        /// </summary>
+        [Fact]
+        public void CardStarUpgradeWithoutItsSoulsIsRefused()
+        {
+            using (StartAtMenu())
+            {
+                Click("lineDown/bagBtn");
+                RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
+                Click("001BeiBao(Clone)/tabs/tab1");
+                string screen = RunUntil(s => s.Contains("label \"[054c88]Healer Soul\""));
+                Click(BagCard(screen, "name  label \"[054c88]Healer Soul\"") + "/btn");
+                RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"["));
+                Click("030DiZiZhanShi(Clone)/closeBtn");
+                Click("001BeiBao(Clone)/closeBtn");
+
+                Click("lineDown/warriorBtn");
+                screen = RunUntil(s => s.Contains("label \"[054c88]Healer\""));
+                Click(BagCard(screen, "name  label \"[054c88]Healer\"") + "/check");
+                RunUntil(s => s.Contains("005DiZi(Clone)/name  label \"[054c88]Healer\""));
+                Click("005DiZi(Clone)/tabs/shengxing");
+                screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label"));
+                Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose1/Label"));
+                Assert.Equal("[00ff00]800", Label(screen, "compose/compose2/Label"));
+
+                Click("005DiZi_shengxing(Clone)/UpgradeBtn");
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext"));
+                Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
+                Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+            }
+        }
+
+        /// <summary>
+        /// J12: a develop try (one pill) shows its hp gain beside the hp; given up it leaves the hp,
+        /// accepted it adds the gain.
+        /// </summary>
+        [Fact]
+        public void WarriorDevelopShowsTheTryAndKeepsItOnlyWhenAccepted()
+        {
+            using (StartAtMenu())
+            {
+                OpenHeroTab("peiyang");
+                string screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/props/prop3/old"));
+                string hp = Label(screen, "props/prop3/old");
+                Assert.Equal("Develop pills: 10", Label(screen, "005DiZi_PeiYang(Clone)/peiyangDan"));
+
+                Click("005DiZi_PeiYang(Clone)/peiyang");
+                screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/accept  button"));
+                uint gain = uint.Parse(Label(screen, "props/prop3/plus").Replace("[026f07]+", string.Empty));
+                Assert.Equal((uint.Parse(hp) + gain).ToString(), Label(screen, "props/prop3/after"));
+                Assert.Equal("Develop pills: 9", Label(screen, "005DiZi_PeiYang(Clone)/peiyangDan"));
+
+                Click("005DiZi_PeiYang(Clone)/giveUp");
+                screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/peiyang  button"));
+                Assert.Equal(hp, Label(screen, "props/prop3/old"));
+
+                Click("005DiZi_PeiYang(Clone)/peiyang");
+                screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/accept  button"));
+                string after = Label(screen, "props/prop3/after");
+                Click("005DiZi_PeiYang(Clone)/accept");
+                screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/peiyang  button"));
+                Assert.Equal(after, Label(screen, "props/prop3/old"));
+                Assert.Equal("Develop pills: 8", Label(screen, "005DiZi_PeiYang(Clone)/peiyangDan"));
+            }
+        }
+    }
+}
