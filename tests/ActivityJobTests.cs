@@ -17,11 +17,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        static void Click(string path)
-        {
-            Assert.DoesNotContain("no object", StandInHost.Command("click " + path));
-        }
-
         /// <summary>
         /// The game at the main menu, once the tutorial's opening step (which closes every panel
         /// when it starts) has come up.

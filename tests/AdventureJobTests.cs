@@ -19,15 +19,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>A tap, after the frame that shows what was just opened (its Start binds it).</summary>
-        static string Click(string path)
-        {
-            StandInHost.Frame();
-            string result = StandInHost.Command("click " + path);
-            Assert.DoesNotContain("no object", result);
-            return result;
-        }
-
         /// <summary>
         /// The game at the main menu, once the tutorial's opening step (which closes every panel
         /// when it starts) has come up.

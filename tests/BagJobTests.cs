@@ -39,13 +39,6 @@ namespace QuadeNo.Tests
             return game;
         }
 
-        static string Click(string path)
-        {
-            string result = StandInHost.Command("click " + path);
-            Assert.DoesNotContain("no object", result);
-            return result;
-        }
-
         /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
         /// widget shows this text.</summary>
         static string Find(string screen, string pathPattern, string shown)

@@ -215,6 +215,16 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>A tap, on the next frame: what the last frame made has run its Start then (a
+        /// panel binds its buttons there), as a player only taps what a drawn frame shows.</summary>
+        public static string Click(string path)
+        {
+            StandInHost.Frame();
+            string result = StandInHost.Command("click " + path);
+            Assert.DoesNotContain("no object", result);
+            return result;
+        }
+
         /// <summary>
         /// Starts the server stand-in in this process and the Player, signs in from the login
         /// screen and runs until the main menu shows; disposing it closes the socket and stops

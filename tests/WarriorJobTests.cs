@@ -30,16 +30,6 @@ namespace QuadeNo.Tests
             return game;
         }
 
-        /// <summary>A tap, on the next frame: what the last frame made has run its Start then, as a
-        /// player only taps what a drawn frame shows.</summary>
-        static string Click(string path)
-        {
-            StandInHost.Frame();
-            string result = StandInHost.Command("click " + path);
-            Assert.DoesNotContain("no object", result);
-            return result;
-        }
-
         /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
         /// widget shows this text.</summary>
         static string Find(string screen, string pathPattern, string shown)
