@@ -245,10 +245,11 @@ namespace QuadeNo.Tests
             return new RunningGame(server);
         }
 
-        class RunningGame : IDisposable
+        public class RunningGame : IDisposable
         {
             readonly GameServerStandIn.GameServer server;
             public RunningGame(GameServerStandIn.GameServer server) { this.server = server; }
+            public GameServerStandIn.GameServer Server { get { return server; } }
             public void Dispose()
             {
                 CSocket.Instance.Close(true);

@@ -608,16 +608,20 @@ namespace GameServerStandIn
 
         void OnChangeAcupoint(CGChangeAcupointReq req)
         {
-            // Rolls another acupoint for the position, kept unsaved until CGAcupointSaveReq; costs coins.
+            // Rolls another acupoint for the position, kept unsaved until CGAcupointSaveReq; free a
+            // few times a day, then a meridian pill each.
             GCChangeAcupointAck ack = new GCChangeAcupointAck();
             ack.index = req.index;
             PBBaseWarrior w = FindWarrior(req.warrior_template_id);
+            uint used = Daily(ERoleDailyVars.RV_DAILY_MeridiansTimes);
             if (w == null || req.index >= Ids.Acupoints.Length)
                 ack.err_code = Err.NotFound;
-            else
-                ack.err_code = Pay(500, 0);
+            else if (used >= Ids.FreeAcupointChanges)
+                ack.err_code = TakeItem(Ids.MeridianPill, 1);
             if (ack.err_code == Err.Ok)
             {
+                if (used < Ids.FreeAcupointChanges)
+                    SetDaily(ERoleDailyVars.RV_DAILY_MeridiansTimes, used + 1);
                 PBAcupoint a = Acupoint(w, req.index);
                 a.not_save_id = Ids.Acupoints[random.Next(Ids.Acupoints.Length)];
                 ack.id = a.not_save_id;
@@ -657,21 +661,32 @@ namespace GameServerStandIn
             PBAcupoint a = w != null && req.index < w.meridians.acupoints.Count ? w.meridians.acupoints[(int)req.index] : null;
             if (a == null || a.id == 0 || req.items.Count == 0)
                 ack.err_code = Err.NotFound;
+            // Items are level-1 bag cards (by template id) or template items such as souls.
             foreach (ItemAcupointEngulf item in req.items)
             {
-                if (ack.err_code == Err.Ok && ItemCount(item.item_id) < item.num)
+                PBCardWarrior card = Role.bags.cards.Find(c => c.base_warrior.template_id == item.item_id);
+                if (ack.err_code == Err.Ok && card == null && ItemCount(item.item_id) < item.num)
                     ack.err_code = Err.ItemBase + item.item_id;
             }
             if (ack.err_code == Err.Ok)
             {
                 foreach (ItemAcupointEngulf item in req.items)
                 {
-                    TakeItem(item.item_id, item.num);
+                    PBCardWarrior card = Role.bags.cards.Find(c => c.base_warrior.template_id == item.item_id);
+                    if (card != null)
+                    {
+                        Role.bags.cards.Remove(card);
+                        GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
+                        del.id = card.base_warrior.template_id;
+                        Send(del);
+                    }
+                    else
+                        TakeItem(item.item_id, item.num);
                     a.exp += Ids.AcupointExpPerItem * item.num;
                 }
-                while (a.exp >= Rules.LevelUpExp(a.level))
+                while (a.level < Ids.AcupointMaxLevel && a.exp >= Ids.AcupointLevelUpExp(a.level))
                 {
-                    a.exp -= Rules.LevelUpExp(a.level);
+                    a.exp -= Ids.AcupointLevelUpExp(a.level);
                     a.level++;
                 }
                 ack.reward = new PBLootReward();
@@ -692,23 +707,20 @@ namespace GameServerStandIn
 
         void OnWarriorEngulf(CGWarriorEngulfReq req)
         {
-            // The source card (from the bag) is used up; the target gets 60%, 80% or all of its
-            // experience by transmission type, the better two paid in coins or gold.
+            // The source card (from the bag) is used up; the target gets 50%, 80% or all of its
+            // experience by transmission type, each paid with its tier's pill.
             GCWarriorEngulfAck ack = new GCWarriorEngulfAck();
             ack.template_id = req.template_id;
             PBBaseWarrior target = FindWarrior(req.template_id);
             PBCardWarrior src = Role.bags.cards.Find(c => c.base_warrior.template_id == req.src_warrior);
-            if (target == null || src == null || req.src_warrior == req.template_id)
+            int tier = (int)req.transmission_type - 1;
+            if (target == null || src == null || req.src_warrior == req.template_id || tier < 0 || tier >= Ids.TransferPills.Length)
                 ack.err_code = Err.NotFound;
-            else if (req.transmission_type == (uint)ETransmissionType.ETransmissionType_Better)
-                ack.err_code = Pay(5000, 0);
-            else if (req.transmission_type == (uint)ETransmissionType.ETransmissionType_Best)
-                ack.err_code = Pay(0, 50);
+            else
+                ack.err_code = TakeItem(Ids.TransferPills[tier], 1);
             if (ack.err_code == Err.Ok)
             {
-                uint percent = req.transmission_type == (uint)ETransmissionType.ETransmissionType_Best ? 100u
-                    : req.transmission_type == (uint)ETransmissionType.ETransmissionType_Better ? 80u : 60u;
-                uint exp = (TotalExp(src.base_warrior) + Rules.LevelUpExp(1)) * percent / 100;
+                uint exp = TotalExp(src.base_warrior) * Ids.TransferPercents[tier] / 100;
                 Role.bags.cards.Remove(src);
                 GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
                 del.id = src.base_warrior.template_id;
@@ -762,6 +774,20 @@ namespace GameServerStandIn
             }
             foreach (PBUIntPair item in req.item_ids)
             {
+                // The client sends a card as its template id with count 1.
+                PBCardWarrior card = Role.bags.cards.Find(c => c.base_warrior.template_id == item.first);
+                if (card != null)
+                {
+                    soulStone += 10 * card.base_warrior.quality + Rules.GetProp(card.base_warrior, EWarriorIntProps.WarriorIntProps_Level);
+                    takes.Add(() =>
+                    {
+                        Role.bags.cards.Remove(card);
+                        GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
+                        del.id = card.base_warrior.template_id;
+                        Send(del);
+                    });
+                    continue;
+                }
                 Template t = Rules.Find(item.first);
                 if (ItemCount(item.first) < item.second)
                     ack.err_code = Err.ItemBase + item.first;

@@ -86,6 +86,8 @@ namespace GameServerStandIn
         // Warriors (cards): 2001 is in the formation, 2002 and 2003 wait in the bag.
         public const uint CardInFormation = 2001;
         public static readonly uint[] CardsInBag = { 2002, 2003 };
+        /// <summary>The bag card that starts at level 2 (experience transfer takes cards from level 2).</summary>
+        public const uint CardAtLevel2 = 2003;
         // Equipment: 3001 worn by the hero, the others in the bag.
         public const uint HeroWeapon = 3001;
         public static readonly uint[] EquipsInBag = { 3002, 3003, 3004 };
@@ -107,6 +109,10 @@ namespace GameServerStandIn
             { 6002, 2 },    // gem
             { 9001, 5 },    // fragments of equipment 3003 (rob list, compose)
             { 5008, 2 },    // wine (expert advice at double reward)
+            { 5009, 1 },    // transfer pills, one of each tier (experience transfer)
+            { 5010, 1 },
+            { 5011, 1 },
+            { 5012, 2 },    // meridian pills (acupoint change after the free ones)
         };
 
         public const uint ExpPill = 5001;
@@ -114,6 +120,11 @@ namespace GameServerStandIn
         public const uint QualityStone = 5004;
         public const uint StarStone = 5005;
         public const uint DevelopPill = 5006;
+        /// <summary>Experience transfer: the pill each transmission type takes (consumptions 10 to 12,
+        /// server constants 7005 to 7007) and the percentage it carries over (constants 7001 to 7003, in
+        /// ten-thousandths).</summary>
+        public static readonly uint[] TransferPills = { 5009, 5010, 5011 };
+        public static readonly uint[] TransferPercents = { 50, 80, 100 };
         /// <summary>Wine: an expert advice at double reward takes as many as its type (consumptions 13 to 15).</summary>
         public const uint AdviceWine = 5008;
         /// <summary>The blood fight's monster (MonsterConfig id, as blood_fight.txt names for its first spot).</summary>
@@ -145,6 +156,10 @@ namespace GameServerStandIn
             new Template(5005, Kind.Item, 2, 0, 0),
             new Template(5006, Kind.Item, 1, 0, 0),
             new Template(5008, Kind.Item, 1, 0, 0),        // wine
+            new Template(5009, Kind.Item, 1, 0, 0),        // transfer pills (consumptions 10 to 12)
+            new Template(5010, Kind.Item, 1, 0, 0),
+            new Template(5011, Kind.Item, 1, 0, 0),
+            new Template(5012, Kind.Item, 1, 0, 0),        // meridian pill (consumption 16)
             new Template(6001, Kind.Gem, 1, 6003, 15),     // gem; sub = the gem three of it make
             new Template(6002, Kind.Gem, 1, 6004, 15),
             new Template(6003, Kind.Gem, 2, 0, 40),
@@ -158,8 +173,19 @@ namespace GameServerStandIn
         /// <summary>Gems needed to make one of the next level.</summary>
         public const uint GemsPerSynthesis = 3;
         /// <summary>Acupoints (AcupointConfig ids) a meridian position can get; one per position index.</summary>
-        public static readonly uint[] Acupoints = { 1, 2, 3, 4, 5, 6 };
+        public static readonly uint[] Acupoints = { 1, 2, 3 };
+        /// <summary>Acupoint changes: free ones a day (server constant 3103), then a meridian pill
+        /// each (consumption 16, constant 3102).</summary>
+        public const uint FreeAcupointChanges = 3;
+        public const uint MeridianPill = 5012;
         public const uint AcupointExpPerItem = 10;
+        /// <summary>Acupoint level cap (server constant 3100) and the exp a level takes: formula
+        /// acupoint_level_exp over the AcupointConfig rows (100 exp, growth 10, quality 2).</summary>
+        public const uint AcupointMaxLevel = 10;
+        public static uint AcupointLevelUpExp(uint level)
+        {
+            return (100 + 10 * level) * 2;
+        }
         /// <summary>Warrior develop: a pill and coins per try; the hp it may add at most.</summary>
         public const uint DevelopCoin = 500;
         public const uint DevelopMaxHp = 50;
@@ -234,8 +260,10 @@ namespace GameServerStandIn
             new Offer(1, 5003, 2, 0, true),
             new Offer(2, 5001, 10, 100, true),
             new Offer(3, 5003, 2, 200, true),
+            new Offer(4, 5001, 1, 0, true),
             new Offer(5, 5003, 2, 400, true),
             new Offer(6, 5003, 2, 800, true),
+            new Offer(7, 5001, 1, 0, true),
         };
 
         /// <summary>Travelling shop goods (index in the shop).</summary>

@@ -65,7 +65,7 @@ namespace GameServerStandIn
 
             role.bags = new PBBags();
             foreach (uint id in Ids.CardsInBag)
-                role.bags.cards.Add(Card(id, 1));
+                role.bags.cards.Add(Card(id, id == Ids.CardAtLevel2 ? 2u : 1u));
             foreach (uint id in Ids.EquipsInBag)
                 role.bags.equips.Add(Equip(account, id));
             foreach (uint id in Ids.SkillsInBag)
@@ -177,6 +177,11 @@ namespace GameServerStandIn
             w.skill_slots = new PBSkillSlots();
             w.skill_slots.size = 3;
             w.meridians = new PBMeridians();
+            // The first meridian position opens at level 0 (acupoint_unlockLevel).
+            PBAcupoint acupoint = new PBAcupoint();
+            acupoint.id = Ids.Acupoints[0];
+            acupoint.level = 1;
+            w.meridians.acupoints.Add(acupoint);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Level, level);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Exp, 0);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Stars, 0);

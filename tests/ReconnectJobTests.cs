@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using data;
+using UnityEngine;
+using Xunit;
+using static QuadeNo.Tests.TestSetup;
+
+namespace QuadeNo.Tests
+{
+    /// <summary>
+    /// J60: the game scene's reconnect when the game server drops the connection, driven through
+    /// the Player and the server stand-in.
+    /// </summary>
+    [Collection("Engine")]
+    public class ReconnectJobTests
+    {
+        public ReconnectJobTests()
+        {
+            UseShippedFiles();
+        }
+
+        /// <summary>
+        /// The server goes down: the silent retry fails, so the one-button dialog asks; once the
+        /// server is back, its OK logs in again on a new connection (relogin, role list, the same
+        /// role, its data) and the next request of a job is answered there.
+        /// </summary>
+        [Fact]
+        public void AfterADropTheDialogLogsInAgainAndTheGameGoesOn()
+        {
+            using (RunningGame game = (RunningGame)StartGame())
+            {
+                // The tutorial's first step closes every panel: the job starts after it.
+                RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
+                int httpPort = new Uri(Consts.ServerListUrl).Port;
+                int tcpPort = ServerManager.Instance().ServerPort;
+
+                game.Server.Stop();
+                string screen = RunUntil(s => s.Contains("[dialog]"));
+                Assert.Contains("[dialog] Connection lost: The network is weak. Reconnect?  buttons: ok\n", screen);
+
+                TextWriter console = Console.Out;
+                StringWriter log = new StringWriter();
+                TextWriter serverLog = TextWriter.Synchronized(log);
+                Func<string> logged = () => { lock (serverLog) return log.ToString(); };
+                Console.SetOut(serverLog);
+                try
+                {
+                    game.Server.Start(httpPort, tcpPort);
+                    Assert.Equal(string.Empty, StandInHost.Command("dialog ok"));
+                    screen = RunUntil(s => logged().Contains("-> protocol.GCLoadRoleDataAck"));
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                string[] replies = Regex.Matches(logged(), @"\[GameServer\] -> protocol\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                Assert.Equal(new[] { "GCReloginAck", "GCGetRoleListAck", "GCChooseRoleAck", "GCLoadRoleDataAck" }, replies.Take(4).ToArray());
+                Assert.DoesNotContain("[dialog]", screen);
+
+                uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
+                RunUntil(s => s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
+                Click("hud/role");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label \"" + action + "/"));
+                Click("addAction");
+                RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/buyBtn"));
+                Click("052KuaiJieGouMai(Clone)/buyBtn");
+                RunUntil(s => s.Contains("label \"Got action force 60.\""));
+                Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
+            }
+        }
+    }
+}
