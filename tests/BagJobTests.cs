@@ -39,29 +39,6 @@ namespace QuadeNo.Tests
             return game;
         }
 
-        /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
-        /// widget shows this text.</summary>
-        static string Find(string screen, string pathPattern, string shown)
-        {
-            Match m = Regex.Match(screen, "(" + pathPattern + ")" + Regex.Escape(shown));
-            Assert.True(m.Success, pathPattern + shown + " not shown:\n" + screen);
-            return m.Groups[1].Value;
-        }
-
-        /// <summary>The card of the open bag lists that shows this text.</summary>
-        static string BagCard(string screen, string shown)
-        {
-            return Find(screen, @"001BeiBao\(Clone\)/items/grid/Prefab/01Game/[^/ ]+", "/" + shown);
-        }
-
-        /// <summary>The text a label at this path (ending) shows.</summary>
-        static string Label(string screen, string path)
-        {
-            Match m = Regex.Match(screen, Regex.Escape(path) + "  label \"([^\"]*)\"");
-            Assert.True(m.Success, path + " not shown:\n" + screen);
-            return m.Groups[1].Value;
-        }
-
         /// <summary>
         /// J03: the treasure box's preview lists what its loot holds; using it from there gives
         /// those items, which the bag's cards count at once.

@@ -26,23 +26,6 @@ namespace QuadeNo.Tests
             return game;
         }
 
-        /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
-        /// widget shows this text.</summary>
-        static string Find(string screen, string pathPattern, string shown)
-        {
-            Match m = Regex.Match(screen, "(" + pathPattern + ")" + Regex.Escape(shown));
-            Assert.True(m.Success, pathPattern + shown + " not shown:\n" + screen);
-            return m.Groups[1].Value;
-        }
-
-        /// <summary>The text a label at this path (ending) shows.</summary>
-        static string Label(string screen, string path)
-        {
-            Match m = Regex.Match(screen, Regex.Escape(path) + "  label \"([^\"]*)\"");
-            Assert.True(m.Success, path + " not shown:\n" + screen);
-            return m.Groups[1].Value;
-        }
-
         /// <summary>Opens the detail of the named warrior (as its bag card shows it) on a tab.</summary>
         static void OpenWarriorTab(string name, string tab)
         {

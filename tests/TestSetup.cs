@@ -215,6 +215,29 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
+        /// widget shows this text.</summary>
+        public static string Find(string screen, string pathPattern, string shown)
+        {
+            Match m = Regex.Match(screen, "(" + pathPattern + ")" + Regex.Escape(shown));
+            Assert.True(m.Success, pathPattern + shown + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
+        /// <summary>The card of the open bag's list that shows this text.</summary>
+        public static string BagCard(string screen, string shown)
+        {
+            return Find(screen, @"001BeiBao\(Clone\)/items/grid/Prefab/01Game/[^/ ]+", "/" + shown);
+        }
+
+        /// <summary>The text a label at this path (ending) shows.</summary>
+        public static string Label(string screen, string path)
+        {
+            Match m = Regex.Match(screen, Regex.Escape(path) + "  label \"([^\"]*)\"");
+            Assert.True(m.Success, path + " not shown:\n" + screen);
+            return m.Groups[1].Value;
+        }
+
         /// <summary>A tap, on the next frame: what the last frame made has run its Start then (a
         /// panel binds its buttons there), as a player only taps what a drawn frame shows.</summary>
         public static string Click(string path)
