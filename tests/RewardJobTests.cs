@@ -17,17 +17,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>
-        /// The game at the main menu once the new role's first tutorial step is up: the step
-        /// begins by closing every open panel, so a job starts after it.
-        /// </summary>
-        static System.IDisposable StartAtMainMenu()
-        {
-            System.IDisposable game = StartGame();
-            RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
-            return game;
-        }
-
         /// <summary>Taps the object, a few frames after it shows (a panel wires its buttons when it
         /// starts).</summary>
         static void Click(string path)
@@ -35,14 +24,6 @@ namespace QuadeNo.Tests
             StandInHost.Wait(0.2f);
             string result = StandInHost.Command("click " + path);
             Assert.True(result == string.Empty, result);
-        }
-
-        /// <summary>The path of the row (a list entry) whose widget shows this line.</summary>
-        static string RowOf(string screen, string widgetAndText)
-        {
-            string line = screen.Split('\n').First(l => l.Contains(widgetAndText));
-            string path = line.Substring(0, line.IndexOf("  "));
-            return path.Substring(0, path.LastIndexOf('/'));
         }
 
         /// <summary>

@@ -25,9 +25,7 @@ namespace QuadeNo.Tests
         static System.IDisposable StartAtMainMenu()
         {
             ForgetOtherPlayers();
-            System.IDisposable game = StartGame();
-            RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
-            return game;
+            return TestSetup.StartAtMainMenu();
         }
 
         /// <summary>

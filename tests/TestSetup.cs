@@ -215,6 +215,25 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>
+        /// The game at the main menu once the new role's first tutorial step is up: the step
+        /// begins by closing every open panel, so a job starts after it.
+        /// </summary>
+        public static System.IDisposable StartAtMainMenu()
+        {
+            System.IDisposable game = StartGame();
+            RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
+            return game;
+        }
+
+        /// <summary>The path of the row (a list entry) whose widget shows this line.</summary>
+        public static string RowOf(string screen, string widgetAndText)
+        {
+            string line = System.Linq.Enumerable.First(screen.Split('\n'), l => l.Contains(widgetAndText));
+            string path = line.Substring(0, line.IndexOf("  "));
+            return path.Substring(0, path.LastIndexOf('/'));
+        }
+
         /// <summary>The path of the first object whose path matches the pattern (group 1) and whose
         /// widget shows this text.</summary>
         public static string Find(string screen, string pathPattern, string shown)
