@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # The start: builds and starts the server stand-in and the Player together. Type the Player's
-# commands (screen, click PATH, press PATH, type PATH TEXT, dialog BUTTON, wait SECONDS, quit).
+# commands (screen, click PATH, press PATH, type PATH TEXT, drag FROM TO, dialog BUTTON, wait SECONDS, quit).
 # Arguments go to the server (--no-role: the account has no role yet, so the client creates one).
 set -euo pipefail
 cd "$(dirname "$0")"

@@ -10,6 +10,9 @@ namespace Player
 {
     public static class Program
     {
+        // The layer of the town's objects (MapController.LAYER_MASK).
+        const int TOWN_LAYER = 10;
+
         public static int Main(string[] args)
         {
             if (args.Length < 1 || args.Length > 2)
@@ -87,41 +90,57 @@ namespace Player
 
         /// <summary>
         /// The game scene: the UI root with the anchors GameSceneController looks up, the game
-        /// server's net manager, the server clock, and the town map with its cameras and model anchor.
+        /// server's net manager, the server clock, and the town map with its cameras, its ground
+        /// and its touch input. The UI stands apart from the town, so that no ray of one meets the
+        /// other.
         /// </summary>
         static void BuildGameScene()
         {
             GameObject root = NewUIRoot("GameScene", GameSceneController.OWN_ANCHOR_NAMES);
+            root.transform.position = new Vector3(0f, 1000f, 0f);
             root.AddComponent<GSNetManager>();
             root.AddComponent<LocalServerTimeManager>();
             root.AddComponent<GameSceneController>();
 
+            // The town camera shows the town's layer, the whole of the town at once, as the typed
+            // screen lists it.
             GameObject heroCamera = new GameObject("HeroCamera");
-            heroCamera.AddComponent<Camera>();
+            Camera camera = heroCamera.AddComponent<Camera>();
+            camera.cullingMask = MapController.LAYER_MASK;
+            camera.orthographic = true;
+            camera.orthographicSize = 40f;
             heroCamera.AddComponent<SmoothFollow>();
 
+            // The ground a tap walks the hero on: under the NPCs' feet, its middle where the hero starts.
             GameObject mapModelAnchor = new GameObject("MapModelAnchor");
-            NewChild(mapModelAnchor, "MapModel");
+            GameObject ground = NewChild(mapModelAnchor, "MapModel");
+            ground.tag = MapController.TAG_PLANE;
+            ground.layer = TOWN_LAYER;
+            BoxCollider groundBox = ground.AddComponent<BoxCollider>();
+            groundBox.center = new Vector3(10f, -6.25f, -6f);
+            groundBox.size = new Vector3(200f, 0.1f, 40f);
 
             // The map's serialized fields are set before it wakes, as a scene sets them.
             GameObject map = new GameObject("Map");
             map.SetActive(false);
             MapController mapController = map.AddComponent<MapController>();
-            mapController.heroCamera = heroCamera.GetComponent<Camera>();
+            mapController.heroCamera = camera;
             mapController.uiCamera = root.GetComponentInChildren<UICamera>().GetComponent<Camera>();
             mapController.mapModelAnchor = mapModelAnchor;
+            map.AddComponent<MapInputManager>();
             map.SetActive(true);
         }
 
         /// <summary>
-        /// A UI root with one UI camera and, under the camera, one panel per anchor name.
+        /// A UI root with one UI camera, which shows the default layer the widgets are on, and,
+        /// under the camera, one panel per anchor name.
         /// </summary>
         static GameObject NewUIRoot(string name, params string[] anchors)
         {
             GameObject root = new GameObject(name);
             root.AddComponent<UIRoot>();
             GameObject camera = NewChild(root, "Camera");
-            camera.AddComponent<Camera>();
+            camera.AddComponent<Camera>().cullingMask = 1;
             camera.AddComponent<UICamera>();
             foreach (string anchor in anchors)
             {

@@ -251,8 +251,28 @@ public class UISlider : UIProgressBar
     }
 }
 
+// Dragged from the press on it: the drag starts, and the release over a surface (the object under the
+// finger) hands that surface on.
 public class UIDragDropItem : MonoBehaviour
 {
+    static UIDragDropItem() { NGUIStandInScreen.Install(); }
+
+    private bool mDragging;
+
+    void OnDragStart()
+    {
+        if (!enabled) return;
+        mDragging = true;
+        OnDragDropStart();
+    }
+
+    public void StopDragging(GameObject surface)
+    {
+        if (!mDragging) return;
+        mDragging = false;
+        OnDragDropRelease(surface);
+    }
+
     protected virtual void OnDragDropStart() { }
 
     protected virtual void OnDragDropRelease(GameObject surface) { }

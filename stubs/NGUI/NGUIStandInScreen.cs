@@ -1,6 +1,6 @@
 // Stand-in for the NGUI widget library: the widget part of the engine stand-in's typed screen. What a
-// player would see of an object's widgets (`screen`) and a tap, a held press or typing on it (`click`,
-// `press`, `type`), delivered as NGUI's camera delivers them. Installed into StandInHost by the static
+// player would see of an object's widgets (`screen`) and a tap, a held press, typing on it or a drag from it
+// onto another object (`click`, `press`, `type`, `drag`), delivered as NGUI's camera delivers them. Installed into StandInHost by the static
 // constructors of the widget classes, or by calling Install().
 using System.Collections.Generic;
 using System.Globalization;
@@ -38,10 +38,24 @@ public static class NGUIStandInScreen
     }
 
     // "click": press, release, OnClick. "press": a held press, which runs the long-press functions.
-    // "type": the input's value, then submit. A tap on an inactive object or a disabled button reaches
-    // nothing (as NGUI's camera skips them) but is still handled; false only for "type" without input.
+    // "type": the input's value, then submit. "drag": press, drag start, the drop on the surface at the path
+    // in text, the release there, no click. A tap on an inactive object or a disabled button reaches
+    // nothing (as NGUI's camera skips them) but is still handled; false for "type" without input and
+    // "drag" from no drag-and-drop item.
     public static bool Act(GameObject go, string action, string text)
     {
+        if (action == "drag")
+        {
+            UIDragDropItem item = go.GetComponent<UIDragDropItem>();
+            GameObject surface = StandInHost.Find(text);
+            if (item == null || surface == null) return false;
+            go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            go.SendMessage("OnDragStart", SendMessageOptions.DontRequireReceiver);
+            surface.SendMessage("OnDrop", go, SendMessageOptions.DontRequireReceiver);
+            item.StopDragging(surface);
+            go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+            return true;
+        }
         if (action == "type")
         {
             UIInput input = go.GetComponent<UIInput>();

@@ -1,9 +1,9 @@
 // Stand-in for the native plugin bridge of the device and channel SDKs (NativeInterface): a test
 // device's ids and version; native dialogs are put on the typed screen (StandInHost.Dialogs),
 // answered with the `dialog` command and reported back, as the native side does, by
-// SendMessage(method, button) to the object the caller names; pickers report nothing picked;
-// voice, local push, analytics, user centers, logouts and role reports do nothing; purchases are
-// never paid.
+// SendMessage(method, button) to the object the caller names; the device has one photo, which a
+// picker writes where the caller asks and reports as picked ("1"); voice, local push, analytics,
+// user centers, logouts and role reports do nothing; purchases are never paid.
 using UnityEngine;
 
 public class NativeInterface
@@ -108,16 +108,25 @@ public class NativeInterface
         StandInHost.Dialogs.Add(dialog);
     }
 
-    // ---- photo pickers: the test device has no photos, so nothing is picked ("0") ---------
+    // ---- photo pickers: the device's one photo, a small grey PNG ---------------------------
+
+    private const string PHOTO_PNG = "iVBORw0KGgoAAAANSUhEUgAAAAQAAAAECAIAAAAmkwkpAAAADklEQVR42mNoQAIMxHEAcFIYAZ6uvm8AAAAASUVORK5CYII=";
 
     public static void OpenPhotoPickerView_Wrapper(string path, string fileName, string objName, string method)
     {
-        SendToObject(objName, method, "0");
+        PickPhoto(path, fileName, objName, method);
     }
 
     public static void OpenCameraPickerView_Wrapper(string path, string fileName, string objName, string method)
     {
-        SendToObject(objName, method, "0");
+        PickPhoto(path, fileName, objName, method);
+    }
+
+    // The picked photo is saved as path + fileName; "1" tells the caller a photo was picked.
+    private static void PickPhoto(string path, string fileName, string objName, string method)
+    {
+        System.IO.File.WriteAllBytes(path + fileName, System.Convert.FromBase64String(PHOTO_PNG));
+        SendToObject(objName, method, "1");
     }
 
     // ---- voice ---------------------------------------------------------------------------

@@ -17,8 +17,10 @@ namespace UnityEngine
         internal static LogCallback s_LogCallback;
         internal static string s_LoadedLevelName = "";
 
+        // The game runs as its build runs on a device, not in the editor's play mode, so it calls the device's
+        // native parts (pickers, dialogs); the platform is the Windows editor's, whose streaming assets are files.
         public static RuntimePlatform platform { get { return RuntimePlatform.WindowsEditor; } }
-        public static bool isEditor { get { return true; } }
+        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
         public static string dataPath { get { return StandInHost.DataPath; } }
         public static string persistentDataPath { get { return StandInHost.PersistentDataPath; } }
@@ -194,13 +196,26 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
-    // No touches and no mouse: the typed commands act on widgets directly.
+    // A touch screen and no mouse. The typed commands act on widgets directly; a tap on an object of the world
+    // (StandInHost) is one finger's touch, a phase a frame: began, held still, ended.
     public static class Input
     {
+        static readonly Queue<Touch> s_Coming = new Queue<Touch>();
+        static Touch[] s_Touches = new Touch[0];
+
+        internal static void Tap(Vector2 position, int heldFrames)
+        {
+            s_Coming.Enqueue(new Touch { position = position, phase = TouchPhase.Began });
+            for (int i = 0; i < heldFrames; i++) s_Coming.Enqueue(new Touch { position = position, phase = TouchPhase.Stationary });
+            s_Coming.Enqueue(new Touch { position = position, phase = TouchPhase.Ended });
+        }
+
+        internal static void NextFrame() { s_Touches = s_Coming.Count > 0 ? new[] { s_Coming.Dequeue() } : new Touch[0]; }
+
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch[] touches { get { return new Touch[0]; } }
-        public static Touch GetTouch(int index) { throw new IndexOutOfRangeException("Index out of bounds."); }
+        public static int touchCount { get { return s_Touches.Length; } }
+        public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
+        public static Touch GetTouch(int index) { return s_Touches[index]; }
         public static bool GetMouseButton(int button) { return false; }
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }

@@ -199,7 +199,8 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
     }
 
-    // No projection: screen points are taken as world points.
+    // Projects through its transform over the whole screen: perspective (fieldOfView) or orthographic
+    // (orthographicSize); a ray starts on the near plane.
     public sealed class Camera : Behaviour
     {
         public static Camera main
@@ -218,18 +219,79 @@ namespace UnityEngine
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
         public int cullingMask { get; set; } = -1;
-        public Ray ScreenPointToRay(Vector3 position) { return new Ray(position, Vector3.forward); }
-        public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-        public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
-        public Vector3 ScreenToViewportPoint(Vector3 position) { return new Vector3(position.x / Screen.width, position.y / Screen.height, position.z); }
-        public Vector3 ViewportToWorldPoint(Vector3 position) { return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z); }
+
+        // Half the view's height: in world units (orthographic) or at distance 1 (perspective).
+        float HalfHeight { get { return orthographic ? orthographicSize : Mathf.Tan(fieldOfView * Mathf.Deg2Rad / 2f); } }
+        static float Aspect { get { return (float)Screen.width / Screen.height; } }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 v = new Vector3((position.x / Screen.width * 2f - 1f) * HalfHeight * Aspect, (position.y / Screen.height * 2f - 1f) * HalfHeight, 1f);
+            Quaternion rotation = transform.rotation;
+            if (orthographic) return new Ray(transform.position + rotation * new Vector3(v.x, v.y, nearClipPlane), rotation * Vector3.forward);
+            return new Ray(transform.position + rotation * (v * nearClipPlane), rotation * v);
+        }
+
+        // x and y in pixels, z the distance in front of the camera.
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float scale = HalfHeight * (orthographic ? 1f : v.z);
+            return new Vector3((v.x / (scale * Aspect) + 1f) / 2f * Screen.width, (v.y / scale + 1f) / 2f * Screen.height, v.z);
+        }
     }
 
+    // Casts against the enabled box colliders of active objects on the mask's layers (by default all but
+    // Ignore Raycast): the nearest one the ray enters within the distance.
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { hitInfo = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+        public const int DefaultRaycastLayers = ~(1 << 2);
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
+        {
+            hitInfo = new RaycastHit();
+            bool hit = false;
+            foreach (GameObject go in Engine.SceneObjects())
+            {
+                if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0) continue;
+                foreach (BoxCollider box in go.GetComponents<BoxCollider>())
+                {
+                    float enter;
+                    if (box.enabled && Enters(box, ray, out enter) && enter < distance)
+                    {
+                        distance = enter;
+                        hitInfo = new RaycastHit { point = ray.GetPoint(enter), distance = enter, collider = box };
+                        hit = true;
+                    }
+                }
+            }
+            return hit;
+        }
+
+        // Where the ray enters the box, worked out in the box's own space (a ray from inside enters nothing).
+        static bool Enters(BoxCollider box, Ray ray, out float enter)
+        {
+            Vector3 o = box.transform.InverseTransformPoint(ray.origin);
+            Vector3 d = box.transform.InverseTransformPoint(ray.origin + ray.direction) - o;
+            Vector3 min = box.center - box.size * 0.5f, max = box.center + box.size * 0.5f;
+            float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, mins = { min.x, min.y, min.z }, maxs = { max.x, max.y, max.z };
+            enter = float.NegativeInfinity;
+            float exit = float.PositiveInfinity;
+            for (int i = 0; i < 3; i++)
+            {
+                if (ds[i] == 0f)
+                {
+                    if (os[i] < mins[i] || os[i] > maxs[i]) return false;
+                    continue;
+                }
+                float a = (mins[i] - os[i]) / ds[i], b = (maxs[i] - os[i]) / ds[i];
+                enter = Mathf.Max(enter, Mathf.Min(a, b));
+                exit = Mathf.Min(exit, Mathf.Max(a, b));
+            }
+            return enter >= 0f && enter <= exit;
+        }
     }
 
     // A clip of length zero has ended as soon as it starts, unless it loops.

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): the host. Engine keeps the scene, runs the life cycle, messages,
 // coroutines, Invoke and the frame; StandInHost is the side the Player (and the NGUI and native stand-ins) drive:
-// scene table, frame loop and the typed commands that replace the screen and the touch input.
+// scene table, frame loop and the typed commands that replace the screen and the touch input (a tap on an object
+// of the world is a touch on the screen where a camera shows it).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -118,11 +119,24 @@ namespace UnityEngine
                         GameObject target = Find(path);
                         if (target == null) return "no object " + path + "\n";
                         if (!target.activeInHierarchy) return "object " + path + " is not active\n";
+                        Camera world = cmd == "type" ? null : WorldCamera(target);
+                        if (world != null)
+                        {
+                            if (!TapInWorld(world, target, cmd == "press")) return "object " + path + " is not on screen\n";
+                            break;
+                        }
                         if (ActOnWidget != null && ActOnWidget(target, cmd, cmd == "type" ? text : null)) break;
                         if (cmd == "type") return "nothing to type into at " + path + "\n";
                         target.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
                         target.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
                         if (cmd == "click") target.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                        break;
+                    case "drag":
+                        GameObject from = Find(path);
+                        if (from == null) return "no object " + path + "\n";
+                        if (!from.activeInHierarchy) return "object " + path + " is not active\n";
+                        if (Find(text) == null) return "no object " + text + "\n";
+                        if (ActOnWidget == null || !ActOnWidget(from, cmd, text)) return "nothing to drag at " + path + "\n";
                         break;
                     case "dialog":
                         if (Dialogs.Count == 0) return "no dialog open\n";
@@ -160,6 +174,32 @@ namespace UnityEngine
                 if (inactive == null) inactive = go;
             }
             return inactive;
+        }
+
+        // The camera that shows an object of the world: one with a box collider, under no camera (a UI's widgets
+        // take taps themselves), seen by the active camera of the highest depth whose culling mask holds its layer.
+        static Camera WorldCamera(GameObject go)
+        {
+            if (go.GetComponent<BoxCollider>() == null || go.GetComponentInParent<Camera>() != null) return null;
+            Camera shows = null;
+            foreach (GameObject g in Engine.SceneObjects())
+            {
+                Camera c = g.GetComponent<Camera>();
+                if (c != null && c.enabled && g.activeInHierarchy && (c.cullingMask & (1 << go.layer)) != 0
+                    && (shows == null || c.depth > shows.depth)) shows = c;
+            }
+            return shows;
+        }
+
+        // A finger's tap (held a second for a press) where the camera shows the middle of the object's collider;
+        // false when that is off the screen.
+        static bool TapInWorld(Camera camera, GameObject go, bool hold)
+        {
+            BoxCollider box = go.GetComponent<BoxCollider>();
+            Vector3 p = camera.WorldToScreenPoint(go.transform.TransformPoint(box.center));
+            if (p.z <= 0 || p.x < 0 || p.y < 0 || p.x >= Screen.width || p.y >= Screen.height) return false;
+            Input.Tap(new Vector2(p.x, p.y), hold ? (int)(1f / Engine.FrameTime) : 1);
+            return true;
         }
 
         static string PathOf(GameObject go)
@@ -348,6 +388,7 @@ namespace UnityEngine
         internal static void Frame()
         {
             Time.Advance();
+            Input.NextFrame();
             if (PendingScene != null) LoadScene();
             foreach (Component c in LiveComponents())
                 if (c is MonoBehaviour && On(c) && !c.m_Started) { c.m_Started = true; Message((MonoBehaviour)c, "Start", null); }

@@ -49,10 +49,10 @@ namespace UnityEngine
         public static bool Approximately(float a, float b) { return Abs(b - a) < Max(1E-06f * Max(Abs(a), Abs(b)), 1.1E-44f); }
     }
 
-    // Seeded once, so runs repeat.
+    // Seeded from the clock at start, as the engine seeds it, so each run draws anew.
     public static class Random
     {
-        static System.Random s_Random = new System.Random(0);
+        static System.Random s_Random = new System.Random();
         public static int seed { set { s_Random = new System.Random(value); } }
         public static float value { get { return (float)s_Random.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }

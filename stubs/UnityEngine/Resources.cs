@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): Resources. Text assets are files under StandInHost.ResourcesRoot;
 // a GameObject is read from the view file "<path>.prefab.xml" (see the project's design notes, "Views") and
-// kept as a prefab; art comes back as a blank placeholder of the asked type.
+// kept as a prefab; art comes back as a blank placeholder of the asked type (asked without a type, of the type
+// the asset's folder holds: sounds under Audio/).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -48,6 +49,7 @@ namespace UnityEngine
                 else asset = Placeholder(Path.GetFileName(path), fileType);
             }
             if (file == null && IsArt(type)) asset = Placeholder(Path.GetFileName(path), type);
+            else if (file == null && type == typeof(Object) && path.StartsWith("Audio/", StringComparison.Ordinal)) asset = Placeholder(Path.GetFileName(path), typeof(AudioClip));
             if (asset != null) s_Assets[key] = asset;
             return asset;
         }
