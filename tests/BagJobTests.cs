@@ -202,5 +202,30 @@ namespace QuadeNo.Tests
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
             }
         }
+
+        /// <summary>
+        /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
+        /// formation shows the new order; the hero dropped on that fighter's slot is refused.
+        /// </summary>
+        [Fact]
+        public void DraggingAFighterMovesItInTheFormation()
+        {
+            using (StartInTown())
+            {
+                const string Page = "009ZhenFa_01BuZhen(Clone)/";
+                Click("lineDown/formationBtn");
+                RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
+                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\""));
+                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
+                screen = RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+                Assert.Equal("[148805]Young Blade", Label(screen, Page + "warriors/warrior3/Name"));
+            }
+        }
     }
 }

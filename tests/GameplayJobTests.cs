@@ -50,25 +50,25 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J02: the dungeon button walks the hero to the dungeon NPC, whose greeting opens the
-        /// panel its OpenPanel row names (the stage list).
+        /// J02: a tap on the Black Market NPC on the town map walks the hero there; its greeting
+        /// leads into the panel its OpenPanel row names (the exchange).
         /// </summary>
         [Fact]
-        public void ReachingTheDungeonNpcOpensItsPanel()
+        public void TappingAnNpcOnTheMapOpensItsPanel()
         {
-            using (StartGame())
+            using (StartAtMainMenu())
             {
-                RunUntil(s => s.Contains(TownNpc));
-                StandInHost.Command("click rowRight/dungeon");
+                RunUntil(s => s.Contains("Map/Black Market/npcName"));
+                // The town camera turns to follow the hero as the map comes in.
+                StandInHost.Wait(1);
+                Assert.Equal(string.Empty, StandInHost.Command("click Map/Black Market"));
                 string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
                 Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
-                Assert.DoesNotContain("018FB(Clone)", screen);
+                Assert.DoesNotContain("069HeiShiShangRen(Clone)", screen);
 
-                StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
-                // The greeting closes as the panel opens.
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
-                Shows(screen, "018FB(Clone)/title  label \"Bamboo Forest\"");
-                Assert.Matches("018FB_Res01_[0-9]+/name  label \"Bandit Camp 1\"", screen);
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
+                Shows(screen, "069HeiShiShangRen(Clone)/tabs/exchange  toggle on");
             }
         }
 

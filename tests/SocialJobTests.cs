@@ -191,29 +191,39 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J45: a fan's row opens that player's profile, read from the server; following them from
-        /// it makes them a friend (they follow the role back), listed on the friends tab.
+        /// J45: with the interaction switch off, a tap on another player on the town map finds no
+        /// one to check; switched on in the settings, the tap offers the check button, which opens
+        /// that player's profile from the server; following them from it makes them a friend.
         /// </summary>
         [Fact]
-        public void OtherPlayersProfileIsShownAndFollowingMakesAFriend()
+        public void TappingAPlayerOnTheMapShowsTheirProfile()
         {
             using (StartAtMainMenu())
             {
-                Click("lineDown/friend");
-                RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
-                Click("041HaoYou(Clone)/tabs/fans");
-                string screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
-                Click(Row(screen, "041HaoYou_Res", "name  label \"Rival A\"") + "/detect");
-                screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
+                // The town camera turns to follow the hero as the map comes in; a tap on the ground
+                // walks the hero to its middle, near where the others stand.
+                StandInHost.Wait(1);
+                Click("MapModel");
+                RunUntil(s => s.Contains("Map/Rival A/playerInfo/playerName"));
+                StandInHost.Wait(3);
+                Click("Map/Rival A");
+                StandInHost.Wait(1);
+                Assert.DoesNotContain("checkPlayerInfo  button", StandInHost.Command("screen"));
+
+                Click("lineTop/system");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/set/jiaohu  toggle off"));
+                Click("010SheZhi(Clone)/set/jiaohu");
+                Click("010SheZhi(Clone)/btnClose");
+                RunUntil(s => !s.Contains("010SheZhi(Clone)") && s.Contains("Map/Rival A/playerInfo/playerName"));
+                Click("Map/Rival A");
+                RunUntil(s => s.Contains("00MainMenu(Clone)/checkPlayerInfo  button"));
+                Click("00MainMenu(Clone)/checkPlayerInfo");
+                string screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/ID  label \"ID:20001\"", screen);
-                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"300\"", screen);
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/friend/label  label \"Add friend\"", screen);
 
                 Click("053ChaKanTaRenXinXi(Clone)/friend");
                 RunUntil(s => HeroData.Instance.HasRespect(20001));
-                Click("041HaoYou(Clone)/tabs/friend");
-                screen = RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on") && s.Contains("/name  label \"Rival A\""));
-                Assert.DoesNotContain("053ChaKanTaRenXinXi(Clone)", screen);
             }
         }
         /// <summary>
@@ -304,27 +314,32 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J52: the photo the picker left in the data folder is uploaded over HTTP and registered;
-        /// it shows on the profile as waiting for review, and once the menu's status poll finds
-        /// it passed, on the main menu.
+        /// J52: the device's photo, picked on the avatar panel, shows there; used, it is uploaded
+        /// over HTTP and registered, shows on the profile as waiting for review, and once the
+        /// menu's status poll finds it passed, on the main menu.
         /// </summary>
         [Fact]
-        public void AvatarPhotoIsUploadedAndPassesReview()
+        public void AvatarPhotoIsPickedUploadedAndPassesReview()
         {
             using (StartAtMainMenu())
             {
                 Click("hud/role");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeImage  button"));
                 Click("031GeRenShuXing_01ShuXing(Clone)/changeImage");
-                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/useBtn  button"));
-                System.IO.File.WriteAllBytes(Utility.GetDataPath() + "icon_custom.png", new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/selectBtn  button"));
+                Click("047XiuGaiTouXiang(Clone)/selectBtn");
+                string photo = Utility.GetDataPath() + "icon_custom.png";
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/image  sprite " + photo));
                 Click("047XiuGaiTouXiang(Clone)/useBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
-                Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroNotCheckedIcon));
                 string icon = HeroData.Instance.HeroNotCheckedIcon;
-                RunUntil(s => HeroData.Instance.HeroIcon == icon);
+                Assert.False(string.IsNullOrEmpty(icon));
+                Assert.False(System.IO.File.Exists(photo));
+
+                string screen = RunUntil(s => HeroData.Instance.HeroIcon == icon && !s.Contains("hud/icon  sprite Texture02/"));
                 Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
-                Assert.False(System.IO.File.Exists(Utility.GetDataPath() + "icon_custom.png"));
+                string shown = Regex.Match(screen, "031GeRenShuXing_01ShuXing\\(Clone\\)/image  sprite (\\S+)").Groups[1].Value;
+                Assert.Contains("00MainMenu(Clone)/hud/icon  sprite " + shown + "\n", screen);
             }
         }
 
@@ -360,6 +375,45 @@ namespace QuadeNo.Tests
                 Click("lineTop/system");
                 Click("010SheZhi(Clone)/tabs/account");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)"));
+            }
+        }
+
+        /// <summary>
+        /// J53: logging out from the settings' account tab ends, through the channel's logout, at
+        /// the login screen; the start button signs in again and enters the game.
+        /// </summary>
+        [Fact]
+        public void LogOutReturnsToTheLoginScreenAndStartEntersAgain()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/system");
+                Click("010SheZhi(Clone)/tabs/account");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));
+                Click("010SheZhi(Clone)/account/logOutBtn");
+                string screen = RunUntil(s => s.Contains("01LoginNew(Clone)/startBtn  button"));
+                Assert.DoesNotContain("00MainMenu(Clone)", screen);
+                Assert.DoesNotContain("Map/Hero", screen);
+
+                RunUntil(s => LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                Click("01LoginNew(Clone)/startBtn");
+                RunUntil(s => s.Contains("00MainMenu(Clone)/hud/name  label \"Hero\"") && s.Contains("Map/Hero/playerInfo/playerName"));
+            }
+        }
+
+        /// <summary>
+        /// J57: the account button opens the channel's user centre, a native dialog naming the
+        /// signed-in user, which its button closes.
+        /// </summary>
+        [Fact]
+        public void AccountButtonShowsTheChannelUserCentre()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/accountBtn");
+                Assert.Contains("[dialog] UC user centre: Signed in: " + NativeInterface.GetDeviceUDID_Wrapper() + "  buttons: close\n", StandInHost.Command("screen"));
+                Assert.Equal(string.Empty, StandInHost.Command("dialog close"));
+                Assert.DoesNotContain("[dialog]", StandInHost.Command("screen"));
             }
         }
 
