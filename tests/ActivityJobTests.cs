@@ -155,7 +155,9 @@ namespace QuadeNo.Tests
                 Click("011QiYu_07DaZhanLuanShiGu(Clone)/challenge");
                 const string slot = "011QiYu_07DaZhanLuanShiGu_01(Clone)/slotList/grid/page1/01/Child/";
                 const string times = "011QiYu_07DaZhanLuanShiGu_01(Clone)/times  label ";
-                screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Rival A\"") && s.Contains(slot + "Button/Label  label \"Occupy\""));
+                // The slots are filled as the reply comes, the day's challenges on the next frame.
+                screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Rival A\"") && s.Contains(times + "\"3"));
+                Assert.Contains(slot + "Button/Label  label \"Occupy\"", screen);
                 Assert.Contains(times + "\"3/3\"", screen);
 
                 Click(slot + "Button");

@@ -103,9 +103,10 @@ namespace QuadeNo.Tests
 
                 RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
                 Click("rowRight/dungeon");
-                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-                Click("062NPC_DuiHuaKuang(Clone)/enter");
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && s.Contains("/name  label \"Bandit Camp 1\""));
+                RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+                Click("06Map(Clone)/list/maps/01");
+                screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
+                string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
                 Click(Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"Bandit Camp 1\"$", RegexOptions.Multiline).Groups[1].Value + "/fight");
                 while (true)
                 {
@@ -118,8 +119,9 @@ namespace QuadeNo.Tests
                     StandInHost.Wait(0.5f);
                 }
                 Click("024ZhanDouShengLi(Clone)/bg/continue");
-                RunUntil(s => s.Contains("018FB(Clone)/closeBtn") && !s.Contains("024ZhanDouShengLi"));
-                Click("018FB(Clone)/closeBtn");
+                RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
+                Click(list + "/closeBtn");
+                Click("06Map(Clone)/closeBtn");
 
                 Click("rowRight/qiyu");
                 screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));

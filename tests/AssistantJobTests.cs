@@ -34,22 +34,32 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J19: the dungeon NPC opens the stage list of the first main dungeon with its first stage
-        /// and a chest that needs 3 stars; the stage's fight is won, and the list then shows a
-        /// fight fewer left, the sweep, the next stage and the stars that open the chest.
+        /// J19: the dungeon NPC opens the dungeon map: Bamboo Forest open in normal mode, the hard
+        /// mode locked until it is cleared (a tap says so). The map opens the forest's stage list
+        /// with its first stage and a chest that needs 3 stars; the stage's fight is won, and the
+        /// list then shows a fight fewer left, the sweep, the next stage and the stars that open
+        /// the chest.
         /// </summary>
         [Fact]
-        public void DungeonStageFightIsWonAndTheNextStageOpens()
+        public void DungeonMapOpensTheStagesWhoseWinOpensTheNext()
         {
             using (StartAtMainMenu())
             {
                 Click("rowRight/dungeon");
-                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter"));
-                Click("062NPC_DuiHuaKuang(Clone)/enter");
-                string screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 1\""));
-                Assert.Contains("018FB(Clone)/title  label \"Bamboo Forest\"", screen);
-                Assert.Contains("018FB(Clone)/boxes/mapStar  label \"0\"", screen);
-                Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
+                string screen = RunUntil(s => s.Contains("06Map(Clone)/list/maps/01/Name/Name  label \"Bamboo Forest\""));
+                Assert.Contains("06Map(Clone)/nowpos  label \"Now at Bamboo Forest\"", screen);
+                Assert.Contains("06Map(Clone)/normal  toggle on", screen);
+                Assert.Contains("06Map(Clone)/hard/lock  sprite", screen);
+                Assert.DoesNotContain("06Map(Clone)/list/maps/01/Shuo", screen);
+                Click("06Map(Clone)/hard/fake");
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Opens after Bamboo Forest.\""));
+                Assert.Contains("06Map(Clone)/normal  toggle on", StandInHost.Command("screen"));
+
+                Click("06Map(Clone)/list/maps/01");
+                screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 1\""));
+                string list = Find(screen, @"\S*/018FB_[0-9]+", "/title  label \"Bamboo Forest\"");
+                Assert.Contains(list + "/boxes/mapStar  label \"0\"", screen);
+                Assert.Contains(list + "/boxes/box1  button (disabled)", screen);
                 Assert.DoesNotContain("Bandit Camp 2", screen);
                 string row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
                 Assert.Contains(row + "/times  label \"10/10\"", screen);
@@ -71,12 +81,12 @@ namespace QuadeNo.Tests
                 Assert.Contains(row + "/times  label \"9/10\"", screen);
                 Assert.Contains(row + "/saodang  button", screen);
                 // A win without a loss gives 3 stars, enough for the first chest, which opens once.
-                Assert.Contains("018FB(Clone)/boxes/mapStar  label \"3\"", screen);
-                Assert.Contains("018FB(Clone)/boxes/box1  button\n", screen);
-                Click("018FB(Clone)/boxes/box1");
+                Assert.Contains(list + "/boxes/mapStar  label \"3\"", screen);
+                Assert.Contains(list + "/boxes/box1  button\n", screen);
+                Click(list + "/boxes/box1");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
                 Assert.Equal(new[] { "Coins x1000", "Gold x10" }, ShownRewards());
-                Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
+                Assert.Contains(list + "/boxes/box1  button (disabled)", screen);
             }
         }
 
@@ -226,8 +236,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J56: the new role's first tutorial talks in turn on each tap, then points at the dungeon
-        /// button and, tapped, walks to the dungeon NPC; the adventure hub's help button opens the
-        /// help on its topic and the blood fight's instruction button its instruction page.
+        /// button and, tapped, walks to the dungeon NPC, whose map opens; the adventure hub's help
+        /// button opens the help on its topic and the blood fight's instruction button its
+        /// instruction page.
         /// </summary>
         [Fact]
         public void TutorialLeadsToTheDungeonAndHelpButtonsOpenTheirPages()
@@ -244,8 +255,8 @@ namespace QuadeNo.Tests
                 Click("37Help(Clone)/btn");
                 RunUntil(s => s.Contains("37Help(Clone)/btn/Ani016_Hand(Clone)  sprite hand") && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter"));
-                Click("062NPC_DuiHuaKuang(Clone)/closeBtn");
+                RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+                Click("06Map(Clone)/closeBtn");
 
                 Click("rowRight/qiyu");
                 RunUntil(s => s.Contains("011QiYu(Clone)/helpBtn"));

@@ -50,25 +50,24 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J02: the dungeon button walks the hero to the dungeon NPC, whose greeting opens the
-        /// panel its OpenPanel row names (the stage list).
+        /// J02: the arena button walks the hero to the arena NPC, whose greeting opens the panel
+        /// its OpenPanel row names (the arena).
         /// </summary>
         [Fact]
-        public void ReachingTheDungeonNpcOpensItsPanel()
+        public void ReachingTheArenaNpcOpensItsPanel()
         {
             using (StartGame())
             {
                 RunUntil(s => s.Contains(TownNpc));
-                StandInHost.Command("click rowRight/dungeon");
+                StandInHost.Command("click rowRight/arena");
                 string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
                 Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
-                Assert.DoesNotContain("018FB(Clone)", screen);
+                Assert.DoesNotContain("015LunJian(Clone)", screen);
 
                 StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
                 // The greeting closes as the panel opens.
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
-                Shows(screen, "018FB(Clone)/title  label \"Bamboo Forest\"");
-                Assert.Matches("018FB_Res01_[0-9]+/name  label \"Bandit Camp 1\"", screen);
+                screen = RunUntil(s => s.Contains("015LunJian(Clone)/challengetimes") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
+                Shows(screen, "015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"");
             }
         }
 
@@ -97,7 +96,7 @@ namespace QuadeNo.Tests
                 Shows(screen, Panel + "win/warriors/Warrior0/L04  label \"[054c88]Hero\"");
 
                 StandInHost.Command("click " + Panel + "continue");
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("024ZhanDouShengLi"));
+                screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
                 Shows(screen, "/times  label \"9/10\"");
             }
         }
@@ -115,7 +114,7 @@ namespace QuadeNo.Tests
                 StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
                 PlayFight();
                 StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && !s.Contains("024ZhanDouShengLi"));
+                screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
 
                 StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/saodang");
                 // 55 stamina at 5 a run, 9 fights left today: 9 runs.
@@ -146,14 +145,14 @@ namespace QuadeNo.Tests
             Assert.True(screen.Contains(text), "not on screen: " + text + "\n" + screen);
         }
 
-        /// <summary>From the main menu to the stage list of the dungeon NPC.</summary>
+        /// <summary>From the main menu through the dungeon NPC's map to the first stage list.</summary>
         static string OpenStageList()
         {
             RunUntil(s => s.Contains(TownNpc));
             StandInHost.Command("click rowRight/dungeon");
-            RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-            StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
-            return RunUntil(s => s.Contains("018FB(Clone)/title") && s.Contains("/name  label \"Bandit Camp 1\""));
+            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+            StandInHost.Command("click 06Map(Clone)/list/maps/01");
+            return RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
         }
 
         /// <summary>The path of the stage list's row for that stage.</summary>
