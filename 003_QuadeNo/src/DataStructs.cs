@@ -207,7 +207,7 @@ public class WrapWarrior : IWrapClassBase
     }
 
     /// <summary>
-    /// A warrior's price is its EWT_POWER value, or 0 when the prop is absent.
+    /// A warrior's price is its WarriorIntProps_SocialStatus value, or 0 when the prop is absent.
     /// </summary>
     public override uint GetPrice()
     {
@@ -263,7 +263,7 @@ public class WrapWarrior : IWrapClassBase
             return;
         }
 
-        // The indexer throws if EWT_LEVEL was never set; GetIntProp would return 0 instead.
+        // The indexer throws if WarriorIntProps_Level was never set; GetIntProp would return 0 instead.
         WarriorLevelTemplate warriorlevelTemplate = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_WarriorLevel) as WarriorLevelConfig).GetWarriorLevelTemplateByLevel(warrior.intProps[data.EWarriorIntProps.WarriorIntProps_Level]);
         if (warriorlevelTemplate == null)
         {

@@ -293,7 +293,7 @@ public class FastBuyController : MonoBehaviour {
 			break;
 		case EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes:
 		case EFastBuyType.FastBuy_HardInstanceMonsterKillTimes:
-		// EFT_FBCHAMPION only reaches here if a caller skips Init's checks; Init and the first
+		// FastBuy_HeroInstanceMonsterKillTimes only reaches here if a caller skips Init's checks; Init and the first
 		// switch have no case for it.
 		case EFastBuyType.FastBuy_HeroInstanceMonsterKillTimes:
 		LanguageManager.Instance.SetSpriteTextWithStringId( sl.GetSpriteText("otheroperation"), "fastbuy.fbPoint" );

@@ -352,8 +352,6 @@ public class ItemConfig : QuadeNoConfigBase
                     {
                         case 10:
                             {
-                                // The callers ask by fragment kind: the whole item goes with its
-                                // fragments (IT_Equip here left every equipment rob info empty).
                                 if (type != data.EItemType.IT_EquipFragment)
                                     break;
 

@@ -405,15 +405,15 @@ public class PlayerInfoBase
                 break;
             case data.EConsumptionParams.CP_AuthenticAir:
                 {
-                    // This label reads the VAR_MP timed var. The result would be a null reference
-                    // if VAR_MP has never been set, because the getter returns null for missing
+                    // This label reads the RV_TIMED_AuthenticAir timed var. The result would be a null reference
+                    // if RV_TIMED_AuthenticAir has never been set, because the getter returns null for missing
                     // keys.
                     val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
                 }
                 break;
             case data.EConsumptionParams.CP_ActionForce:
                 {
-                    // Same as above for VAR_SP: a missing key throws.
+                    // Same as above for RV_TIMED_ActionForce: a missing key throws.
                     val = GetTimedRoleVarInRolePropertiesTransfer(data.ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
                 }
                 break;
@@ -467,7 +467,7 @@ public class PlayerInfoBase
                     val = GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_OrangeGem);
                 }
                 break;
-            // CCP_Spirit always yields 0.
+            // CP_FightStar always yields 0.
             case data.EConsumptionParams.CP_FightStar:
                 {
 
