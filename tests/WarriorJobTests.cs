@@ -213,8 +213,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J11, a card: the healer's first star asks for eight of its souls besides 800 coins; just
-        /// recruited with all its souls, it has none, and the server refuses as the red count says.
+        /// J11, a card: the healer's first star asks for four star pills and eight of its souls
+        /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
+        /// server refuses as the red counts say.
         /// </summary>
         [Fact]
         public void CardStarUpgradeWithoutItsSoulsIsRefused()
@@ -236,8 +237,9 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("005DiZi(Clone)/name  label \"[054c88]Healer\""));
                 Click("005DiZi(Clone)/tabs/shengxing");
                 screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label"));
-                Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose1/Label"));
-                Assert.Equal("[00ff00]800", Label(screen, "compose/compose2/Label"));
+                Assert.Equal("[ff0000]0[-]/4", Label(screen, "compose/compose1/Label"));
+                Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose2/Label"));
+                Assert.Equal("[00ff00]800", Label(screen, "compose/compose3/Label"));
 
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
                 RunUntil(s => s.Contains("034errorGO(Clone)/errortext"));
