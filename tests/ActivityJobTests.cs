@@ -110,8 +110,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J34: a paid summon at the final inn costs 100 gold and shows the new warrior; the same
-        /// warrior summoned again comes as its souls.
+        /// J34: the middle inn asks one summon token a summon and ten for ten; a paid summon at the
+        /// final inn costs 100 gold and shows the new warrior; the same warrior summoned again
+        /// comes as its souls.
         /// </summary>
         [Fact]
         public void InnSummonShowsTheWarriorThenItsSouls()
@@ -121,6 +122,12 @@ namespace QuadeNo.Tests
                 EnterNpc("lineDown/kezhanBtn");
                 string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
+                Click("midQuality/03HireBtn");
+                screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
+                Assert.Contains("066KeZhan_Res(Clone)/onceCost  label \"1\"", screen);
+                Assert.Contains("066KeZhan_Res(Clone)/tenTimesCost  label \"10\"", screen);
+                Click("066KeZhan_Res(Clone)/close");
+                RunUntil(s => !s.Contains("066KeZhan_Res(Clone)"));
                 Click("highQuality/03HireBtn");
                 screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Assert.Contains("066KeZhan_Res(Clone)/onceCost  label \"100\"", screen);
