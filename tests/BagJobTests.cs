@@ -41,7 +41,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J03: the treasure box's preview lists what its loot holds; using it from there gives
-        /// those items, which the bag's cards count at once.
+        /// those items, which the bag's cards count at once. The card's Use opens the box in the
+        /// number picked; a material offers no Use.
         /// </summary>
         [Fact]
         public void TheBoxPreviewUsesTheBoxAndTheBagCountsWhatItGave()
@@ -65,6 +66,18 @@ namespace QuadeNo.Tests
                 Assert.Equal("2", Label(screen, BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"") + "/num"));
                 Assert.Equal("12", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
                 Assert.Equal(6u, HeroData.Instance.GetItem(6001));
+                Assert.DoesNotContain(BagCard(screen, "itemName  label \"[054c88]Quality Stone[-]\"") + "/use", screen);
+
+                // The card's Use picks how many: both boxes left.
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click(BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"") + "/use");
+                RunUntil(s => s.Contains("001BeiBao_Res01_Item_UseMore(Clone)/num  label \"1\""));
+                Click("001BeiBao_Res01_Item_UseMore(Clone)/add");
+                RunUntil(s => s.Contains("001BeiBao_Res01_Item_UseMore(Clone)/num  label \"2\""));
+                Click("001BeiBao_Res01_Item_UseMore(Clone)/ok");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)") && !s.Contains("Treasure Box"));
+                Assert.Equal("16", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
+                Assert.Equal(8u, HeroData.Instance.GetItem(6001));
             }
         }
 
