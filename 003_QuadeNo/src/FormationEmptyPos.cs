@@ -4,9 +4,12 @@ using protocol;
 
 /// <summary>
 /// Empty formation slot; a click opens the warrior picker for this slot unless the hero level's
-/// fighter cap is reached.
+/// fighter cap is reached. An element slot (the assist tab's) opens it for the five-element
+/// formation, under the level's assist cap.
 /// </summary>
 public class FormationEmptyPos : MonoBehaviour {
+
+    public bool isElement;
 
     uint _pos;
     public uint pos
@@ -38,10 +41,11 @@ public class FormationEmptyPos : MonoBehaviour {
         {
             return;
         }
-        uint maxFighter = lt.maxFighter;
+        uint maxFighter = isElement ? lt.maxElementFighter : lt.maxFighter;
+        Formation formation = HeroData.Instance.GetFormation();
 
         // The cap comes from the hero level template; at or over it, no picker is opened.
-        if (HeroData.Instance.GetFormation().fightWarriors.Count >= maxFighter)
+        if ((isElement ? formation.elementWarriors.Count : formation.fightWarriors.Count) >= maxFighter)
         {
             // 已达到穴位最大拥有数
             GameSceneController.Instance.ShowErrorGO(LanguageManager.Instance.GetTextById("formation.reachMax"));
@@ -51,7 +55,7 @@ public class FormationEmptyPos : MonoBehaviour {
         // 显示武将装备足以对话框
         BagShowController bagShow = BagManager.Instance.CreateNewBagShowController(BagUIType.WarriorInstall);
         WarriorAssembleData waData = new WarriorAssembleData();
-        waData.isElement = false;
+        waData.isElement = isElement;
         waData.pos = this.pos;
         bagShow.SetInitValue(waData);
     }
