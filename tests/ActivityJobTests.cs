@@ -145,6 +145,43 @@ namespace QuadeNo.Tests
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"800\"", screen);
             }
         }
+
+        /// <summary>
+        /// J36, the recharge prompt on too little gold: ten summons at the final inn cost 900 of the 1000 gold and
+        /// show the ten cards (the healer, then its souls); once more, the server finds too little
+        /// gold and the recharge prompt offers the first-recharge gift of constant 2100, whose
+        /// button opens the recharge panel.
+        /// </summary>
+        [Fact]
+        public void TenSummonsThenTooLittleGoldOffersTheFirstRecharge()
+        {
+            using (StartAtMainMenu())
+            {
+                EnterNpc("lineDown/kezhanBtn");
+                RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
+                Click("highQuality/03HireBtn");
+                string screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/tenTimes  button"));
+                Assert.Equal("900", Label(screen, "066KeZhan_Res(Clone)/tenTimesCost"));
+                Click("066KeZhan_Res(Clone)/tenTimes");
+                screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
+                Assert.Equal("Healer", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
+                Assert.Equal("Healer Soul", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
+                Assert.Equal("10", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"100\"", screen);
+
+                Click("066KeZhan_Res_Ani(Clone)/onceMore");
+                screen = RunUntil(s => s.Contains("057YuanBaoBuZu(Clone)/desc"));
+                Assert.Equal("First recharge", Label(screen, "057YuanBaoBuZu(Clone)/desc"));
+                Assert.Equal("Treasure Box", Label(screen, "057YuanBaoBuZu(Clone)/items/item0/L01"));
+                Assert.Equal("Gold", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/L01"));
+                Assert.Equal("60", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/num"));
+                Assert.DoesNotContain("057YuanBaoBuZu(Clone)/items/item2", screen);
+                Assert.Equal(100u, HeroData.Instance.GetRoleGold());
+
+                Click("057YuanBaoBuZu(Clone)/rechargeBtn");
+                RunUntil(s => s.Contains("price  label \"6 yuan\"") && !s.Contains("057YuanBaoBuZu(Clone)"));
+            }
+        }
         /// <summary>
         /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
         /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
@@ -175,10 +212,12 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
-        /// decides, the hands only show it) shows the win and puts the worker in the slot.
+        /// decides, the hands only show it) shows the win and puts the worker in the slot; flogging
+        /// the worker shows the success with its name, and the my-info page shows the role and the
+        /// worker's message, with no rebel button while the hero has no master.
         /// </summary>
         [Fact]
-        public void SlaverCapturesAFreePlayerIntoAnEmptySlot()
+        public void SlaverCapturesAFreePlayerFlogsItAndReadsItsMessage()
         {
             using (StartAtMainMenu())
             {
@@ -198,6 +237,17 @@ namespace QuadeNo.Tests
                 Click("071NuLi_CaiQuan02(Clone)");
                 screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
+
+                Click(Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A") + "/flogBtn");
+                screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc"));
+                Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));
+                Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
+
+                Click("071NuLi(Clone)/tabs/myInfo");
+                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && !s.Contains("071NuLi_MyInfo(Clone)/mine/gainst"));
+                Assert.Equal("Hero", Label(screen, "071NuLi_MyInfo(Clone)/mine/nick"));
+                Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MyInfo\(Clone\)/msg/grid/\S+  label ""([^""]*)""").Groups[1].Value);
+                Assert.DoesNotContain("071NuLi_MyInfo(Clone)/ownner", screen);
             }
         }
     }

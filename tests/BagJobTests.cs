@@ -170,7 +170,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
-        /// swallowing the other is put to use, and the formation page shows it.
+        /// swallowing the other is put to use, and the formation page shows it. The assist tab's
+        /// slots ask the level's assist cap, none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -213,6 +214,12 @@ namespace QuadeNo.Tests
                 Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
                 Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
+
+                Click("009ZhenFa(Clone)/tabs/assistWarrior");
+                RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
+                Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
+                screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
+                Assert.DoesNotContain("001BeiBao(Clone)", screen);
             }
         }
     }

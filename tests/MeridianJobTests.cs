@@ -58,27 +58,48 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J16: the card button fills the slots with the bag's cards; refining them gives the soul
-        /// stones the server computed, the cards leave the bag and the slots empty.
+        /// J16: an empty slot opens the bag picker; the cards ticked there fill the slots from the
+        /// tapped one on (a second tap unticks), each card's return preview shows, and refining
+        /// them gives the soul stones the server computed, the cards leaving the bag.
         /// </summary>
         [Fact]
-        public void RefineTurnsTheBagCardsIntoSoulStones()
+        public void RefineTurnsTheCardsPickedForItsSlotsIntoSoulStones()
         {
             using (StartAtMenu())
             {
                 Click("rowRight/lianhuaBtn");
                 RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/refine"));
-                Click("073LianHua_LianHua(Clone)/addCard");
-                string screen = RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"["));
-                Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item0/name"));
-                Assert.Equal("[054c88]Spearman", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
+                Click("073LianHua_LianHua(Clone)/items/item1");
+                string screen = RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 0/5\""));
+                string archer = RowOf(screen, "name  label \"[148805]Archer\"");
+                string spearman = RowOf(screen, "name  label \"[054c88]Spearman\"");
+                Click(archer);
+                Click(spearman);
+                Click(archer);
+                screen = RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 1/5\""));
+                Assert.DoesNotContain(archer + "/select", screen);
+                Assert.Contains(spearman + "/select  sprite select", screen);
+                Click(archer);
+                RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 2/5\""));
+
+                Click(spearman + "/check");
+                screen = RunUntil(s => s.Contains("063KaiFuLibao_Res(Clone)/reward/item0/Num"));
+                // The preview: ten per quality and one per level, and for its acupoint the level
+                // times the quality: 3 * 10 + 2 + 2 * 3.
+                Assert.Equal("Soul stones", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/name"));
+                Assert.Equal("38", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/Num"));
+                Click("063KaiFuLibao_Res(Clone)/btn");
+                Click("073LianHua01(Clone)/okBtn");
+                screen = RunUntil(s => !s.Contains("073LianHua01(Clone)"));
+                Assert.Equal("[054c88]Spearman", Label(screen, "073LianHua_LianHua(Clone)/items/item0/name"));
+                Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
                 Assert.Equal("", Label(screen, "073LianHua_LianHua(Clone)/items/item2/name"));
 
-                // Ten soul stones per quality and one per level: 2 * 10 + 1 and 3 * 10 + 2.
+                // The server gives ten per quality and one per level: 3 * 10 + 2 and 2 * 10 + 1.
                 Click("073LianHua_LianHua(Clone)/refine");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid/"));
                 Assert.Equal(new[] { "Soul stones x53" }, ShownRewards());
-                screen = RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
+                RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));
             }

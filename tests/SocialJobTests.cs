@@ -258,7 +258,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J50: the profile shows the role's figures; a new text signature, once confirmed, is
-        /// kept by the server and shown on the profile.
+        /// kept by the server and shown on the profile; the titles tab takes the page's place and
+        /// the property tab brings it back.
         /// </summary>
         [Fact]
         public void ProfileSignatureIsChanged()
@@ -277,6 +278,13 @@ namespace QuadeNo.Tests
                 Click("008Modal(Clone)/rightBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"Hello all\""));
                 Assert.Equal("Hello all", HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature));
+
+                Click("031GeRenShuXin(Clone)/tabs/title");
+                screen = RunUntil(s => !s.Contains("031GeRenShuXing_01ShuXing(Clone)"));
+                Assert.Contains("031GeRenShuXin(Clone)/tabs/title  toggle on", screen);
+                Assert.Equal("031GeRenShuXing_02Title(Clone)", PersonalPropertyPanel.Instance.NowShowingControlGO.name);
+                Click("031GeRenShuXin(Clone)/tabs/property");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"Hello all\""));
             }
         }
 

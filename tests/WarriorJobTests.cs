@@ -155,7 +155,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J10: the hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
-        /// the quality 4 hero; the result shows the stats before and after.
+        /// the quality 4 hero; the result shows the stats before and after, and the hero's card,
+        /// at the top quality now, shows the max-quality mark in place of its button.
         /// </summary>
         [Fact]
         public void HeroQualityUpgradeSpendsTheStonesShown()
@@ -176,6 +177,12 @@ namespace QuadeNo.Tests
                 Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), Label(screen, "068WanJia_LVup02(Clone)/props/prop5/Label03"));
                 Assert.Equal(3u, HeroData.Instance.GetItem(5004));
                 Assert.Equal(98000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+
+                Click("068WanJia_LVup02(Clone)/closeBtn");
+                screen = RunUntil(s => !s.Contains("068WanJia_LVup02(Clone)") && s.Contains("label \"[7a0588]Hero\""));
+                string card = BagCard(screen, "name  label \"[7a0588]Hero\"");
+                Assert.Contains(card + "/maxquality  sprite maxquality", screen);
+                Assert.DoesNotContain(card + "/btn", screen);
             }
         }
 
