@@ -83,7 +83,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
-        /// there fills the slot. A long press takes a piece off again.
+        /// there fills the slot; a locked skill slot names the level that opens it. A long press
+        /// takes a piece off again.
         /// </summary>
         [Fact]
         public void TheWarriorDetailFillsItsSlotsFromThePickerAndEmptiesThemOnLongPress()
@@ -97,6 +98,8 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
                 Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
                 Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
+                Assert.Equal("Opens at level 15", Label(screen, "skills/skill3/Lock/Label01"));
+                Assert.Equal("Opens at level 20", Label(screen, "skills/skill4/Lock/Label01"));
 
                 // The hat slot's bag holds the one hat, and nothing else.
                 Click("005DiZi_XinXi(Clone)/equips/equip1");

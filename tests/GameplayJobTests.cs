@@ -104,7 +104,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J21: a cleared stage's sweep runs as many times as the stamina and the fights left
-        /// allow, one server reply a row, each listing what that run gave.
+        /// allow, one server reply a row, each listing what that run gave; the level it brings
+        /// shows its popup.
         /// </summary>
         [Fact]
         public void SweepingAClearedStageListsEachRunsRewards()
@@ -138,6 +139,13 @@ namespace QuadeNo.Tests
                 Assert.DoesNotContain("Round 10", screen);
                 Shows(screen, Hud + "xingdong  label \"10/60\"");
                 Shows(screen, Hud + "coin  label \"102000\"");
+
+                // The runs' exp took the hero past level 2: the popup names the level reached,
+                // and its button takes it and its blocker away.
+                Assert.True(HeroData.Instance.HeroLevel >= 3);
+                screen = RunUntil(s => s.Contains("016LVUp(Clone)/nowLevel  label \"" + HeroData.Instance.HeroLevel + "\""));
+                StandInHost.Command("click 016LVUp(Clone)/okBtn");
+                RunUntil(s => !s.Contains("016LVUp(Clone)"));
             }
         }
 
