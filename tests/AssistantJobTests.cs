@@ -141,7 +141,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
-        /// per VIP level at its price, closed to a VIP 0 player; the VIP 1 gift previews its box.
+        /// per VIP level at its price, closed to a VIP 0 player, beside what the level gives; the
+        /// VIP 1 gift previews its box.
         /// </summary>
         [Fact]
         public void VipPanelShowsTheGiftsOfEachLevel()
@@ -160,6 +161,8 @@ namespace QuadeNo.Tests
                 Assert.Contains(row + "/origPrice  label \"300\"", screen);
                 Assert.Contains(row + "/buy  button (disabled)", screen);
                 Assert.Contains(RowOf(screen, "/descTitle  label \"VIP 2\"") + "/nowPrice  label \"400\"", screen);
+                Assert.Equal("1. Blood fight tries a day: 8\\n2. Wrest slot buys a day: 8\\n3. Slaves held at once: 3\\n4. Slaves held a day: 3",
+                    Label(screen, RowOf(screen, "/descTitle  label \"VIP 3\"") + "/desc"));
 
                 Click(row + "/item");
                 screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/name"));
