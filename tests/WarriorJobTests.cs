@@ -128,8 +128,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J09: swallowing the inner breath (200 exp) raises the light step (200 exp a level at
-        /// quality 1) to level 2, as the preview said.
+        /// J09: the light step (a defence citta) shows its defence now and at the next level;
+        /// swallowing the inner breath (200 exp) raises it (200 exp a level at quality 1) to level
+        /// 2, as the preview said.
         /// </summary>
         [Fact]
         public void SkillUpgradeSwallowsTheChosenSkill()
@@ -141,6 +142,8 @@ namespace QuadeNo.Tests
                 Click(BagCard(screen, "itemName  label \"[000000]Light Step\"") + "/use");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/skillList/grid/"));
                 Assert.Equal("1", Label(screen, "019WuGongShengJi(Clone)/xinxi/lv"));
+                Assert.Equal("Defence30", Label(screen, "019WuGongShengJi(Clone)/xinxi/nowProp"));
+                Assert.Equal("Defence35", Label(screen, "019WuGongShengJi(Clone)/xinxi/nextProp"));
                 string breath = Find(screen, @"019WuGongShengJi\(Clone\)/skillList/grid/Prefab/01Game/[^/ ]+", "/skillName  label \"[148805]Inner Breath\"");
                 Assert.Equal("Exp +200", Label(screen, breath + "/skillExp"));
 

@@ -4,5 +4,5 @@
 /// </summary>
 public enum CittaValType
 {
-    CVT_PROP = 1,
+    CVT_PROP = 0,
 }
