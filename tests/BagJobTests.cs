@@ -41,7 +41,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J03: the treasure box's preview lists what its loot holds; using it from there gives
-        /// those items, which the bag's cards count at once.
+        /// those items, which the bag's cards count at once. The card's Use opens the box in the
+        /// number picked; a material offers no Use.
         /// </summary>
         [Fact]
         public void TheBoxPreviewUsesTheBoxAndTheBagCountsWhatItGave()
@@ -65,12 +66,25 @@ namespace QuadeNo.Tests
                 Assert.Equal("2", Label(screen, BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"") + "/num"));
                 Assert.Equal("12", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
                 Assert.Equal(6u, HeroData.Instance.GetItem(6001));
+                Assert.DoesNotContain(BagCard(screen, "itemName  label \"[054c88]Quality Stone[-]\"") + "/use", screen);
+
+                // The card's Use picks how many: both boxes left.
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click(BagCard(screen, "itemName  label \"[148805]Treasure Box[-]\"") + "/use");
+                RunUntil(s => s.Contains("001BeiBao_Res01_Item_UseMore(Clone)/num  label \"1\""));
+                Click("001BeiBao_Res01_Item_UseMore(Clone)/add");
+                RunUntil(s => s.Contains("001BeiBao_Res01_Item_UseMore(Clone)/num  label \"2\""));
+                Click("001BeiBao_Res01_Item_UseMore(Clone)/ok");
+                screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)") && !s.Contains("Treasure Box"));
+                Assert.Equal("16", Label(screen, BagCard(screen, "itemName  label \"[000000]Exp Pill[-]\"") + "/num"));
+                Assert.Equal(8u, HeroData.Instance.GetItem(6001));
             }
         }
 
         /// <summary>
         /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
-        /// there fills the slot. A long press takes a piece off again.
+        /// there fills the slot; a locked skill slot names the level that opens it. A long press
+        /// takes a piece off again.
         /// </summary>
         [Fact]
         public void TheWarriorDetailFillsItsSlotsFromThePickerAndEmptiesThemOnLongPress()
@@ -84,6 +98,8 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
                 Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
                 Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
+                Assert.Equal("Opens at level 15", Label(screen, "skills/skill3/Lock/Label01"));
+                Assert.Equal("Opens at level 20", Label(screen, "skills/skill4/Lock/Label01"));
 
                 // The hat slot's bag holds the one hat, and nothing else.
                 Click("005DiZi_XinXi(Clone)/equips/equip1");
@@ -157,7 +173,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
-        /// swallowing the other is put to use, and the formation page shows it.
+        /// swallowing the other is put to use, and the formation page shows it. The assist tab's
+        /// slots ask the level's assist cap, none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -200,6 +217,12 @@ namespace QuadeNo.Tests
                 Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
                 Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
+
+                Click("009ZhenFa(Clone)/tabs/assistWarrior");
+                RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
+                Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
+                screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
+                Assert.DoesNotContain("001BeiBao(Clone)", screen);
             }
         }
 
