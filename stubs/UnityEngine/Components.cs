@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): the engine's own components (camera, renderers, colliders, audio,
-// animation, navigation) and the assets they hold. Nothing is drawn or heard: they keep their values.
+// animation, navigation) and the assets they hold, and Physics' raycasts against the box colliders. Nothing is drawn
+// or heard: they keep their values.
 using System;
 using System.Collections;
 using System.Collections.Generic;
