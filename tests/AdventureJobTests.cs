@@ -131,12 +131,15 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J25: the blood fight page opens the ladder at spot 0 with three monsters of factor one to
-        /// three; the weakest is fought and won in a round: the result shows three stars times
-        /// factor 1, and the ladder then stands at spot 1 with those three stars.
+        /// J25: the blood fight ladder (blood_fight.txt) opens at its first spot, a monster with
+        /// three difficulties, and the day's three runs of the VIP row; the weakest is won in a
+        /// round (three stars times factor 1), which leads to the buff spot, whose three buffs of
+        /// fight_buff.txt cost 3, 6 and 9 stars; the first is bought, and at the next monster spot
+        /// the hardest difficulty is lost: the run ends with two runs left, and the page tells the
+        /// floor it ended on.
         /// </summary>
         [Fact]
-        public void BloodFightLadderFightsTheChosenMonster()
+        public void BloodFightLadderOffersBuffsAndALossEndsTheRun()
         {
             using (StartAtMainMenu())
             {
@@ -145,22 +148,36 @@ namespace QuadeNo.Tests
                 Click(HubRow(screen, "Blood fight") + "/btn");
                 RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
                 Click("011QiYu_06XueZhan(Clone)/rush");
-                screen = RunUntil(s => s.Contains("011QiYu_06XueZhan_01(Clone)/monster3/Label  label \"3\""));
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/spot  label \"0\"", screen);
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/monster1/Label  label \"1\"", screen);
+                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
+                screen = RunUntil(s => s.Contains(Ladder + "monster3/Label  label \"3\""));
+                Assert.Equal("1", Label(screen, Ladder + "spot"));
+                Assert.Equal("3", Label(screen, Ladder + "times"));
+                Assert.Equal("1", Label(screen, Ladder + "monster1/Label"));
 
-                Click("011QiYu_06XueZhan_01(Clone)/monster1");
+                Click(Ladder + "monster1");
                 const string Result = "024ZhanDouShengLi(Clone)/bg/";
                 screen = RunUntil(s => s.Contains(Result + "continue  button") && s.Contains(Result + "bloodWin/rate"));
-                // Won in a round: three stars, times the monster's factor 1.
                 Assert.Contains(Result + "bloodWin/rate  label \"X1=\"", screen);
                 Assert.Contains(Result + "bloodWin/lastStar/Sprite03", screen);
                 Assert.DoesNotContain(Result + "bloodWin/lastStar/Sprite04", screen);
-                Assert.DoesNotContain(Result + "lose", screen);
-
                 Click(Result + "continue");
-                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan_01(Clone)/spot  label \"1\""));
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/stars  label \"3\"", screen);
+                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains(Ladder + "buffs/buff3/Label"));
+                Assert.Equal("2", Label(screen, Ladder + "spot"));
+                Assert.Equal("3", Label(screen, Ladder + "stars"));
+                Assert.DoesNotContain(Ladder + "monster1", screen);
+                Assert.EndsWith(" 3", Label(screen, Ladder + "buffs/buff1/Label"));
+                Assert.EndsWith(" 9", Label(screen, Ladder + "buffs/buff3/Label"));
+
+                Click(Ladder + "buffs/buff1");
+                screen = RunUntil(s => s.Contains(Ladder + "spot  label \"3\"") && s.Contains(Ladder + "monster3  button"));
+                Assert.Equal("0", Label(screen, Ladder + "stars"));
+                Click(Ladder + "monster3");
+                screen = RunUntil(s => s.Contains(Result + "continue  button") && s.Contains(Result + "lose/blood/times"));
+                Assert.Equal("Time left: 2", Label(screen, Result + "lose/blood/times"));
+                Click(Result + "continue");
+                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan(Clone)/fail  label"));
+                Assert.DoesNotContain(Ladder, screen);
+                Assert.Equal("Failed on floor 2.", Label(screen, "011QiYu_06XueZhan(Clone)/fail"));
             }
         }
 

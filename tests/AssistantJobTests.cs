@@ -36,7 +36,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J19: the dungeon NPC opens the stage list of the first main dungeon with its first stage
         /// and a chest that needs 3 stars; the stage's fight is won, and the list then shows a
-        /// fight fewer left, the sweep, the next stage and the stars that open the chest.
+        /// fight fewer left, the sweep, the next stage and the stars that open the chest, whose loot
+        /// row it gives.
         /// </summary>
         [Fact]
         public void DungeonStageFightIsWonAndTheNextStageOpens()
@@ -70,12 +71,13 @@ namespace QuadeNo.Tests
                 row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
                 Assert.Contains(row + "/times  label \"9/10\"", screen);
                 Assert.Contains(row + "/saodang  button", screen);
-                // A win without a loss gives 3 stars, enough for the first chest, which opens once.
+                // A win without a loss gives 3 stars, enough for the first chest, which opens once
+                // and gives its loot (dungeon_main.txt [[3,3]]: loot 3, two Exp Pills and a Red Gem).
                 Assert.Contains("018FB(Clone)/boxes/mapStar  label \"3\"", screen);
                 Assert.Contains("018FB(Clone)/boxes/box1  button\n", screen);
                 Click("018FB(Clone)/boxes/box1");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
-                Assert.Equal(new[] { "Coins x1000", "Gold x10" }, ShownRewards());
+                Assert.Equal(new[] { "Exp Pill x2", "Red Gem x1" }, ShownRewards());
                 Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
             }
         }

@@ -29,7 +29,7 @@ namespace QuadeNo.Tests
             string root = RepoRoot();
             int httpPort = FreePort();
             int tcpPort = FreePort();
-            GameServer server = new GameServer(Path.Combine(root, "003_QuadeNo", "StreamingAssets", "script"));
+            GameServer server = Server();
             server.Start(httpPort, tcpPort);
 
             TextWriter console = Console.Out;

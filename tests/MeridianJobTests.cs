@@ -85,9 +85,10 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J15: at hero level 2 the Young Blade (level 1) takes the Spearman's experience (level 2,
-        /// 80 by the card table); the rows show what each pill carries up to the hero's level, the
-        /// best pill warns of the waste, and the result shows the level the server raised it to.
+        /// J15: at hero level 2 (the 100 exp of an advice, 80 of them for level 1 by warrior_level.txt)
+        /// the Young Blade (level 1) takes the Spearman's experience (level 2, 80 by the card table);
+        /// the rows show what each pill carries up to the hero's level and exp (60 + 20), and the
+        /// result shows the level and exp the server raised it to by the same table.
         /// </summary>
         [Fact]
         public void TransferPassesTheSwallowedCardsExperience()
@@ -108,9 +109,9 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/successorWarrior/DiZi/Name  label \"Young Blade\""));
                 Click(Find(screen, @"036ChuanGong\(Clone\)/rightWarriorList/list/grid/[^ ]+", "/name  label \"Spearman\"") + "/select");
                 screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/disappearWarrior/DiZi/Name  label \"Spearman\""));
-                // Half of 80, then 80% and all of it capped at the 60 that reach the hero's level.
+                // Half of 80, 80% and all of it, none past the 80 that reach the hero's level and exp.
                 MatchCollection rows = Regex.Matches(screen, @"036ChuanGong_Res02\(Clone\)/exp  label ""([^""]*)""");
-                Assert.Equal(new[] { "Gives 40 exp", "Gives 60 exp", "Gives 60 exp" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
+                Assert.Equal(new[] { "Gives 40 exp", "Gives 64 exp", "Gives 80 exp" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
                 rows = Regex.Matches(screen, @"036ChuanGong_Res02\(Clone\)/destLevel  label ""([^""]*)""");
                 Assert.Equal(new[] { "1", "2", "2" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
                 // The best pill, the highest owned, is chosen.
@@ -118,10 +119,10 @@ namespace QuadeNo.Tests
                     + "GameScene/Camera/08_Panels/036ChuanGong(Clone)/leftItems/list/grid/036ChuanGong_Res02(Clone)/item/quality  sprite Quality_00\n"
                     + "GameScene/Camera/08_Panels/036ChuanGong(Clone)/leftItems/list/grid/036ChuanGong_Res02(Clone)/btn  toggle on", screen);
 
+                // All of it reaches the hero's level and exp: no waste to warn of.
                 Click("036ChuanGong(Clone)/transferBtn");
-                RunUntil(s => s.Contains("008Modal(Clone)/content"));
-                Click("008Modal(Clone)/rightBtn");
-                screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/leftResult/nowExp/Label  label \"0/120\""));
+                // 60 of the 80 raise it to level 2 (120 for the next), 20 remain.
+                screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/leftResult/nowExp/Label  label \"20/120\""));
                 Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/leftResult/newLevel"));
                 Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/successorWarrior/DiZi/LV/Level"));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));

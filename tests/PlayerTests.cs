@@ -26,7 +26,7 @@ namespace QuadeNo.Tests
             string dataDir = Utility.GetDataPath();
             int httpPort = FreePort();
             int tcpPort = FreePort();
-            GameServer server = new GameServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
+            GameServer server = Server();
             server.Start(httpPort, tcpPort);
             try
             {

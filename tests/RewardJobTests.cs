@@ -43,7 +43,7 @@ namespace QuadeNo.Tests
                 string row = RowOf(screen, "/roleName  label \"Rival B\"");
                 Assert.Contains(row + "/name  label \"[054c88]Spearman\"", screen);
                 Assert.Contains(row + "/level  label \"+6\"", screen);
-                Assert.Contains(row + "/price  label \"349\"", screen);
+                Assert.Contains(row + "/price  label \"538\"", screen);
                 Assert.Contains(RowOf(screen, "/roleName  label \"Rival A\"") + "/level  label \"+3\"", screen);
 
                 Click(row + "/btn");
@@ -106,12 +106,14 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J58: the role data brings the feast's timing reward, never claimed, so the feast is due
-        /// exactly while one of its windows is open. A claim (no panel sends one: the request goes as the net manager sends it) shows its
-        /// stamina and stores the claim time the server notifies, after which the feast is not due;
-        /// a second claim the same day is refused with its notice.
+        /// exactly while one of its windows (timing_reward.txt) is open. A claim (no panel sends
+        /// one: the request goes as the net manager sends it) inside a window shows its fixed loot
+        /// (loot 15: 30 stamina) and stores the claim time the server notifies, after which the
+        /// feast is not due and a second claim in the window is refused with its notice; outside
+        /// the windows the claim is refused.
         /// </summary>
         [Fact]
-        public void TimedRewardIsClaimedOnceADay()
+        public void TimedRewardIsClaimedOnceInItsWindow()
         {
             using (StartAtMainMenu())
             {
@@ -121,6 +123,12 @@ namespace QuadeNo.Tests
                 Assert.Equal(windowOpen, HeroData.Instance.BaiJiaYan());
 
                 GSNetManager.Instance.SendCGGetTimingRewardReq((uint)data.ETimingRewardType.TRT_BaiJiaYan);
+                if (!windowOpen)
+                {
+                    RunUntil(s => s.Contains("errortext  label \"The request failed.\""));
+                    Assert.Equal(0u, HeroData.Instance.GetRoleTimingReward(data.ETimingRewardType.TRT_BaiJiaYan).last_reward_timestamp);
+                    return;
+                }
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
                 Assert.Equal(new[] { "Stamina x30" }, ShownRewards());
                 info = HeroData.Instance.GetRoleTimingReward(data.ETimingRewardType.TRT_BaiJiaYan);

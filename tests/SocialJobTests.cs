@@ -171,7 +171,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
                 Click("041HaoYou(Clone)/tabs/fans");
                 string screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
-                Assert.Contains("/worth  label \"300\"", screen);
+                Assert.Contains("/worth  label \"498\"", screen);
                 Click("041HaoYou(Clone)/tabs/enemy");
                 screen = RunUntil(s => s.Contains("/name  label \"Rival B\""));
                 string row = Row(screen, "041HaoYou_EnemyRes", "name  label \"Rival B\"");
@@ -206,7 +206,7 @@ namespace QuadeNo.Tests
                 Click(Row(screen, "041HaoYou_Res", "name  label \"Rival A\"") + "/detect");
                 screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/ID  label \"ID:20001\"", screen);
-                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"300\"", screen);
+                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"498\"", screen);
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/friend/label  label \"Add friend\"", screen);
 
                 Click("053ChaKanTaRenXinXi(Clone)/friend");
@@ -233,8 +233,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J47: the activity's line opens the ranking list: by fighting power the hero leads, by level
-        /// the hero (level 1) comes fourth behind the three others.
+        /// J47: the activity's line opens the ranking list: by fighting power (the worth) the hero
+        /// (555) comes second behind Rival C (599), by level the hero (level 1) comes fourth behind
+        /// the three others.
         /// </summary>
         [Fact]
         public void RankingListRanksByTheChosenList()
@@ -244,9 +245,11 @@ namespace QuadeNo.Tests
                 Click("lineTop/gonggao");
                 string screen = RunUntil(s => s.Contains("/btnAnchor/btn  button"));
                 Click(Row(screen, "065GengLuGongGao_Res02", "btnAnchor/btn  button") + "/btnAnchor/btn");
-                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 1\"") && s.Contains("layout0/03Name  label \"Rival A\""));
+                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 2\"") && s.Contains("layout0/03Name  label \"Rival A\""));
+                string second = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"2\"");
+                Assert.Contains(second + "/layouts/layout0/03Name  label \"Hero\"", screen);
                 string first = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"1\"");
-                Assert.Contains(first + "/layouts/layout0/03Name  label \"Hero\"", screen);
+                Assert.Contains(first + "/layouts/layout0/03Name  label \"Rival C\"", screen);
 
                 Click("077PaiHangBang(Clone)/tabs/level");
                 screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 4\"") && s.Contains("layout1/03Name  label \"Hero\""));
@@ -437,7 +440,7 @@ namespace QuadeNo.Tests
         {
             ForgetOtherPlayers();
             int httpPort = FreePort();
-            GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
+            GameServerStandIn.GameServer server = Server();
             server.Start(httpPort, FreePort());
             try
             {

@@ -276,7 +276,7 @@ namespace QuadeNo.Tests
         {
             UseShippedFiles();
             int httpPort = FreePort();
-            GameServerStandIn.GameServer server = new GameServerStandIn.GameServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets", "script"));
+            GameServerStandIn.GameServer server = Server();
             server.Start(httpPort, FreePort());
             Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
             Application.LoadLevel(Consts.SCENE_LOADTEXT);
@@ -285,6 +285,14 @@ namespace QuadeNo.Tests
             StandInHost.Command("click startBtn");
             RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
             return new RunningGame(server);
+        }
+
+        /// <summary>The server stand-in with what the built game carries beside its code (the test
+        /// output holds both): the script it serves and the config tables it reads.</summary>
+        public static GameServerStandIn.GameServer Server()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            return new GameServerStandIn.GameServer(Path.Combine(bin, "StreamingAssets", "script"), Path.Combine(bin, "Resources", "configs"));
         }
 
         public class RunningGame : IDisposable

@@ -243,6 +243,88 @@ namespace GameServerStandIn
             return Err.Ok;
         }
 
+        /// <summary>The role's amount of a consumption param.</summary>
+        uint Have(EConsumptionParams param)
+        {
+            switch (param)
+            {
+                case EConsumptionParams.CP_ActionForce: return Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce).current_val;
+                case EConsumptionParams.CP_AuthenticAir: return Recovered(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).current_val;
+                case EConsumptionParams.CP_Prestige: return Int(ERoleIntVars.RV_INT_Prestige);
+                case EConsumptionParams.CP_Coin: return Int(ERoleIntVars.RV_INT_Coin);
+                case EConsumptionParams.CP_Gold: return Int(ERoleIntVars.RV_INT_Gold);
+                case EConsumptionParams.CP_VIPLevel: return VipLevel();
+                case EConsumptionParams.CP_Level: return HeroLevel;
+                case EConsumptionParams.CP_SoulStone: return Int(ERoleIntVars.RV_INT_SoulStone);
+                case EConsumptionParams.CP_LoginDays: return Int(ERoleIntVars.RV_INT_LoginDays);
+            }
+            return 0;
+        }
+
+        /// <summary>The VIP level the role's VIP exp reaches (vip_level.txt).</summary>
+        uint VipLevel()
+        {
+            uint level = 0;
+            foreach (Row row in Tables.Rows("vip_level"))
+            {
+                if (row["NeedMoney"] <= Int(ERoleIntVars.RV_INT_VipExp))
+                    level = row["VIPLevel"];
+            }
+            return level;
+        }
+
+        /// <summary>
+        /// Pays a consumption.txt row, times over: its items (花费道具) and its params (花费参数),
+        /// of which the level, VIP level and login days are requirements, not paid. Returns the error
+        /// code: 20000 + the item lacking, or the code of the param lacking.
+        /// </summary>
+        uint Consume(uint consumptionId, uint times = 1)
+        {
+            Row row = Tables.Find("consumption", consumptionId);
+            if (row == null)
+                return Err.NotFound;
+            foreach (uint[] item in row.Lists("花费道具"))
+            {
+                if (ItemCount(item[0]) < item[1] * times)
+                    return Err.ItemBase + item[0];
+            }
+            foreach (uint[] p in row.Lists("花费参数"))
+            {
+                EConsumptionParams param = (EConsumptionParams)p[0];
+                bool requirement = param == EConsumptionParams.CP_Level || param == EConsumptionParams.CP_VIPLevel || param == EConsumptionParams.CP_LoginDays;
+                if (Have(param) < (requirement ? p[1] : p[1] * times))
+                {
+                    return param == EConsumptionParams.CP_Coin ? Err.NoCoin : param == EConsumptionParams.CP_Gold ? Err.NoGold
+                        : param == EConsumptionParams.CP_ActionForce ? Err.NoStamina : param == EConsumptionParams.CP_AuthenticAir ? Err.NoAuthenticAir
+                        : requirement ? Err.Limit : Err.Failed;
+                }
+            }
+            foreach (uint[] item in row.Lists("花费道具"))
+                TakeItem(item[0], item[1] * times);
+            foreach (uint[] p in row.Lists("花费参数"))
+            {
+                uint n = p[1] * times;
+                switch ((EConsumptionParams)p[0])
+                {
+                    case EConsumptionParams.CP_ActionForce: PayStamina(n); break;
+                    case EConsumptionParams.CP_AuthenticAir: PayAuthenticAir(n); break;
+                    case EConsumptionParams.CP_Prestige: AddInt(ERoleIntVars.RV_INT_Prestige, unchecked((uint)-(int)n)); break;
+                    case EConsumptionParams.CP_SoulStone: AddInt(ERoleIntVars.RV_INT_SoulStone, unchecked((uint)-(int)n)); break;
+                    case EConsumptionParams.CP_Coin: Pay(n, 0); break;
+                    case EConsumptionParams.CP_Gold: Pay(0, n); break;
+                }
+            }
+            return Err.Ok;
+        }
+
+        /// <summary>The first item and its count, and the first param and its value, of a consumption row.</summary>
+        static uint[] ConsumptionItem(uint consumptionId)
+        {
+            Row row = Tables.Find("consumption", consumptionId);
+            List<uint[]> items = row != null ? row.Lists("花费道具") : new List<uint[]>();
+            return items.Count > 0 ? items[0] : new uint[] { 0, 0 };
+        }
+
         #endregion
 
         #region warriors
@@ -450,38 +532,91 @@ namespace GameServerStandIn
 
         #region loot
 
-        /// <summary>Makes a reward of one template (items, equipment, skills, ... by its kind).</summary>
+        /// <summary>Makes a reward of one template: equipment, skills, form books and warriors one
+        /// piece each, the rest (items, boxes, souls, gems, fragments) as a count.</summary>
         PBLootReward Loot(uint templateId, uint num)
         {
-            Template t = Rules.Find(templateId);
             PBLootReward loot = new PBLootReward();
-            for (uint i = 0; t != null && i < num; ++i)
+            for (uint i = 0; i < num; ++i)
             {
-                switch (t.Kind)
+                switch (Tables.ItemType(templateId))
                 {
-                    case Kind.Equip:
+                    case EItemType.IT_Equip:
                         loot.equips.Add(RoleFactory.Equip(account, templateId));
                         continue;
-                    case Kind.Skill:
+                    case EItemType.IT_Skill:
                         loot.skill.Add(RoleFactory.Skill(account, templateId));
                         continue;
-                    case Kind.FormBook:
+                    case EItemType.IT_FormBook:
                         loot.form_book.Add(RoleFactory.FormBook(account, templateId));
                         continue;
-                    case Kind.Warrior:
+                    case EItemType.IT_Card:
                         loot.warrior_cards.Add(RoleFactory.Card(templateId, 1));
                         continue;
                 }
-                break;
-            }
-            if (t == null || t.Kind == Kind.Item || t.Kind == Kind.Box || t.Kind == Kind.Soul || t.Kind == Kind.Gem)
-            {
                 PBTemplateItemLootAward item = new PBTemplateItemLootAward();
                 item.template_id = templateId;
                 item.num = num;
                 loot.template_awards.Add(item);
+                break;
             }
             return loot;
+        }
+
+        /// <summary>A chance out of 10000.</summary>
+        bool Roll(uint chance)
+        {
+            return random.Next(10000) < chance;
+        }
+
+        /// <summary>
+        /// What a loot.txt row gives: each param (its base value plus up to its spread) and each
+        /// item (its count), each at its chance out of 10000, and the entries of its TC lists
+        /// ([item, chance, count]).
+        /// </summary>
+        PBLootReward LootOf(uint lootId)
+        {
+            PBLootReward loot = new PBLootReward();
+            Row row = Tables.Find("loot", lootId);
+            for (int i = 1; row != null && i <= 4; ++i)
+            {
+                string p = "掉落参数" + i;
+                if (row[p + "类型"] != 0 && row[p + "基准值"] != 0 && Roll(row[p + "几率"]))
+                    Rules.AddParam(loot, (EParamAwardType)row[p + "类型"], row[p + "基准值"] + (uint)random.Next((int)row[p + "浮动值"] + 1));
+                string item = "掉落道具" + i;
+                if (row[item + "ID"] != 0 && Roll(row[item + "几率"]))
+                    Merge(loot, Loot(row[item + "ID"], row[item + "最小值"]));
+                foreach (uint[] tc in i <= 3 ? row.Lists("TC库" + i) : new List<uint[]>())
+                {
+                    if (Roll(tc[1]))
+                        Merge(loot, Loot(tc[0], tc[2]));
+                }
+            }
+            return loot;
+        }
+
+        static void Merge(PBLootReward into, PBLootReward from)
+        {
+            into.param_awards.AddRange(from.param_awards);
+            into.template_awards.AddRange(from.template_awards);
+            into.equips.AddRange(from.equips);
+            into.skill.AddRange(from.skill);
+            into.form_book.AddRange(from.form_book);
+            into.warrior_cards.AddRange(from.warrior_cards);
+        }
+
+        /// <summary>Gives experience to the hero and, for each level it reaches, that level's loot
+        /// (level.txt lootId), as the level-up popup lists it.</summary>
+        void GiveHeroExp(uint exp)
+        {
+            List<uint> levels = Rules.AddExp(Hero, exp, Rules.MaxLevel(), Rules.LevelUpExp(Rules.MaxLevel(), Hero.quality));
+            SyncWarrior(Hero);
+            foreach (uint level in levels)
+            {
+                Row row = Tables.Find("level", level);
+                if (row != null)
+                    Give(LootOf(row["lootId"]));
+            }
         }
 
         /// <summary>Gives a reward to the role (with the notices) and returns it for the reply.</summary>
@@ -496,10 +631,7 @@ namespace GameServerStandIn
                     case EParamAwardType.PAT_Prestige: AddInt(ERoleIntVars.RV_INT_Prestige, p.value); break;
                     case EParamAwardType.PAT_SoulStone: AddInt(ERoleIntVars.RV_INT_SoulStone, p.value); break;
                     case EParamAwardType.PAT_VipExp: AddInt(ERoleIntVars.RV_INT_VipExp, p.value); break;
-                    case EParamAwardType.PAT_Exp:
-                        Rules.AddExp(Hero, p.value);
-                        SyncWarrior(Hero);
-                        break;
+                    case EParamAwardType.PAT_Exp: GiveHeroExp(p.value); break;
                     case EParamAwardType.PAT_ActionForce:
                         SetTimed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce).current_val + p.value);
                         break;
@@ -536,19 +668,20 @@ namespace GameServerStandIn
             }
             for (int i = loot.warrior_cards.Count - 1; i >= 0; --i)
             {
-                // A warrior held already comes as its soul instead, or as coins when it has none.
+                // A warrior held already comes as its souls instead (warrior.txt 精华ID and 精华数量),
+                // or as coins when it has none.
                 PBCardWarrior c = loot.warrior_cards[i];
                 if (HasWarrior(c.base_warrior.template_id))
                 {
                     loot.warrior_cards.RemoveAt(i);
-                    uint soul = SoulOf(c.base_warrior.template_id);
-                    if (soul != 0)
+                    Row warrior = Tables.Sub("warrior", c.base_warrior.template_id);
+                    if (warrior != null && warrior["精华ID"] != 0)
                     {
                         PBTemplateItemLootAward s = new PBTemplateItemLootAward();
-                        s.template_id = soul;
-                        s.num = Ids.SoulsPerDuplicate;
+                        s.template_id = warrior["精华ID"];
+                        s.num = warrior["精华数量"];
                         loot.template_awards.Add(s);
-                        GiveItem(soul, s.num);
+                        GiveItem(s.template_id, s.num);
                     }
                     else
                     {
@@ -566,14 +699,11 @@ namespace GameServerStandIn
             return loot;
         }
 
+        /// <summary>The soul item of a warrior (warrior.txt 精华ID), 0 for none.</summary>
         static uint SoulOf(uint warrior)
         {
-            foreach (Template t in Ids.Templates)
-            {
-                if (t.Kind == Kind.Soul && t.Sub == warrior)
-                    return t.Id;
-            }
-            return 0;
+            Row row = Tables.Sub("warrior", warrior);
+            return row != null ? row["精华ID"] : 0;
         }
 
         #endregion

@@ -57,6 +57,8 @@ namespace GameServerStandIn
         uint worldBossAddAttack;
         PBRelyOnCard relyCard;
         uint relyPos;
+        /// <summary>The rival a stage win met for a joust, until the joust is fought.</summary>
+        uint joustRival;
 
         void RegisterFights()
         {
@@ -64,8 +66,6 @@ namespace GameServerStandIn
             On<CGEnterInstanceReq>(req => Send(InstanceFight(req.type, req.id)));
             On<CGInstanceMonsterMopUpReq>(OnMopUp);
             On<CGMapFightStarGiftReq>(OnMapFightStarGift);
-            On<CGInstanceAdventureReq>(OnInstanceAdventure);
-            On<CGClearInstanceAdventureCDReq>(req => { GCClearInstanceAdventureCDAck ack = new GCClearInstanceAdventureCDAck(); ack.error_code = Pay(0, 10); Send(ack); });
             On<CGRelyOnCardListReq>(OnRelyOnCardList);
             On<CGSetRelyOnCardReq>(OnSetRelyOnCard);
             On<CGRelyOnSetFormationReq>(req => { relyPos = req.pos; GCRelyOnSetFormationAck ack = new GCRelyOnSetFormationAck(); ack.err_code = relyCard == null ? Err.NotFound : Err.Ok; Send(ack); });
@@ -85,20 +85,18 @@ namespace GameServerStandIn
             On<CGWorldBossInfosReq>(OnWorldBossInfos);
             On<CGWorldBossAttakInfosReq>(OnWorldBossAttackInfos);
             On<CGWorldBossAttackReq>(OnWorldBossAttack);
-            On<CGWorldBossReviveReq>(req => { GCWorldBossReviveAck ack = new GCWorldBossReviveAck(); ack.err_code = Pay(0, 10); if (ack.err_code == Err.Ok) worldBossNextAttack = 0; Send(ack); });
-            On<CGWorldBossAddAttackReq>(req => { GCWorldBossAddAttackAck ack = new GCWorldBossAddAttackAck(); ack.err_code = Pay(0, 20); if (ack.err_code == Err.Ok) worldBossAddAttack++; Send(ack); });
+            On<CGWorldBossReviveReq>(req => { GCWorldBossReviveAck ack = new GCWorldBossReviveAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossReviveConsumption)); if (ack.err_code == Err.Ok) worldBossNextAttack = 0; Send(ack); });
+            On<CGWorldBossAddAttackReq>(req => { GCWorldBossAddAttackAck ack = new GCWorldBossAddAttackAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossAddAttackConsumption)); if (ack.err_code == Err.Ok) worldBossAddAttack++; Send(ack); });
             On<CGGetWorldBossRoleInfoReq>(req => { GCGetWorldBossRoleInfoAck ack = new GCGetWorldBossRoleInfoAck(); ack.add_attack_num = worldBossAddAttack; ack.next_attack_time = worldBossNextAttack; ack.role_hurt = account.WorldBossMyHurt; Send(ack); });
-            On<CGUseScapegoatBabyReq>(req => { GCUseScapegoatBabyAck ack = new GCUseScapegoatBabyAck(); ack.err_code = Pay(0, 30); Send(ack); });
-            On<CGUnuseScapegoatBabyReq>(req => Send(new GCUnuseScapegoatBabyAck()));
+            On<CGUseScapegoatBabyReq>(req => { GCUseScapegoatBabyAck ack = new GCUseScapegoatBabyAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossScapegoatBabyConsumption)); Send(ack); });
             On<CGScapegoatBabyStateChgReq>(req => { GCScapegoatBabyStateChgAck ack = new GCScapegoatBabyStateChgAck(); ack.state = req.state; ack.next_attack_time = worldBossNextAttack; Send(ack); });
             On<CGWorldBossAttackRolesReq>(OnWorldBossAttackRoles);
-            On<CGBloodFightInfoRefreshReq>(req => { Send(new GCBloodFightInfoRefreshAck()); SyncBloodFight(); });
+            On<CGBloodFightInfoRefreshReq>(req => { SyncBloodFight(); Send(new GCBloodFightInfoRefreshAck()); });
             On<CGBloodFightChooseMonsterReq>(OnBloodFightChooseMonster);
             On<CGBloodFightChooseBuffReq>(OnBloodFightChooseBuff);
             On<CGBloodFightChooseTreasureReq>(OnBloodFightChooseTreasure);
-            On<CGGetBloodFightRankReq>(OnBloodFightRank);
             On<CGBloodFightMopUpReq>(OnBloodFightMopUp);
-            On<CGBloodFightResetReq>(req => { account.BloodFightSpot = 0; account.BloodFightStars = 0; Send(new GCBloodFightResetAck()); SyncBloodFight(); });
+            On<CGBloodFightResetReq>(OnBloodFightReset);
         }
 
         #region the fight rule
@@ -116,6 +114,24 @@ namespace GameServerStandIn
             }
             relyCard = null;
             relyPos = 0;
+            return list;
+        }
+
+        /// <summary>The fighters of a monster.txt row: its warriors at their positions and levels,
+        /// their hp and attack times the strength.</summary>
+        static List<Fighter> MonsterFighters(uint monsterId, uint strength)
+        {
+            List<Fighter> list = new List<Fighter>();
+            Row row = Tables.Find("monster", monsterId);
+            for (int i = 1; row != null && i <= 7; ++i)
+            {
+                if (row["上阵侠客" + i] == 0)
+                    continue;
+                Fighter f = Fighter.Of(RoleFactory.Warrior(row["上阵侠客" + i], row["上阵侠客等级" + i]), 2, row["上阵侠客位置" + i]);
+                f.MaxHp = f.Hp = f.Hp * strength;
+                f.Attack *= strength;
+                list.Add(f);
+            }
             return list;
         }
 
@@ -244,78 +260,99 @@ namespace GameServerStandIn
 
         GCInstanceMonsterAck InstanceFight(uint type, uint id)
         {
+            // A stage of dungeon.txt: its daily wins (击杀次数, with those bought), the stamina of
+            // its consumption (constant 702), its monster, its loot.
             GCInstanceMonsterAck ack = new GCInstanceMonsterAck();
             ack.instance_type = type;
             ack.monster_id = id;
-            Dungeon d = Rules.FindDungeon(id);
+            Row d = Tables.Find("dungeon", id);
             PBInstance inst = InstanceOf(type);
             PBInstanceMonster kills = d != null ? inst.monsters.Find(m => m.id == id) : null;
-            if (d == null || d.Type != type || id > inst.current_instance_object_id)
+            if (d == null || d["关卡类型"] != type || id > inst.current_instance_object_id)
                 ack.error_code = Err.NotFound;
-            else if (kills != null && kills.kill_times >= KillLimit(inst, id))
+            else if (kills != null && kills.kill_times >= KillLimit(inst, d))
                 ack.error_code = Err.Limit;
             else
-                ack.error_code = PayStamina(d.Stamina);
+                ack.error_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_KillInstanceMonsterActionForceCost));
             if (ack.error_code != Err.Ok)
                 return ack;
 
             List<Fighter> mine = MyFighters();
             bool win;
-            ack.fight_procedure = Fight(mine, Me, new List<Fighter> { Fighter.Monster(Ids.DungeonMonsters[d.Id], d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
+            ack.fight_procedure = Fight(mine, Me, MonsterFighters(d["对象ID"], 1), HeroRef(EHeroType.HT_Monster, id), out win);
             PBInstanceStarInfo star = inst.star_infos.Find(s => s.id == id);
             ack.is_first = win && star == null;
             if (win)
             {
-                ack.rewards = Give(DungeonLoot(d));
+                ack.rewards = Give(LootOf(d["掉落ID"]));
                 RecordWin(type, inst, d, mine);
-                MeetExpert();
+                Meet();
             }
             return ack;
         }
 
-        /// <summary>Daily wins allowed on a stage, with those bought.</summary>
-        static uint KillLimit(PBInstance inst, uint id)
+        /// <summary>What a stage win meets, one at most, its notice coming with the fight's answer
+        /// (the client shows it when the fight ends): an expert while the role holds no advice;
+        /// else, on every second win, a rival who jousts, and on the others the travelling shop.</summary>
+        void Meet()
         {
-            PBInstanceMonsterAdditionKillTimes extra = inst.monster_additional_counts.Find(m => m.id == id);
-            return Ids.DailyKills + (extra != null ? extra.additional_kill_times : 0);
+            account.StageWins++;
+            if (MeetExpert())
+                return;
+            if (account.StageWins % 2 == 0)
+            {
+                joustRival = Ids.OtherRoles[account.StageWins / 2 % (uint)Ids.OtherRoles.Length];
+                GCAddJoustRoleNtf ntf = new GCAddJoustRoleNtf();
+                ntf.role_base = BaseInfo(joustRival);
+                ntf.win_coin = JoustCoin(joustRival);
+                Send(ntf);
+            }
+            else
+                MeetNpcShop();
         }
 
-        PBLootReward DungeonLoot(Dungeon d)
+        /// <summary>Coins a joust with the rival is worth.</summary>
+        static uint JoustCoin(uint roleId)
         {
-            PBLootReward loot = Loot(d.DropItem, 1);
-            Rules.AddParam(loot, EParamAwardType.PAT_Coin, d.Coin);
-            Rules.AddParam(loot, EParamAwardType.PAT_Exp, d.Exp);
-            return loot;
+            return Ids.JoustCoinPerLevel * Ids.OtherLevels[Math.Max(0, Array.IndexOf(Ids.OtherRoles, roleId))];
+        }
+
+        /// <summary>Daily wins allowed on a stage, with those bought.</summary>
+        static uint KillLimit(PBInstance inst, Row d)
+        {
+            PBInstanceMonsterAdditionKillTimes extra = inst.monster_additional_counts.Find(m => m.id == d["ID"]);
+            return d["击杀次数"] + (extra != null ? extra.additional_kill_times : 0);
         }
 
         /// <summary>Counts the win, keeps the best stars (3 with no loss, 2 with half left, else 1)
-        /// and opens the next stage after a first win.</summary>
-        void RecordWin(uint type, PBInstance inst, Dungeon d, List<Fighter> mine)
+        /// and opens the next stage of its type after a first win.</summary>
+        void RecordWin(uint type, PBInstance inst, Row d, List<Fighter> mine)
         {
-            PBInstanceMonster kills = inst.monsters.Find(m => m.id == d.Id);
+            uint id = d["ID"];
+            PBInstanceMonster kills = inst.monsters.Find(m => m.id == id);
             if (kills == null)
             {
                 kills = new PBInstanceMonster();
-                kills.id = d.Id;
+                kills.id = id;
                 inst.monsters.Add(kills);
             }
             kills.kill_times++;
             kills.kill_counts++;
-            DailyTargetDone(Ids.DailyTargetWins);
+            DailyTargetDone((uint)EDailyTargetType.EAT_GatesFight_TIMES_15);
             GCSyncMonsterKillTimesNtf k = new GCSyncMonsterKillTimesNtf();
             k.instance_type = type;
-            k.id = d.Id;
+            k.id = id;
             k.kill_times = kills.kill_times;
             Send(k);
 
             int alive = mine.FindAll(f => f.Hp > 0).Count;
             uint stars = alive == mine.Count ? 3u : alive * 2 >= mine.Count ? 2u : 1u;
-            PBInstanceStarInfo star = inst.star_infos.Find(s => s.id == d.Id);
+            PBInstanceStarInfo star = inst.star_infos.Find(s => s.id == id);
             bool first = star == null;
             if (first)
             {
                 star = new PBInstanceStarInfo();
-                star.id = d.Id;
+                star.id = id;
                 inst.star_infos.Add(star);
             }
             if (stars > star.star)
@@ -323,24 +360,18 @@ namespace GameServerStandIn
                 star.star = stars;
                 GCSyncInstanceStarInfoNtf s = new GCSyncInstanceStarInfoNtf();
                 s.instance_type = type;
-                s.id = d.Id;
+                s.id = id;
                 s.star = stars;
                 Send(s);
             }
-            if (first)
+            Row next = Tables.Rows("dungeon").Find(n => n["关卡类型"] == type && n["ID"] > id && n["ID"] > inst.current_instance_object_id);
+            if (first && next != null)
             {
-                foreach (Dungeon next in Ids.Dungeons)
-                {
-                    if (next.Type == type && next.Id > d.Id && next.Id > inst.current_instance_object_id)
-                    {
-                        inst.current_instance_object_id = next.Id;
-                        GCSyncCurrentInstanceObjectIdNtf c = new GCSyncCurrentInstanceObjectIdNtf();
-                        c.instance_type = type;
-                        c.current_instance_object_id = next.Id;
-                        Send(c);
-                        break;
-                    }
-                }
+                inst.current_instance_object_id = next["ID"];
+                GCSyncCurrentInstanceObjectIdNtf c = new GCSyncCurrentInstanceObjectIdNtf();
+                c.instance_type = type;
+                c.current_instance_object_id = next["ID"];
+                Send(c);
             }
         }
 
@@ -348,24 +379,24 @@ namespace GameServerStandIn
         {
             GCInstanceMonsterMopUpAck ack = new GCInstanceMonsterMopUpAck();
             ack.instance_type = req.instance_type;
-            Dungeon d = Rules.FindDungeon(req.id);
+            Row d = Tables.Find("dungeon", req.id);
             PBInstance inst = InstanceOf(req.instance_type);
             PBInstanceMonster kills = inst.monsters.Find(m => m.id == req.id);
             if (d == null || !inst.star_infos.Exists(s => s.id == req.id))
                 ack.error_code = Err.NotFound;
-            else if (kills != null && kills.kill_times >= KillLimit(inst, req.id))
+            else if (kills != null && kills.kill_times >= KillLimit(inst, d))
                 ack.error_code = Err.Limit;
             else
             {
                 List<Fighter> mine = MyFighters();
                 bool win;
-                Fight(mine, Me, new List<Fighter> { Fighter.Monster(Ids.DungeonMonsters[d.Id], d.Level, d.Hp, d.Attack, 1) }, HeroRef(EHeroType.HT_Monster, d.Id), out win);
+                Fight(mine, Me, MonsterFighters(d["对象ID"], 1), HeroRef(EHeroType.HT_Monster, req.id), out win);
                 // 901: too weak to sweep this stage.
-                ack.error_code = win ? PayStamina(d.Stamina) : 901u;
+                ack.error_code = win ? Consume(Tables.Constant(EServerIntegerConstants.SIC_KillInstanceMonsterActionForceCost)) : 901u;
                 if (ack.error_code == Err.Ok)
                 {
                     ack.win = true;
-                    ack.rewards = Give(DungeonLoot(d));
+                    ack.rewards = Give(LootOf(d["掉落ID"]));
                     RecordWin(req.instance_type, inst, d, mine);
                 }
             }
@@ -374,7 +405,9 @@ namespace GameServerStandIn
 
         void OnMapFightStarGift(CGMapFightStarGiftReq req)
         {
-            // gift_id = map * 10000 + type * 100 + idx; box idx needs 3 * (idx + 1) stars on the map.
+            // gift_id = map * 10000 + type * 100 + idx: the idx-th chest of the main dungeon's
+            // dungeon_main.txt row (普通宝箱 for normal stages, 精英宝箱 for hard ones), a [loot,
+            // stars] pair, opens once its stages of that type hold the stars.
             GCMapFightStarGiftAck ack = new GCMapFightStarGiftAck();
             ack.gift_id = req.gift_id;
             uint map = req.gift_id / 10000, type = req.gift_id / 100 % 100, idx = req.gift_id % 100;
@@ -382,38 +415,26 @@ namespace GameServerStandIn
             uint stars = 0;
             foreach (PBInstanceStarInfo s in inst.star_infos)
             {
-                Dungeon d = Rules.FindDungeon(s.id);
-                if (d != null && d.MapId == map)
+                Row d = Tables.Find("dungeon", s.id);
+                if (d != null && d["dungeonMainId"] == map)
                     stars += s.star;
             }
-            if (inst.rewarded_gift.Contains(req.gift_id))
+            Row main = Tables.Find("dungeon_main", map);
+            List<uint[]> chests = main == null || type > 2 ? new List<uint[]>() : main.Lists(type == 2 ? "精英宝箱" : "普通宝箱");
+            if (idx >= chests.Count)
+                ack.err_code = Err.NotFound;
+            else if (inst.rewarded_gift.Contains(req.gift_id))
                 ack.err_code = Err.Limit;
-            else if (stars < 3 * (idx + 1))
+            else if (stars < chests[(int)idx][1])
                 ack.err_code = Err.Failed;
             else
             {
                 inst.rewarded_gift.Add(req.gift_id);
-                PBLootReward loot = Rules.ParamLoot(EParamAwardType.PAT_Coin, 1000 * (idx + 1));
-                Rules.AddParam(loot, EParamAwardType.PAT_Gold, 10 * (idx + 1));
-                ack.loot_reward = Give(loot);
+                ack.loot_reward = Give(LootOf(chests[(int)idx][0]));
                 GCMapFightStarGiftNtf ntf = new GCMapFightStarGiftNtf();
                 ntf.gift_id = req.gift_id;
                 Send(ntf);
             }
-            Send(ack);
-        }
-
-        void OnInstanceAdventure(CGInstanceAdventureReq req)
-        {
-            // An adventure at a cleared stage: costs 2 energy, gives the stage's coins.
-            GCInstanceAdventureAck ack = new GCInstanceAdventureAck();
-            Dungeon d = Rules.FindDungeon(req.id);
-            if (d == null || !InstanceOf(d.Type).star_infos.Exists(s => s.id == req.id))
-                ack.error_code = Err.NotFound;
-            else
-                ack.error_code = PayAuthenticAir(2);
-            if (ack.error_code == Err.Ok)
-                ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, d.Coin));
             Send(ack);
         }
 
@@ -467,26 +488,39 @@ namespace GameServerStandIn
 
         void OnRoleJoust(CGRoleJoustReq req)
         {
-            // An all-out joust costs 10 gold and hits half again as hard.
+            // The joust with the rival a stage win met: all out it costs the consumption of
+            // constant 709 and hits half again as hard; a win gives the coins its notice named.
             GCRoleJoustAck ack = new GCRoleJoustAck();
-            ack.err_code = req.add_attack_rate ? Pay(0, 10) : Err.Ok;
+            if (joustRival == 0)
+                ack.err_code = Err.NotFound;
+            else if (req.add_attack_rate)
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_InstanceJoustAddAttackConsumption));
             if (ack.err_code == Err.Ok)
             {
                 bool win;
-                ack.procedure = RoleFight(Ids.OtherRoles[0], req.add_attack_rate ? 150u : 100u, out win);
+                ack.procedure = RoleFight(joustRival, req.add_attack_rate ? 150u : 100u, out win);
                 if (win)
-                    ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Prestige, 10));
+                    ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, JoustCoin(joustRival)));
+                joustRival = 0;
             }
             Send(ack);
         }
 
         void OnCounterAttack(CGRoleCounterAttackReq req)
         {
+            // The counter-attack on a rival whose joust the role lost (its system message): a win
+            // takes back the coins that joust took.
             GCRoleCounterAttackAck ack = new GCRoleCounterAttackAck();
-            bool win;
-            ack.procedure = RoleFight(req.hero != null ? req.hero.id : Ids.OtherRoles[0], 100, out win);
-            if (win)
-                ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 500));
+            uint rival = req.hero != null ? req.hero.id : 0;
+            if (!IsOther(rival))
+                ack.err_code = Err.NotFound;
+            else
+            {
+                bool win;
+                ack.procedure = RoleFight(rival, 100, out win);
+                if (win)
+                    ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, JoustCoin(rival)));
+            }
             Send(ack);
         }
 
@@ -504,11 +538,10 @@ namespace GameServerStandIn
         {
             GCRobAck ack = new GCRobAck();
             ack.template_id = req.template_id;
-            Template t = Rules.Find(req.template_id);
-            if (t == null || t.Kind != Kind.Fragment)
+            if (Tables.ItemType(req.template_id) != EItemType.IT_EquipFragment)
                 ack.err_code = Err.NotFound;
             else
-                ack.err_code = PayAuthenticAir(2);
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_BookFragmentSnatchAuthenticAirCost));
             if (ack.err_code == Err.Ok)
             {
                 bool win;
@@ -525,17 +558,17 @@ namespace GameServerStandIn
 
         void OnFragmentCompose(CGFragmentComposeReq req)
         {
-            // equality_id is the fragments' equality flag, the item they make (item config);
-            // enough of them make the item.
+            // equality_id is the fragments' equality flag (item.txt 同等ID); as many of them as
+            // their 合成数量 make the item of their 子表ID.
             GCFragmentComposeAck ack = new GCFragmentComposeAck();
             ack.equality_id = req.equality_id;
-            Template t = Array.Find(Ids.Templates, f => f.Kind == Kind.Fragment && f.Sub == req.equality_id);
-            if (t == null || t.Kind != Kind.Fragment)
+            Row t = Tables.Rows("item").Find(i => (EItemType)i["物品类型"] == EItemType.IT_EquipFragment && i["同等ID"] == req.equality_id);
+            if (t == null)
                 ack.err_code = Err.NotFound;
             else
-                ack.err_code = TakeItem(t.Id, Ids.FragmentsPerCompose);
+                ack.err_code = TakeItem(t["ID"], t["合成数量"]);
             if (ack.err_code == Err.Ok)
-                ack.reward = Give(Loot(t.Sub, 1));
+                ack.reward = Give(Loot(t["子表ID"], 1));
             Send(ack);
         }
 
@@ -580,10 +613,10 @@ namespace GameServerStandIn
 
         void OnSwordArenaChallenge(CGSwordArenaChallengeReq req)
         {
-            // A challenge costs 2 energy; a win takes the rival's rank if it is better and gives
-            // 10 arena points.
+            // A challenge costs the consumption of constant 905; a win takes the rival's rank if
+            // it is better and gives 10 arena points.
             GCSwordArenaChallengeAck ack = new GCSwordArenaChallengeAck();
-            ack.err_code = PayAuthenticAir(2);
+            ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_SwordArenaChallengeAuthenticAirCost));
             if (ack.err_code == Err.Ok)
             {
                 // The client counts today's attempts left from this daily var.
@@ -612,7 +645,8 @@ namespace GameServerStandIn
         void OnWrestSlot(CGWrestSlotReq req)
         {
             // The slots are WrestSlotConfig ids 1..3; the client keeps the first as the safe area,
-            // where nobody is listed. The others are held by rivals, or by me once I won one.
+            // where nobody is listed. The others are held by rivals, or by me once I won one. The
+            // reward is what the role has earned in the slots in all.
             GCWrestSlotAck ack = new GCWrestSlotAck();
             for (uint i = 2; i <= 3; ++i)
             {
@@ -621,6 +655,8 @@ namespace GameServerStandIn
                 unit.role_id = account.WrestSlotHeld == unit.id ? Ids.RoleId : Ids.OtherRoles[i - 2];
                 ack.info.Add(unit);
             }
+            if (account.WrestSlotEarned > 0)
+                ack.loot_reward = Rules.ParamLoot(EParamAwardType.PAT_Coin, account.WrestSlotEarned);
             Send(ack);
         }
 
@@ -635,8 +671,7 @@ namespace GameServerStandIn
             else
             {
                 // The client counts today's challenges left from this daily var.
-                PBDailyRoleVar used = Role.properties.daily_vars.Find(v => v.id == (uint)ERoleDailyVars.RV_DAILY_WrestSlotTime);
-                SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotTime, (used != null && used.last_reset_timestamp >= Rules.TodayStart() ? used.val : 0) + 1);
+                SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotTime, Daily(ERoleDailyVars.RV_DAILY_WrestSlotTime) + 1);
                 bool win;
                 ack.fight_procedure = RoleFight(Ids.OtherRoles[i - 2], 100, out win);
                 if (win)
@@ -651,18 +686,26 @@ namespace GameServerStandIn
 
         void OnLeaveWrestSlot(CGLeaveWrestSlotReq req)
         {
-            // Leaving pays 10 coins a second held, at least 100.
+            // Leaving pays the slot's income (the loot of its wrest_slot.txt 收益值, times its 倍率)
+            // for each minute begun there; the notice tells that the slot has no holder now.
             GCLeaveWrestSlotAck ack = new GCLeaveWrestSlotAck();
-            if (account.WrestSlotHeld == 0 || account.WrestSlotHeld != req.id)
+            Row slot = Tables.Find("wrest_slot", req.id);
+            if (account.WrestSlotHeld == 0 || account.WrestSlotHeld != req.id || slot == null)
                 ack.err_code = Err.NotFound;
             Send(ack);
             if (ack.err_code == Err.Ok)
             {
                 GCWrestSlotRewardNtf ntf = new GCWrestSlotRewardNtf();
                 ntf.id = req.id;
-                ntf.role_id = Ids.RoleId;
                 ntf.active_time = Rules.Now() - account.WrestSlotSince;
-                ntf.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Math.Max(100, 10 * ntf.active_time)));
+                PBLootReward loot = LootOf(slot["收益值"]);
+                foreach (PBParamLootAward p in loot.param_awards)
+                {
+                    p.value *= slot["倍率"] * Math.Max(1, (ntf.active_time + 59) / 60);
+                    if (p.param_award_type == (uint)EParamAwardType.PAT_Coin)
+                        account.WrestSlotEarned += p.value;
+                }
+                ntf.loot_reward = Give(loot);
                 account.WrestSlotHeld = 0;
                 Send(ntf);
             }
@@ -672,10 +715,16 @@ namespace GameServerStandIn
 
         #region world boss
 
+        /// <summary>The world boss's monster (world_boss.txt 怪物ID).</summary>
+        static uint WorldBossId()
+        {
+            return Tables.Rows("world_boss")[0].Numbers("怪物ID")[0];
+        }
+
         void OnWorldBossInfos(CGWorldBossInfosReq req)
         {
             GCWorldBossInfosAck ack = new GCWorldBossInfosAck();
-            ack.boss_id = Ids.WorldBossId;
+            ack.boss_id = WorldBossId();
             ack.blood = account.WorldBossHp;
             ack.max_blood = Ids.WorldBossHp;
             ack.count = 1;
@@ -685,7 +734,7 @@ namespace GameServerStandIn
         void OnWorldBossAttackInfos(CGWorldBossAttakInfosReq req)
         {
             GCWorldBossAttakInfosAck ack = new GCWorldBossAttakInfosAck();
-            ack.boss_id = Ids.WorldBossId;
+            ack.boss_id = WorldBossId();
             ack.my_hurt = account.WorldBossMyHurt;
             if (account.WorldBossMyHurt > 0)
             {
@@ -701,7 +750,7 @@ namespace GameServerStandIn
         {
             // One attack a minute (revive clears the wait); each bought "add attack" adds 20%.
             GCWorldBossAttackAck ack = new GCWorldBossAttackAck();
-            ack.boss_id = Ids.WorldBossId;
+            ack.boss_id = WorldBossId();
             if (account.WorldBossHp == 0)
                 ack.err_code = Err.Limit;
             else if (Rules.Now() < worldBossNextAttack)
@@ -711,9 +760,11 @@ namespace GameServerStandIn
                 List<Fighter> mine = MyFighters();
                 foreach (Fighter f in mine)
                     f.Attack = f.Attack * (100 + 20 * worldBossAddAttack) / 100;
-                Fighter boss = Fighter.Monster(Ids.WorldBossId, 30, account.WorldBossHp, Ids.WorldBossAttack, 1);
+                Fighter boss = MonsterFighters(WorldBossId(), 1)[0];
+                boss.MaxHp = boss.Hp = account.WorldBossHp;
+                boss.Attack = Ids.WorldBossAttack;
                 bool win;
-                ack.fight_procedure = Fight(mine, Me, new List<Fighter> { boss }, HeroRef(EHeroType.HT_Monster, Ids.WorldBossId), out win);
+                ack.fight_procedure = Fight(mine, Me, new List<Fighter> { boss }, HeroRef(EHeroType.HT_Monster, WorldBossId()), out win);
                 ack.this_hurt = account.WorldBossHp - boss.Hp;
                 account.WorldBossHp = boss.Hp;
                 account.WorldBossMyHurt += ack.this_hurt;
@@ -724,7 +775,7 @@ namespace GameServerStandIn
                 if (account.WorldBossHp == 0)
                 {
                     CGWorldBossLastHurtNtf last = new CGWorldBossLastHurtNtf();
-                    last.boss_id = Ids.WorldBossId;
+                    last.boss_id = WorldBossId();
                     last.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Gold, 100));
                     Send(ack);
                     Send(last);
@@ -755,104 +806,179 @@ namespace GameServerStandIn
 
         #region blood fight
 
-        void SyncBloodFight()
+        /// <summary>The spot of blood_fight.txt the role stands at (null past the last).</summary>
+        Row BloodFightSpot()
         {
-            // The three monsters on offer: each slot's star factor is the stars its win gives.
-            SetInts((uint)ERoleIntVars.RV_INT_BloodFightSpot, account.BloodFightSpot,
-                (uint)ERoleIntVars.RV_INT_BloodFightCurrentStars, account.BloodFightStars,
-                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor1, 1,
-                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor2, 2,
-                (uint)ERoleIntVars.RV_INT_BloodFightMonsterStarFactor3, 3);
+            return Tables.Find("blood_fight", account.BloodFightSpot);
         }
 
-        /// <summary>Monster of difficulty index (1..3) at the current spot: the warrior of the blood
-        /// fight's monster (MonsterConfig id), stronger by spot and difficulty.</summary>
-        Fighter BloodFightMonster(uint index)
+        /// <summary>Today's runs ended and the runs a day has (vip_control.txt, the row of
+        /// VCT_BloodFight for the role's VIP level).</summary>
+        uint BloodFightRunsLeft()
         {
-            uint spot = account.BloodFightSpot + 1;
-            return Fighter.Monster(Ids.DungeonMonsters[Ids.BloodFightMonster], spot, 200 * spot * index, 30 * spot * index, 1);
+            Row row = null;
+            foreach (Row r in Tables.Rows("vip_control"))
+            {
+                if (r["controlType"] == (uint)EVIPControlType.VCT_BloodFight && r["vipLevel"] <= VipLevel() && (row == null || r["vipLevel"] > row["vipLevel"]))
+                    row = r;
+            }
+            uint runs = row != null ? row["param"] : 0;
+            uint used = Int(ERoleIntVars.RV_INT_BloodFightTimestamp) >= Rules.TodayStart() ? Int(ERoleIntVars.RV_INT_BloodFightTimes) : 0;
+            return runs > used ? runs - used : 0;
+        }
+
+        /// <summary>
+        /// Sends the ladder as the client shows it: the spot and the stars; at a monster spot
+        /// (类型 1) its three difficulties, whose star factor is the stars its win multiplies; at a
+        /// buff spot (类型 2) three buffs of fight_buff.txt from its 子表ID on, for 3, 6 and 9
+        /// stars; yesterday's best spot, up to which the sweep goes. The role starts with the whole
+        /// ladder as yesterday's best.
+        /// </summary>
+        void SyncBloodFight()
+        {
+            Row spot = BloodFightSpot();
+            bool monster = spot != null && spot["类型"] == 1 && Int(ERoleIntVars.RV_INT_BloodFightDead) == 0;
+            List<uint> values = new List<uint>
+            {
+                (uint)ERoleIntVars.RV_INT_BloodFightSpot, account.BloodFightSpot,
+                (uint)ERoleIntVars.RV_INT_BloodFightCurrentStars, account.BloodFightStars,
+                (uint)ERoleIntVars.RV_INT_BloodFightYestodayBestSpots, (uint)Tables.Rows("blood_fight").Count,
+            };
+            ERoleIntVars[] factors = { ERoleIntVars.RV_INT_BloodFightMonsterStarFactor1, ERoleIntVars.RV_INT_BloodFightMonsterStarFactor2, ERoleIntVars.RV_INT_BloodFightMonsterStarFactor3 };
+            ERoleIntVars[] buffs = { ERoleIntVars.RV_INT_BloodFightBuff1, ERoleIntVars.RV_INT_BloodFightBuff2, ERoleIntVars.RV_INT_BloodFightBuff3 };
+            ERoleIntVars[] demands = { ERoleIntVars.RV_INT_BloodFightBuff1DemandStar, ERoleIntVars.RV_INT_BloodFightBuff2DemandStar, ERoleIntVars.RV_INT_BloodFightBuff3DemandStar };
+            for (uint i = 0; i < 3; ++i)
+            {
+                bool buff = spot != null && spot["类型"] == 2 && Tables.Find("fight_buff", spot["子表ID"] + i) != null;
+                values.AddRange(new[] { (uint)factors[i], monster ? i + 1 : 0, (uint)buffs[i], buff ? spot["子表ID"] + i : 0, (uint)demands[i], buff ? 3 * (i + 1) : 0 });
+            }
+            SetInts(values.ToArray());
+        }
+
+        /// <summary>Moves past the spot just taken: today's best is kept, and a treasure spot
+        /// that comes next is told with its loot.</summary>
+        void NextBloodFightSpot()
+        {
+            if (account.BloodFightSpot > Int(ERoleIntVars.RV_INT_BloodFightTodayBestSpots))
+                SetInts((uint)ERoleIntVars.RV_INT_BloodFightTodayBestSpots, account.BloodFightSpot);
+            account.BloodFightSpot++;
+            Row spot = BloodFightSpot();
+            if (spot != null && spot["类型"] == 3)
+            {
+                account.BloodFightTreasure = LootOf(spot["子表ID"]);
+                Send(new GCBloodFightTreasureNtf { reward = account.BloodFightTreasure });
+            }
+        }
+
+        /// <summary>A lost fight ends the run and uses one of the day's runs.</summary>
+        void EndBloodFightRun()
+        {
+            uint used = Int(ERoleIntVars.RV_INT_BloodFightTimestamp) >= Rules.TodayStart() ? Int(ERoleIntVars.RV_INT_BloodFightTimes) : 0;
+            SetInts((uint)ERoleIntVars.RV_INT_BloodFightTimes, used + 1, (uint)ERoleIntVars.RV_INT_BloodFightTimestamp, Rules.Now(),
+                (uint)ERoleIntVars.RV_INT_BloodFightDead, 1);
+            SyncBloodFight();
+            Send(new GCBloodFightForceQuitNtf());
+        }
+
+        /// <summary>The fight at a monster spot: its monster.txt row, its hp and attack times the
+        /// difficulty.</summary>
+        PBFightProcedure BloodFight(uint index, out bool win)
+        {
+            Row spot = BloodFightSpot();
+            return Fight(MyFighters(), Me, MonsterFighters(spot["子表ID"], index), HeroRef(EHeroType.HT_Monster, spot["子表ID"]), out win);
         }
 
         void OnBloodFightChooseMonster(CGBloodFightChooseMonsterReq req)
         {
             // A win gives the fight's stars times the difficulty (1..3), as the result screen shows
-            // them; a loss ends the run.
+            // them, and 200 coins a difficulty; a loss ends the run.
             GCBloodFightChooseMonsterAck ack = new GCBloodFightChooseMonsterAck();
-            if (req.index < 1 || req.index > 3)
+            Row spot = BloodFightSpot();
+            if (req.index < 1 || req.index > 3 || spot == null || spot["类型"] != 1 || Int(ERoleIntVars.RV_INT_BloodFightDead) != 0)
                 ack.err_code = Err.NotFound;
+            else if (BloodFightRunsLeft() == 0)
+                ack.err_code = Err.Limit;
             else
             {
                 bool win;
-                ack.fight_procedure = Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(req.index) }, HeroRef(EHeroType.HT_Monster, Ids.BloodFightMonster), out win);
+                ack.fight_procedure = BloodFight(req.index, out win);
                 ack.factor = req.index;
                 if (win)
                 {
-                    account.BloodFightSpot++;
                     ack.stars = FightStars(ack.fight_procedure) * req.index;
                     account.BloodFightStars += ack.stars;
                     ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 200 * req.index));
+                    NextBloodFightSpot();
+                    SyncBloodFight();
                 }
+                else
+                    EndBloodFightRun();
                 ack.pos = account.BloodFightSpot;
-                SyncBloodFight();
-                if (!win)
-                    Send(new GCBloodFightForceQuitNtf());
             }
             Send(ack);
         }
 
         void OnBloodFightChooseBuff(CGBloodFightChooseBuffReq req)
         {
-            // Buff index 1..3 costs 3, 6 or 9 stars.
+            // At a buff spot one of its buffs is bought with its stars, and the run goes on.
             GCBloodFightChooseBuffAck ack = new GCBloodFightChooseBuffAck();
             ack.index = req.index;
+            Row spot = BloodFightSpot();
+            uint buff = spot != null && spot["类型"] == 2 && req.index >= 1 && req.index <= 3 ? spot["子表ID"] + req.index - 1 : 0;
             uint cost = 3 * req.index;
-            if (req.index < 1 || req.index > 3)
+            if (buff == 0 || Tables.Find("fight_buff", buff) == null)
                 ack.err_code = Err.NotFound;
             else if (account.BloodFightStars < cost)
                 ack.err_code = Err.Failed;
             else
             {
                 account.BloodFightStars -= cost;
-                ack.chosen_buff = req.index;
+                ack.chosen_buff = buff;
                 ack.consume_stars = cost;
                 if (Role.blood_fight_buff_infos == null)
                     Role.blood_fight_buff_infos = new PBBloodFightBuffInfos();
-                Role.blood_fight_buff_infos.buffs.Add(req.index);
+                Role.blood_fight_buff_infos.buffs.Add(buff);
+                NextBloodFightSpot();
+                SyncBloodFight();
                 GCBloodFightBuffInfosChangeNtf ntf = new GCBloodFightBuffInfosChangeNtf();
                 ntf.infos = Role.blood_fight_buff_infos;
                 Send(ntf);
-                SyncBloodFight();
             }
             Send(ack);
         }
 
         void OnBloodFightChooseTreasure(CGBloodFightChooseTreasureReq req)
         {
-            // Handing in the treasure turns every star into 100 coins.
+            // At a treasure spot its loot (the spot's 子表ID) is handed in, and the run goes on.
             GCBloodFightChooseTreasureAck ack = new GCBloodFightChooseTreasureAck();
-            if (account.BloodFightStars == 0)
+            if (account.BloodFightTreasure == null)
                 ack.err_code = Err.Failed;
             else
             {
-                ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 100 * account.BloodFightStars));
-                account.BloodFightStars = 0;
+                ack.rewards = Give(account.BloodFightTreasure);
+                account.BloodFightTreasure = null;
+                NextBloodFightSpot();
                 SyncBloodFight();
             }
             Send(ack);
         }
 
-        void OnBloodFightRank(CGGetBloodFightRankReq req)
+        void OnBloodFightReset(CGBloodFightResetReq req)
         {
-            GCGetBloodFightRankAck ack = new GCGetBloodFightRankAck();
-            ack.type = req.type;
-            PBBloodFightRankItem me = new PBBloodFightRankItem();
-            me.role_id = Ids.RoleId;
-            me.level = HeroLevel;
-            me.nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
-            me.final_spot = account.BloodFightSpot;
-            me.final_stars = account.BloodFightStars;
-            me.timestamp = Rules.Now();
-            ack.rank.Add(me);
+            // A new run from the first spot, while the day has runs left; the values go before
+            // the answer, which redraws the ladder from them.
+            GCBloodFightResetAck ack = new GCBloodFightResetAck();
+            if (BloodFightRunsLeft() == 0)
+                ack.error_code = Err.Limit;
+            else
+            {
+                account.BloodFightSpot = 1;
+                account.BloodFightStars = 0;
+                account.BloodFightTreasure = null;
+                Role.blood_fight_buff_infos = new PBBloodFightBuffInfos();
+                SetInts((uint)ERoleIntVars.RV_INT_BloodFightDead, 0);
+                SyncBloodFight();
+            }
             Send(ack);
         }
 
@@ -866,19 +992,36 @@ namespace GameServerStandIn
 
         void OnBloodFightMopUp(CGBloodFightMopUpReq req)
         {
-            // Sweeps the next spot at difficulty 1.
+            // Sweeps the spot, up to yesterday's best: a monster at difficulty 1, or a treasure
+            // handed in (a buff spot is chosen on the ladder).
             GCBloodFightMopUpAck ack = new GCBloodFightMopUpAck();
-            bool win;
-            Fight(MyFighters(), Me, new List<Fighter> { BloodFightMonster(1) }, HeroRef(EHeroType.HT_Monster, Ids.BloodFightMonster), out win);
-            ack.win = win;
-            ack.factor = 1;
-            if (win)
+            Row spot = BloodFightSpot();
+            if (spot == null || spot["类型"] == 2 || account.BloodFightSpot > Tables.Rows("blood_fight").Count || Int(ERoleIntVars.RV_INT_BloodFightDead) != 0)
+                ack.error_code = Err.NotFound;
+            else if (spot["类型"] == 3)
             {
-                account.BloodFightSpot++;
-                account.BloodFightStars++;
-                ack.stars = 1;
-                ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 200));
+                ack.win = true;
+                ack.rewards = Give(account.BloodFightTreasure ?? LootOf(spot["子表ID"]));
+                account.BloodFightTreasure = null;
+                NextBloodFightSpot();
                 SyncBloodFight();
+            }
+            else
+            {
+                bool win;
+                PBFightProcedure proc = BloodFight(1, out win);
+                ack.win = win;
+                ack.factor = 1;
+                if (win)
+                {
+                    ack.stars = FightStars(proc);
+                    account.BloodFightStars += ack.stars;
+                    ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 200));
+                    NextBloodFightSpot();
+                    SyncBloodFight();
+                }
+                else
+                    EndBloodFightRun();
             }
             Send(ack);
         }

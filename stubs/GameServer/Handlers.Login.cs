@@ -29,7 +29,6 @@ namespace GameServerStandIn
             // No make-up gift and no dated gift here; the replies end the client's wait for them.
             On<CGCheckCurrentGmMakingUpGiftReq>(req => Send(new GCCheckCurrentGmMakingUpGiftAck()));
             On<CGGetDateGiftInfoReq>(req => Send(new GCGetDateGiftInfoAck()));
-            On<CGSetAuthStateReq>(req => SetInts((uint)ERoleIntVars.RV_INT_AuthState, req.state));
         }
 
         void OnLogin(CGLoginReq req)
@@ -42,9 +41,9 @@ namespace GameServerStandIn
 
         void OnRelogin(CGReloginReq req)
         {
-            // One account: any session given out here is this one's.
+            // One account: any session given out here is this one's, with or without its role (the
+            // role scene asks for the role list next).
             GCReloginAck ack = new GCReloginAck();
-            ack.err_code = account.HasRole ? Err.Ok : Err.NotFound;
             ack.relogin_session = Session;
             Send(ack);
         }
@@ -120,8 +119,8 @@ namespace GameServerStandIn
                 Recovered(ERoleTimedRecoverVars.RV_TIMED_ActionForce);
                 Recovered(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir);
                 // Logging in meets the day's login target.
-                if (Role.dailytarget_infos.units.Find(u => u.type == Ids.DailyTargetLogin) == null)
-                    Role.dailytarget_infos.units.Add(new PBDailyTargetUnit { type = Ids.DailyTargetLogin, done_times = 1 });
+                if (Role.dailytarget_infos.units.Find(u => u.type == (uint)EDailyTargetType.EAT_DailyLogin_Times) == null)
+                    Role.dailytarget_infos.units.Add(new PBDailyTargetUnit { type = (uint)EDailyTargetType.EAT_DailyLogin_Times, done_times = 1 });
                 ack.role = Role;
             }
             Send(ack);
@@ -160,7 +159,8 @@ namespace GameServerStandIn
             GCThirtyDaySignInInfoAck ack = new GCThirtyDaySignInInfoAck();
             ack.have_get_num = (uint)account.ThirtyDayDays.Count;
             ack.today_get_flag = ThirtyDayTakenToday() ? 1u : 0u;
-            ack.refresh_time = Rules.TodayStart() + 86400;
+            // The sign-in day this info stands for (the client asks again once it is past).
+            ack.refresh_time = Rules.TodayStart();
             Send(ack);
         }
 
@@ -181,7 +181,7 @@ namespace GameServerStandIn
         }
 
         /// <summary>Invited players at or above the level (type 1); none has recharged (type 2).</summary>
-        uint InviteProgress(uint type, uint condition)
+        static uint InviteProgress(uint type, uint condition)
         {
             uint num = 0;
             foreach (uint level in Ids.InviteeLevels)
@@ -192,14 +192,15 @@ namespace GameServerStandIn
 
         void OnGetInvite(CGGetInviteReq req)
         {
-            // Each reward's key (level or amount) with the invited players who have reached it.
+            // Each reward's key (level or amount) with the invited players who have reached it
+            // (invite_reward.txt).
             GCGetInviteNtf ntf = new GCGetInviteNtf();
-            for (int i = 0; i < Ids.InviteRewards.GetLength(0); ++i)
+            foreach (Row row in Tables.Rows("invite_reward"))
             {
                 PBClientInvite info = new PBClientInvite();
-                info.key = Ids.InviteRewards[i, 2];
-                info.num = InviteProgress(Ids.InviteRewards[i, 1], info.key);
-                (Ids.InviteRewards[i, 1] == 1 ? ntf.level_info : ntf.recharge_info).Add(info);
+                info.key = row["condition"];
+                info.num = InviteProgress(row["type"], info.key);
+                (row["type"] == 1 ? ntf.level_info : ntf.recharge_info).Add(info);
             }
             ntf.have_get_rewards.AddRange(account.InviteRewardsGot);
             Send(ntf);
@@ -208,17 +209,15 @@ namespace GameServerStandIn
         void OnGetInviteReward(CGGetInviteRewardReq req)
         {
             GCGetInviteRewardAck ack = new GCGetInviteRewardAck();
-            int i = 0;
-            while (i < Ids.InviteRewards.GetLength(0) && Ids.InviteRewards[i, 0] != req.templ_id)
-                ++i;
-            if (i == Ids.InviteRewards.GetLength(0) || InviteProgress(Ids.InviteRewards[i, 1], Ids.InviteRewards[i, 2]) < Ids.InviteRewards[i, 3])
+            Row row = Tables.Find("invite_reward", req.templ_id);
+            if (row == null || InviteProgress(row["type"], row["condition"]) < row["num"])
                 ack.err_code = Err.Failed;
             else if (account.InviteRewardsGot.Contains(req.templ_id))
                 ack.err_code = Err.Limit;
             else
             {
                 account.InviteRewardsGot.Add(req.templ_id);
-                ack.loot = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.InviteRewards[i, 4]));
+                ack.loot = Give(LootOf(row["loot"]));
             }
             Send(ack);
             if (ack.err_code == 0)

@@ -59,39 +59,50 @@ namespace GameServerStandIn
 
         void OnGetGift(CGGetGiftReq req)
         {
-            // Each gift pack once; the free one costs nothing.
+            // Each gift pack (gift.txt) once, for its consumption row (its price, and the level,
+            // VIP level or login days it asks), giving its loot.
             GCGetGiftAck ack = new GCGetGiftAck();
             ack.id = req.id;
-            Offer o = Rules.FindOffer(Ids.Gifts, req.id);
-            if (o == null)
+            Row gift = Tables.Find("gift", req.id);
+            if (gift == null)
                 ack.err_code = Err.NotFound;
             else if (Role.have_buy_gift_ids.have_buy_gift_id.Contains(req.id))
                 ack.err_code = Err.Limit;
             else
-                ack.err_code = Pay(o, 1);
+                ack.err_code = Consume(gift["消耗表ID"]);
             if (ack.err_code == Err.Ok)
             {
                 Role.have_buy_gift_ids.have_buy_gift_id.Add(req.id);
-                ack.loot_reward = Give(Loot(o.Template, o.Num));
+                ack.loot_reward = Give(LootOf(gift["lootID"]));
             }
             Send(ack);
         }
 
         void OnFastBuy(CGFastBuyReq req)
         {
-            // The n-th buy of a kind costs 20 * n gold and gives 60 stamina or 10 energy; coins
-            // cost 10 * n gold for 10000; a stage's wins cost 10 * n gold for 3 more (param[0] =
-            // stage), as formula.lua calc_price.* tells the client.
+            // The n-th buy of a kind today: energy as its fast_buy.txt row says (the row of its
+            // type with the most times not above today's buys: its consumption row and what it
+            // gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000 and a stage's wins
+            // 10 * n gold for 3 more (param[0] = stage), as formula.lua calc_price.* tells the
+            // client.
             GCFastBuyAck ack = new GCFastBuyAck();
             ack.fast_buy_type = req.fast_buy_type;
             uint n;
             account.FastBuys.TryGetValue(req.fast_buy_type, out n);
             n++;
             EFastBuyType type = (EFastBuyType)req.fast_buy_type;
-            Dungeon d = req.param.Count > 0 ? Rules.FindDungeon(req.param[0]) : null;
+            Row d = req.param.Count > 0 ? Tables.Find("dungeon", req.param[0]) : null;
             bool killTimes = type == EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes || type == EFastBuyType.FastBuy_HardInstanceMonsterKillTimes
                 || type == EFastBuyType.FastBuy_HeroInstanceMonsterKillTimes;
-            if (type == EFastBuyType.FastBuy_ActionForce || type == EFastBuyType.FastBuy_AuthenticAir)
+            Row row = null;
+            foreach (Row r in Tables.Rows("fast_buy"))
+            {
+                if (r["buyType"] == req.fast_buy_type && r["times"] <= n - 1 && (row == null || r["times"] > row["times"]))
+                    row = r;
+            }
+            if (type == EFastBuyType.FastBuy_AuthenticAir)
+                ack.err_code = row == null ? Err.NotFound : Consume(row["consumptionId"]);
+            else if (type == EFastBuyType.FastBuy_ActionForce)
                 ack.err_code = Pay(0, 20 * n);
             else if (type == EFastBuyType.FastBuy_Coins || killTimes)
                 ack.err_code = killTimes && d == null ? Err.NotFound : Pay(0, 10 * n);
@@ -109,7 +120,7 @@ namespace GameServerStandIn
                 else if (type == EFastBuyType.FastBuy_AuthenticAir)
                 {
                     SetDaily(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir, n);
-                    Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, 10));
+                    Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, row["val"]));
                 }
                 else if (type == EFastBuyType.FastBuy_Coins)
                 {
@@ -118,19 +129,19 @@ namespace GameServerStandIn
                 }
                 else
                 {
-                    PBInstance inst = InstanceOf(d.Type);
-                    PBInstanceMonsterAdditionKillTimes extra = inst.monster_additional_counts.Find(m => m.id == d.Id);
+                    PBInstance inst = InstanceOf(d["关卡类型"]);
+                    PBInstanceMonsterAdditionKillTimes extra = inst.monster_additional_counts.Find(m => m.id == d["ID"]);
                     if (extra == null)
                     {
                         extra = new PBInstanceMonsterAdditionKillTimes();
-                        extra.id = d.Id;
+                        extra.id = d["ID"];
                         inst.monster_additional_counts.Add(extra);
                     }
                     extra.additional_kill_times += 3;
                     extra.buy_times++;
                     GCSyncInstanceMonsterAdditionalKillCountNtf ntf = new GCSyncInstanceMonsterAdditionalKillCountNtf();
-                    ntf.instance_type = d.Type;
-                    ntf.id = d.Id;
+                    ntf.instance_type = d["关卡类型"];
+                    ntf.id = d["ID"];
                     ntf.addtional_kill_count = extra.additional_kill_times;
                     ntf.buy_times = extra.buy_times;
                     Send(ntf);
@@ -157,47 +168,57 @@ namespace GameServerStandIn
 
         void OnExchange(CGExchangeReq req)
         {
+            // Only the exchange after the last one done (exchange.txt, in id order) is offered: it
+            // takes its consumption row (composeId) and gives its loot.
             GCExchangeAck ack = new GCExchangeAck();
-            Offer o = Rules.FindOffer(Ids.Exchanges, req.id);
-            ack.err_code = o == null ? Err.NotFound : TakeItem(o.Template, o.Num);
+            Row next = Tables.Rows("exchange").Find(r => r["ID"] > Int(ERoleIntVars.RV_INT_ExchangeProgressId));
+            ack.err_code = next == null || next["ID"] != req.id ? Err.NotFound : Consume(next["composeId"]);
             if (ack.err_code == Err.Ok)
             {
-                // The client offers the exchange after the last one done.
-                SetInts((uint)ERoleIntVars.RV_INT_ExchangeProgressId, o.Id);
-                ack.reward = Give(Loot(Ids.ExchangeReward, 1));
+                SetInts((uint)ERoleIntVars.RV_INT_ExchangeProgressId, req.id);
+                ack.reward = Give(LootOf(next["lootId"]));
             }
             Send(ack);
+        }
+
+        /// <summary>Times an arena exchange was made: today's for a daily one (限制类型 1), all for
+        /// the others.</summary>
+        uint SwordExchangedTimes(Row row)
+        {
+            List<uint> times;
+            if (!account.SwordExchanged.TryGetValue(row["ID"], out times))
+                return 0;
+            return (uint)times.FindAll(t => row["限制类型"] != 1 || t >= Rules.TodayStart()).Count;
         }
 
         void OnSwordExchangeInfos(CGSwordExchangeInfosReq req)
         {
             GCSwordExchangeInfosAck ack = new GCSwordExchangeInfosAck();
-            foreach (KeyValuePair<uint, uint> e in account.SwordExchanged)
-            {
-                PBUIntPair p = new PBUIntPair();
-                p.first = e.Key;
-                p.second = e.Value;
-                ack.exchange_ids.Add(p);
-            }
+            foreach (Row row in Tables.Rows("sword_exchange"))
+                ack.exchange_ids.Add(new PBUIntPair { first = row["ID"], second = SwordExchangedTimes(row) });
             Send(ack);
         }
 
         void OnSwordExchange(CGSwordExchangeReq req)
         {
+            // An exchange of sword_exchange.txt: its points for its loot, as many times as its
+            // limit allows.
             GCSwordExchangeAck ack = new GCSwordExchangeAck();
-            Offer o = Rules.FindOffer(Ids.SwordExchanges, req.id);
-            if (o == null)
+            Row row = Tables.Find("sword_exchange", req.id);
+            if (row == null)
                 ack.err_code = Err.NotFound;
-            else if (account.ArenaPoints < o.Price)
+            else if (SwordExchangedTimes(row) >= row["兑换次数"])
+                ack.err_code = Err.Limit;
+            else if (account.ArenaPoints < row["消耗积分"])
                 ack.err_code = Err.Failed;
             else
             {
-                account.ArenaPoints -= o.Price;
-                uint times;
-                account.SwordExchanged.TryGetValue(o.Id, out times);
-                account.SwordExchanged[o.Id] = times + 1;
+                account.ArenaPoints -= row["消耗积分"];
+                if (!account.SwordExchanged.ContainsKey(req.id))
+                    account.SwordExchanged[req.id] = new List<uint>();
+                account.SwordExchanged[req.id].Add(Rules.Now());
                 SetInts((uint)ERoleIntVars.RV_INT_SwordArenaIntegral, account.ArenaPoints);
-                ack.reward = Give(Loot(o.Template, o.Num));
+                ack.reward = Give(LootOf(row["兑换lootId"]));
             }
             Send(ack);
         }
@@ -214,18 +235,20 @@ namespace GameServerStandIn
             return Role.inn_infos.infos.Find(i => i.id == id);
         }
 
-        /// <summary>One summon: free (a daily free time) or paid (gold); a random warrior of the pool.</summary>
+        /// <summary>One summon at an inn of inn.txt: free (its daily free times, once its free cd is
+        /// over) or paid (its consumption row); a random warrior of the pool.</summary>
         uint Summon(uint innId, bool free, out PBLootReward reward)
         {
             reward = null;
             PBInnSummonTimesInfo info = InnInfo(innId);
+            Row inn = Tables.Find("inn", innId);
             uint err;
-            if (info == null || (free && innId != Ids.InnFree) || (!free && innId != Ids.InnPay))
+            if (info == null || inn == null || (!free && inn["付费招揽一次消耗"] == 0))
                 err = Err.NotFound;
-            else if (free && info.daily_free_times >= Ids.InnFreePerDay)
+            else if (free && (info.daily_free_times >= inn["最大每日免费招揽次数"] || Rules.Now() < info.last_free_timestamp + inn["免费CD"]))
                 err = Err.Limit;
             else
-                err = free ? Err.Ok : Pay(0, Ids.InnPayGold);
+                err = free ? Err.Ok : Consume(inn["付费招揽一次消耗"]);
             if (err != Err.Ok)
                 return err;
             if (free)
@@ -243,10 +266,11 @@ namespace GameServerStandIn
 
         void OnSeriesInnSummon(CGSeriesInnSummonReq req)
         {
-            // Ten paid summons for the price of nine.
+            // Ten paid summons for the inn's ten-summon consumption row.
             GCSeriesInnsummonAck ack = new GCSeriesInnsummonAck();
             ack.id = req.id;
-            ack.err_code = req.id != Ids.InnPay ? Err.NotFound : Pay(0, Rules.InnSeriesGold());
+            Row inn = Tables.Find("inn", req.id);
+            ack.err_code = inn == null || inn["付费招揽十次消耗"] == 0 ? Err.NotFound : Consume(inn["付费招揽十次消耗"]);
             if (ack.err_code == Err.Ok)
             {
                 for (int i = 0; i < 10; ++i)
@@ -272,7 +296,7 @@ namespace GameServerStandIn
                     SetString(ERoleStringVars.RV_STR_OtherInviteCode, code);
                     // The settings panel turns its invite button off on this flag.
                     SetInts((uint)ERoleIntVars.RV_INT_InviteRewardGot, 1);
-                    ack.reward = Give(Loot(Ids.InviteReward, 1));
+                    ack.reward = Give(Loot(Tables.Constant(EServerIntegerConstants.SIC_InviteCodeReward), 1));
                 }
             }
             else if (!Ids.CdKeys.TryGetValue(code, out item))

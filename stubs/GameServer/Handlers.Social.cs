@@ -17,7 +17,6 @@ namespace GameServerStandIn
             On<CGLockEnemyReq>(OnLockEnemy);
             On<CGRespectReq>(OnRespect);
             On<CGDespiseReq>(OnDespise);
-            On<CGSearchFriendReq>(OnSearchFriend);
             On<CGSendMessageReq>(OnSendMessage);
             On<CGLoadOfflineMessageReq>(OnLoadOfflineMessage);
             On<CGGetRoleBaseInfoReq>(req => { GCGetRoleBaseInfoAck ack = new GCGetRoleBaseInfoAck(); ack.role_base = BaseInfo(req.role_id); Send(ack); });
@@ -29,7 +28,6 @@ namespace GameServerStandIn
             On<CGChangeSignatureReq>(OnChangeSignature);
             On<CGChangeNameReq>(OnChangeName);
             On<CGSetGameSettingReq>(OnSetGameSetting);
-            On<CGDelGameSettingReq>(OnDelGameSetting);
             On<CGChangeMapReq>(OnChangeMap);
             On<CGGetMapRolesCoordinateReq>(OnGetMapRolesCoordinate);
         }
@@ -123,25 +121,14 @@ namespace GameServerStandIn
             Send(ack);
         }
 
-        void OnSearchFriend(CGSearchFriendReq req)
-        {
-            GCSearchFriendAck ack = new GCSearchFriendAck();
-            string cond = req.condition ?? string.Empty;
-            for (int i = 0; i < Ids.OtherRoles.Length; ++i)
-            {
-                if (Ids.OtherNicks[i].IndexOf(cond, StringComparison.OrdinalIgnoreCase) >= 0 || Ids.OtherRoles[i].ToString() == cond)
-                    ack.roles.Add(Ids.OtherRoles[i]);
-            }
-            Send(ack);
-        }
-
         #endregion
 
         #region chat
 
         void OnSendMessage(CGSendMessageReq req)
         {
-            // The message is kept and comes back to the sender as everyone would see it.
+            // A world or guild line is kept and comes back to the sender as everyone sees it; a
+            // private line goes to its one reader (the client shows the sender's own copy).
             GCSendMessageAck ack = new GCSendMessageAck();
             if (string.IsNullOrEmpty(req.message) && req.equip_ids.Count == 0 && req.warrior_card_ids.Count == 0 && req.template_item_ids.Count == 0)
                 ack.err_code = Err.Failed;
@@ -166,6 +153,8 @@ namespace GameServerStandIn
                 if (e != null)
                     msg.message.equips.Add(e);
             }
+            if (msg.type == (uint)EMessageType.MT_Private && msg.target != Ids.RoleId)
+                return;
             account.Messages.Add(msg);
             Send(msg);
         }
@@ -327,17 +316,19 @@ namespace GameServerStandIn
 
         void OnDailyTargetReward(CGDailyTargetRewardReq req)
         {
+            // A target of daily_target.txt, once done its 次数, gives its loot once.
             GCDailyTargetRewardAck ack = new GCDailyTargetRewardAck();
             ack.type = req.type;
             PBDailyTargetUnit unit = Role.dailytarget_infos.units.Find(u => u.type == req.type);
-            if (unit == null || unit.done_times == 0)
+            Row row = Tables.Find("daily_target", req.type);
+            if (unit == null || row == null || unit.done_times < row["次数"])
                 ack.err_code = Err.Failed;
             else if (unit.rewarded)
                 ack.err_code = Err.Limit;
             else
             {
                 unit.rewarded = true;
-                ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.DailyTargetCoin));
+                ack.rewards = Give(LootOf(row["奖励LootID"]));
                 GCDailyTargetNtf ntf = new GCDailyTargetNtf();
                 ntf.unit = unit;
                 Send(ntf);
@@ -361,15 +352,14 @@ namespace GameServerStandIn
 
         void OnChangeName(CGChangeNameReq req)
         {
-            // A rename card pays for it, else gold.
+            // A rename costs the consumption row of constant 2304 (a rename card); without it the
+            // rename is refused.
             GCChangeNameAck ack = new GCChangeNameAck();
             string name = (req.name ?? string.Empty).Trim();
             if (name.Length == 0 || name.Length > 12 || Array.IndexOf(Ids.OtherNicks, name) >= 0)
                 ack.err_code = Err.BadName;
-            else if (ItemCount(Ids.RenameCard) > 0)
-                ack.err_code = TakeItem(Ids.RenameCard, 1);
             else
-                ack.err_code = Pay(0, Ids.RenameGold);
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_ChangeName));
             if (ack.err_code == Err.Ok)
             {
                 Rules.SetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick, name);
@@ -395,20 +385,6 @@ namespace GameServerStandIn
             ntf.int_val = s.int_val;
             ntf.str_val = s.str_val;
             Send(ntf);
-        }
-
-        void OnDelGameSetting(CGDelGameSettingReq req)
-        {
-            GCDelGameSettingAck ack = new GCDelGameSettingAck();
-            if (Role.game_setting.settings.RemoveAll(x => x.id == req.id) == 0)
-                ack.err_code = Err.NotFound;
-            Send(ack);
-            if (ack.err_code == Err.Ok)
-            {
-                GCDelGameSettingNtf ntf = new GCDelGameSettingNtf();
-                ntf.id = req.id;
-                Send(ntf);
-            }
         }
 
         void OnChangeMap(CGChangeMapReq req)

@@ -28,8 +28,6 @@ namespace GameServerStandIn
             On<CGEquipSwallowReq>(OnEquipSwallow);
             On<CGGemInlayReq>(OnGemInlay);
             On<CGGemUnInlayReq>(OnGemUnInlay);
-            On<CGGemSyntheticReq>(OnGemSynthetic);
-            On<CGGemInEquipSyntheticReq>(OnGemInEquipSynthetic);
             On<CGUpgradeSkillReq>(OnUpgradeSkill);
             On<CGUpQualityReq>(OnUpQuality);
             On<CGStarUpgradeReq>(OnStarUpgrade);
@@ -50,11 +48,16 @@ namespace GameServerStandIn
 
         void OnChangeIcon(CGChangeIconReq req)
         {
-            // The new icon waits for review; the next status request passes it.
-            account.IconPending = req.icon_url;
-            Rules.SetStringProp(Hero, EWarriorStringProps.WarriorStringProps_NotCheckedIcon, req.icon_url);
+            // The change costs the consumption row of constant 2305; the new icon waits for
+            // review, and the next status request passes it.
             GCChangeIconAck ack = new GCChangeIconAck();
             ack.icon_url = req.icon_url;
+            ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_ChangeIcon));
+            if (ack.err_code == Err.Ok)
+            {
+                account.IconPending = req.icon_url;
+                Rules.SetStringProp(Hero, EWarriorStringProps.WarriorStringProps_NotCheckedIcon, req.icon_url);
+            }
             Send(ack);
         }
 
@@ -77,31 +80,28 @@ namespace GameServerStandIn
             GCUseItemAck ack = new GCUseItemAck();
             ack.template_id = req.template_id;
             ack.num = req.num;
-            Template t = Rules.Find(req.template_id);
+            // A box opens into the loot of its box.txt row, once each; the exp pill gives the hero
+            // its swallow exp (item.txt 吞噬经验).
             uint num = Math.Max(1, req.num);
-            if (t == null || (t.Kind != Kind.Box && req.template_id != Ids.ExpPill))
+            Row box = Tables.ItemType(req.template_id) == EItemType.IT_Box ? Tables.Sub("box", req.template_id) : null;
+            if (box == null && req.template_id != Ids.ExpPill)
                 ack.err_code = Err.Failed;
             else
                 ack.err_code = TakeItem(req.template_id, num);
             if (ack.err_code == Err.Ok)
             {
-                if (t.Kind == Kind.Box)
+                if (box != null)
                 {
                     PBLootReward loot = new PBLootReward();
-                    for (int i = 0; i < Ids.ItemBoxLoot.GetLength(0); ++i)
-                    {
-                        PBTemplateItemLootAward item = new PBTemplateItemLootAward();
-                        item.template_id = Ids.ItemBoxLoot[i, 0];
-                        item.num = Ids.ItemBoxLoot[i, 1] * num;
-                        loot.template_awards.Add(item);
-                    }
+                    for (uint i = 0; i < num; ++i)
+                        Merge(loot, LootOf(box["掉落表ID"]));
                     GCOpenTreasureBoxNtf ntf = new GCOpenTreasureBoxNtf();
                     ntf.rewards = Give(loot);
                     Send(ntf);
                 }
                 else
                 {
-                    Give(Rules.ParamLoot(EParamAwardType.PAT_Exp, t.Value * num));
+                    Give(Rules.ParamLoot(EParamAwardType.PAT_Exp, Tables.Item(req.template_id)["吞噬经验"] * num));
                 }
             }
             Send(ack);
@@ -121,7 +121,7 @@ namespace GameServerStandIn
             }
             else if (skill != null && FindSkill(req.id, out owner) != null && owner == null)
             {
-                ack.coin = Rules.RefineCoin(Rules.QualityOf(skill.template_id), 0) / 2;
+                ack.coin = Rules.RefineCoin(Tables.Quality(skill.template_id), 0) / 2;
                 RemoveSkillFromBag(skill);
             }
             else
@@ -133,10 +133,11 @@ namespace GameServerStandIn
 
         void OnSoulRecruit(CGSoulRecuitReq req)
         {
-            // The request names the soul item; a warrior id is taken as well.
-            Template t = Rules.Find(req.template_id);
-            uint warrior = t != null && t.Kind == Kind.Soul ? t.Sub : req.template_id;
-            uint soul = t != null && t.Kind == Kind.Soul ? req.template_id : SoulOf(req.template_id);
+            // The request names the soul item (its 子表ID is the warrior); a warrior id is taken
+            // as well.
+            bool isSoul = Tables.ItemType(req.template_id) == EItemType.IT_CardFragment;
+            uint warrior = isSoul ? Tables.Item(req.template_id)["子表ID"] : req.template_id;
+            uint soul = isSoul ? req.template_id : SoulOf(req.template_id);
             GCSoulRecuitAck ack = new GCSoulRecuitAck();
             ack.warrior_id = warrior;
             if (soul == 0)
@@ -144,7 +145,7 @@ namespace GameServerStandIn
             else if (HasWarrior(warrior))
                 ack.err_code = Err.Limit;
             else
-                ack.err_code = TakeItem(soul, Rules.RecruitCost(Rules.QualityOf(soul)));
+                ack.err_code = TakeItem(soul, Rules.RecruitCost(Tables.Quality(soul)));
             if (ack.err_code == Err.Ok)
                 AddCard(warrior);
             Send(ack);
@@ -331,7 +332,7 @@ namespace GameServerStandIn
                     ack.gain_coin += Rules.SwallowGainCoin(f.cost);
                     RemoveEquipFromBag(f);
                 }
-                while (equip.stars < Ids.MaxStars && equip.stars_exp >= Rules.EquipStarExp(equip.stars))
+                while (equip.stars < Tables.Sub("equip", equip.template_id)["maxStarCount"] && equip.stars_exp >= Rules.EquipStarExp(equip.stars))
                 {
                     equip.stars_exp -= Rules.EquipStarExp(equip.stars);
                     equip.stars++;
@@ -349,8 +350,7 @@ namespace GameServerStandIn
             ack.id = req.id;
             PBBaseWarrior wearer;
             PBEquip equip = FindEquip(req.id, out wearer);
-            Template gem = Rules.Find(req.gem_id);
-            if (equip == null || gem == null || gem.Kind != Kind.Gem || req.index >= equip.holes.Count)
+            if (equip == null || Tables.ItemType(req.gem_id) != EItemType.IT_Gem || req.index >= equip.holes.Count)
                 ack.err_code = Err.NotFound;
             else
                 ack.err_code = TakeItem(req.gem_id, 1);
@@ -381,41 +381,6 @@ namespace GameServerStandIn
             Send(ack);
         }
 
-        void OnGemSynthetic(CGGemSyntheticReq req)
-        {
-            GCGemSyntheticAck ack = new GCGemSyntheticAck();
-            Template gem = Rules.Find(req.item_id);
-            if (gem == null || gem.Kind != Kind.Gem || gem.Sub == 0)
-                ack.err_code = Err.MaxLevel;
-            else
-                ack.err_code = TakeItem(req.item_id, Ids.GemsPerSynthesis);
-            if (ack.err_code == Err.Ok)
-                GiveItem(gem.Sub, 1);
-            Send(ack);
-        }
-
-        void OnGemInEquipSynthetic(CGGemInEquipSyntheticReq req)
-        {
-            // The inlaid gem and two more of its kind from the bag make the next gem in place.
-            GCGemInEquipSyntheticAck ack = new GCGemInEquipSyntheticAck();
-            ack.index = req.index;
-            PBBaseWarrior wearer;
-            PBEquip equip = FindEquip(req.id, out wearer);
-            Template gem = equip != null && req.index < equip.holes.Count ? Rules.Find(equip.holes[(int)req.index]) : null;
-            if (gem == null)
-                ack.err_code = Err.NotFound;
-            else if (gem.Sub == 0)
-                ack.err_code = Err.MaxLevel;
-            else
-                ack.err_code = TakeItem(gem.Id, Ids.GemsPerSynthesis - 1);
-            if (ack.err_code == Err.Ok)
-            {
-                equip.holes[(int)req.index] = gem.Sub;
-                SyncEquip(equip, wearer);
-            }
-            Send(ack);
-        }
-
         void OnUpgradeSkill(CGUpgradeSkillReq req)
         {
             GCUpgradeSkillAck ack = new GCUpgradeSkillAck();
@@ -437,10 +402,10 @@ namespace GameServerStandIn
             {
                 foreach (PBSkill f in food)
                 {
-                    skill.exp += Rules.ItemSwallowExp(Rules.QualityOf(f.template_id), f.level, f.exp);
+                    skill.exp += Rules.ItemSwallowExp(Tables.Quality(f.template_id), f.level, f.exp);
                     RemoveSkillFromBag(f);
                 }
-                uint quality = Rules.QualityOf(skill.template_id);
+                uint quality = Tables.Quality(skill.template_id);
                 while (skill.exp >= Rules.ItemLevelUpExp(quality, skill.level))
                 {
                     skill.exp -= Rules.ItemLevelUpExp(quality, skill.level);
@@ -453,22 +418,18 @@ namespace GameServerStandIn
 
         void OnUpQuality(CGUpQualityReq req)
         {
-            // The price the client shows (consumption rows 4 and 5 by the constants 535 and 536):
-            // one quality stone at quality 2, two at quality 3, with 1000 coins a stone.
+            // The hero becomes the next warrior of its equality flag (item.txt 同等ID, by id), for
+            // the consumption row of its quality (constant 535 at quality 2, 536 at quality 3).
             GCUpQualityAck ack = new GCUpQualityAck();
-            uint next;
-            uint stones = Hero.quality - 1;
-            if (!Ids.NextQualityHero.TryGetValue(Hero.template_id, out next))
+            Row next = Tables.Rows("item").Find(i => (EItemType)i["物品类型"] == EItemType.IT_Card && i["同等ID"] == Tables.Item(Hero.template_id)["同等ID"] && i["ID"] > Hero.template_id);
+            if (next == null || (Hero.quality != 2 && Hero.quality != 3))
                 ack.err_code = Err.MaxLevel;
-            else if (ItemCount(Ids.QualityStone) < stones)
-                ack.err_code = Err.ItemBase + Ids.QualityStone;
             else
-                ack.err_code = Pay(Ids.UpQualityCoin * stones, 0);
+                ack.err_code = Consume(Tables.Constant(Hero.quality == 2 ? EServerIntegerConstants.SIC_HeroGreenUpBlueConsum : EServerIntegerConstants.SIC_HeroBlueUpPurpleConsum));
             if (ack.err_code == Err.Ok)
             {
-                TakeItem(Ids.QualityStone, stones);
-                Hero.template_id = next;
-                Hero.quality = Rules.Find(next).Quality;
+                Hero.template_id = next["ID"];
+                Hero.quality = next["品质"];
                 SyncWarrior(Hero);
             }
             Send(ack);
@@ -476,37 +437,35 @@ namespace GameServerStandIn
 
         void OnStarUpgrade(CGStarUpgradeReq req)
         {
-            // The price the client shows: the hero pays consumption 27 (five star stones and 1000
-            // coins) for every star; another warrior the coins, and the souls when it has a soul
-            // item, of warrior_upgrade_star by its quality and stars. Stars stop at constant 143.
+            // The price the client shows from the warrior_upgrade_star.txt row of the stars held:
+            // the hero pays its consumption row (主角升星消耗); another warrior the star pills (item
+            // 30020, when the item table has it), the souls (when it has a soul item) and the coins
+            // of its quality's columns. Stars stop at constant 143.
             GCStarUpgradeAck ack = new GCStarUpgradeAck();
             ack.warrior_id = req.template_id;
             PBBaseWarrior w = FindWarrior(req.template_id);
             uint stars = w != null ? Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Stars) : 0;
-            uint stones = w == Hero ? Ids.StarStonesPerStar : 0;
+            Row row = Tables.Find("warrior_upgrade_star", stars);
+            string grade = w == null ? null : w.quality == 4 ? "甲级" : w.quality == 3 ? "乙级" : w.quality == 2 ? "丙级" : null;
             uint soul = w != null && w != Hero ? SoulOf(w.template_id) : 0;
-            uint souls = 0;
-            uint coin = 1000;
-            uint[] cardCost;
-            if (w != null && w != Hero && Ids.StarCardCost.TryGetValue(w.quality, out cardCost))
-            {
-                coin = cardCost[0] * (stars + 1);
-                if (soul != 0)
-                    souls = cardCost[1] * (stars + 1);
-            }
-            if (w == null)
+            uint pills = w != Hero && grade != null && row != null && Tables.Item(30020) != null ? row[grade + "升星丹数目"] : 0;
+            uint souls = soul != 0 && grade != null && row != null ? row[grade + "魂魄数目"] : 0;
+            if (w == null || row == null || (w != Hero && grade == null))
                 ack.err_code = Err.NotFound;
-            else if (stars >= Ids.MaxWarriorStars)
+            else if (stars >= Tables.Constant(EServerIntegerConstants.SIC_ManuWarriorCardMaxStars))
                 ack.err_code = Err.MaxLevel;
-            else if (ItemCount(Ids.StarStone) < stones)
-                ack.err_code = Err.ItemBase + Ids.StarStone;
+            else if (w == Hero)
+                ack.err_code = Consume(row["主角升星消耗"]);
+            else if (ItemCount(30020) < pills)
+                ack.err_code = Err.ItemBase + 30020;
             else if (ItemCount(soul) < souls)
                 ack.err_code = Err.ItemBase + soul;
             else
-                ack.err_code = Pay(coin, 0);
+                ack.err_code = Pay(row[grade + "银两"], 0);
             if (ack.err_code == Err.Ok)
             {
-                TakeItem(Ids.StarStone, stones);
+                if (pills > 0)
+                    TakeItem(30020, pills);
                 if (souls > 0)
                     TakeItem(soul, souls);
                 Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Stars, stars + 1);
@@ -517,20 +476,18 @@ namespace GameServerStandIn
 
         void OnWarriorDevelop(CGWarriorDevelopReq req)
         {
-            // A try costs a develop pill and coins (recipe 1) or gold (other recipes) and rolls an
-            // hp gain that waits to be saved or cancelled.
+            // A try costs the consumption row of its recipe (warrior_develop.txt) and rolls an hp
+            // gain of up to 50 a recipe that waits to be saved or cancelled.
             GCWarriorDevelopAck ack = new GCWarriorDevelopAck();
             PBBaseWarrior w = FindWarrior(req.warrior);
-            if (w == null)
+            Row recipe = Tables.Find("warrior_develop", req.recipe);
+            if (w == null || recipe == null)
                 ack.err_code = Err.NotFound;
-            else if (ItemCount(Ids.DevelopPill) < 1)
-                ack.err_code = Err.ItemBase + Ids.DevelopPill;
             else
-                ack.err_code = req.recipe <= 1 ? Pay(Ids.DevelopCoin, 0) : Pay(0, 10 * req.recipe);
+                ack.err_code = Consume(recipe["消耗表ID"]);
             if (ack.err_code == Err.Ok)
             {
-                TakeItem(Ids.DevelopPill, 1);
-                uint gain = (uint)random.Next(1, (int)(Ids.DevelopMaxHp * Math.Max(1u, req.recipe)) + 1);
+                uint gain = (uint)random.Next(1, 50 * (int)req.recipe + 1);
                 account.Develops[req.warrior] = gain;
                 // The client shows the try from these two props: the develop prop raised, and by how much.
                 Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_TryDevelopIncPropId1, (uint)EWarriorIntProps.WarriorIntProps_IncDevelopBlood);
@@ -608,22 +565,25 @@ namespace GameServerStandIn
 
         void OnChangeAcupoint(CGChangeAcupointReq req)
         {
-            // Rolls another acupoint for the position, kept unsaved until CGAcupointSaveReq; free a
-            // few times a day, then a meridian pill each.
+            // Rolls another acupoint (acupoint.txt) for the position, kept unsaved until
+            // CGAcupointSaveReq; free a few times a day (constant 3103), then the consumption row
+            // of constant 3102 each.
             GCChangeAcupointAck ack = new GCChangeAcupointAck();
             ack.index = req.index;
             PBBaseWarrior w = FindWarrior(req.warrior_template_id);
             uint used = Daily(ERoleDailyVars.RV_DAILY_MeridiansTimes);
-            if (w == null || req.index >= Ids.Acupoints.Length)
+            List<Row> acupoints = Tables.Rows("acupoint");
+            uint free = Tables.Constant(EServerIntegerConstants.SIC_ChangeAcupointDayTimes);
+            if (w == null || req.index >= acupoints.Count)
                 ack.err_code = Err.NotFound;
-            else if (used >= Ids.FreeAcupointChanges)
-                ack.err_code = TakeItem(Ids.MeridianPill, 1);
+            else if (used >= free)
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_ChangeAcupointConsumption));
             if (ack.err_code == Err.Ok)
             {
-                if (used < Ids.FreeAcupointChanges)
+                if (used < free)
                     SetDaily(ERoleDailyVars.RV_DAILY_MeridiansTimes, used + 1);
                 PBAcupoint a = Acupoint(w, req.index);
-                a.not_save_id = Ids.Acupoints[random.Next(Ids.Acupoints.Length)];
+                a.not_save_id = acupoints[random.Next(acupoints.Count)]["ID"];
                 ack.id = a.not_save_id;
                 SyncMeridians(w);
             }
@@ -634,13 +594,13 @@ namespace GameServerStandIn
         {
             GCAcupointSaveAck ack = new GCAcupointSaveAck();
             PBBaseWarrior w = FindWarrior(req.warrior_template_id);
-            if (w == null || req.index >= Ids.Acupoints.Length)
+            if (w == null || req.index >= Tables.Rows("acupoint").Count)
                 ack.err_code = Err.NotFound;
             else
             {
                 PBAcupoint a = Acupoint(w, req.index);
                 if (a.not_save_id == 0 && a.id == 0)
-                    a.not_save_id = Ids.Acupoints[req.index];
+                    a.not_save_id = Tables.Rows("acupoint")[(int)req.index]["ID"];
                 if (a.not_save_id != 0)
                 {
                     a.id = a.not_save_id;
@@ -682,13 +642,17 @@ namespace GameServerStandIn
                     }
                     else
                         TakeItem(item.item_id, item.num);
-                    a.exp += Ids.AcupointExpPerItem * item.num;
+                    a.exp += Tables.Item(item.item_id)["吞噬经验"] * Math.Max(1, item.num);
                 }
-                while (a.level < Ids.AcupointMaxLevel && a.exp >= Ids.AcupointLevelUpExp(a.level))
+                // Levels up to constant 3100, where the exp left is lost.
+                uint max = Tables.Constant(EServerIntegerConstants.SIC_MaxAcupointLevel);
+                while (a.level < max && a.exp >= Rules.AcupointLevelUpExp(a.id, a.level))
                 {
-                    a.exp -= Ids.AcupointLevelUpExp(a.level);
+                    a.exp -= Rules.AcupointLevelUpExp(a.id, a.level);
                     a.level++;
                 }
+                if (a.level >= max)
+                    a.exp = 0;
                 ack.reward = new PBLootReward();
                 SyncMeridians(w);
                 SyncWarrior(w);
@@ -701,31 +665,33 @@ namespace GameServerStandIn
         {
             uint total = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Exp);
             for (uint l = 1; l < Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Level); ++l)
-                total += Rules.LevelUpExp(l);
+                total += Rules.LevelUpExp(l, w.quality);
             return total;
         }
 
         void OnWarriorEngulf(CGWarriorEngulfReq req)
         {
-            // The source card (from the bag) is used up; the target gets 50%, 80% or all of its
-            // experience by transmission type, each paid with its tier's pill.
+            // The source card (from the bag) is used up; the target gets the share of its
+            // experience (in ten-thousandths) of the transmission type's constant (7001 to 7003),
+            // paid with the consumption row of the type's constant (7005 to 7007), up to the
+            // hero's level and exp.
             GCWarriorEngulfAck ack = new GCWarriorEngulfAck();
             ack.template_id = req.template_id;
             PBBaseWarrior target = FindWarrior(req.template_id);
             PBCardWarrior src = Role.bags.cards.Find(c => c.base_warrior.template_id == req.src_warrior);
             int tier = (int)req.transmission_type - 1;
-            if (target == null || src == null || req.src_warrior == req.template_id || tier < 0 || tier >= Ids.TransferPills.Length)
+            if (target == null || src == null || req.src_warrior == req.template_id || tier < 0 || tier > 2)
                 ack.err_code = Err.NotFound;
             else
-                ack.err_code = TakeItem(Ids.TransferPills[tier], 1);
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_CommomTransmissionConsumption + tier));
             if (ack.err_code == Err.Ok)
             {
-                uint exp = TotalExp(src.base_warrior) * Ids.TransferPercents[tier] / 100;
+                uint exp = (uint)((ulong)TotalExp(src.base_warrior) * Tables.Constant(EServerIntegerConstants.SIC_CommomTransmissionRate + tier) / 10000);
                 Role.bags.cards.Remove(src);
                 GCBagsDelCardWarriorNtf del = new GCBagsDelCardWarriorNtf();
                 del.id = src.base_warrior.template_id;
                 Send(del);
-                Rules.AddExp(target, exp);
+                Rules.AddExp(target, exp, HeroLevel, Rules.GetProp(Hero, EWarriorIntProps.WarriorIntProps_Exp));
                 SyncWarrior(target);
                 ack.reward = new PBLootReward();
             }
@@ -754,7 +720,7 @@ namespace GameServerStandIn
                 }
                 else if (skill != null && FindSkill(pair.id, out owner) != null && owner == null)
                 {
-                    coin += Rules.RefineCoin(Rules.QualityOf(skill.template_id), 0);
+                    coin += Rules.RefineCoin(Tables.Quality(skill.template_id), 0);
                     takes.Add(() => RemoveSkillFromBag(skill));
                 }
                 else if (pair.type == (uint)EBagType.BagType_WarriorCards && card != null)
@@ -788,12 +754,11 @@ namespace GameServerStandIn
                     });
                     continue;
                 }
-                Template t = Rules.Find(item.first);
                 if (ItemCount(item.first) < item.second)
                     ack.err_code = Err.ItemBase + item.first;
-                uint quality = t != null ? t.Quality : 1;
+                uint quality = Tables.Quality(item.first);
                 // lianhua.card_soul_ret: 5 soul stones per quality for a soul; coins for others.
-                if (t != null && t.Kind == Kind.Soul)
+                if (Tables.ItemType(item.first) == EItemType.IT_CardFragment)
                     soulStone += 5 * quality * item.second;
                 else
                     coin += 100 * quality * item.second;
@@ -948,13 +913,13 @@ namespace GameServerStandIn
             {
                 foreach (PBFormBook f in food)
                 {
-                    book.exp += Rules.ItemSwallowExp(Rules.QualityOf(f.template_id), f.level, f.exp);
+                    book.exp += Rules.ItemSwallowExp(Tables.Quality(f.template_id), f.level, f.exp);
                     Role.bags.form_book.Remove(f);
                     GCBagsDelFormBookNtf del = new GCBagsDelFormBookNtf();
                     del.id = f.id;
                     Send(del);
                 }
-                uint quality = Rules.QualityOf(book.template_id);
+                uint quality = Tables.Quality(book.template_id);
                 while (book.exp >= Rules.ItemLevelUpExp(quality, book.level))
                 {
                     book.exp -= Rules.ItemLevelUpExp(quality, book.level);

@@ -1,5 +1,5 @@
 // Stand-in for the game's servers (login/HTTP API and TCP game server): the console entry.
-// Usage: GameServer.exe <httpPort> <tcpPort> [scriptDir] [--no-role]
+// Usage: GameServer.exe <httpPort> <tcpPort> <scriptDir> <configDir> [--no-role]
 using System;
 using System.Threading;
 
@@ -9,22 +9,14 @@ namespace GameServerStandIn
     {
         public static int Main(string[] args)
         {
-            if (args.Length < 2)
+            if (args.Length < 4)
             {
-                Console.Error.WriteLine("usage: GameServer.exe <httpPort> <tcpPort> [scriptDir] [--no-role]");
+                Console.Error.WriteLine("usage: GameServer.exe <httpPort> <tcpPort> <scriptDir> <configDir> [--no-role]");
                 return 1;
             }
-            string scriptDir = null;
-            bool noRole = false;
-            for (int i = 2; i < args.Length; ++i)
-            {
-                if (args[i] == "--no-role")
-                    noRole = true;
-                else
-                    scriptDir = args[i];
-            }
+            bool noRole = Array.IndexOf(args, "--no-role") >= 4;
 
-            GameServer server = new GameServer(scriptDir, noRole);
+            GameServer server = new GameServer(args[2], args[3], noRole);
             server.Start(int.Parse(args[0]), int.Parse(args[1]));
             Console.WriteLine("GameServer listening: http 127.0.0.1:" + args[0] + ", tcp 127.0.0.1:" + args[1]);
 

@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: builds the role and the things a role holds (warriors,
-// equipment, skills, gems, form books) as the protocol's data classes.
+// equipment, skills, form books) as the protocol's data classes, from their item.txt rows.
 using System;
 using System.Collections.Generic;
 using data;
@@ -41,8 +41,11 @@ namespace GameServerStandIn
             code.val = "SI" + Ids.RoleId;
             role.properties.str_vars.Add(code);
 
-            // The hero, wearing a weapon and a skill, and one card beside it.
-            PBBaseWarrior hero = Warrior(Ids.HeroTemplate(job, gender), 1);
+            // The hero (the first warrior of the job and gender), wearing a weapon and a skill, and
+            // one card beside it.
+            Row heroItem = Tables.Rows("item").Find(i => (EItemType)i["物品类型"] == EItemType.IT_Card
+                && Tables.Sub("warrior", i["ID"])["职业"] == job && Tables.Sub("warrior", i["ID"])["性别"] == gender);
+            PBBaseWarrior hero = Warrior(heroItem["ID"], 1);
             Rules.SetStringProp(hero, EWarriorStringProps.WarriorStringProps_Nick, nick);
             Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Gender, gender);
             Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Job, job);
@@ -86,11 +89,10 @@ namespace GameServerStandIn
             role.instances.hero_instance = Instance(3, now);
 
             role.timing_reward_info = new PBTimingRewardInfo();
-            foreach (uint type in Ids.TimingRewardTypes)
+            foreach (Row row in Tables.Rows("timing_reward"))
             {
-                PBSingleTimingRewardInfo info = new PBSingleTimingRewardInfo();
-                info.type = type;
-                role.timing_reward_info.infos.Add(info);
+                if (!role.timing_reward_info.infos.Exists(i => i.type == row["枚举"]))
+                    role.timing_reward_info.infos.Add(new PBSingleTimingRewardInfo { type = row["枚举"] });
             }
 
             role.friends = new PBFriends();
@@ -105,12 +107,8 @@ namespace GameServerStandIn
             role.have_buy_gift_ids = new PBHaveBuyGiftIds();
             role.inn_infos = new PBInnInfos();
             role.inn_infos.last_reset_timestamp = Rules.TodayStart();
-            foreach (uint innId in new uint[] { Ids.InnFree, Ids.InnPay })
-            {
-                PBInnSummonTimesInfo inn = new PBInnSummonTimesInfo();
-                inn.id = innId;
-                role.inn_infos.infos.Add(inn);
-            }
+            foreach (Row row in Tables.Rows("inn"))
+                role.inn_infos.infos.Add(new PBInnSummonTimesInfo { id = row["ID"] });
             role.rob_infos = new PBRobInfos();
             role.expert_advices = new PBExpertAdvices();
             foreach (uint type in Ids.ExpertAdvices)
@@ -137,14 +135,8 @@ namespace GameServerStandIn
         static PBInstance Instance(uint type, uint now)
         {
             PBInstance inst = new PBInstance();
-            foreach (Dungeon d in Ids.Dungeons)
-            {
-                if (d.Type == type)
-                {
-                    inst.current_instance_object_id = d.Id;
-                    break;
-                }
-            }
+            Row first = Tables.Rows("dungeon").Find(d => d["关卡类型"] == type);
+            inst.current_instance_object_id = first != null ? first["ID"] : 0;
             inst.daily_instance_reset_timestamp = Rules.TodayStart() + 86400;
             return inst;
         }
@@ -169,24 +161,24 @@ namespace GameServerStandIn
 
         public static PBBaseWarrior Warrior(uint templateId, uint level)
         {
-            Template t = Rules.Find(templateId);
             PBBaseWarrior w = new PBBaseWarrior();
             w.template_id = templateId;
-            w.quality = t != null ? t.Quality : 1;
+            w.quality = Tables.Quality(templateId);
             w.equip_slots = new PBEquipsSlots();
             w.skill_slots = new PBSkillSlots();
             w.skill_slots.size = 3;
             w.meridians = new PBMeridians();
             // The first meridian position opens at level 0 (acupoint_unlockLevel).
             PBAcupoint acupoint = new PBAcupoint();
-            acupoint.id = Ids.Acupoints[0];
+            acupoint.id = Tables.Rows("acupoint")[0]["ID"];
             acupoint.level = 1;
             w.meridians.acupoints.Add(acupoint);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Level, level);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Exp, 0);
             Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Stars, 0);
-            if (t != null)
-                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Job, t.Sub);
+            Row warrior = Tables.Sub("warrior", templateId);
+            if (warrior != null)
+                Rules.SetProp(w, EWarriorIntProps.WarriorIntProps_Job, warrior["职业"]);
             Rules.Recalc(w);
             return w;
         }
@@ -200,11 +192,10 @@ namespace GameServerStandIn
 
         public static PBEquip Equip(Account account, uint templateId)
         {
-            Template t = Rules.Find(templateId);
             PBEquip e = new PBEquip();
             e.id = account.NewId();
             e.template_id = templateId;
-            e.quality = t != null ? t.Quality : 1;
+            e.quality = Tables.Quality(templateId);
             e.level = 1;
             e.holes.Add(0);
             e.holes.Add(0);
@@ -230,11 +221,11 @@ namespace GameServerStandIn
             return f;
         }
 
-        /// <summary>Puts the equipment in the warrior's slot of its type, returning what was there.</summary>
+        /// <summary>Puts the equipment in the warrior's slot of its type (equip.txt equipType),
+        /// returning what was there.</summary>
         public static PBEquip Wear(PBBaseWarrior w, PBEquip equip)
         {
-            Template t = Rules.Find(equip.template_id);
-            uint type = t != null ? t.Sub : (uint)EEquipType.EquipType_Weapon;
+            uint type = Tables.Sub("equip", equip.template_id)["equipType"];
             PBEquip old = null;
             for (int i = 0; i < w.equip_slots.slots.Count; ++i)
             {

@@ -1,6 +1,6 @@
-// Stand-in for the game's servers: the plain rules the server stand-in computes with (costs,
-// experience, warrior values, fights). They should agree with the shipped formula.lua where the
-// client shows the same numbers.
+// Stand-in for the game's servers: the rules the server stand-in computes with. Each takes its
+// numbers from the shipped tables and computes them as the shipped formula.lua does where the
+// client shows the same value.
 using System;
 using System.Collections.Generic;
 using data;
@@ -21,55 +21,34 @@ namespace GameServerStandIn
             return (uint)(local.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
-        public static Template Find(uint templateId)
-        {
-            foreach (Template t in Ids.Templates)
-            {
-                if (t.Id == templateId)
-                    return t;
-            }
-            return null;
-        }
-
-        public static Dungeon FindDungeon(uint id)
-        {
-            foreach (Dungeon d in Ids.Dungeons)
-            {
-                if (d.Id == id)
-                    return d;
-            }
-            return null;
-        }
-
         public static Offer FindOffer(Offer[] offers, uint id)
         {
-            foreach (Offer o in offers)
-            {
-                if (o.Id == id)
-                    return o;
-            }
-            return null;
+            return Array.Find(offers, o => o.Id == id);
         }
 
-        /// <summary>Experience to go from a level to the next.</summary>
-        public static uint LevelUpExp(uint level)
+        /// <summary>Experience a warrior of a quality needs to pass a level (warrior_level.txt, the
+        /// column of its quality grade); 0 past the last level.</summary>
+        public static uint LevelUpExp(uint level, uint quality)
         {
-            return level * 100;
+            Row row = Tables.Find("warrior_level", level);
+            string[] columns = { "丁级弟子升级所需经验", "丙级弟子升级所需经验", "乙级弟子升级所需经验", "甲级弟子升级所需经验" };
+            return row != null && quality >= 1 && quality <= 4 ? row[columns[quality - 1]] : 0;
         }
 
-        /// <summary>Coins to raise equipment one level: (level + 1) * 100 * (stars + 1).</summary>
+        /// <summary>Coins to raise equipment one level (formula.lua equip.up_grade_consumption).</summary>
         public static uint EquipUpgradeCoin(PBEquip equip)
         {
             return (equip.level + 1) * 100 * (equip.stars + 1);
         }
 
-        /// <summary>Highest equipment level: 10 per quality.</summary>
+        /// <summary>Highest equipment level (equip.max_level).</summary>
         public static uint EquipMaxLevel(uint quality)
         {
             return 10 * quality;
         }
 
-        /// <summary>Star exp an equipment gives when swallowed, and the exp a star needs.</summary>
+        /// <summary>Star exp an equipment gives when swallowed, and the exp a star needs
+        /// (equip.equip_get_add_star_exp, equip.equip_add_star_demand_exp).</summary>
         public static uint EquipSwallowExp(PBEquip equip)
         {
             return 10 * equip.quality * (equip.stars + 1) + equip.stars_exp;
@@ -81,26 +60,20 @@ namespace GameServerStandIn
         }
 
         /// <summary>Exp an item (skill, form book) of a quality needs to pass its level
-        /// (formula.lua item.level_up_exp).</summary>
+        /// (item.level_up_exp).</summary>
         public static uint ItemLevelUpExp(uint quality, uint level)
         {
             return 100 * quality * (level + 1);
         }
 
-        /// <summary>Exp an item gives when swallowed (formula.lua item.swallow_exp).</summary>
+        /// <summary>Exp an item gives when swallowed (item.swallow_exp).</summary>
         public static uint ItemSwallowExp(uint quality, uint level, uint exp)
         {
             return 50 * quality * (level + 1) + exp;
         }
 
-        public static uint QualityOf(uint templateId)
-        {
-            Template t = Find(templateId);
-            return t != null ? t.Quality : 1;
-        }
-
         /// <summary>Coins back for refining: 500 per quality and 100 per star level
-        /// (formula.lua lianhua.equip_ret and skill_ret).</summary>
+        /// (lianhua.equip_ret and skill_ret).</summary>
         public static uint RefineCoin(uint quality, uint stars)
         {
             return 500 * quality + 100 * stars;
@@ -118,10 +91,21 @@ namespace GameServerStandIn
             return 10 * quality;
         }
 
-        /// <summary>Gold to summon ten in the paid inn: nine times one.</summary>
-        public static uint InnSeriesGold()
+        /// <summary>Exp an acupoint needs to pass a level (acupoint_level_exp over its acupoint.txt row).</summary>
+        public static uint AcupointLevelUpExp(uint acupoint, uint level)
         {
-            return Ids.InnPayGold * 9;
+            Row row = Tables.Find("acupoint", acupoint);
+            return row == null ? 0 : (row["升级经验"] + row["升级经验成长率"] * level) * row["品质"];
+        }
+
+        /// <summary>A slave's income since its count began (slave.get_income, with its per-minute
+        /// rate slave.get_income_per_min): the owner's level, raised by the flog percentage, each
+        /// whole minute up to now or the end of the slavery.</summary>
+        public static uint SlaveIncome(uint level, uint start, uint end, uint now)
+        {
+            uint finish = end > 0 && end < now ? end : now;
+            uint perMin = level * (100 + Tables.Constant(EServerIntegerConstants.SIC_SlaveFlogIncome)) / 100;
+            return finish > start ? (finish - start) / 60 * perMin : 0;
         }
 
         public static PBLootReward ItemLoot(uint templateId, uint num)
@@ -149,58 +133,95 @@ namespace GameServerStandIn
             loot.param_awards.Add(p);
         }
 
-        /// <summary>A warrior's values from its template, level, stars and what it wears.</summary>
+        /// <summary>The primary stats, their base values and the develop gains they take, and the
+        /// warrior.txt growth column and warrior_props.txt base column of each.</summary>
+        static readonly EWarriorIntProps[] Primary = { EWarriorIntProps.WarriorIntProps_Blood, EWarriorIntProps.WarriorIntProps_InnerPower,
+            EWarriorIntProps.WarriorIntProps_OutterPower, EWarriorIntProps.WarriorIntProps_AgilityPower, EWarriorIntProps.WarriorIntProps_StaminaPower,
+            EWarriorIntProps.WarriorIntProps_Crit, EWarriorIntProps.WarriorIntProps_Shove };
+        static readonly EWarriorIntProps[] Develop = { EWarriorIntProps.WarriorIntProps_IncDevelopBlood, EWarriorIntProps.WarriorIntProps_IncDevelopInnerPower,
+            EWarriorIntProps.WarriorIntProps_IncDevelopOutterPower, EWarriorIntProps.WarriorIntProps_IncDevelopAgilityPower, EWarriorIntProps.WarriorIntProps_IncDevelopStaminaPower,
+            EWarriorIntProps.WarriorIntProps_IncDevelopCrit, EWarriorIntProps.WarriorIntProps_IncDevelopShove };
+        static readonly string[] PrimaryColumns = { "气血", "内功", "外功", "轻功", "耐力", "暴击", "格挡" };
+
+        /// <summary>
+        /// A warrior's values. Each primary stat's base is formula.lua warrior_props over its
+        /// warrior_props.txt value and warrior.txt growth, at the warrior's level and stars and its
+        /// item quality; the stat adds the develop gains and what the worn equipment (equip_prop of
+        /// its equip.txt row), the gems in them (gem.txt) and the acupoints (acupoint_level_prop)
+        /// give to their stat types. Max hp is the blood, attack the outer, inner and agility
+        /// powers, defence the stamina, each with what is given to it directly; the worth is
+        /// warrior_props.social_status.
+        /// </summary>
         public static void Recalc(PBBaseWarrior w)
         {
-            Template t = Find(w.template_id);
-            uint baseHp = t != null ? t.Value : 300;
             uint level = GetProp(w, EWarriorIntProps.WarriorIntProps_Level);
             uint stars = GetProp(w, EWarriorIntProps.WarriorIntProps_Stars);
-            uint develop = GetProp(w, EWarriorIntProps.WarriorIntProps_IncDevelopBlood);
-            uint attack = baseHp / 5 + 5 * level + 10 * stars;
-            uint defence = baseHp / 10 + 2 * level + 5 * stars;
-            uint hp = baseHp + baseHp * level / 10 + baseHp * stars / 5 + develop;
-            if (w.equip_slots != null)
+            Row warrior = Tables.Sub("warrior", w.template_id);
+            Row props = warrior != null ? Tables.Find("warrior_props", warrior["数值表ID"]) : null;
+            Dictionary<EWarriorIntProps, uint> bonus = Bonuses(w);
+            for (int i = 0; i < Primary.Length; ++i)
             {
-                foreach (PBEquipSlot slot in w.equip_slots.slots)
-                {
-                    Template et = Find(slot.equip.template_id);
-                    uint value = (et != null ? et.Value : 10) * (5 + slot.equip.level + 2 * slot.equip.stars) / 5;
-                    if (slot.type == (uint)EEquipType.EquipType_Weapon)
-                        attack += value;
-                    else
-                        defence += value;
-                    foreach (uint gem in slot.equip.holes)
-                    {
-                        Template gt = Find(gem);
-                        if (gt != null)
-                            hp += gt.Value * 10;
-                    }
-                }
+                double value = props != null ? props[PrimaryColumns[i]] : 0;
+                double growth = warrior != null ? warrior.Float(PrimaryColumns[i] + "成长") : 0;
+                uint baseValue = (uint)(value + growth * (level - 1) + value * stars / 10 + Tables.Quality(w.template_id));
+                SetProp(w, Primary[i] - 1, baseValue);
+                SetProp(w, Primary[i], baseValue + GetProp(w, Develop[i]) + Bonus(bonus, Primary[i]));
             }
-            if (w.skill_slots != null)
-            {
-                foreach (PBSkillSlot slot in w.skill_slots.slots)
-                {
-                    Template st = Find(slot.skill.template_id);
-                    attack += (st != null ? st.Value : 10) * slot.skill.level / 2;
-                }
-            }
-            SetProp(w, EWarriorIntProps.WarriorIntProps_Attack, attack);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_Defence, defence);
+            uint hp = GetProp(w, EWarriorIntProps.WarriorIntProps_Blood) + Bonus(bonus, EWarriorIntProps.WarriorIntProps_MaxHp);
+            uint attack = GetProp(w, EWarriorIntProps.WarriorIntProps_OutterPower) + GetProp(w, EWarriorIntProps.WarriorIntProps_InnerPower)
+                + GetProp(w, EWarriorIntProps.WarriorIntProps_AgilityPower) + Bonus(bonus, EWarriorIntProps.WarriorIntProps_Attack);
+            uint defence = GetProp(w, EWarriorIntProps.WarriorIntProps_StaminaPower) + Bonus(bonus, EWarriorIntProps.WarriorIntProps_Defence);
             SetProp(w, EWarriorIntProps.WarriorIntProps_MaxHp, hp);
             SetProp(w, EWarriorIntProps.WarriorIntProps_Hp, hp);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_Blood, hp);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_OutterPower, attack);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_InnerPower, attack / 2);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_AgilityPower, defence);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_StaminaPower, hp / 10);
-            w.social_status = attack * 2 + defence + hp / 10;
+            SetProp(w, EWarriorIntProps.WarriorIntProps_Attack, attack);
+            SetProp(w, EWarriorIntProps.WarriorIntProps_Defence, defence);
+            w.social_status = attack * 2 + defence + hp / 10 + GetProp(w, EWarriorIntProps.WarriorIntProps_Crit)
+                + GetProp(w, EWarriorIntProps.WarriorIntProps_Shove) + GetProp(w, EWarriorIntProps.WarriorIntProps_AgilityPower);
             SetProp(w, EWarriorIntProps.WarriorIntProps_SocialStatus, w.social_status);
             // Every stat the warrior detail lists is sent, as the client compares them by key.
-            SetProp(w, EWarriorIntProps.WarriorIntProps_Crit, attack / 20);
-            SetProp(w, EWarriorIntProps.WarriorIntProps_Shove, defence / 20);
             SetProp(w, EWarriorIntProps.WarriorIntProps_Potentiality, GetProp(w, EWarriorIntProps.WarriorIntProps_Potentiality));
+        }
+
+        static uint Bonus(Dictionary<EWarriorIntProps, uint> bonus, EWarriorIntProps prop)
+        {
+            uint value;
+            return bonus.TryGetValue(prop, out value) ? value : 0;
+        }
+
+        /// <summary>What the warrior's equipment, its gems, its acupoints and its skills give, by stat.</summary>
+        static Dictionary<EWarriorIntProps, uint> Bonuses(PBBaseWarrior w)
+        {
+            Dictionary<EWarriorIntProps, uint> bonus = new Dictionary<EWarriorIntProps, uint>();
+            Action<uint, uint> add = (type, value) => bonus[(EWarriorIntProps)type] = Bonus(bonus, (EWarriorIntProps)type) + value;
+            foreach (PBEquipSlot slot in w.equip_slots != null ? w.equip_slots.slots : new List<PBEquipSlot>())
+            {
+                Row equip = Tables.Sub("equip", slot.equip.template_id);
+                if (equip != null)
+                {
+                    double value = equip["primiVal1"];
+                    add(equip["propType1"], (uint)(value + equip["growthVal"] * slot.equip.level + value * slot.equip.stars / 5 + Tables.Quality(slot.equip.template_id)));
+                }
+                foreach (uint gemId in slot.equip.holes)
+                {
+                    Row gem = gemId != 0 ? Tables.Sub("gem", gemId) : null;
+                    if (gem != null)
+                        add(gem["属性类型"], gem["属性数值"]);
+                }
+            }
+            foreach (PBAcupoint a in w.meridians != null ? w.meridians.acupoints : new List<PBAcupoint>())
+            {
+                Row acupoint = Tables.Find("acupoint", a.id);
+                if (acupoint != null)
+                    add(acupoint["属性类型"], acupoint["初始效果"] + acupoint["效果成长率"] * a.level);
+            }
+            foreach (PBSkillSlot slot in w.skill_slots != null ? w.skill_slots.slots : new List<PBSkillSlot>())
+            {
+                // Skills of type 1 raise the stat their citta type names (skill_prop).
+                Row skill = Tables.Sub("skill", slot.skill.template_id);
+                if (skill != null && skill["技能类型"] == 1 && skill["心法属性类型"] != 0)
+                    add(skill["心法属性类型"], skill["基础值"] + skill["成长值"] * (slot.skill.level - 1));
+            }
+            return bonus;
         }
 
         public static uint GetProp(PBBaseWarrior w, EWarriorIntProps id)
@@ -255,24 +276,35 @@ namespace GameServerStandIn
             w.string_props.Add(n);
         }
 
-        /// <summary>Gives experience to a warrior and raises its level while the exp suffices;
-        /// returns whether the level rose.</summary>
-        public static bool AddExp(PBBaseWarrior w, uint exp)
+        /// <summary>Gives experience to a warrior and raises its level while the exp suffices, up
+        /// to the cap level, where it holds at most capExp; what goes past is lost (a card's cap is
+        /// the hero's level and exp, the hero's the last level of warrior_level.txt). Returns the
+        /// levels reached.</summary>
+        public static List<uint> AddExp(PBBaseWarrior w, uint exp, uint capLevel, uint capExp)
         {
             uint level = GetProp(w, EWarriorIntProps.WarriorIntProps_Level);
             uint have = GetProp(w, EWarriorIntProps.WarriorIntProps_Exp) + exp;
-            bool up = false;
-            while (have >= LevelUpExp(level))
+            uint quality = Tables.Quality(w.template_id);
+            List<uint> reached = new List<uint>();
+            while (level < capLevel && LevelUpExp(level, quality) > 0 && have >= LevelUpExp(level, quality))
             {
-                have -= LevelUpExp(level);
-                ++level;
-                up = true;
+                have -= LevelUpExp(level, quality);
+                reached.Add(++level);
             }
+            if (level >= capLevel)
+                have = Math.Min(have, capExp);
             SetProp(w, EWarriorIntProps.WarriorIntProps_Level, level);
             SetProp(w, EWarriorIntProps.WarriorIntProps_Exp, have);
-            if (up)
+            if (reached.Count > 0)
                 Recalc(w);
-            return up;
+            return reached;
+        }
+
+        /// <summary>The highest warrior level (the last row of warrior_level.txt).</summary>
+        public static uint MaxLevel()
+        {
+            List<Row> rows = Tables.Rows("warrior_level");
+            return rows[rows.Count - 1]["等级"];
         }
     }
 }
