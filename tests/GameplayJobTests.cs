@@ -72,6 +72,29 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
+        /// J02: a tap on the Black Market NPC on the town map walks the hero there; its greeting
+        /// leads into the panel its OpenPanel row names (the exchange).
+        /// </summary>
+        [Fact]
+        public void TappingAnNpcOnTheMapOpensItsPanel()
+        {
+            using (StartAtMainMenu())
+            {
+                RunUntil(s => s.Contains("Map/Black Market/npcName"));
+                // The town camera turns to follow the hero as the map comes in.
+                StandInHost.Wait(1);
+                Assert.Equal(string.Empty, StandInHost.Command("click Map/Black Market"));
+                string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
+                Assert.DoesNotContain("069HeiShiShangRen(Clone)", screen);
+
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
+                Shows(screen, "069HeiShiShangRen(Clone)/tabs/exchange  toggle on");
+            }
+        }
+
+        /// <summary>
         /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
         /// on), and the result panel shows the win with the rewards the server gave.
         /// </summary>
