@@ -166,7 +166,7 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
                 Assert.Equal("Healer", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
                 Assert.Equal("Healer Soul", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                Assert.Equal("10", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
+                Assert.Equal("20", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"100\"", screen);
 
                 Click("066KeZhan_Res_Ani(Clone)/onceMore");
@@ -246,10 +246,12 @@ namespace QuadeNo.Tests
                 Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
 
                 Click("071NuLi(Clone)/tabs/myInfo");
-                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && !s.Contains("071NuLi_MyInfo(Clone)/mine/gainst"));
+                screen = RunUntil(s => s.Contains("071NuLi_Res03_"));
                 Assert.Equal("Hero", Label(screen, "071NuLi_MyInfo(Clone)/mine/nick"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MyInfo\(Clone\)/msg/grid/\S+  label ""([^""]*)""").Groups[1].Value);
-                Assert.DoesNotContain("071NuLi_MyInfo(Clone)/ownner", screen);
+                // The account starts held by Rival C, so the page offers the rebel.
+                Assert.Equal("Rival C", Label(screen, "071NuLi_MyInfo(Clone)/ownner/ownnerNick"));
+                Assert.Contains("071NuLi_MyInfo(Clone)/mine/gainst  button", screen);
             }
         }
     }

@@ -251,8 +251,9 @@ namespace QuadeNo.Tests
                 Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose2/Label"));
                 Assert.Equal("[00ff00]800", Label(screen, "compose/compose3/Label"));
 
+                // The server refuses for want of star pills; the refusal points to where they drop.
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                RunUntil(s => s.Contains("034errorGO(Clone)/errortext"));
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Star pills drop in dungeons.\""));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }
