@@ -76,7 +76,7 @@ namespace QuadeNo.Tests
                 Click(pill + "/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)"));
                 Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
-                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
             }
         }
@@ -175,7 +175,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
-        /// decides, the hands only show it) shows the win and puts the worker in the slot.
+        /// decides, the hands only show it) shows the win and puts the worker in the slot; the
+        /// header counts the workers held and taken today against what VIP 0 allows.
         /// </summary>
         [Fact]
         public void SlaverCapturesAFreePlayerIntoAnEmptySlot()
@@ -184,6 +185,7 @@ namespace QuadeNo.Tests
             {
                 Click("rowRight/slave");
                 string screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn  button"));
+                Assert.Equal("VIP 0: servants 0/1, taken today 0/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
                 Click(Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn(?=  button)").Value);
                 screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_FreeList\(Clone\)/list/grid/\S+/name  label ""Rival A"""));
                 Click(Row(screen, "071NuLi_FreeList(Clone)/list/grid", "Rival A") + "/getBtn");
@@ -198,6 +200,7 @@ namespace QuadeNo.Tests
                 Click("071NuLi_CaiQuan02(Clone)");
                 screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
+                Assert.Equal("VIP 0: servants 1/1, taken today 1/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
             }
         }
     }

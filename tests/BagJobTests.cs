@@ -199,7 +199,7 @@ namespace QuadeNo.Tests
                 Click("009ZhenFa_02ZhenFa(Clone)/upgrade");
                 screen = RunUntil(s => Regex.IsMatch(s, @"009ZhenFaZhenJueShengJi_Res_\d+/formName  label ""\[148805\]Book of Wind"""));
                 Click(Find(screen, @"009ZhenFaZhenJueShengJi\(Clone\)/formList/grid/Prefab/01Game/[^/ ]+", "/formName  label \"[148805]Book of Wind\"") + "/select");
-                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/destLevel  label \"+2\""));
+                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/destLevel  label \"Lv.2\""));
                 Click("009ZhenFaZhenJueShengJi(Clone)/okBtn");
                 screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/lv  label \"Lv.2\""));
                 Assert.Equal("Stamina+18", Label(screen, "009ZhenFaZhenJueShengJi(Clone)/props/00/prop1/Label01"));

@@ -59,7 +59,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J16: the card button fills the slots with the bag's cards; refining them gives the soul
-        /// stones the server computed, the cards leave the bag and the slots empty.
+        /// stones the server computed, the cards leave the bag and the slots empty; with none left,
+        /// the button names what is missing.
         /// </summary>
         [Fact]
         public void RefineTurnsTheBagCardsIntoSoulStones()
@@ -81,6 +82,10 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));
+
+                // With no card left, the card button says so.
+                Click("073LianHua_LianHua(Clone)/addCard");
+                RunUntil(s => s.Contains("errortext  label \"No warriors to refine.\""));
             }
         }
 
@@ -122,8 +127,8 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("008Modal(Clone)/content"));
                 Click("008Modal(Clone)/rightBtn");
                 screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/leftResult/nowExp/Label  label \"0/120\""));
-                Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/leftResult/newLevel"));
-                Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/successorWarrior/DiZi/LV/Level"));
+                Assert.Equal("Lv.2", Label(screen, "036ChuanGong(Clone)/leftResult/newLevel"));
+                Assert.Equal("Lv.2", Label(screen, "036ChuanGong(Clone)/successorWarrior/DiZi/LV/Level"));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));
                 Assert.Equal(0u, HeroData.Instance.GetItem(5011));
                 Assert.Equal(1u, HeroData.Instance.GetItem(5010));
@@ -133,7 +138,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J13: the Young Blade's first acupoint is changed (a free change of three; the roll waits
         /// unsaved until saved), then levelled by feeding the Archer card and 21 healer souls, ten
-        /// exp each: 220 exp, just what level 1 takes; the meridian page shows the new level.
+        /// exp each: 220 exp, just what level 1 takes; the meridian page shows the new level, and a
+        /// new roll saved over it asks first.
         /// </summary>
         [Fact]
         public void AcupointChangeIsSavedAndLevelledByFeeding()
@@ -179,6 +185,16 @@ namespace QuadeNo.Tests
                 Assert.Equal(nextEffect, Label(screen, "005DiZi_JinMai(Clone)/reached/now/effect"));
                 Assert.Equal(9u, HeroData.Instance.GetItem(8001));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
+
+                // A new roll saved over the levelled point asks first; cancelled, the point stays.
+                Click("005DiZi_JinMai(Clone)/setBtn");
+                RunUntil(s => s.Contains("005DiZi_JinMai(Clone)/cost  label \"Free times: 1\"") && s.Contains("reached/next/nextName  label \"["));
+                Click("005DiZi_JinMai(Clone)/reached/sureBtn");
+                screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
+                Assert.Equal("Saving resets this acupoint's level and exp. Save?", Label(screen, "008Modal(Clone)/content"));
+                Click("008Modal(Clone)/leftBtn");
+                screen = RunUntil(s => !s.Contains("008Modal(Clone)"));
+                Assert.Equal(rolled, Label(screen, "005DiZi_JinMai(Clone)/reached/now/name"));
             }
         }
     }

@@ -66,7 +66,7 @@ namespace QuadeNo.Tests
                 Click("addAction");
                 RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/buyBtn"));
                 Click("052KuaiJieGouMai(Clone)/buyBtn");
-                RunUntil(s => s.Contains("label \"Got action force 60.\""));
+                RunUntil(s => s.Contains("label \"Got 60 action force.\""));
                 Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
             }
         }

@@ -42,9 +42,9 @@ namespace QuadeNo.Tests
                 string screen = RunUntil(s => s.Contains("/roleName  label \"Rival C\""));
                 string row = RowOf(screen, "/roleName  label \"Rival B\"");
                 Assert.Contains(row + "/name  label \"[054c88]Spearman\"", screen);
-                Assert.Contains(row + "/level  label \"+6\"", screen);
+                Assert.Contains(row + "/level  label \"Lv.6\"", screen);
                 Assert.Contains(row + "/price  label \"349\"", screen);
-                Assert.Contains(RowOf(screen, "/roleName  label \"Rival A\"") + "/level  label \"+3\"", screen);
+                Assert.Contains(RowOf(screen, "/roleName  label \"Rival A\"") + "/level  label \"Lv.3\"", screen);
 
                 Click(row + "/btn");
                 screen = RunUntil(s => s.Contains("BuZhen(Clone)/warriors/warrior3/Icon  sprite Texture02/02Itemsitem2003"));

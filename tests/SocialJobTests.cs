@@ -52,31 +52,34 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J36: from the profile, buying action force asks 20 gold for 60 points; the buy pays it,
-        /// adds the points and says so; the next buy of the day is priced at 40.
+        /// J36: from the profile, buying energy asks the 20 gold of its first row for 10 points and
+        /// names the 40 of the next; the buy pays it, adds the points and says so; the next buy of
+        /// the day is priced at 40.
         /// </summary>
         [Fact]
-        public void FastBuyOfActionForcePaysAndRaisesTheNextPrice()
+        public void FastBuyOfEnergyPaysAndRaisesTheNextPrice()
         {
             using (StartAtMainMenu())
             {
+                const string Points = "10\u200B points of \u200Benergy";
                 uint gold = HeroData.Instance.GetRoleGold();
-                uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
+                uint energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
                 Click("hud/role");
-                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label \"" + action + "/"));
-                Click("addAction");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label"));
+                Click("addAuthenticAir");
                 string screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                Assert.Contains("desc  label \"Spend 20 gold for 60", screen);
+                Assert.Equal("Spend 20 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
+                Assert.Equal("Next buy: 40 gold for " + Points, Label(screen, "052KuaiJieGouMai(Clone)/times"));
 
                 Click("052KuaiJieGouMai(Clone)/buyBtn");
-                RunUntil(s => s.Contains("label \"Got action force 60.\""));
+                RunUntil(s => s.Contains("label \"Got 10 energy.\""));
                 Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
-                Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
+                Assert.Equal(energy + 10, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current);
                 RunUntil(s => s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
 
-                Click("addAction");
+                Click("addAuthenticAir");
                 screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                Assert.Contains("desc  label \"Spend 40 gold for 60", screen);
+                Assert.Equal("Spend 40 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
             }
         }
 

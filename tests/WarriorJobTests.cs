@@ -148,7 +148,7 @@ namespace QuadeNo.Tests
                 Assert.Equal("Exp +200", Label(screen, breath + "/skillExp"));
 
                 Click(breath + "/select");
-                RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/destLevel  label \"+2\""));
+                RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/destLevel  label \"Lv.2\""));
 
                 Click("019WuGongShengJi(Clone)/okBtn");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/lv  label \"2\""));
