@@ -173,7 +173,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
-        /// swallowing the other is put to use, and the formation page shows it.
+        /// swallowing the other is put to use, and the formation page shows it at the share of
+        /// its strength the hero's level gives.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -216,6 +217,10 @@ namespace QuadeNo.Tests
                 Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
                 Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
+                // At level 1 of the book's 3 it gives a third of its strength: 18 * 3333 / 10000.
+                Assert.Equal("33.33%", Label(screen, "nowopenratio"));
+                Assert.Equal("Full strength from level 3; now 33.33%", Label(screen, "forminstruction"));
+                Assert.Equal("Stamina+5", Label(screen, "formBookInfo/00"));
             }
         }
     }

@@ -92,8 +92,13 @@ F["skill_prop"] = function(p)
     return { value = p.base_value + p.growth_value * (p.level - 1) }
 end
 
+-- Share of a form book's strength, over 10000: full from its best-use level on, and in proportion
+-- to the level below it.
 F["skill.formbook_activate_amount"] = function(p)
-    return { value = math.max(0, p.warrior_level - p.base_level) }
+    if p.warrior_level >= p.base_level then
+        return { value = 10000 }
+    end
+    return { value = floor(10000 * p.warrior_level / p.base_level) }
 end
 
 F["skill.get_ratio"] = function(p)
