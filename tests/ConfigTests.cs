@@ -131,9 +131,10 @@ namespace QuadeNo.Tests
             Assert.Equal(1u, role.m_Gender);
             Assert.Equal("Prefab/05Animation/Anim21", configs.GetFightAnimaById(21).m_PrefabPath);
             ExchangeConfig exchanges = configs.GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Exchange) as ExchangeConfig;
-            Assert.Equal(1u, exchanges.GetMaxExchangeId());
+            Assert.Equal(2u, exchanges.GetMaxExchangeId());
             Assert.Equal(1u, exchanges.GetNextExchangeTemplateById(0).composeId);
-            Assert.Null(exchanges.GetNextExchangeTemplateById(1));
+            Assert.Equal(40u, exchanges.GetNextExchangeTemplateById(1).composeId);
+            Assert.Null(exchanges.GetNextExchangeTemplateById(2));
             Assert.Contains(5001u, exchanges.GetAllItemsCanExchange());
             uint vipLevel = 0;
             Assert.True(configs.GetOpenFuncVIPLevel(data.EVIPControlType.VCT_AddMoveSpeed, ref vipLevel));
