@@ -174,7 +174,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
         /// swallowing the other is put to use, and the formation page shows it at the share of
-        /// its strength the hero's level gives.
+        /// its strength the hero's level gives. The assist tab's slots ask the level's assist cap,
+        /// none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -221,6 +222,37 @@ namespace QuadeNo.Tests
                 Assert.Equal("33.33%", Label(screen, "nowopenratio"));
                 Assert.Equal("Full strength from level 3; now 33.33%", Label(screen, "forminstruction"));
                 Assert.Equal("Stamina+5", Label(screen, "formBookInfo/00"));
+
+                Click("009ZhenFa(Clone)/tabs/assistWarrior");
+                RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
+                Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
+                screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
+                Assert.DoesNotContain("001BeiBao(Clone)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
+        /// formation shows the new order; the hero dropped on that fighter's slot is refused.
+        /// </summary>
+        [Fact]
+        public void DraggingAFighterMovesItInTheFormation()
+        {
+            using (StartInTown())
+            {
+                const string Page = "009ZhenFa_01BuZhen(Clone)/";
+                Click("lineDown/formationBtn");
+                RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
+                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\""));
+                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
+                screen = RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+                Assert.Equal("[148805]Young Blade", Label(screen, Page + "warriors/warrior3/Name"));
             }
         }
     }

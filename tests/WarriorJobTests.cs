@@ -158,7 +158,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J10: the hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
-        /// the quality 4 hero; the result shows the stats before and after.
+        /// the quality 4 hero; the result shows the stats before and after, and the hero's card,
+        /// at the top quality now, shows the max-quality mark in place of its button.
         /// </summary>
         [Fact]
         public void HeroQualityUpgradeSpendsTheStonesShown()
@@ -179,6 +180,12 @@ namespace QuadeNo.Tests
                 Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), Label(screen, "068WanJia_LVup02(Clone)/props/prop5/Label03"));
                 Assert.Equal(3u, HeroData.Instance.GetItem(5004));
                 Assert.Equal(98000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+
+                Click("068WanJia_LVup02(Clone)/closeBtn");
+                screen = RunUntil(s => !s.Contains("068WanJia_LVup02(Clone)") && s.Contains("label \"[7a0588]Hero\""));
+                string card = BagCard(screen, "name  label \"[7a0588]Hero\"");
+                Assert.Contains(card + "/maxquality  sprite maxquality", screen);
+                Assert.DoesNotContain(card + "/btn", screen);
             }
         }
 
@@ -218,7 +225,7 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J11, a card: the healer's first star asks for four star pills and eight of its souls
         /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
-        /// server refuses as the red counts say.
+        /// server refuses as the red counts say, the first thing lacking being the pills.
         /// </summary>
         [Fact]
         public void CardStarUpgradeWithoutItsSoulsIsRefused()
@@ -245,7 +252,8 @@ namespace QuadeNo.Tests
                 Assert.Equal("[00ff00]800", Label(screen, "compose/compose3/Label"));
 
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                RunUntil(s => s.Contains("034errorGO(Clone)/errortext"));
+                screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
+                Assert.Equal("Star pills drop in dungeons.", Label(screen, "008Modal(Clone)/content"));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }
