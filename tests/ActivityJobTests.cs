@@ -76,14 +76,14 @@ namespace QuadeNo.Tests
                 Click(pill + "/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)"));
                 Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
-                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
             }
         }
 
         /// <summary>
-        /// J31: the bag's exp pills lead to the black market, which takes three of them for a
-        /// treasure box.
+        /// J31: the bag's exp pills lead to the black market, which says where they drop and takes
+        /// three of them for a treasure box; opened again, it offers the next exchange.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
@@ -101,11 +101,24 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"Exp Pill\""));
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"", screen);
+                Assert.Equal("Exp Pill drops from Young Blade at Bamboo Forest.", Label(screen, "069HeiShiShangRen_Res(Clone)/desc"));
 
                 Click("069HeiShiShangRen_Res(Clone)/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
                 Assert.Equal(7u, HeroData.Instance.GetItem(5001));
+
+                // Opened again, the market offers the next exchange.
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("069HeiShiShangRen(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("069HeiShiShangRen(Clone)"));
+                Click("lineDown/bagBtn");
+                screen = RunUntil(s => s.Contains("label \"[148805]Star Stone[-]\""));
+                Click(Row(screen, "001BeiBao(Clone)/items/grid", "[148805]Star Stone[-]") + "/use");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"") && !s.Contains("item1/Name  label \"\""));
+                Assert.Equal("Star Stone", Label(screen, "069HeiShiShangRen_Res(Clone)/item1/Name"));
             }
         }
 
@@ -214,7 +227,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
-        /// decides, the hands only show it) shows the win and puts the worker in the slot; flogging
+        /// decides, the hands only show it) shows the win and puts the worker in the slot; the
+        /// header counts the workers held and taken today against what VIP 0 allows; flogging
         /// the worker shows the success with its name, and the my-info page shows the role and the
         /// worker's message, with no rebel button while the hero has no master.
         /// </summary>
@@ -225,6 +239,7 @@ namespace QuadeNo.Tests
             {
                 Click("rowRight/slave");
                 string screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn  button"));
+                Assert.Equal("VIP 0: servants 0/1, taken today 0/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
                 Click(Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn(?=  button)").Value);
                 screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_FreeList\(Clone\)/list/grid/\S+/name  label ""Rival A"""));
                 Click(Row(screen, "071NuLi_FreeList(Clone)/list/grid", "Rival A") + "/getBtn");
@@ -239,6 +254,7 @@ namespace QuadeNo.Tests
                 Click("071NuLi_CaiQuan02(Clone)");
                 screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
+                Assert.Equal("VIP 0: servants 1/1, taken today 1/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
 
                 Click(Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A") + "/flogBtn");
                 screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc"));

@@ -148,7 +148,7 @@ namespace QuadeNo.Tests
                 Assert.Equal("Exp +200", Label(screen, breath + "/skillExp"));
 
                 Click(breath + "/select");
-                RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/destLevel  label \"+2\""));
+                RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/destLevel  label \"Lv.2\""));
 
                 Click("019WuGongShengJi(Clone)/okBtn");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/xinxi/lv  label \"2\""));
@@ -225,7 +225,7 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J11, a card: the healer's first star asks for four star pills and eight of its souls
         /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
-        /// server refuses as the red counts say.
+        /// server refuses as the red counts say, the first thing lacking being the pills.
         /// </summary>
         [Fact]
         public void CardStarUpgradeWithoutItsSoulsIsRefused()
@@ -253,7 +253,8 @@ namespace QuadeNo.Tests
 
                 // The server refuses for want of star pills; the refusal points to where they drop.
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Star pills drop in dungeons.\""));
+                screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
+                Assert.Equal("Star pills drop in dungeons.", Label(screen, "008Modal(Clone)/content"));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }
