@@ -711,7 +711,7 @@ namespace GameServerStandIn
                 List<Fighter> mine = MyFighters();
                 foreach (Fighter f in mine)
                     f.Attack = f.Attack * (100 + 20 * worldBossAddAttack) / 100;
-                Fighter boss = Fighter.Monster(Ids.WorldBossId, 30, account.WorldBossHp, Ids.WorldBossAttack, 1);
+                Fighter boss = Fighter.Monster(Ids.WorldBossWarrior, 30, account.WorldBossHp, Ids.WorldBossAttack, 1);
                 bool win;
                 ack.fight_procedure = Fight(mine, Me, new List<Fighter> { boss }, HeroRef(EHeroType.HT_Monster, Ids.WorldBossId), out win);
                 ack.this_hurt = account.WorldBossHp - boss.Hp;

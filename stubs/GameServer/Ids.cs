@@ -314,6 +314,8 @@ namespace GameServerStandIn
 
         /// <summary>World boss: id (the MonsterConfig id of WorldBossConfig's boss), hp, attack.</summary>
         public const uint WorldBossId = 201;
+        /// <summary>The warrior the boss fields (MonsterConfig 201's warrior at position 1).</summary>
+        public const uint WorldBossWarrior = 2005;
         public const uint WorldBossHp = 100000;
         public const uint WorldBossAttack = 100;
 
