@@ -38,7 +38,7 @@ namespace QuadeNo.Tests
         /// mode locked until it is cleared (a tap says so). The map opens the forest's stage list
         /// with its first stage and a chest that needs 3 stars; the stage's fight is won, and the
         /// list then shows a fight fewer left, the sweep, the next stage and the stars that open
-        /// the chest.
+        /// the chest, whose loot row it gives.
         /// </summary>
         [Fact]
         public void DungeonMapOpensTheStagesWhoseWinOpensTheNext()
@@ -80,12 +80,13 @@ namespace QuadeNo.Tests
                 row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
                 Assert.Contains(row + "/times  label \"9/10\"", screen);
                 Assert.Contains(row + "/saodang  button", screen);
-                // A win without a loss gives 3 stars, enough for the first chest, which opens once.
+                // A win without a loss gives 3 stars, enough for the first chest, which opens once
+                // and gives its loot (dungeon_main.txt [[3,3]]: loot 3, two Exp Pills and a Red Gem).
                 Assert.Contains(list + "/boxes/mapStar  label \"3\"", screen);
                 Assert.Contains(list + "/boxes/box1  button\n", screen);
                 Click(list + "/boxes/box1");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
-                Assert.Equal(new[] { "Coins x1000", "Gold x10" }, ShownRewards());
+                Assert.Equal(new[] { "Exp Pill x2", "Red Gem x1" }, ShownRewards());
                 Assert.Contains(list + "/boxes/box1  button (disabled)", screen);
             }
         }
@@ -151,7 +152,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
-        /// per VIP level at its price, closed to a VIP 0 player; the VIP 1 gift previews its box.
+        /// per VIP level at its price, closed to a VIP 0 player, beside what the level gives; the
+        /// VIP 1 gift previews its box.
         /// </summary>
         [Fact]
         public void VipPanelShowsTheGiftsOfEachLevel()
@@ -170,6 +172,8 @@ namespace QuadeNo.Tests
                 Assert.Contains(row + "/origPrice  label \"300\"", screen);
                 Assert.Contains(row + "/buy  button (disabled)", screen);
                 Assert.Contains(RowOf(screen, "/descTitle  label \"VIP 2\"") + "/nowPrice  label \"400\"", screen);
+                Assert.Equal("1. Blood fight tries a day: 8\\n2. Wrest slot buys a day: 8\\n3. Slaves held at once: 3\\n4. Slaves held a day: 3",
+                    Label(screen, RowOf(screen, "/descTitle  label \"VIP 3\"") + "/desc"));
 
                 Click(row + "/item");
                 screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/name"));

@@ -83,7 +83,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
-        /// there fills the slot. A long press takes a piece off again.
+        /// there fills the slot; a locked skill slot names the level that opens it. A long press
+        /// takes a piece off again.
         /// </summary>
         [Fact]
         public void TheWarriorDetailFillsItsSlotsFromThePickerAndEmptiesThemOnLongPress()
@@ -97,6 +98,8 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
                 Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
                 Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
+                Assert.Equal("Opens at level 15", Label(screen, "skills/skill3/Lock/Label01"));
+                Assert.Equal("Opens at level 20", Label(screen, "skills/skill4/Lock/Label01"));
 
                 // The hat slot's bag holds the one hat, and nothing else.
                 Click("005DiZi_XinXi(Clone)/equips/equip1");
@@ -170,7 +173,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
-        /// swallowing the other is put to use, and the formation page shows it.
+        /// swallowing the other is put to use, and the formation page shows it. The assist tab's
+        /// slots ask the level's assist cap, none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -213,6 +217,37 @@ namespace QuadeNo.Tests
                 Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
                 Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
+
+                Click("009ZhenFa(Clone)/tabs/assistWarrior");
+                RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
+                Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
+                screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
+                Assert.DoesNotContain("001BeiBao(Clone)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
+        /// formation shows the new order; the hero dropped on that fighter's slot is refused.
+        /// </summary>
+        [Fact]
+        public void DraggingAFighterMovesItInTheFormation()
+        {
+            using (StartInTown())
+            {
+                const string Page = "009ZhenFa_01BuZhen(Clone)/";
+                Click("lineDown/formationBtn");
+                RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
+                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\""));
+                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
+                screen = RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+                Assert.Equal("[148805]Young Blade", Label(screen, Page + "warriors/warrior3/Name"));
             }
         }
     }

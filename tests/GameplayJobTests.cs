@@ -50,30 +50,32 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J02: the arena button walks the hero to the arena NPC, whose greeting opens the panel
-        /// its OpenPanel row names (the arena).
+        /// J02: a tap on the Black Market NPC on the town map walks the hero there; its greeting
+        /// leads into the panel its OpenPanel row names (the exchange).
         /// </summary>
         [Fact]
-        public void ReachingTheArenaNpcOpensItsPanel()
+        public void TappingAnNpcOnTheMapOpensItsPanel()
         {
-            using (StartGame())
+            using (StartAtMainMenu())
             {
-                RunUntil(s => s.Contains(TownNpc));
-                StandInHost.Command("click rowRight/arena");
+                RunUntil(s => s.Contains("Map/Black Market/npcName"));
+                // The town camera turns to follow the hero as the map comes in.
+                StandInHost.Wait(1);
+                Assert.Equal(string.Empty, StandInHost.Command("click Map/Black Market"));
                 string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
                 Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
-                Assert.DoesNotContain("015LunJian(Clone)", screen);
+                Assert.DoesNotContain("069HeiShiShangRen(Clone)", screen);
 
-                StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
-                // The greeting closes as the panel opens.
-                screen = RunUntil(s => s.Contains("015LunJian(Clone)/challengetimes") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
-                Shows(screen, "015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"");
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
+                Shows(screen, "069HeiShiShangRen(Clone)/tabs/exchange  toggle on");
             }
         }
 
         /// <summary>
         /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
-        /// on), and the result panel shows the win with the rewards the server gave.
+        /// on): each fighter's bar starts full and only the fighters hit lose some; the result
+        /// panel shows the win with the rewards the server gave, and its buttons by their names.
         /// </summary>
         [Fact]
         public void AStageFightPlaysToItsResult()
@@ -85,6 +87,21 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("003ZhanDou(Clone)/fightUI/TopUI/Top/right/nameLabel  label \"Young Blade\""));
                 Shows(screen, "003ZhanDou(Clone)/fightUI/TopUI/Top/left/namelabel  label \"Hero\"");
 
+                // The bandit strikes the hero, the first of the role's fighters; the Young Blade
+                // fighting beside the hero is never hit.
+                const string Bar = @"003ZhanDou_HP\(Clone\)/hpSlider  slider ([0-9.]+)\n\S*/heroName  label ""\[[0-9a-f]{6}\]";
+                Func<string, bool> heroHit = s => Regex.Match(s, Bar + "Hero\"").Groups[1].Value.StartsWith("0.");
+                while (!heroHit(screen))
+                {
+                    screen = RunUntil(s => heroHit(s) || s.Contains("044ZhanDouDuiHua"));
+                    if (!heroHit(screen))
+                    {
+                        StandInHost.Command("click " + Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
+                        StandInHost.Wait(0.5f);
+                    }
+                }
+                Assert.Equal("1", Regex.Match(screen, Bar + "Young Blade\"").Groups[1].Value);
+
                 PlayFight();
                 const string Panel = "024ZhanDouShengLi(Clone)/bg/";
                 // The panel slides in, then fills in the rewards.
@@ -94,6 +111,9 @@ namespace QuadeNo.Tests
                 Shows(screen, Panel + "win/rewards/Reward0/L05  label \"1\"");
                 Shows(screen, Panel + "reward/rewardVal  label \"50\"");
                 Shows(screen, Panel + "win/warriors/Warrior0/L04  label \"[054c88]Hero\"");
+                Shows(screen, Panel + "continue/Label  label \"Continue\"");
+                Shows(screen, Panel + "exit/Label  label \"Exit\"");
+                Shows(screen, Panel + "review/Label  label \"Replay\"");
 
                 StandInHost.Command("click " + Panel + "continue");
                 screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
@@ -103,7 +123,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J21: a cleared stage's sweep runs as many times as the stamina and the fights left
-        /// allow, one server reply a row, each listing what that run gave.
+        /// allow, one server reply a row, each listing what that run gave; the level it brings
+        /// shows its popup.
         /// </summary>
         [Fact]
         public void SweepingAClearedStageListsEachRunsRewards()
@@ -137,6 +158,13 @@ namespace QuadeNo.Tests
                 Assert.DoesNotContain("Round 10", screen);
                 Shows(screen, Hud + "xingdong  label \"10/60\"");
                 Shows(screen, Hud + "coin  label \"102000\"");
+
+                // The runs' exp took the hero past level 2: the popup names the level reached,
+                // and its button takes it and its blocker away.
+                Assert.True(HeroData.Instance.HeroLevel >= 3);
+                screen = RunUntil(s => s.Contains("016LVUp(Clone)/nowLevel  label \"" + HeroData.Instance.HeroLevel + "\""));
+                StandInHost.Command("click 016LVUp(Clone)/okBtn");
+                RunUntil(s => !s.Contains("016LVUp(Clone)"));
             }
         }
 
