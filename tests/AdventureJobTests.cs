@@ -30,6 +30,34 @@ namespace QuadeNo.Tests
             return game;
         }
 
+        /// <summary>
+        /// From the main menu through the dungeon map, the first stage is fought and won (its
+        /// story bubbles tapped on); the result, the stage list and the map are closed again.
+        /// </summary>
+        static void WinTheFirstStage()
+        {
+            Click("rowRight/dungeon");
+            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+            Click("06Map(Clone)/list/maps/01");
+            string screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
+            string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
+            Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
+            while (true)
+            {
+                screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
+                if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
+                {
+                    break;
+                }
+                Click(Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
+                StandInHost.Wait(0.5f);
+            }
+            Click("024ZhanDouShengLi(Clone)/bg/continue");
+            RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
+            Click(list + "/closeBtn");
+            Click("06Map(Clone)/closeBtn");
+        }
+
         /// <summary>The path of the hub's list row whose name is this text.</summary>
         static string HubRow(string screen, string name)
         {
@@ -40,7 +68,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J22: the hub lists the adventures the hero's level opens (the blood fight from level 1,
-        /// the expert advice the role holds) and shows the page of the one chosen.
+        /// the expert advice the role holds), each marked new while it is open, and shows the page
+        /// of the one chosen, whose row alone is marked selected.
         /// </summary>
         [Fact]
         public void AdventureHubListsTheOpenAdventuresAndShowsTheChosenPage()
@@ -50,12 +79,21 @@ namespace QuadeNo.Tests
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
                 Assert.DoesNotContain("label \"Mysterious store\"", screen);
-                Click(HubRow(screen, "Expert advice") + "/btn");
+                string blood = HubRow(screen, "Blood fight");
+                string advice = HubRow(screen, "Expert advice");
+                // The first row's page opens with the hub.
+                Assert.Contains(blood + "/select  sprite select", screen);
+                Assert.DoesNotContain(advice + "/select", screen);
+                Assert.Contains(advice + "/new  sprite new", screen);
+
+                Click(advice + "/btn");
                 screen = RunUntil(s => s.Contains("011QiYu_03GaoRenZhiDian(Clone)/exp"));
                 Assert.Contains("011QiYu_03GaoRenZhiDian(Clone)/exp  label \"Exp +100\"", screen);
                 Assert.Contains("011QiYu_03GaoRenZhiDian(Clone)/btnTrans/normalBtn  button", screen);
+                Assert.Contains(advice + "/select  sprite select", screen);
+                Assert.DoesNotContain(blood + "/select", screen);
 
-                Click(HubRow(screen, "Blood fight") + "/btn");
+                Click(blood + "/btn");
                 RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush") && !s.Contains("011QiYu_03GaoRenZhiDian(Clone)"));
             }
         }
@@ -102,26 +140,7 @@ namespace QuadeNo.Tests
                 Click("011QiYu(Clone)/closeBtn");
 
                 RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
-                Click("rowRight/dungeon");
-                RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
-                Click("06Map(Clone)/list/maps/01");
-                screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
-                string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
-                Click(Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"Bandit Camp 1\"$", RegexOptions.Multiline).Groups[1].Value + "/fight");
-                while (true)
-                {
-                    screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
-                    if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
-                    {
-                        break;
-                    }
-                    Click(Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
-                    StandInHost.Wait(0.5f);
-                }
-                Click("024ZhanDouShengLi(Clone)/bg/continue");
-                RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
-                Click(list + "/closeBtn");
-                Click("06Map(Clone)/closeBtn");
+                WinTheFirstStage();
 
                 Click("rowRight/qiyu");
                 screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
@@ -180,6 +199,111 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan(Clone)/fail  label"));
                 Assert.DoesNotContain(Ladder, screen);
                 Assert.Equal("Failed on floor 2.", Label(screen, "011QiYu_06XueZhan(Clone)/fail"));
+            }
+        }
+
+        /// <summary>
+        /// J24: past the first stage the hub offers the Wulin anecdotes. Reading signs in for the
+        /// day (once: a second reading is refused), giving the first day's loot, and starts the
+        /// online reward's minute; when it is over, the day's tale (its row's title and text) is
+        /// read, and the online reward (the row's 1000 coins and its loot) is received.
+        /// </summary>
+        [Fact]
+        public void AnecdoteIsReadThenItsOnlineRewardReceived()
+        {
+            using (StartAtMainMenu())
+            {
+                WinTheFirstStage();
+                Click("rowRight/qiyu");
+                const string Page = "011QiYu_04WuLinYiShiLu(Clone)/";
+                string screen = RunUntil(s => s.Contains(Page + "read  button\n"));
+                Assert.Contains(HubRow(screen, "Wulin anecdotes") + "/select  sprite select", screen);
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin);
+
+                Click(Page + "read");
+                screen = RunUntil(s => s.Contains(Page + "lastTime  label \"Ends in 00:") && s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
+                Assert.Contains(Page + "sleepTime  label \"No reward\"", screen);
+                // The first day read gives the loot of the first consecrate row.
+                Assert.Equal(new[] { "Coins x500" }, ShownRewards());
+                Assert.Equal(coins + 500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                // The day's tale is read once: a second reading is refused.
+                Click(Page + "read");
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext") && !s.Contains("060HuoDeDaoJu(Clone)"));
+                Assert.Equal(coins + 500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+
+                // The online reward waits its minute, on the server's clock.
+                StandInHost.Wait(61);
+                RunUntil(s => s.Contains(Page + "rewardTrans/reward/Label  label \"Read\""));
+                Click(Page + "rewardTrans/reward");
+                screen = RunUntil(s => s.Contains("011QiYu_04WuLinYiShiLu_Res(Clone)/title"));
+                // A tale drawn at random from the rows, with its own text.
+                string tale = Label(screen, "011QiYu_04WuLinYiShiLu_Res(Clone)/title") + ": " + Label(screen, "011QiYu_04WuLinYiShiLu_Res(Clone)/info");
+                Assert.Contains(tale, new[] { "The Wandering Sword: A sword was found in the river.", "The Old Inn: The inn never closes." });
+                Assert.Contains("011QiYu_04WuLinYiShiLu_Res(Clone)/close/Label  label \"OK\"", screen);
+
+                Click("011QiYu_04WuLinYiShiLu_Res(Clone)/close");
+                RunUntil(s => !s.Contains("011QiYu_04WuLinYiShiLu_Res(Clone)") && s.Contains(Page + "rewardTrans/reward/Label  label \"Reward\""));
+                screen = StandInHost.Command("screen");
+                Assert.Contains(Page + "rewardTrans/item01  label \"+1000\"", screen);
+                Click(Page + "rewardTrans/reward");
+                RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
+                // The row's coins the page shows, and the coins of its loot.
+                Assert.Equal(new[] { "Coins x1000", "Coins x1000" }, ShownRewards());
+                Assert.Equal(coins + 2500, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+            }
+        }
+
+        /// <summary>
+        /// J26: the world boss is up: its page leads to the boss screen (the boss's name, level and
+        /// full health, no damage ranked yet). An attack deals the damage the result shows, which
+        /// the boss's health then lacks; the attack waits its cooldown, which a paid revive ends.
+        /// </summary>
+        [Fact]
+        public void WorldBossAttackIsRankedAndItsCooldownRevived()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
+                Click(HubRow(screen, "World boss") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_05ZhanShenShiLian(Clone)/startedTran/challenge  button")
+                    && s.Contains("startedTran/bossHP  label \"100000 / 100000\""));
+
+                Click("011QiYu_05ZhanShenShiLian(Clone)/startedTran/challenge");
+                const string Boss = "011QiYu_05ZhanShenShiLian_01(Clone)/";
+                screen = RunUntil(s => s.Contains(Boss + "attckBtn  button") && s.Contains(Boss + "bossName"));
+                Assert.Contains(Boss + "bossName  label \"Old Master\"", screen);
+                Assert.Contains(Boss + "bossLv  label \"Level 10\"", screen);
+                Assert.Contains(Boss + "hp/bossHP  label \"HP:100000 / 100000\"", screen);
+                Assert.Contains(Boss + "playerNum  label \"Fighters: 1\"", screen);
+                Click(Boss + "rankBtn");
+                const string Rank = "011QiYu_05ZhanShenShiLian_Res(Clone)/";
+                screen = RunUntil(s => s.Contains(Rank + "state  label \"Not defeated\""));
+                Assert.Contains(Rank + "personal/myHurt  label \"0\"", screen);
+                Assert.Contains(Rank + "personal/rankInfo  label", screen);
+                Assert.DoesNotContain(Rank + "list/list00", screen);
+                Click(Rank + "okBtn");
+                RunUntil(s => !s.Contains(Rank));
+
+                Click(Boss + "attckBtn");
+                screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button") && s.Contains("bg/boss/hurt"));
+                uint hurt = uint.Parse(Label(screen, "024ZhanDouShengLi(Clone)/bg/boss/hurt"));
+                Assert.True(hurt > 0);
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                screen = RunUntil(s => s.Contains(Boss + "reviveBtn  button") && s.Contains(Boss + "hp/bossHP  label \"HP:" + (100000 - hurt) + " / 100000\""));
+                Assert.DoesNotContain(Boss + "attckBtn", screen);
+                // A minute's cooldown, counting down.
+                Assert.Matches(Regex.Escape(Boss) + @"reviveTime  label ""Back in (01:00|00:[0-5][0-9])""", screen);
+
+                uint gold = HeroData.Instance.GetRoleGold();
+                uint cost = uint.Parse(Label(screen, Boss + "reviveBtn/cost"));
+                Click(Boss + "reviveBtn");
+                RunUntil(s => s.Contains("035ConsumeModal(Clone)/sureBtn"));
+                Click("035ConsumeModal(Clone)/sureBtn");
+                screen = RunUntil(s => s.Contains(Boss + "attckBtn  button"));
+                Assert.DoesNotContain(Boss + "reviveBtn", screen);
+                Assert.Equal(gold - cost, HeroData.Instance.GetRoleGold());
             }
         }
 

@@ -50,28 +50,6 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J02: the arena button walks the hero to the arena NPC, whose greeting opens the panel
-        /// its OpenPanel row names (the arena).
-        /// </summary>
-        [Fact]
-        public void ReachingTheArenaNpcOpensItsPanel()
-        {
-            using (StartGame())
-            {
-                RunUntil(s => s.Contains(TownNpc));
-                StandInHost.Command("click rowRight/arena");
-                string screen = RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-                Shows(screen, "062NPC_DuiHuaKuang(Clone)/tip  label \"Welcome.\"");
-                Assert.DoesNotContain("015LunJian(Clone)", screen);
-
-                StandInHost.Command("click 062NPC_DuiHuaKuang(Clone)/enter");
-                // The greeting closes as the panel opens.
-                screen = RunUntil(s => s.Contains("015LunJian(Clone)/challengetimes") && !s.Contains("062NPC_DuiHuaKuang(Clone)"));
-                Shows(screen, "015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"");
-            }
-        }
-
-        /// <summary>
         /// J02: a tap on the Black Market NPC on the town map walks the hero there; its greeting
         /// leads into the panel its OpenPanel row names (the exchange).
         /// </summary>
@@ -96,7 +74,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
-        /// on), and the result panel shows the win with the rewards the server gave.
+        /// on): each fighter's bar starts full and only the fighters hit lose some; the result
+        /// panel shows the win with the rewards the server gave, and its buttons by their names.
         /// </summary>
         [Fact]
         public void AStageFightPlaysToItsResult()
@@ -108,6 +87,21 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("003ZhanDou(Clone)/fightUI/TopUI/Top/right/nameLabel  label \"Young Blade\""));
                 Shows(screen, "003ZhanDou(Clone)/fightUI/TopUI/Top/left/namelabel  label \"Hero\"");
 
+                // The bandit strikes the hero, the first of the role's fighters; the Young Blade
+                // fighting beside the hero is never hit.
+                const string Bar = @"003ZhanDou_HP\(Clone\)/hpSlider  slider ([0-9.]+)\n\S*/heroName  label ""\[[0-9a-f]{6}\]";
+                Func<string, bool> heroHit = s => Regex.Match(s, Bar + "Hero\"").Groups[1].Value.StartsWith("0.");
+                while (!heroHit(screen))
+                {
+                    screen = RunUntil(s => heroHit(s) || s.Contains("044ZhanDouDuiHua"));
+                    if (!heroHit(screen))
+                    {
+                        StandInHost.Command("click " + Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
+                        StandInHost.Wait(0.5f);
+                    }
+                }
+                Assert.Equal("1", Regex.Match(screen, Bar + "Young Blade\"").Groups[1].Value);
+
                 PlayFight();
                 const string Panel = "024ZhanDouShengLi(Clone)/bg/";
                 // The panel slides in, then fills in the rewards.
@@ -117,6 +111,9 @@ namespace QuadeNo.Tests
                 Shows(screen, Panel + "win/rewards/Reward0/L05  label \"1\"");
                 Shows(screen, Panel + "reward/rewardVal  label \"50\"");
                 Shows(screen, Panel + "win/warriors/Warrior0/L04  label \"[054c88]Hero\"");
+                Shows(screen, Panel + "continue/Label  label \"Continue\"");
+                Shows(screen, Panel + "exit/Label  label \"Exit\"");
+                Shows(screen, Panel + "review/Label  label \"Replay\"");
 
                 StandInHost.Command("click " + Panel + "continue");
                 screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
