@@ -83,8 +83,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
-        /// there fills the slot; a locked skill slot names the level that opens it. A long press
-        /// takes a piece off again.
+        /// there fills the slot and raises the stat its equip.txt row names; a locked skill slot
+        /// names the level that opens it. A long press takes a piece off again.
         /// </summary>
         [Fact]
         public void TheWarriorDetailFillsItsSlotsFromThePickerAndEmptiesThemOnLongPress()
@@ -98,6 +98,11 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
                 Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
                 Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
+                // The sword's equip.txt row raises its stat type, the outer power (63 of the hero's
+                // own and 40 + 4 a level + the quality 2), and nothing else.
+                Assert.Equal("[148805]109[-]", Label(screen, "props/prop2/Label02"));
+                Assert.Equal("[148805]423[-]", Label(screen, "props/prop1/Label02"));
+                Assert.Equal("[148805]438[-]", Label(screen, "props/prop7/Label02"));
                 Assert.Equal("Opens at level 15", Label(screen, "skills/skill3/Lock/Label01"));
                 Assert.Equal("Opens at level 20", Label(screen, "skills/skill4/Lock/Label01"));
 
@@ -108,8 +113,10 @@ namespace QuadeNo.Tests
                 string hat = BagCard(screen, "itemName  label \"[000000]Straw Hat\"");
                 Assert.Equal("Wear", Label(screen, hat + "/use/btnName"));
                 Click(hat + "/use");
-                screen = RunUntil(s => s.Contains("equips/equip1/Name/Label01  label \"Straw Hat\""));
+                screen = RunUntil(s => s.Contains("equips/equip1/Name/Label01  label \"Straw Hat\"") && s.Contains("props/prop7/Label02  label \"[148805]462[-]\""));
                 Assert.DoesNotContain("label \"Hats\"", screen);
+                // The hat's row raises the life (20 + 2 a level + 2) and leaves the hp as it was.
+                Assert.Equal("[148805]423[-]", Label(screen, "props/prop1/Label02"));
 
                 Click("005DiZi_XinXi(Clone)/skills/skill0");
                 screen = RunUntil(s => s.Contains("label \"[148805]Inner Breath\""));

@@ -26,7 +26,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J01: after login the HUD shows the role the server sent; a fight's reply changes the
-        /// coins and stamina it shows.
+        /// coins and stamina it shows; the second win's exp (50 + 50 of the 80 that level 1 takes
+        /// by warrior_level.txt) raises the hero to level 2, whose level.txt loot (loot 14: 20 gold
+        /// and two Exp Pills) the popup lists and the HUD shows given.
         /// </summary>
         [Fact]
         public void TheHudShowsTheRoleAndFollowsItsChanges()
@@ -46,6 +48,18 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains(Hud + "coin  label \"100200\""));
                 Shows(screen, Hud + "xingdong  label \"55/60\"");
                 Shows(screen, Hud + "gold  label \"1000\"");
+
+                PlayFight();
+                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 1\"") && !s.Contains("024ZhanDouShengLi"));
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                PlayFight();
+                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                screen = RunUntil(s => s.Contains("016LVUp(Clone)/reward/Items/reward  label \"G"));
+                Shows(screen, "016LVUp(Clone)/reward/Items/reward  label \"Gold x 20\"");
+                Shows(screen, Hud + "lv  label \"2\"");
+                Shows(screen, Hud + "gold  label \"1020\"");
+                Assert.Equal(14u, HeroData.Instance.GetItem(5001));
             }
         }
 

@@ -200,8 +200,8 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J11: the hero's first star costs the five star stones and 1000 coins shown; the stone
-        /// count drops and the star shows.
+        /// J11: the hero's first star costs the five star stones and 1000 coins shown, and raises
+        /// the base stats the page compares as it foretold; the stone count drops and the star shows.
         /// </summary>
         [Fact]
         public void WarriorStarUpgradePaysTheCostShown()
@@ -213,9 +213,13 @@ namespace QuadeNo.Tests
                 Assert.Equal("[00ff00]20[-]/5", Label(screen, "compose/compose1/Label"));
                 Assert.Equal("[00ff00]1000", Label(screen, "compose/compose2/Label"));
                 Assert.DoesNotContain("005DiZi(Clone)/stars/star0", screen);
+                // The base outer power the server sends (60 of warrior_props.txt, + the quality 3)
+                // against the one the next star gives (a tenth of 60 more).
+                Assert.Equal("63", Label(screen, "005DiZi_shengxing(Clone)/before/L01_01"));
+                Assert.Equal("69", Label(screen, "005DiZi_shengxing(Clone)/after/L01_01"));
 
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                screen = RunUntil(s => s.Contains("compose/compose1/Label  label \"[00ff00]15[-]/5\""));
+                screen = RunUntil(s => s.Contains("compose/compose1/Label  label \"[00ff00]15[-]/5\"") && s.Contains("before/L01_01  label \"69\""));
                 Assert.Contains("005DiZi(Clone)/stars/star0  sprite", screen);
                 Assert.Equal(1u, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(99000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
