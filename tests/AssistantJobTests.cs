@@ -94,8 +94,9 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J35: the store sells the server's goods: two lots of Exp Pills cost twice the price and
         /// give twice the lot. The assistant's gift tab lists the level gift; its preview shows
-        /// what the box holds; getting it (after the cost dialog) gives two boxes, and the gift is
-        /// then marked got.
+        /// what the box holds; getting it (after the cost dialog) gives two boxes (its loot row),
+        /// and the gift is then marked got. The prestige gift is refused to a role without the
+        /// prestige its consumption row asks.
         /// </summary>
         [Fact]
         public void StoreSellsGoodsAndLevelGiftPackIsPreviewedAndGot()
@@ -147,13 +148,24 @@ namespace QuadeNo.Tests
                 Assert.Equal(new[] { "Treasure Box x2" }, ShownRewards());
                 Assert.Contains(row + "/own  label \"Owned: 5\"", screen);
                 Assert.Contains(row + "/buy  button (disabled)", screen);
+                CloseRewards();
+
+                // The prestige gift's consumption row asks 100 prestige, which the role lacks: the
+                // exchange is refused and nothing is paid.
+                row = RowOf(screen, "/name  label \"[000000]Exp Pill\"");
+                Assert.Contains(row + "/notGoldPrice  label \"Prestige100\"", screen);
+                uint gold = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold);
+                Click(row + "/buy");
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"The request failed.\""));
+                Assert.Equal(gold, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
+                Assert.False(HeroData.Instance.HasBoughtGiftID(2));
             }
         }
 
         /// <summary>
         /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
         /// per VIP level at its price, closed to a VIP 0 player, beside what the level gives; the
-        /// VIP 1 gift previews its box.
+        /// VIP 1 gift previews its box, and the server refuses it to a VIP 0 role.
         /// </summary>
         [Fact]
         public void VipPanelShowsTheGiftsOfEachLevel()
@@ -179,6 +191,12 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("014LiBaoYuLan(Clone)/list/grid/reward 1/name"));
                 Assert.Contains("014LiBaoYuLan(Clone)/name  label \"[148805]Treasure Box\"", screen);
                 Assert.Contains("reward 0/name  label \"[000000]Exp Pill\"", screen);
+
+                // Asked for all the same (the button a player sees is off), the server refuses the
+                // VIP 1 gift to a VIP 0 role, as its consumption row asks VIP 1, and takes no gold.
+                GSNetManager.Instance.SendCGGetGiftReq((ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gift) as GiftConfig).GetVIPGiftTemplateByVIPLevel(1).giftID);
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"The limit is reached.\""));
+                Assert.Equal(1000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
             }
         }
 

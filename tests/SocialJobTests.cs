@@ -292,8 +292,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J51: renaming from the profile costs one of the role's two rename cards; the new name
-        /// shows on the profile and the main menu.
+        /// J51: renaming from the profile costs one of the role's two rename cards (consumption row
+        /// 8); the new name shows on the profile and the main menu. With the cards used up, a
+        /// rename is refused for the missing card, and nothing else is taken.
         /// </summary>
         [Fact]
         public void NicknameIsChangedForARenameCard()
@@ -302,22 +303,30 @@ namespace QuadeNo.Tests
             {
                 Click("hud/role");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeName  button"));
-                Click("031GeRenShuXing_01ShuXing(Clone)/changeName");
-                RunUntil(s => s.Contains("046XiuGaiNiCheng(Clone)/desc  label \"Change the name for 1 Rename Card? (2)\""));
-                StandInHost.Command("type 046XiuGaiNiCheng(Clone)/newNick Newbie");
-                Click("046XiuGaiNiCheng(Clone)/useBtn");
-                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your name to Newbie?\""));
-                Click("008Modal(Clone)/rightBtn");
-                string screen = RunUntil(s => s.Contains("hud/name  label \"Newbie\""));
-                Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/name  label \"Newbie\"", screen);
-                Assert.Equal(1u, HeroData.Instance.GetItem(5002));
+                foreach (string nick in new[] { "Newbie", "Second", "Third" })
+                {
+                    Click("031GeRenShuXing_01ShuXing(Clone)/changeName");
+                    RunUntil(s => s.Contains("046XiuGaiNiCheng(Clone)/desc  label \"Change the name for 1 Rename Card? (" + HeroData.Instance.GetItem(5002) + ")\""));
+                    StandInHost.Command("type 046XiuGaiNiCheng(Clone)/newNick " + nick);
+                    Click("046XiuGaiNiCheng(Clone)/useBtn");
+                    RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your name to " + nick + "?\""));
+                    Click("008Modal(Clone)/rightBtn");
+                    if (nick == "Third")
+                        break;
+                    string screen = RunUntil(s => s.Contains("hud/name  label \"" + nick + "\""));
+                    Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/name  label \"" + nick + "\"", screen);
+                    Click("046XiuGaiNiCheng(Clone)/closeBtn");
+                    RunUntil(s => !s.Contains("046XiuGaiNiCheng(Clone)"));
+                }
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not enough Rename Card.\""));
+                Assert.Equal("Second", HeroData.Instance.HeroName);
+                Assert.Equal(0u, HeroData.Instance.GetItem(5002));
+                Assert.Equal(1000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
             }
         }
-
-        /// <summary>
-        /// J52: the photo the picker left in the data folder is uploaded over HTTP and registered;
-        /// it shows on the profile as waiting for review, and once the menu's status poll finds
-        /// it passed, on the main menu.
+        /// J52: the photo the picker left in the data folder is uploaded over HTTP and registered
+        /// for the gold of its consumption row; it shows on the profile as waiting for review, and
+        /// once the menu's status poll finds it passed, on the main menu.
         /// </summary>
         [Fact]
         public void AvatarPhotoIsUploadedAndPassesReview()
@@ -332,6 +341,8 @@ namespace QuadeNo.Tests
                 Click("047XiuGaiTouXiang(Clone)/useBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
                 Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroNotCheckedIcon));
+                // The change costs its consumption row (9: 20 gold).
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"980\""));
                 string icon = HeroData.Instance.HeroNotCheckedIcon;
                 RunUntil(s => HeroData.Instance.HeroIcon == icon);
                 Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
