@@ -78,12 +78,23 @@ namespace QuadeNo.Tests
                 Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
                 Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
+
+                // Opened again, the shop shows the exchanges the server counts against each row's
+                // limit (sword_exchange.txt: five a day of the pills).
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("015LunJian_LinJiang(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("015LunJian_LinJiang(Clone)"));
+                Click("015LunJian(Clone)/reward");
+                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
+                pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
+                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
             }
         }
 
         /// <summary>
-        /// J31: the bag's exp pills lead to the black market, which takes three of them for a
-        /// treasure box.
+        /// J31: the bag's exp pills lead to the black market, whose exchange (exchange.txt, its
+        /// consumption and loot rows) takes three of them for a treasure box; being the last one,
+        /// it is not made twice.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
@@ -105,6 +116,13 @@ namespace QuadeNo.Tests
                 Click("069HeiShiShangRen_Res(Clone)/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
+                Assert.Equal(7u, HeroData.Instance.GetItem(5001));
+
+                // That was the last exchange of the table: asked again (the panel still shows it),
+                // it is refused and takes nothing.
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("069HeiShiShangRen_Res(Clone)/exchange");
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not found.\""));
                 Assert.Equal(7u, HeroData.Instance.GetItem(5001));
             }
         }

@@ -52,11 +52,13 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J36: from the profile, buying action force asks 20 gold for 60 points; the buy pays it,
-        /// adds the points and says so; the next buy of the day is priced at 40.
+        /// J36: from the profile, buying action force asks 20 gold for 60 points (formula.lua
+        /// calc_price.calc_tili); the buy pays it, adds the points and says so; the next buy of the
+        /// day is priced at 40. Energy is priced by its fast_buy.txt row (consumption 26: 20 gold
+        /// for 10 points), the second buy as the first.
         /// </summary>
         [Fact]
-        public void FastBuyOfActionForcePaysAndRaisesTheNextPrice()
+        public void FastBuyPaysWhatItsFormulaOrRowAsks()
         {
             using (StartAtMainMenu())
             {
@@ -77,6 +79,20 @@ namespace QuadeNo.Tests
                 Click("addAction");
                 screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
                 Assert.Contains("desc  label \"Spend 40 gold for 60", screen);
+                Click("052KuaiJieGouMai(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("052KuaiJieGouMai(Clone)/desc"));
+
+                uint energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
+                for (uint i = 1; i <= 2; ++i)
+                {
+                    Click("addAuthenticAir");
+                    screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                    Assert.Contains("desc  label \"Spend 20 gold for 10", screen);
+                    Click("052KuaiJieGouMai(Clone)/buyBtn");
+                    RunUntil(s => HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current == energy + 10 * i);
+                    Assert.Equal(gold - 20 - 20 * i, HeroData.Instance.GetRoleGold());
+                    RunUntil(s => s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                }
             }
         }
 
