@@ -202,7 +202,7 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J40: the sign-in lists 30 days with only day 1 to claim; claiming it gives its reward,
-        /// counts one day and leaves nothing more to claim today.
+        /// counts one day and leaves nothing more to claim today, the day the info stands for.
         /// </summary>
         [Fact]
         public void ThirtyDaySignInClaimsTheFirstDay()
@@ -220,6 +220,11 @@ namespace QuadeNo.Tests
                 Assert.Equal(new[] { "Exp Pill x1" }, ShownRewards());
                 Assert.Contains("072QianDao(Clone)/count  label \"1\"", screen);
                 Assert.DoesNotContain("/get  button", screen);
+
+                // The info stands for today (its refresh time), so the client keeps the month's
+                // config instead of asking for it again.
+                StandInHost.Wait(1f);
+                Assert.NotNull(HeroData.Instance.tdsi_cfg_DB);
             }
         }
 
