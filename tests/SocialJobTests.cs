@@ -121,7 +121,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J42: the gamble board opens with its prizes; after the shuffle the day's first draw is
-        /// free and shows the prize behind the card; the second costs the 20 gold shown.
+        /// free and shows the prize behind the card; the second costs the 20 gold shown, the third
+        /// 30. The board's three draws made, the change the client calls free costs nothing, and
+        /// the panel opened again runs the wins in its ticker, each with its prize grade.
         /// </summary>
         [Fact]
         public void GambleDrawsFirstFreeThenForTheGoldShown()
@@ -144,6 +146,18 @@ namespace QuadeNo.Tests
                 Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
                 Assert.Contains("056DuBo(Clone)/mygold  label \"" + (gold - 20) + "\"", screen);
                 Assert.Contains("washBtn/cost  label \"30\"", screen);
+
+                Click("cards/card6");
+                RunUntil(s => s.Contains("Draws: 0/3") && s.Contains("refresh/refreshText  label \"Free\""));
+                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+                Click("056DuBo(Clone)/change");
+                RunUntil(s => s.Contains("washBtn/Child/Label  label \"Shuffle\""));
+                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+
+                Click("056DuBo(Clone)/closeBtn");
+                Click("dynamic/gamble");
+                screen = RunUntil(s => s.Contains("056DuBo(Clone)/msg/Msg  label"));
+                Assert.Matches("^Hero: (Grand|First|Second|Third|Small) prize x ", Label(screen, "056DuBo(Clone)/msg/Msg"));
             }
         }
         /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>
