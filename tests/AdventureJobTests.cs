@@ -220,10 +220,11 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J46: the message centre opens on world chat; a line typed and sent comes back from the
-        /// server as one row under the hero's name and level.
+        /// server as one row under the hero's name and level. A private line to a fan shows once:
+        /// the server gives it to its reader, not back to the sender.
         /// </summary>
         [Fact]
-        public void WorldChatLineIsSentAndShown()
+        public void ChatLinesAreShownOnce()
         {
             using (StartAtMainMenu())
             {
@@ -237,6 +238,21 @@ namespace QuadeNo.Tests
                 Assert.Contains("wc 0/lv  label \"1\"", screen);
                 Assert.DoesNotContain("list/grid/wc 1/", screen);
                 Assert.Contains("021XiaoXi_02World(Clone)/input  input \"\"", screen);
+                Click("021XiaoXi(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("021XiaoXi(Clone)"));
+
+                Click("lineDown/friend");
+                RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
+                Click("041HaoYou(Clone)/tabs/fans");
+                screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
+                Click(Regex.Match(screen, @"(\S*041HaoYou_Res[^/ ]*)/name  label ""Rival A""").Groups[1].Value + "/btn");
+                RunUntil(s => s.Contains("021XiaoXi_SiLiao(Clone)/title  label \"Talking with Rival A\""));
+                StandInHost.Frame();
+                StandInHost.Command("type 021XiaoXi_SiLiao(Clone)/input hello rival");
+                Click("021XiaoXi_SiLiao(Clone)/sendBtn");
+                screen = RunUntil(s => s.Contains("021XiaoXi_SiLiao(Clone)/list/grid/spc 0/content  label \"hello rival\""));
+                StandInHost.Wait(1f);
+                Assert.DoesNotContain("021XiaoXi_SiLiao(Clone)/list/grid/spc 1/", StandInHost.Command("screen"));
             }
         }
     }
