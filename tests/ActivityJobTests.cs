@@ -203,7 +203,9 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
         /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
-        /// challenges, puts the hero there with the leave button.
+        /// challenges, puts the hero there with the leave button. Leaving pays the slot's income
+        /// (wrest_slot.txt: loot 21, 200 coins, for the minute begun there) and frees the slot; the
+        /// next listing counts it in the total reward.
         /// </summary>
         [Fact]
         public void WrestSlotWonFromARivalShowsTheHeroInIt()
@@ -228,6 +230,13 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Hero\""));
                 Assert.Contains(slot + "Button/Label  label \"Leave\"", screen);
                 Assert.Contains(times + "\"2/3\"", screen);
+
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
+                Click(slot + "Button");
+                screen = RunUntil(s => s.Contains(slot + "Button/Label  label \"Occupy\"")
+                    && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin) == coins + 200);
+                Assert.DoesNotContain(slot + "Item/bg/Item/Label01  label \"Hero\"", screen);
+                RunUntil(s => s.Contains("011QiYu_07DaZhanLuanShiGu_01(Clone)/totalreward  label \"Coins200\""));
             }
         }
         /// <summary>
