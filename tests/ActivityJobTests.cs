@@ -98,6 +98,16 @@ namespace QuadeNo.Tests
                 Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
                 Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
+
+                // Opened again, the shop shows the exchanges the server counts against each row's
+                // limit (sword_exchange.txt: five a day of the pills).
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("015LunJian_LinJiang(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("015LunJian_LinJiang(Clone)"));
+                Click("015LunJian(Clone)/reward");
+                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
+                pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
+                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
             }
         }
 
@@ -218,7 +228,9 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
         /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
-        /// challenges, puts the hero there with the leave button.
+        /// challenges, puts the hero there with the leave button. Leaving pays the slot's income
+        /// (wrest_slot.txt: loot 21, 200 coins, for the minute begun there) and frees the slot; the
+        /// next listing counts it in the total reward.
         /// </summary>
         [Fact]
         public void WrestSlotWonFromARivalShowsTheHeroInIt()
@@ -243,6 +255,13 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Hero\""));
                 Assert.Contains(slot + "Button/Label  label \"Leave\"", screen);
                 Assert.Contains(times + "\"2/3\"", screen);
+
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
+                Click(slot + "Button");
+                screen = RunUntil(s => s.Contains(slot + "Button/Label  label \"Occupy\"")
+                    && HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin) == coins + 200);
+                Assert.DoesNotContain(slot + "Item/bg/Item/Label01  label \"Hero\"", screen);
+                RunUntil(s => s.Contains("011QiYu_07DaZhanLuanShiGu_01(Clone)/totalreward  label \"Coins200\""));
             }
         }
         /// <summary>

@@ -108,7 +108,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J42: the gamble board opens with its prizes; after the shuffle the day's first draw is
-        /// free and shows the prize behind the card; the second costs the 20 gold shown.
+        /// free and shows the prize behind the card; the second costs the 20 gold shown, the third
+        /// 30. The board's three draws made, the change the client calls free costs nothing, and
+        /// the panel opened again runs the wins in its ticker, each with its prize grade.
         /// </summary>
         [Fact]
         public void GambleDrawsFirstFreeThenForTheGoldShown()
@@ -131,6 +133,18 @@ namespace QuadeNo.Tests
                 Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
                 Assert.Contains("056DuBo(Clone)/mygold  label \"" + (gold - 20) + "\"", screen);
                 Assert.Contains("washBtn/cost  label \"30\"", screen);
+
+                Click("cards/card6");
+                RunUntil(s => s.Contains("Draws: 0/3") && s.Contains("refresh/refreshText  label \"Free\""));
+                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+                Click("056DuBo(Clone)/change");
+                RunUntil(s => s.Contains("washBtn/Child/Label  label \"Shuffle\""));
+                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+
+                Click("056DuBo(Clone)/closeBtn");
+                Click("dynamic/gamble");
+                screen = RunUntil(s => s.Contains("056DuBo(Clone)/msg/Msg  label"));
+                Assert.Matches("^Hero: (Grand|First|Second|Third|Small) prize x ", Label(screen, "056DuBo(Clone)/msg/Msg"));
             }
         }
         /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>
@@ -306,8 +320,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J51: renaming from the profile costs one of the role's two rename cards; the new name
-        /// shows on the profile and the main menu.
+        /// J51: renaming from the profile costs one of the role's two rename cards (consumption row
+        /// 8); the new name shows on the profile and the main menu. With the cards used up, a
+        /// rename is refused for the missing card, and nothing else is taken.
         /// </summary>
         [Fact]
         public void NicknameIsChangedForARenameCard()
@@ -316,22 +331,32 @@ namespace QuadeNo.Tests
             {
                 Click("hud/role");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeName  button"));
-                Click("031GeRenShuXing_01ShuXing(Clone)/changeName");
-                RunUntil(s => s.Contains("046XiuGaiNiCheng(Clone)/desc  label \"Change the name for 1 Rename Card? (2)\""));
-                StandInHost.Command("type 046XiuGaiNiCheng(Clone)/newNick Newbie");
-                Click("046XiuGaiNiCheng(Clone)/useBtn");
-                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your name to Newbie?\""));
-                Click("008Modal(Clone)/rightBtn");
-                string screen = RunUntil(s => s.Contains("hud/name  label \"Newbie\""));
-                Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/name  label \"Newbie\"", screen);
-                Assert.Equal(1u, HeroData.Instance.GetItem(5002));
+                foreach (string nick in new[] { "Newbie", "Second", "Third" })
+                {
+                    Click("031GeRenShuXing_01ShuXing(Clone)/changeName");
+                    RunUntil(s => s.Contains("046XiuGaiNiCheng(Clone)/desc  label \"Change the name for 1 Rename Card? (" + HeroData.Instance.GetItem(5002) + ")\""));
+                    StandInHost.Command("type 046XiuGaiNiCheng(Clone)/newNick " + nick);
+                    Click("046XiuGaiNiCheng(Clone)/useBtn");
+                    RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Change your name to " + nick + "?\""));
+                    Click("008Modal(Clone)/rightBtn");
+                    if (nick == "Third")
+                        break;
+                    string screen = RunUntil(s => s.Contains("hud/name  label \"" + nick + "\""));
+                    Assert.Contains("031GeRenShuXing_01ShuXing(Clone)/name  label \"" + nick + "\"", screen);
+                    Click("046XiuGaiNiCheng(Clone)/closeBtn");
+                    RunUntil(s => !s.Contains("046XiuGaiNiCheng(Clone)"));
+                }
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not enough Rename Card.\""));
+                Assert.Equal("Second", HeroData.Instance.HeroName);
+                Assert.Equal(0u, HeroData.Instance.GetItem(5002));
+                Assert.Equal(1000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
             }
         }
 
         /// <summary>
         /// J52: the device's photo, picked on the avatar panel, shows there; used, it is uploaded
-        /// over HTTP and registered, shows on the profile as waiting for review, and once the
-        /// menu's status poll finds it passed, on the main menu.
+        /// over HTTP and registered for the gold of its consumption row, shows on the profile as
+        /// waiting for review, and once the menu's status poll finds it passed, on the main menu.
         /// </summary>
         [Fact]
         public void AvatarPhotoIsPickedUploadedAndPassesReview()
@@ -347,6 +372,8 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/image  sprite " + photo));
                 Click("047XiuGaiTouXiang(Clone)/useBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
+                // The change costs its consumption row (9: 20 gold).
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"980\""));
                 string icon = HeroData.Instance.HeroNotCheckedIcon;
                 Assert.False(string.IsNullOrEmpty(icon));
                 Assert.False(System.IO.File.Exists(photo));

@@ -438,9 +438,9 @@ namespace GameServerStandIn
         void OnStarUpgrade(CGStarUpgradeReq req)
         {
             // The price the client shows from the warrior_upgrade_star.txt row of the stars held:
-            // the hero pays its consumption row (主角升星消耗); another warrior the star pills (item
-            // 30020, when the item table has it), the souls (when it has a soul item) and the coins
-            // of its quality's columns. Stars stop at constant 143.
+            // the hero pays its consumption row (主角升星消耗); another warrior the souls (when it
+            // has a soul item), the star pills (item 30020, when the item table has it) and the
+            // coins of its quality's columns. Stars stop at constant 143.
             GCStarUpgradeAck ack = new GCStarUpgradeAck();
             ack.warrior_id = req.template_id;
             PBBaseWarrior w = FindWarrior(req.template_id);
@@ -456,10 +456,10 @@ namespace GameServerStandIn
                 ack.err_code = Err.MaxLevel;
             else if (w == Hero)
                 ack.err_code = Consume(row["主角升星消耗"]);
-            else if (ItemCount(30020) < pills)
-                ack.err_code = Err.ItemBase + 30020;
             else if (ItemCount(soul) < souls)
                 ack.err_code = Err.ItemBase + soul;
+            else if (ItemCount(30020) < pills)
+                ack.err_code = Err.ItemBase + 30020;
             else
                 ack.err_code = Pay(row[grade + "银两"], 0);
             if (ack.err_code == Err.Ok)
