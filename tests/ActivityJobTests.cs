@@ -107,7 +107,7 @@ namespace QuadeNo.Tests
                 Click("015LunJian(Clone)/reward");
                 screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
                 pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
-                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
             }
         }
 

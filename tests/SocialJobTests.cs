@@ -144,7 +144,7 @@ namespace QuadeNo.Tests
                 Click("056DuBo(Clone)/closeBtn");
                 Click("dynamic/gamble");
                 screen = RunUntil(s => s.Contains("056DuBo(Clone)/msg/Msg  label"));
-                Assert.Matches("^Hero: (Grand|First|Second|Third|Small) prize x ", Label(screen, "056DuBo(Clone)/msg/Msg"));
+                Assert.Matches("^Hero won the (Grand|First|Second|Third|Small) prize: ", Label(screen, "056DuBo(Clone)/msg/Msg"));
             }
         }
         /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>

@@ -229,7 +229,7 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J11, a card: the healer's first star asks for four star pills and eight of its souls
         /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
-        /// server refuses as the red counts say, the first thing lacking being the pills.
+        /// server refuses as the red counts say, the first thing lacking being the souls.
         /// </summary>
         [Fact]
         public void CardStarUpgradeWithoutItsSoulsIsRefused()
@@ -255,10 +255,9 @@ namespace QuadeNo.Tests
                 Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose2/Label"));
                 Assert.Equal("[00ff00]800", Label(screen, "compose/compose3/Label"));
 
-                // The server refuses for want of star pills; the refusal points to where they drop.
+                // The server refuses for want of the souls, the first thing it counts.
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
-                Assert.Equal("Star pills drop in dungeons.", Label(screen, "008Modal(Clone)/content"));
+                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not enough Healer Soul.\""));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }
