@@ -242,11 +242,13 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
         /// decides, the hands only show it) shows the win and puts the worker in the slot; flogging
-        /// the worker shows the success with its name, and the my-info page shows the role and the
-        /// worker's message, with no rebel button while the hero has no master.
+        /// the worker shows the success with its name, pays nothing and starts the flog cd of
+        /// constant 31004 (an hour). The my-info page shows the role, the worker's message and the
+        /// master who holds the role; a round against him (the master's hand is random) frees the
+        /// role when won, and else waits out the cd of constant 31005 (ten minutes).
         /// </summary>
         [Fact]
-        public void SlaverCapturesAFreePlayerFlogsItAndReadsItsMessage()
+        public void SlaverCapturesFlogsAndRebelsByTheConstants()
         {
             using (StartAtMainMenu())
             {
@@ -267,16 +269,28 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
 
-                Click(Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A") + "/flogBtn");
-                screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc"));
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
+                string worker = Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A");
+                Click(worker + "/flogBtn");
+                screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc") && s.Contains(worker + "/flogBtn  button (disabled)"));
                 Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));
                 Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
+                RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip 59:"));
+                Assert.Equal(coins, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
 
                 Click("071NuLi(Clone)/tabs/myInfo");
-                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && !s.Contains("071NuLi_MyInfo(Clone)/mine/gainst"));
+                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && s.Contains("071NuLi_MyInfo(Clone)/mine/gainst  button"));
                 Assert.Equal("Hero", Label(screen, "071NuLi_MyInfo(Clone)/mine/nick"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MyInfo\(Clone\)/msg/grid/\S+  label ""([^""]*)""").Groups[1].Value);
-                Assert.DoesNotContain("071NuLi_MyInfo(Clone)/ownner", screen);
+                Assert.Equal("Rival C", Label(screen, "071NuLi_MyInfo(Clone)/ownner/ownnerNick"));
+                Click("071NuLi_MyInfo(Clone)/mine/gainst");
+                RunUntil(s => s.Contains("071NuLi_CaiQuan(Clone)/item2  button"));
+                Click("071NuLi_CaiQuan(Clone)/item2");
+                RunUntil(s => s.Contains("071NuLi_CaiQuan02(Clone)  button"));
+                Click("071NuLi_CaiQuan02(Clone)");
+                screen = RunUntil(s => s.Contains("071NuLi_MyInfo(Clone)/mine/cd  label \"09:")
+                    || (!s.Contains("071NuLi_MyInfo(Clone)/ownner") && !s.Contains("071NuLi_MyInfo(Clone)/mine/gainst")));
+                Assert.Equal(screen.Contains("071NuLi_MyInfo(Clone)/ownner"), HeroData.Instance.mSlaveData.slaveholder_roleid == 20003);
             }
         }
     }

@@ -349,12 +349,16 @@ namespace GameServerStandIn
             {
                 account.Gainsts.Add(now);
                 ack.result = (uint)random.Next(2);
+                ack.loot = new PBLootReward();
+            }
+            // The answer goes first: the client shows the round against the master it still holds.
+            Send(ack);
+            if (ack.err_code == Err.Ok)
+            {
                 if (ack.result == 1)
                     account.Master = 0;
-                ack.loot = new PBLootReward();
                 SendSlaveData();
             }
-            Send(ack);
         }
 
         void OnSlaveMsg(CGSlaveMsgReq req)
