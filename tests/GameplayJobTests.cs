@@ -87,10 +87,13 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
-        /// on), and the result panel shows the win with the rewards the server gave.
+        /// on), and the result panel shows the win with the rewards the server gave (the stage's
+        /// loot row). The second win meets a rival who jousts, worth 100 coins a level of his; the
+        /// joust fought (as the joust dialog starts it) and won pays them. The system message of
+        /// the joust the role lost before offers the strike back, whose win takes the coins back.
         /// </summary>
         [Fact]
-        public void AStageFightPlaysToItsResult()
+        public void FightsPlayTheirResultsAndMeetAJoust()
         {
             using (StartGame())
             {
@@ -112,6 +115,29 @@ namespace QuadeNo.Tests
                 StandInHost.Command("click " + Panel + "continue");
                 screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
                 Shows(screen, "/times  label \"9/10\"");
+
+                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                PlayFight();
+                Assert.Equal("Rival B", FightController.Instance.JoustRole.role_base.nick);
+                Assert.Equal(600u, FightController.Instance.JoustRole.win_coin);
+                StandInHost.Command("click " + Panel + "continue");
+                RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
+
+                Click("rowRight/infoBtn");
+                RunUntil(s => s.Contains("021XiaoXi(Clone)/tabs/system"));
+                Click("021XiaoXi(Clone)/tabs/system");
+                screen = RunUntil(s => s.Contains("/content  label \"Rival B won a joust against you.\"") && s.Contains("/btn1/Label  label \"Strike back\""));
+                string message = Regex.Match(screen, @"(\S*021XiaoXi_01System\(Clone\)/list/grid/sc \d+)/content  label ""Rival B won").Groups[1].Value;
+                Click(message + "/btn1");
+                PlayFight();
+                RunUntil(s => HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin) == coins + 600);
+                Click(Panel + "exit");
+                RunUntil(s => !s.Contains("024ZhanDouShengLi"));
+
+                FightController.Instance.StartFight(FightType.JoustFight, false, 0, 0, 0);
+                PlayFight();
+                RunUntil(s => HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin) == coins + 1200);
             }
         }
 
