@@ -70,5 +70,49 @@ namespace QuadeNo.Tests
                 Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
             }
         }
+
+        /// <summary>
+        /// In the role scene, before the account has its role, a drop makes the scene log in
+        /// again on a new connection: the server takes the relogin (the session is the account's,
+        /// role or not) and lists no role, so the role creation stays open.
+        /// </summary>
+        [Fact]
+        public void InTheRoleSceneADropLogsInAgainBeforeTheRoleIsMade()
+        {
+            int httpPort = FreePort();
+            int tcpPort = FreePort();
+            GameServerStandIn.GameServer server = Server(true);
+            server.Start(httpPort, tcpPort);
+            TextWriter console = Console.Out;
+            StringWriter log = new StringWriter();
+            TextWriter serverLog = TextWriter.Synchronized(log);
+            Func<string> logged = () => { lock (serverLog) return log.ToString(); };
+            try
+            {
+                Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
+                Application.LoadLevel(Consts.SCENE_LOADTEXT);
+                RunUntil(s => LoginSceneController.Instance != null
+                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                StandInHost.Command("click startBtn");
+                RunUntil(s => s.Contains("01CreateRole_new(Clone)/createBtn  button"));
+
+                Console.SetOut(serverLog);
+                server.Stop();
+                server.Start(httpPort, tcpPort);
+                RunUntil(s => logged().Contains("-> protocol.GCGetRoleListAck"));
+                string[] replies = Regex.Matches(logged(), @"\[GameServer\] -> protocol\.(\w+)").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                Assert.Equal(new[] { "GCReloginAck", "GCGetRoleListAck" }, replies.Take(2).ToArray());
+                StandInHost.Wait(2f);
+                Assert.Contains("01CreateRole_new(Clone)/createBtn  button", StandInHost.Command("screen"));
+                Assert.Null(LoginSceneController.Instance);
+                Assert.DoesNotContain("error code:", logged());
+            }
+            finally
+            {
+                Console.SetOut(console);
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
     }
 }

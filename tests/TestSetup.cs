@@ -289,10 +289,10 @@ namespace QuadeNo.Tests
 
         /// <summary>The server stand-in with what the built game carries beside its code (the test
         /// output holds both): the script it serves and the config tables it reads.</summary>
-        public static GameServerStandIn.GameServer Server()
+        public static GameServerStandIn.GameServer Server(bool noRole = false)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            return new GameServerStandIn.GameServer(Path.Combine(bin, "StreamingAssets", "script"), Path.Combine(bin, "Resources", "configs"));
+            return new GameServerStandIn.GameServer(Path.Combine(bin, "StreamingAssets", "script"), Path.Combine(bin, "Resources", "configs"), noRole);
         }
 
         public class RunningGame : IDisposable
