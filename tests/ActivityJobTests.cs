@@ -184,7 +184,8 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
                 Assert.Equal("Healer", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
                 Assert.Equal("Healer Soul", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                Assert.Equal("10", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
+                // A warrior held already comes as its souls: warrior.txt 2004, 20 of 8001.
+                Assert.Equal("20", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"100\"", screen);
 
                 Click("066KeZhan_Res_Ani(Clone)/onceMore");
