@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The adventures the player can go on: the standing ones (anecdotes, blood fight, mysterious
-/// store, world boss, wrest slot) and the expert advice the server sends, which add themselves.
-/// ClearInstance drops them all before the role data is loaded again.
+/// store, world boss, wrest slot, the feast) and the expert advice the server sends, which add
+/// themselves. ClearInstance drops them all before the role data is loaded again.
 /// </summary>
 public class AdventureDataManager
 {
@@ -50,6 +50,7 @@ public class AdventureDataManager
         WrestSlotData wrestSlot = new WrestSlotData();
         wrestSlot.wrestSlotType = (uint)EWrestSlotType.EWrestSlotType_WrestSlot;
         allAdventures.Add(wrestSlot);
+        allAdventures.Add(new BaiJiaYanDataBase());
     }
 
     public void AddNewAdventure(IAdventureDataBase adventure)

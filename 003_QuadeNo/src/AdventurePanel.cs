@@ -260,6 +260,8 @@ public class AdventurePanel : IPanelBase
                 return Consts.GM_011QiYu_07WrestSlot;
             case EAdventureType.MysteriousStore:
                 return Consts.GM_011QiYu_08ShenMiShangRen;
+            case EAdventureType.BaiJiaYan:
+                return Consts.GM_011QiYu_02BauJiaYan;
         }
         return null;
     }

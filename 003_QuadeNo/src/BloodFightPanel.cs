@@ -69,6 +69,8 @@ public class BloodFightPanel : MonoBehaviour
         uint maxTimes = 0;
         (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_VIPControl) as VIPControlConfig).GetParamFuncParam(EVIPControlType.VCT_BloodFight, ConfigInstance.Instance().GetMyVIPLV(), ref maxTimes);
         spriteLink.GetSpriteText("times").text = string.Empty + (maxTimes > times ? maxTimes - times : 0);
+        // The sweep runs up to yesterday's best spot, so it is offered only below it.
+        spriteLink.GetButton("saodang").gameObject.SetActive(hero.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightYestodayBestSpots) > hero.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightSpot));
 
         // A monster slot with no star factor has no monster this spot.
         for (int i = 0; i < 3; i++)

@@ -1,6 +1,7 @@
 /// <summary>
-/// The kinds of adventure entry, numbered in the order of their pages (011QiYu_03 to _08). The
-/// number is what OpenPanelConfig and the jump buttons pass to AdventurePanel.SetStartAdventureType.
+/// The kinds of adventure entry, numbered in the order of their pages (011QiYu_03 to _08), the
+/// feast (011QiYu_02) after them. The number is what OpenPanelConfig and the jump buttons pass to
+/// AdventurePanel.SetStartAdventureType.
 /// </summary>
 public enum EAdventureType
 {
@@ -11,4 +12,5 @@ public enum EAdventureType
     BloodFight = 4,
     WrestSlot = 5,
     MysteriousStore = 6,
+    BaiJiaYan = 7,
 }

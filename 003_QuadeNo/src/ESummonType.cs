@@ -1,9 +1,8 @@
-using data;
-
 /// <summary>
-/// Inn summon types; the same values as data.EInnType. The ingot summon is the final one.
+/// Summon types beside the inns of inn.txt (data.EInnType 1-3, each free as its row allows). The
+/// ingot summon is no inn: it is never free.
 /// </summary>
 public enum ESummonType
 {
-    ESummon_Ingot = (int)EInnType.EIT_Final,
+    ESummon_Ingot = 0,
 }

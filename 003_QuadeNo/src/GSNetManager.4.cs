@@ -521,7 +521,7 @@ public partial class GSNetManager : INetManager
             HeroData.Instance.ChangeRoleIntVarsInRolePropertiesTransfer((ERoleIntVars)_var.id, _var.val);
 
             // Each int var is stored first, then its UI hook runs, so hooks read the new value.
-            if ((ERoleIntVars)_var.id == ERoleIntVars.RV_INT_VipExp)
+            if ((ERoleIntVars)_var.id == ERoleIntVars.RV_INT_ExchangeProgressId)
             {
                 if (BlackMarketeerSubExchange.Instance != null)
                 {
@@ -823,6 +823,11 @@ public partial class GSNetManager : INetManager
 		
 		HeroData.Instance.DeleteAllItemOnWarrior(ack.id);
         HeroData.Instance.GetBagByType(EBagType.BagType_WarriorCards).DeleteWarrior(ack.id);
+        // The open bag lists the warriors again.
+        if (BagManager.Instance.CurrentBagShowController != null)
+        {
+            BagManager.Instance.CurrentBagShowController.RefreshItemShowInfo();
+        }
     }
 
     private void _ProccessGCUpdateCardWarriorNtf(object obj)
@@ -841,6 +846,11 @@ public partial class GSNetManager : INetManager
         HeroData.Instance.GetItemsFromWarrior(ack.card.base_warrior);
         // The warrior object is rebuilt whole from the message rather than patched field by field.
         warrior.warrior = Warrior.CreateWarriorFromPBWarrior(ack.card.base_warrior, false);
+        // The open bag lists the warriors again.
+        if (BagManager.Instance.CurrentBagShowController != null)
+        {
+            BagManager.Instance.CurrentBagShowController.RefreshItemShowInfo();
+        }
         if (MainMenu.Instance!=null)
         {
             MainMenu.Instance.RefreshHeroPrice();

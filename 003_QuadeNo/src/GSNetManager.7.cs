@@ -505,13 +505,17 @@ public partial class GSNetManager : INetManager
 
     #region npc shop
     /// <summary>
-    /// A travelling shop appeared: it counts as open in the adventures again, and a fight that met
-    /// it announces it when it ends.
+    /// A travelling shop appeared: it counts as open in the adventures again, an open store page
+    /// asks for it, and a fight that met it announces it when it ends.
     /// </summary>
     private void _ProcessGCAppearNpcShopNtf(object obj)
     {
         protocol.GCAppearNpcShopNtf ntf = (protocol.GCAppearNpcShopNtf)obj;
         AdventureDataManager.Instance.hasOpenMysteriousStorePanel = false;
+        if (MysteriousStoreBase.Instance != null)
+        {
+            SendCGNpcShopInfoReq(ntf.type);
+        }
         if (FightController.Instance.IsFighting)
         {
             FightController.Instance.MeetMysteriousStore(ntf);

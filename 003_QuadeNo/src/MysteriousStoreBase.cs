@@ -49,9 +49,28 @@ public class MysteriousStoreBase : IAdventureBase
 		}
 	}
 
+	private void Awake()
+	{
+		MysteriousStoreBase.instance = this;
+		this.shopNames[ENpcShopType.ENpcShop_Low] = LanguageManager.Instance.GetTextById("static.mysteriousStore.low");
+		this.shopNames[ENpcShopType.ENpcShop_High] = LanguageManager.Instance.GetTextById("static.mysteriousStore.high");
+		this.shopNames[ENpcShopType.ENpcShop_Super] = LanguageManager.Instance.GetTextById("static.mysteriousStore.super");
+		foreach (ENpcShopType type in this.shopNames.Keys)
+		{
+			this.iconNames[type] = type.ToString();
+		}
+	}
+
+	/// <summary>
+	/// Every shop type is asked for; OnRecvNpcShopInfo keeps the ones open now.
+	/// </summary>
 	protected override void OnStart()
 	{
 		base.OnStart();
+		foreach (ENpcShopType type in this.shopNames.Keys)
+		{
+			GSNetManager.Instance.SendCGNpcShopInfoReq((uint)type);
+		}
 	}
 
 	protected override void OnUpdate()
@@ -63,6 +82,7 @@ public class MysteriousStoreBase : IAdventureBase
 	protected override void OnDestroyCallBack()
 	{
 		base.OnDestroyCallBack();
+		MysteriousStoreBase.instance = null;
 	}
 
 	public void PlaySound()

@@ -250,6 +250,20 @@ public class NewSingleDungeonController : MonoBehaviour
         {
             return;
         }
+        // With no fights left today, a normal or hard stage offers to buy more for this stage.
+        uint maxTimes = HeroData.Instance.GetMonsterMaxKillTimes(dungeonId);
+        if (dungeonType != 3 && maxTimes != 0 && HeroData.Instance.GetMonsterKillTimes(dungeonId) >= maxTimes)
+        {
+            if (dungeonType == 2)
+            {
+                FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_HardInstanceMonsterKillTimes, ERemindTipType.FB_Dungeon_AddHardKillTimes, dungeonId);
+            }
+            else
+            {
+                FastBuyController.Instance.SetInitParam(EFastBuyType.FastBuy_NormalInstanceMonsterKillTimes, ERemindTipType.FB_Dungeon_AddNormalKillTimes, dungeonId);
+            }
+            return;
+        }
         FightController.Instance.StartFight(FightType.Common, new object[] { dungeonId, dungeonType },
             dungeon.startTalkId, dungeon.winTalkId, dungeon.loseTalkId);
     }

@@ -129,8 +129,9 @@ public class RobInfoListController : IPanelBase
             fragments[i].gameObject.SetActive(true);
             uint fragmentId = robInfo.fragments[i];
             uint num = HeroData.Instance.GetItem(fragmentId);
-            hasAll = hasAll && num > 0;
             ItemBase fragment = ConfigInstance.Instance().GetItem(fragmentId);
+            // Each fragment is needed as many times as its item's compose count.
+            hasAll = hasAll && fragment != null && num >= fragment.composeNum;
             if (fragment != null)
             {
                 IconDynAtlasManager.Instance.SetSprite(fragments[i].FindChild("icon").GetComponent<UISprite>(), fragment.m_AtlasPath, fragment.m_SpriteName);

@@ -220,7 +220,7 @@ namespace GameServerStandIn
             reward = null;
             PBInnSummonTimesInfo info = InnInfo(innId);
             uint err;
-            if (info == null || (free && innId != Ids.InnFree) || (!free && innId != Ids.InnPay))
+            if (info == null || (!free && innId != Ids.InnPay))
                 err = Err.NotFound;
             else if (free && info.daily_free_times >= Ids.InnFreePerDay)
                 err = Err.Limit;

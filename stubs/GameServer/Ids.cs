@@ -235,9 +235,9 @@ namespace GameServerStandIn
         /// <summary>Daily wins allowed on a stage.</summary>
         public const uint DailyKills = 10;
 
-        // Inn (InnConfig ids): free summon and paid summon (gold); a series is ten paid ones.
-        // The client frees a summon at the middle inn (EIT_Middle) and never at the final one
-        // (EIT_Final, gold only); it counts daily_free_times as the free summons used today.
+        // Inn (InnConfig ids): free summons at both inns the client shows (EIT_Middle, EIT_Final),
+        // paid summons (gold) at the final one; a series is ten paid ones. The client counts
+        // daily_free_times as the free summons used today.
         public const uint InnFree = 2;
         public const uint InnPay = 3;
         public const uint InnPayGold = 100;
