@@ -83,7 +83,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J31: the bag's exp pills lead to the black market, which takes three of them for a
-        /// treasure box.
+        /// treasure box; that was the last exchange (exchange.txt has one), so none is offered
+        /// again.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
@@ -106,36 +107,38 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
                 Assert.Equal(7u, HeroData.Instance.GetItem(5001));
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/exchange  button (disabled)"));
             }
         }
 
         /// <summary>
-        /// J34: a paid summon at the final inn costs 100 gold and shows the new warrior; the same
-        /// warrior summoned again comes as its souls.
+        /// J34: the final inn's daily free summon (inn.txt: one a day, then two days' wait) shows
+        /// the new warrior for no gold; the inn then counts down its wait and asks 100 gold, and
+        /// the same warrior summoned again comes as its souls.
         /// </summary>
         [Fact]
-        public void InnSummonShowsTheWarriorThenItsSouls()
+        public void InnSummonIsFreeOnceThenPaidAndGivesSouls()
         {
             using (StartAtMainMenu())
             {
                 EnterNpc("lineDown/kezhanBtn");
                 string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
+                Assert.Equal("Free: 1/1", Label(screen, "066KeZhan(Clone)/highQuality/02NotInCD/01NotInCDLabel"));
                 Click("highQuality/03HireBtn");
-                screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
-                Assert.Contains("066KeZhan_Res(Clone)/onceCost  label \"100\"", screen);
+                RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
                 screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[054c88]Healer[-]\""));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
                 Assert.Contains("030DiZiZhanShi(Clone)/soulAnim/changetosoul  label \"\"", screen);
 
                 Click("030DiZiZhanShi(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)"));
+                screen = RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)") && s.Contains("highQuality/01InCD/04TimeLabel  label \"47:59:"));
+                Assert.Equal("100", Label(screen, "066KeZhan(Clone)/highQuality/04Gold/02GoldLabel"));
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
                 screen = RunUntil(s => s.Contains("changetosoul  label \"Already held"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"800\"", screen);
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
             }
         }
         /// <summary>

@@ -132,8 +132,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J25: the blood fight page opens the ladder at spot 0 with three monsters of factor one to
-        /// three; the weakest is fought and won in a round: the result shows three stars times
-        /// factor 1, and the ladder then stands at spot 1 with those three stars.
+        /// three, and no sweep (it runs up to yesterday's best spot, none for a new role); the
+        /// weakest is fought and won in a round: the result shows three stars times factor 1, and
+        /// the ladder then stands at spot 1 with those three stars.
         /// </summary>
         [Fact]
         public void BloodFightLadderFightsTheChosenMonster()
@@ -148,6 +149,7 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("011QiYu_06XueZhan_01(Clone)/monster3/Label  label \"3\""));
                 Assert.Contains("011QiYu_06XueZhan_01(Clone)/spot  label \"0\"", screen);
                 Assert.Contains("011QiYu_06XueZhan_01(Clone)/monster1/Label  label \"1\"", screen);
+                Assert.DoesNotContain("011QiYu_06XueZhan_01(Clone)/saodang", screen);
 
                 Click("011QiYu_06XueZhan_01(Clone)/monster1");
                 const string Result = "024ZhanDouShengLi(Clone)/bg/";
@@ -165,11 +167,36 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
-        /// lists the players holding it, and the compose turns the fragments into the hat.
+        /// J28: from level 5 (the role's ten exp pills, 100 exp each, take it there) the hub lists
+        /// the mysterious store; its page asks for every shop and lists the ones the server has
+        /// open, each with its name and the time it has left.
         /// </summary>
         [Fact]
-        public void RobListListsHoldersAndComposesTheItem()
+        public void MysteriousStorePageListsTheOpenShops()
+        {
+            using (StartAtMainMenu())
+            {
+                GSNetManager.Instance.SendCGUseItemReq(5001, 10);
+                RunUntil(s => HeroData.Instance.HeroLevel == 5);
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("/btn/name  label \"Mysterious store\""));
+                Click(HubRow(screen, "Mysterious store") + "/btn");
+                const string Page = "011QiYu_08ShenMiShangRen(Clone)/";
+                screen = RunUntil(s => s.Contains(Page + "store2/Name/name"));
+                Assert.Equal("Plain store", Label(screen, Page + "store0/Name/name"));
+                Assert.Equal("Fine store", Label(screen, Page + "store1/Name/name"));
+                Assert.Equal("Rare store", Label(screen, Page + "store2/Name/name"));
+                Assert.Equal("Left", Label(screen, Page + "store0/Label02"));
+            }
+        }
+
+        /// <summary>
+        /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
+        /// lists the players holding it, and robbing the first wins a sixth. The compose takes the
+        /// five the hat needs (its compose count): one is left, too few for another hat.
+        /// </summary>
+        [Fact]
+        public void RobbedFragmentJoinsTheSetAndTheComposeTakesItsCount()
         {
             using (StartAtMainMenu())
             {
@@ -180,14 +207,15 @@ namespace QuadeNo.Tests
 
                 Click(row + "/fragments/f0");
                 RunUntil(s => s.Contains("032LueDuo_CanBen(Clone)/heros/hero0/nick  label \"Rival A\""));
-                Click("032LueDuo_CanBen(Clone)/closeBtn");
-                screen = RunUntil(s => !s.Contains("032LueDuo_CanBen(Clone)") && s.Contains("032LueDuo(Clone)/list/grid/"));
+                Click("032LueDuo_CanBen(Clone)/heros/hero0/rob");
+                screen = RunUntil(s => !s.Contains("032LueDuo_CanBen(Clone)") && s.Contains("/fragments/f0/num  label \"6\""));
+                Assert.Contains(StrawHatRow(screen) + "/compose  button\n", screen);
 
                 Click(StrawHatRow(screen) + "/compose");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Equal(new[] { "Straw Hat x1" }, ShownRewards());
-                Assert.Equal(0u, HeroData.Instance.GetItem(9001));
-                RunUntil(s => !s.Contains("Straw Hat\""));
+                screen = RunUntil(s => s.Contains("/fragments/f0/num  label \"1\""));
+                Assert.Contains(StrawHatRow(screen) + "/compose  button (disabled)", screen);
             }
         }
 

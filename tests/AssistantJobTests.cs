@@ -36,7 +36,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J19: the dungeon NPC opens the stage list of the first main dungeon with its first stage
         /// and a chest that needs 3 stars; the stage's fight is won, and the list then shows a
-        /// fight fewer left, the sweep, the next stage and the stars that open the chest.
+        /// fight fewer left, the sweep, the next stage and the stars that open the chest. With the
+        /// day's other nine fights swept, the fight offers to buy more: three, for this stage.
         /// </summary>
         [Fact]
         public void DungeonStageFightIsWonAndTheNextStageOpens()
@@ -77,6 +78,21 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
                 Assert.Equal(new[] { "Coins x1000", "Gold x10" }, ShownRewards());
                 Assert.Contains("018FB(Clone)/boxes/box1  button (disabled)", screen);
+
+                CloseRewards();
+                Click(row + "/saodang");
+                RunUntil(s => s.Contains("033SaoDang_Set(Clone)/start  button"));
+                Click("033SaoDang_Set(Clone)/start");
+                RunUntil(s => s.Contains("point/num  label \"Sweep over.\""));
+                Click("033SaoDang(Clone)/start");
+                screen = RunUntil(s => !s.Contains("033SaoDang(Clone)") && s.Contains("/times  label \"0/10\""));
+                Click(RowOf(screen, "/times  label \"0/10\"") + "/fight");
+                screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/buyBtn  button"));
+                Assert.Equal("Dungeon tries", Label(screen, "052KuaiJieGouMai(Clone)/otheroperation"));
+                Assert.DoesNotContain("003ZhanDou(Clone)", screen);
+                Click("052KuaiJieGouMai(Clone)/buyBtn");
+                screen = RunUntil(s => s.Contains("/times  label \"3/13\""));
+                Assert.Contains(RowOf(screen, "/times  label \"3/13\"") + "/name  label \"Bandit Camp 1\"", screen);
             }
         }
 

@@ -88,6 +88,7 @@ namespace QuadeNo.Tests
         /// J15: at hero level 2 the Young Blade (level 1) takes the Spearman's experience (level 2,
         /// 80 by the card table); the rows show what each pill carries up to the hero's level, the
         /// best pill warns of the waste, and the result shows the level the server raised it to.
+        /// The bag it was opened from then lists the Young Blade at that level, the Spearman gone.
         /// </summary>
         [Fact]
         public void TransferPassesTheSwallowedCardsExperience()
@@ -127,6 +128,11 @@ namespace QuadeNo.Tests
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));
                 Assert.Equal(0u, HeroData.Instance.GetItem(5011));
                 Assert.Equal(1u, HeroData.Instance.GetItem(5010));
+
+                Click("036ChuanGong(Clone)/closeBtn");
+                screen = RunUntil(s => !s.Contains("036ChuanGong(Clone)") && s.Contains("001BeiBao(Clone)/items"));
+                Assert.Equal("+2", Label(screen, BagCard(screen, "name  label \"[148805]Young Blade\"") + "/level"));
+                Assert.DoesNotContain("Spearman", screen);
             }
         }
 

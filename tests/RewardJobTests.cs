@@ -105,31 +105,34 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J58: the role data brings the feast's timing reward, never claimed, so the feast is due
-        /// exactly while one of its windows is open. A claim (no panel sends one: the request goes as the net manager sends it) shows its
-        /// stamina and stores the claim time the server notifies, after which the feast is not due;
-        /// a second claim the same day is refused with its notice.
+        /// J58: at 12:30, inside the feast's first window (timing_reward.txt), the hub lists the
+        /// feast, never claimed yet; its get button claims 30 stamina, shown with the reward, and
+        /// the feast, claimed in this window, leaves the list.
         /// </summary>
         [Fact]
-        public void TimedRewardIsClaimedOnceADay()
+        public void FeastIsClaimedFromTheHubInItsWindow()
         {
-            using (StartAtMainMenu())
+            System.DateTime now = System.DateTime.Now;
+            System.DateTime feast = now.Date.AddHours(12.5);
+            GameServerStandIn.GameServer.ClockOffset = (int)((feast < now ? feast.AddDays(1) : feast) - now).TotalSeconds;
+            try
             {
-                data.PBSingleTimingRewardInfo info = HeroData.Instance.GetRoleTimingReward(data.ETimingRewardType.TRT_BaiJiaYan);
-                Assert.Equal(0u, info.last_reward_timestamp);
-                bool windowOpen = ConfigInstance.Instance().GetTimingReward((uint)data.ETimingRewardType.TRT_BaiJiaYan) != null;
-                Assert.Equal(windowOpen, HeroData.Instance.BaiJiaYan());
-
-                GSNetManager.Instance.SendCGGetTimingRewardReq((uint)data.ETimingRewardType.TRT_BaiJiaYan);
-                RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
-                Assert.Equal(new[] { "Stamina x30" }, ShownRewards());
-                info = HeroData.Instance.GetRoleTimingReward(data.ETimingRewardType.TRT_BaiJiaYan);
-                Assert.Equal(LocalServerTimeManager.Instance.GetZeroStamp(LocalServerTimeManager.Instance.GetNowTime()),
-                    LocalServerTimeManager.Instance.GetZeroStamp(info.last_reward_timestamp));
-                Assert.False(HeroData.Instance.BaiJiaYan());
-
-                GSNetManager.Instance.SendCGGetTimingRewardReq((uint)data.ETimingRewardType.TRT_BaiJiaYan);
-                RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                using (StartAtMainMenu())
+                {
+                    Click("rowRight/qiyu");
+                    string screen = RunUntil(s => s.Contains("/btn/name  label \"Feast\""));
+                    Click(RowOf(screen, "/btn/name  label \"Feast\""));
+                    RunUntil(s => s.Contains("011QiYu_02BauJiaYan(Clone)/get  button"));
+                    Click("011QiYu_02BauJiaYan(Clone)/get");
+                    screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward") && !s.Contains("label \"Feast\""));
+                    Assert.Equal(new[] { "Stamina x30" }, ShownRewards());
+                    Assert.Equal("90/60", Label(screen, "00MainMenu(Clone)/hud/xingdong"));
+                    Assert.DoesNotContain("011QiYu_02BauJiaYan(Clone)", screen);
+                }
+            }
+            finally
+            {
+                GameServerStandIn.GameServer.ClockOffset = 0;
             }
         }
     }

@@ -6,6 +6,10 @@ namespace GameServerStandIn
 {
     public class GameServer
     {
+        /// <summary>Seconds the server's clock runs ahead of this machine's: a test sets it to play
+        /// at another hour of the day (the feast's windows).</summary>
+        public static int ClockOffset;
+
         readonly Account account;
         readonly string scriptDir;
         HttpApi http;

@@ -11,13 +11,13 @@ namespace GameServerStandIn
     {
         public static uint Now()
         {
-            return (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            return (uint)(DateTime.UtcNow.AddSeconds(GameServer.ClockOffset) - new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
         /// <summary>Start of today (local time) as Unix seconds.</summary>
         public static uint TodayStart()
         {
-            DateTime local = DateTime.Now.Date;
+            DateTime local = DateTime.Now.AddSeconds(GameServer.ClockOffset).Date;
             return (uint)(local.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
