@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using data;
 using UnityEngine;
@@ -36,6 +37,35 @@ namespace QuadeNo.Tests
             Match row = Regex.Match(screen, @"(011QiYu\(Clone\)/list/grid/adventure \d+)/btn/name  label """ + name + @"""");
             Assert.True(row.Success, name + " not listed:\n" + screen);
             return row.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// From the town, wins the dungeon map's first stage (its story lines tapped on) and
+        /// closes the stage list and the map again.
+        /// </summary>
+        static void WinFirstStage()
+        {
+            RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
+            Click("rowRight/dungeon");
+            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+            Click("06Map(Clone)/list/maps/01");
+            string screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
+            string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
+            Click(Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"Bandit Camp 1\"$", RegexOptions.Multiline).Groups[1].Value + "/fight");
+            while (true)
+            {
+                screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
+                if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
+                {
+                    break;
+                }
+                Click(Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
+                StandInHost.Wait(0.5f);
+            }
+            Click("024ZhanDouShengLi(Clone)/bg/continue");
+            RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
+            Click(list + "/closeBtn");
+            Click("06Map(Clone)/closeBtn");
         }
 
         /// <summary>
@@ -101,26 +131,7 @@ namespace QuadeNo.Tests
                 Click("016LVUp(Clone)/okBtn");
                 Click("011QiYu(Clone)/closeBtn");
 
-                RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
-                Click("rowRight/dungeon");
-                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-                Click("062NPC_DuiHuaKuang(Clone)/enter");
-                screen = RunUntil(s => s.Contains("018FB(Clone)/title") && s.Contains("/name  label \"Bandit Camp 1\""));
-                Click(Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"Bandit Camp 1\"$", RegexOptions.Multiline).Groups[1].Value + "/fight");
-                while (true)
-                {
-                    screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
-                    if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
-                    {
-                        break;
-                    }
-                    Click(Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
-                    StandInHost.Wait(0.5f);
-                }
-                Click("024ZhanDouShengLi(Clone)/bg/continue");
-                RunUntil(s => s.Contains("018FB(Clone)/closeBtn") && !s.Contains("024ZhanDouShengLi"));
-                Click("018FB(Clone)/closeBtn");
-
+                WinFirstStage();
                 Click("rowRight/qiyu");
                 screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
                 Click(HubRow(screen, "Expert advice") + "/btn");
@@ -131,13 +142,15 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J25: the blood fight page opens the ladder at spot 0 with three monsters of factor one to
-        /// three, and no sweep (it runs up to yesterday's best spot, none for a new role); the
-        /// weakest is fought and won in a round: the result shows three stars times factor 1, and
-        /// the ladder then stands at spot 1 with those three stars.
+        /// J25: the blood fight ladder (blood_fight.txt) opens at its first spot, a monster with
+        /// three difficulties, and the day's three runs of the VIP row; the weakest is won in a
+        /// round (three stars times factor 1), which leads to the buff spot, whose three buffs of
+        /// fight_buff.txt cost 3, 6 and 9 stars; the first is bought, and at the next monster spot
+        /// the hardest difficulty is lost: the run ends with two runs left, and the page tells the
+        /// floor it ended on.
         /// </summary>
         [Fact]
-        public void BloodFightLadderFightsTheChosenMonster()
+        public void BloodFightLadderOffersBuffsAndALossEndsTheRun()
         {
             using (StartAtMainMenu())
             {
@@ -146,47 +159,109 @@ namespace QuadeNo.Tests
                 Click(HubRow(screen, "Blood fight") + "/btn");
                 RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
                 Click("011QiYu_06XueZhan(Clone)/rush");
-                screen = RunUntil(s => s.Contains("011QiYu_06XueZhan_01(Clone)/monster3/Label  label \"3\""));
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/spot  label \"0\"", screen);
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/monster1/Label  label \"1\"", screen);
-                Assert.DoesNotContain("011QiYu_06XueZhan_01(Clone)/saodang", screen);
+                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
+                screen = RunUntil(s => s.Contains(Ladder + "monster3/Label  label \"3\""));
+                Assert.Equal("1", Label(screen, Ladder + "spot"));
+                Assert.Equal("3", Label(screen, Ladder + "times"));
+                Assert.Equal("1", Label(screen, Ladder + "monster1/Label"));
 
-                Click("011QiYu_06XueZhan_01(Clone)/monster1");
+                Click(Ladder + "monster1");
                 const string Result = "024ZhanDouShengLi(Clone)/bg/";
                 screen = RunUntil(s => s.Contains(Result + "continue  button") && s.Contains(Result + "bloodWin/rate"));
-                // Won in a round: three stars, times the monster's factor 1.
                 Assert.Contains(Result + "bloodWin/rate  label \"X1=\"", screen);
                 Assert.Contains(Result + "bloodWin/lastStar/Sprite03", screen);
                 Assert.DoesNotContain(Result + "bloodWin/lastStar/Sprite04", screen);
-                Assert.DoesNotContain(Result + "lose", screen);
-
                 Click(Result + "continue");
-                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan_01(Clone)/spot  label \"1\""));
-                Assert.Contains("011QiYu_06XueZhan_01(Clone)/stars  label \"3\"", screen);
+                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains(Ladder + "buffs/buff3/Label"));
+                Assert.Equal("2", Label(screen, Ladder + "spot"));
+                Assert.Equal("3", Label(screen, Ladder + "stars"));
+                Assert.DoesNotContain(Ladder + "monster1", screen);
+                Assert.EndsWith(" 3", Label(screen, Ladder + "buffs/buff1/Label"));
+                Assert.EndsWith(" 9", Label(screen, Ladder + "buffs/buff3/Label"));
+
+                Click(Ladder + "buffs/buff1");
+                screen = RunUntil(s => s.Contains(Ladder + "spot  label \"3\"") && s.Contains(Ladder + "monster3  button"));
+                Assert.Equal("0", Label(screen, Ladder + "stars"));
+                Click(Ladder + "monster3");
+                screen = RunUntil(s => s.Contains(Result + "continue  button") && s.Contains(Result + "lose/blood/times"));
+                Assert.Equal("Time left: 2", Label(screen, Result + "lose/blood/times"));
+                Click(Result + "continue");
+                screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan(Clone)/fail  label"));
+                Assert.DoesNotContain(Ladder, screen);
+                Assert.Equal("Failed on floor 2.", Label(screen, "011QiYu_06XueZhan(Clone)/fail"));
             }
         }
 
         /// <summary>
-        /// J28: from level 5 (the role's ten exp pills, 100 exp each, take it there) the hub lists
-        /// the mysterious store; its page asks for every shop and lists the ones the server has
-        /// open, each with its name and the time it has left.
+        /// J25, the sweep: the ladder offers it below yesterday's best spot (the whole ladder, 5,
+        /// for a new role). It takes the spots in turn, 3 stars a monster; at the buff spot it
+        /// waits for a buff to be bought (3 stars), then goes on to the chest and the last monster
+        /// and is done at spot 6, where it is no longer offered.
         /// </summary>
         [Fact]
-        public void MysteriousStorePageListsTheOpenShops()
+        public void BloodFightSweepGoesUpToYesterdaysBestSpot()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
+                Click(HubRow(screen, "Blood fight") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
+                Click("011QiYu_06XueZhan(Clone)/rush");
+                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
+                RunUntil(s => s.Contains(Ladder + "spot  label \"1\"") && s.Contains(Ladder + "saodang  button"));
+                Click(Ladder + "saodang");
+                RunUntil(s => s.Contains(Ladder + "buffs/buff1  button"));
+                Click(Ladder + "buffs/buff1");
+                const string Sweep = "011QiYu_06XueZhanSaoDang(Clone)/";
+                screen = RunUntil(s => s.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/text  label \"Done\""));
+                MatchCollection rows = Regex.Matches(screen, @"033SaoDang_Res\(Clone\)/point/num  label ""([^""]*)""");
+                Assert.Equal(new[] { "Points +1", "Points +2", "Chest", "Points +3" }, rows.Cast<Match>().Select(m => m.Groups[1].Value));
+                Assert.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/buff/cost  label \"3\"", screen);
+
+                Click(Sweep + "start");
+                screen = RunUntil(s => !s.Contains(Sweep) && s.Contains(Ladder + "spot  label \"6\""));
+                Assert.Equal("6", Label(screen, Ladder + "stars"));
+                Assert.DoesNotContain(Ladder + "saodang", screen);
+            }
+        }
+
+        /// <summary>
+        /// J28: at level 5 (the role's ten exp pills take it there) a stage win meets the
+        /// travelling shop (its popup waits for the end of the tutorial): the hub's store page
+        /// lists the plain store for its hour; the store sells each offer once (the red gem for 50
+        /// gold), and its paid refresh (20 gold) puts the offers back on sale.
+        /// </summary>
+        [Fact]
+        public void TravellingShopMetInAWinSellsAndRefreshes()
         {
             using (StartAtMainMenu())
             {
                 GSNetManager.Instance.SendCGUseItemReq(5001, 10);
-                RunUntil(s => HeroData.Instance.HeroLevel == 5);
+                RunUntil(s => HeroData.Instance.HeroLevel >= 5);
+                WinFirstStage();
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("/btn/name  label \"Mysterious store\""));
                 Click(HubRow(screen, "Mysterious store") + "/btn");
                 const string Page = "011QiYu_08ShenMiShangRen(Clone)/";
-                screen = RunUntil(s => s.Contains(Page + "store2/Name/name"));
+                screen = RunUntil(s => s.Contains(Page + "store0/Label03  label \"59:"));
                 Assert.Equal("Plain store", Label(screen, Page + "store0/Name/name"));
-                Assert.Equal("Fine store", Label(screen, Page + "store1/Name/name"));
-                Assert.Equal("Rare store", Label(screen, Page + "store2/Name/name"));
-                Assert.Equal("Left", Label(screen, Page + "store0/Label02"));
+                Assert.DoesNotContain(Page + "store1", screen);
+
+                Click(Page + "store0");
+                const string Store = "011QiYu_08ShenMiShangRen_Res01(Clone)/";
+                screen = RunUntil(s => s.Contains("/name  label \"[148805]Red Gem\""));
+                string gem = RowOf(screen, "/name  label \"[148805]Red Gem\"");
+                Assert.Equal("50", Label(screen, gem + "/nowPrice/price"));
+                uint gold = HeroData.Instance.GetRoleGold();
+                Click(gem + "/buy");
+                screen = RunUntil(s => s.Contains(gem + "/buy  button (disabled)") && s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Red Gem x1" }, ShownRewards());
+                Assert.Equal((gold - 50).ToString(), Label(screen, Store + "money/gold"));
+
+                Click(Store + "refreshBtn");
+                screen = RunUntil(s => s.Contains(gem + "/buy  button\n"));
+                Assert.Equal((gold - 70).ToString(), Label(screen, Store + "money/gold"));
             }
         }
 

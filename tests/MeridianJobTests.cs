@@ -58,37 +58,59 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J16: the card button fills the slots with the bag's cards; refining them gives the soul
-        /// stones the server computed, the cards leave the bag and the slots empty.
+        /// J16: an empty slot opens the bag picker; the cards ticked there fill the slots from the
+        /// tapped one on (a second tap unticks), each card's return preview shows, and refining
+        /// them gives the soul stones the server computed, the cards leaving the bag.
         /// </summary>
         [Fact]
-        public void RefineTurnsTheBagCardsIntoSoulStones()
+        public void RefineTurnsTheCardsPickedForItsSlotsIntoSoulStones()
         {
             using (StartAtMenu())
             {
                 Click("rowRight/lianhuaBtn");
                 RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/refine"));
-                Click("073LianHua_LianHua(Clone)/addCard");
-                string screen = RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"["));
-                Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item0/name"));
-                Assert.Equal("[054c88]Spearman", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
+                Click("073LianHua_LianHua(Clone)/items/item1");
+                string screen = RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 0/5\""));
+                string archer = RowOf(screen, "name  label \"[148805]Archer\"");
+                string spearman = RowOf(screen, "name  label \"[054c88]Spearman\"");
+                Click(archer);
+                Click(spearman);
+                Click(archer);
+                screen = RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 1/5\""));
+                Assert.DoesNotContain(archer + "/select", screen);
+                Assert.Contains(spearman + "/select  sprite select", screen);
+                Click(archer);
+                RunUntil(s => s.Contains("073LianHua01(Clone)/selected  label \"Chosen: 2/5\""));
+
+                Click(spearman + "/check");
+                screen = RunUntil(s => s.Contains("063KaiFuLibao_Res(Clone)/reward/item0/Num"));
+                // The preview: ten per quality and one per level, and for its acupoint the level
+                // times the quality: 3 * 10 + 2 + 2 * 3.
+                Assert.Equal("Soul stones", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/name"));
+                Assert.Equal("38", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/Num"));
+                Click("063KaiFuLibao_Res(Clone)/btn");
+                Click("073LianHua01(Clone)/okBtn");
+                screen = RunUntil(s => !s.Contains("073LianHua01(Clone)"));
+                Assert.Equal("[054c88]Spearman", Label(screen, "073LianHua_LianHua(Clone)/items/item0/name"));
+                Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
                 Assert.Equal("", Label(screen, "073LianHua_LianHua(Clone)/items/item2/name"));
 
-                // Ten soul stones per quality and one per level: 2 * 10 + 1 and 3 * 10 + 2.
+                // The server gives ten per quality and one per level: 3 * 10 + 2 and 2 * 10 + 1.
                 Click("073LianHua_LianHua(Clone)/refine");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid/"));
                 Assert.Equal(new[] { "Soul stones x53" }, ShownRewards());
-                screen = RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
+                RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));
             }
         }
 
         /// <summary>
-        /// J15: at hero level 2 the Young Blade (level 1) takes the Spearman's experience (level 2,
-        /// 80 by the card table); the rows show what each pill carries up to the hero's level, the
-        /// best pill warns of the waste, and the result shows the level the server raised it to.
-        /// The bag it was opened from then lists the Young Blade at that level, the Spearman gone.
+        /// J15: at hero level 2 (the 100 exp of an advice, 80 of them for level 1 by warrior_level.txt)
+        /// the Young Blade (level 1) takes the Spearman's experience (level 2, 80 by the card table);
+        /// the rows show what each pill carries up to the hero's level and exp (60 + 20), and the
+        /// result shows the level and exp the server raised it to by the same table. The bag it was
+        /// opened from then lists the Young Blade at that level, the Spearman gone.
         /// </summary>
         [Fact]
         public void TransferPassesTheSwallowedCardsExperience()
@@ -109,9 +131,9 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/successorWarrior/DiZi/Name  label \"Young Blade\""));
                 Click(Find(screen, @"036ChuanGong\(Clone\)/rightWarriorList/list/grid/[^ ]+", "/name  label \"Spearman\"") + "/select");
                 screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/disappearWarrior/DiZi/Name  label \"Spearman\""));
-                // Half of 80, then 80% and all of it capped at the 60 that reach the hero's level.
+                // Half of 80, 80% and all of it, none past the 80 that reach the hero's level and exp.
                 MatchCollection rows = Regex.Matches(screen, @"036ChuanGong_Res02\(Clone\)/exp  label ""([^""]*)""");
-                Assert.Equal(new[] { "Gives 40 exp", "Gives 60 exp", "Gives 60 exp" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
+                Assert.Equal(new[] { "Gives 40 exp", "Gives 64 exp", "Gives 80 exp" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
                 rows = Regex.Matches(screen, @"036ChuanGong_Res02\(Clone\)/destLevel  label ""([^""]*)""");
                 Assert.Equal(new[] { "1", "2", "2" }, new[] { rows[0].Groups[1].Value, rows[1].Groups[1].Value, rows[2].Groups[1].Value });
                 // The best pill, the highest owned, is chosen.
@@ -119,10 +141,10 @@ namespace QuadeNo.Tests
                     + "GameScene/Camera/08_Panels/036ChuanGong(Clone)/leftItems/list/grid/036ChuanGong_Res02(Clone)/item/quality  sprite Quality_00\n"
                     + "GameScene/Camera/08_Panels/036ChuanGong(Clone)/leftItems/list/grid/036ChuanGong_Res02(Clone)/btn  toggle on", screen);
 
+                // All of it reaches the hero's level and exp: no waste to warn of.
                 Click("036ChuanGong(Clone)/transferBtn");
-                RunUntil(s => s.Contains("008Modal(Clone)/content"));
-                Click("008Modal(Clone)/rightBtn");
-                screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/leftResult/nowExp/Label  label \"0/120\""));
+                // 60 of the 80 raise it to level 2 (120 for the next), 20 remain.
+                screen = RunUntil(s => s.Contains("036ChuanGong(Clone)/leftResult/nowExp/Label  label \"20/120\""));
                 Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/leftResult/newLevel"));
                 Assert.Equal("+2", Label(screen, "036ChuanGong(Clone)/successorWarrior/DiZi/LV/Level"));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));

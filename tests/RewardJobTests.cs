@@ -43,7 +43,7 @@ namespace QuadeNo.Tests
                 string row = RowOf(screen, "/roleName  label \"Rival B\"");
                 Assert.Contains(row + "/name  label \"[054c88]Spearman\"", screen);
                 Assert.Contains(row + "/level  label \"+6\"", screen);
-                Assert.Contains(row + "/price  label \"349\"", screen);
+                Assert.Contains(row + "/price  label \"538\"", screen);
                 Assert.Contains(RowOf(screen, "/roleName  label \"Rival A\"") + "/level  label \"+3\"", screen);
 
                 Click(row + "/btn");

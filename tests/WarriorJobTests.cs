@@ -128,8 +128,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J09: swallowing the inner breath (200 exp) raises the light step (200 exp a level at
-        /// quality 1) to level 2, as the preview said.
+        /// J09: the light step (a defence citta) shows its defence now and at the next level;
+        /// swallowing the inner breath (200 exp) raises it (200 exp a level at quality 1) to level
+        /// 2, as the preview said.
         /// </summary>
         [Fact]
         public void SkillUpgradeSwallowsTheChosenSkill()
@@ -141,6 +142,8 @@ namespace QuadeNo.Tests
                 Click(BagCard(screen, "itemName  label \"[000000]Light Step\"") + "/use");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/skillList/grid/"));
                 Assert.Equal("1", Label(screen, "019WuGongShengJi(Clone)/xinxi/lv"));
+                Assert.Equal("Defence30", Label(screen, "019WuGongShengJi(Clone)/xinxi/nowProp"));
+                Assert.Equal("Defence35", Label(screen, "019WuGongShengJi(Clone)/xinxi/nextProp"));
                 string breath = Find(screen, @"019WuGongShengJi\(Clone\)/skillList/grid/Prefab/01Game/[^/ ]+", "/skillName  label \"[148805]Inner Breath\"");
                 Assert.Equal("Exp +200", Label(screen, breath + "/skillExp"));
 
@@ -155,7 +158,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J10: the hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
-        /// the quality 4 hero; the result shows the stats before and after.
+        /// the quality 4 hero; the result shows the stats before and after, and the hero's card,
+        /// at the top quality now, shows the max-quality mark in place of its button.
         /// </summary>
         [Fact]
         public void HeroQualityUpgradeSpendsTheStonesShown()
@@ -176,6 +180,12 @@ namespace QuadeNo.Tests
                 Assert.Equal(HeroData.Instance.GetHeroWarrior().GetPrice().ToString(), Label(screen, "068WanJia_LVup02(Clone)/props/prop5/Label03"));
                 Assert.Equal(3u, HeroData.Instance.GetItem(5004));
                 Assert.Equal(98000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+
+                Click("068WanJia_LVup02(Clone)/closeBtn");
+                screen = RunUntil(s => !s.Contains("068WanJia_LVup02(Clone)") && s.Contains("label \"[7a0588]Hero\""));
+                string card = BagCard(screen, "name  label \"[7a0588]Hero\"");
+                Assert.Contains(card + "/maxquality  sprite maxquality", screen);
+                Assert.DoesNotContain(card + "/btn", screen);
             }
         }
 
@@ -213,8 +223,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J11, a card: the healer's first star asks for eight of its souls besides 800 coins; just
-        /// recruited with all its souls, it has none, and the server refuses as the red count says.
+        /// J11, a card: the healer's first star asks for four star pills and eight of its souls
+        /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
+        /// server refuses as the red counts say.
         /// </summary>
         [Fact]
         public void CardStarUpgradeWithoutItsSoulsIsRefused()
@@ -236,11 +247,13 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("005DiZi(Clone)/name  label \"[054c88]Healer\""));
                 Click("005DiZi(Clone)/tabs/shengxing");
                 screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label"));
-                Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose1/Label"));
-                Assert.Equal("[00ff00]800", Label(screen, "compose/compose2/Label"));
+                Assert.Equal("[ff0000]0[-]/4", Label(screen, "compose/compose1/Label"));
+                Assert.Equal("[ff0000]0[-]/8", Label(screen, "compose/compose2/Label"));
+                Assert.Equal("[00ff00]800", Label(screen, "compose/compose3/Label"));
 
+                // The server refuses for want of star pills; the refusal points to where they drop.
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
-                RunUntil(s => s.Contains("034errorGO(Clone)/errortext"));
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Star pills drop in dungeons.\""));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }

@@ -30,6 +30,12 @@ public class AdventureDataManager
     /// </summary>
     public bool hasOpenMysteriousStorePanel = false;
 
+    /// <summary>
+    /// The types of the travelling shops announced (GCAppearNpcShopNtf); the store page asks for
+    /// these.
+    /// </summary>
+    public List<uint> appearNpcShopTypes = new List<uint>();
+
     private List<IAdventureDataBase> allAdventures = new List<IAdventureDataBase>();
 
     /// <summary>

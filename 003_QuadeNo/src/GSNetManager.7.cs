@@ -505,16 +505,16 @@ public partial class GSNetManager : INetManager
 
     #region npc shop
     /// <summary>
-    /// A travelling shop appeared: it counts as open in the adventures again, an open store page
-    /// asks for it, and a fight that met it announces it when it ends.
+    /// A travelling shop appeared: it counts as open in the adventures again, the store page asks
+    /// for it, and a fight that met it announces it when it ends.
     /// </summary>
     private void _ProcessGCAppearNpcShopNtf(object obj)
     {
         protocol.GCAppearNpcShopNtf ntf = (protocol.GCAppearNpcShopNtf)obj;
         AdventureDataManager.Instance.hasOpenMysteriousStorePanel = false;
-        if (MysteriousStoreBase.Instance != null)
+        if (!AdventureDataManager.Instance.appearNpcShopTypes.Contains(ntf.type))
         {
-            SendCGNpcShopInfoReq(ntf.type);
+            AdventureDataManager.Instance.appearNpcShopTypes.Add(ntf.type);
         }
         if (FightController.Instance.IsFighting)
         {

@@ -62,14 +62,14 @@ public class MysteriousStoreBase : IAdventureBase
 	}
 
 	/// <summary>
-	/// Every shop type is asked for; OnRecvNpcShopInfo keeps the ones open now.
+	/// The shops announced are asked for; OnRecvNpcShopInfo keeps the ones open now.
 	/// </summary>
 	protected override void OnStart()
 	{
 		base.OnStart();
-		foreach (ENpcShopType type in this.shopNames.Keys)
+		foreach (uint type in AdventureDataManager.Instance.appearNpcShopTypes)
 		{
-			GSNetManager.Instance.SendCGNpcShopInfoReq((uint)type);
+			GSNetManager.Instance.SendCGNpcShopInfoReq(type);
 		}
 	}
 
