@@ -153,17 +153,19 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J34: the middle inn asks one summon token a summon and ten for ten; a paid summon at the
-        /// final inn costs 100 gold and shows the new warrior; the same warrior summoned again
+        /// J34: the middle inn asks one summon token a summon and ten for ten; the final inn's daily
+        /// free summon (inn.txt: one a day, then two days' wait) shows the new warrior for no gold;
+        /// the inn then counts down its wait and asks 100 gold, and the same warrior summoned again
         /// comes as its souls.
         /// </summary>
         [Fact]
-        public void InnSummonShowsTheWarriorThenItsSouls()
+        public void InnSummonIsFreeOnceThenPaidAndGivesSouls()
         {
             using (StartAtMainMenu())
             {
                 EnterNpc("lineDown/kezhanBtn");
                 string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
+                Assert.Equal("Free: 1/1", Label(screen, "066KeZhan(Clone)/highQuality/02NotInCD/01NotInCDLabel"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
                 Click("midQuality/03HireBtn");
                 screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
@@ -172,20 +174,20 @@ namespace QuadeNo.Tests
                 Click("066KeZhan_Res(Clone)/close");
                 RunUntil(s => !s.Contains("066KeZhan_Res(Clone)"));
                 Click("highQuality/03HireBtn");
-                screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
-                Assert.Contains("066KeZhan_Res(Clone)/onceCost  label \"100\"", screen);
+                RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
                 screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[054c88]Healer[-]\""));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
                 Assert.Contains("030DiZiZhanShi(Clone)/soulAnim/changetosoul  label \"\"", screen);
 
                 Click("030DiZiZhanShi(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)"));
+                screen = RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)") && s.Contains("highQuality/01InCD/04TimeLabel  label \"47:59:"));
+                Assert.Equal("100", Label(screen, "066KeZhan(Clone)/highQuality/04Gold/02GoldLabel"));
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
                 screen = RunUntil(s => s.Contains("changetosoul  label \"Already held"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"800\"", screen);
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
             }
         }
 

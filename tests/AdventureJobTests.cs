@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using data;
 using UnityEngine;
@@ -36,6 +37,7 @@ namespace QuadeNo.Tests
         /// </summary>
         static void WinTheFirstStage()
         {
+            RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
             Click("rowRight/dungeon");
             RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
             Click("06Map(Clone)/list/maps/01");
@@ -139,7 +141,6 @@ namespace QuadeNo.Tests
                 Click("016LVUp(Clone)/okBtn");
                 Click("011QiYu(Clone)/closeBtn");
 
-                RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
                 WinTheFirstStage();
 
                 Click("rowRight/qiyu");
@@ -308,11 +309,85 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
-        /// lists the players holding it, and the compose turns the fragments into the hat.
+        /// J25, the sweep: the ladder offers it below yesterday's best spot (the whole ladder, 5,
+        /// for a new role). It takes the spots in turn, 3 stars a monster; at the buff spot it
+        /// waits for a buff to be bought (3 stars), then goes on to the chest and the last monster
+        /// and is done at spot 6, where it is no longer offered.
         /// </summary>
         [Fact]
-        public void RobListListsHoldersAndComposesTheItem()
+        public void BloodFightSweepGoesUpToYesterdaysBestSpot()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
+                Click(HubRow(screen, "Blood fight") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
+                Click("011QiYu_06XueZhan(Clone)/rush");
+                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
+                RunUntil(s => s.Contains(Ladder + "spot  label \"1\"") && s.Contains(Ladder + "saodang  button"));
+                Click(Ladder + "saodang");
+                RunUntil(s => s.Contains(Ladder + "buffs/buff1  button"));
+                Click(Ladder + "buffs/buff1");
+                const string Sweep = "011QiYu_06XueZhanSaoDang(Clone)/";
+                screen = RunUntil(s => s.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/text  label \"Done\""));
+                MatchCollection rows = Regex.Matches(screen, @"033SaoDang_Res\(Clone\)/point/num  label ""([^""]*)""");
+                Assert.Equal(new[] { "Points +1", "Points +2", "Chest", "Points +3" }, rows.Cast<Match>().Select(m => m.Groups[1].Value));
+                Assert.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/buff/cost  label \"3\"", screen);
+
+                Click(Sweep + "start");
+                screen = RunUntil(s => !s.Contains(Sweep) && s.Contains(Ladder + "spot  label \"6\""));
+                Assert.Equal("6", Label(screen, Ladder + "stars"));
+                Assert.DoesNotContain(Ladder + "saodang", screen);
+            }
+        }
+
+        /// <summary>
+        /// J28: at level 5 (the role's ten exp pills take it there) a stage win meets the
+        /// travelling shop (its popup waits for the end of the tutorial): the hub's store page
+        /// lists the plain store for its hour; the store sells each offer once (the red gem for 50
+        /// gold), and its paid refresh (20 gold) puts the offers back on sale.
+        /// </summary>
+        [Fact]
+        public void TravellingShopMetInAWinSellsAndRefreshes()
+        {
+            using (StartAtMainMenu())
+            {
+                GSNetManager.Instance.SendCGUseItemReq(5001, 10);
+                RunUntil(s => HeroData.Instance.HeroLevel >= 5);
+                WinTheFirstStage();
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("/btn/name  label \"Mysterious store\""));
+                Click(HubRow(screen, "Mysterious store") + "/btn");
+                const string Page = "011QiYu_08ShenMiShangRen(Clone)/";
+                screen = RunUntil(s => s.Contains(Page + "store0/Label03  label \"59:"));
+                Assert.Equal("Plain store", Label(screen, Page + "store0/Name/name"));
+                Assert.DoesNotContain(Page + "store1", screen);
+
+                Click(Page + "store0");
+                const string Store = "011QiYu_08ShenMiShangRen_Res01(Clone)/";
+                screen = RunUntil(s => s.Contains("/name  label \"[148805]Red Gem\""));
+                string gem = RowOf(screen, "/name  label \"[148805]Red Gem\"");
+                Assert.Equal("50", Label(screen, gem + "/nowPrice/price"));
+                uint gold = HeroData.Instance.GetRoleGold();
+                Click(gem + "/buy");
+                screen = RunUntil(s => s.Contains(gem + "/buy  button (disabled)") && s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                Assert.Equal(new[] { "Red Gem x1" }, ShownRewards());
+                Assert.Equal((gold - 50).ToString(), Label(screen, Store + "money/gold"));
+
+                Click(Store + "refreshBtn");
+                screen = RunUntil(s => s.Contains(gem + "/buy  button\n"));
+                Assert.Equal((gold - 70).ToString(), Label(screen, Store + "money/gold"));
+            }
+        }
+
+        /// <summary>
+        /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
+        /// lists the players holding it, and robbing the first wins a sixth. The compose takes the
+        /// five the hat needs (its compose count): one is left, too few for another hat.
+        /// </summary>
+        [Fact]
+        public void RobbedFragmentJoinsTheSetAndTheComposeTakesItsCount()
         {
             using (StartAtMainMenu())
             {
@@ -323,14 +398,15 @@ namespace QuadeNo.Tests
 
                 Click(row + "/fragments/f0");
                 RunUntil(s => s.Contains("032LueDuo_CanBen(Clone)/heros/hero0/nick  label \"Rival A\""));
-                Click("032LueDuo_CanBen(Clone)/closeBtn");
-                screen = RunUntil(s => !s.Contains("032LueDuo_CanBen(Clone)") && s.Contains("032LueDuo(Clone)/list/grid/"));
+                Click("032LueDuo_CanBen(Clone)/heros/hero0/rob");
+                screen = RunUntil(s => !s.Contains("032LueDuo_CanBen(Clone)") && s.Contains("/fragments/f0/num  label \"6\""));
+                Assert.Contains(StrawHatRow(screen) + "/compose  button\n", screen);
 
                 Click(StrawHatRow(screen) + "/compose");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Equal(new[] { "Straw Hat x1" }, ShownRewards());
-                Assert.Equal(0u, HeroData.Instance.GetItem(9001));
-                RunUntil(s => !s.Contains("Straw Hat\""));
+                screen = RunUntil(s => s.Contains("/fragments/f0/num  label \"1\""));
+                Assert.Contains(StrawHatRow(screen) + "/compose  button (disabled)", screen);
             }
         }
 

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The adventures the player can go on: the standing ones (anecdotes, blood fight, mysterious
-/// store, world boss, wrest slot) and the expert advice the server sends, which add themselves.
-/// ClearInstance drops them all before the role data is loaded again.
+/// store, world boss, wrest slot, the feast) and the expert advice the server sends, which add
+/// themselves. ClearInstance drops them all before the role data is loaded again.
 /// </summary>
 public class AdventureDataManager
 {
@@ -30,6 +30,12 @@ public class AdventureDataManager
     /// </summary>
     public bool hasOpenMysteriousStorePanel = false;
 
+    /// <summary>
+    /// The types of the travelling shops announced (GCAppearNpcShopNtf); the store page asks for
+    /// these.
+    /// </summary>
+    public List<uint> appearNpcShopTypes = new List<uint>();
+
     private List<IAdventureDataBase> allAdventures = new List<IAdventureDataBase>();
 
     /// <summary>
@@ -50,6 +56,7 @@ public class AdventureDataManager
         WrestSlotData wrestSlot = new WrestSlotData();
         wrestSlot.wrestSlotType = (uint)EWrestSlotType.EWrestSlotType_WrestSlot;
         allAdventures.Add(wrestSlot);
+        allAdventures.Add(new BaiJiaYanDataBase());
     }
 
     public void AddNewAdventure(IAdventureDataBase adventure)

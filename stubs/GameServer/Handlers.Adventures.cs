@@ -137,7 +137,7 @@ namespace GameServerStandIn
             GCGetTimingRewardAck ack = new GCGetTimingRewardAck();
             ack.type = req.type;
             PBSingleTimingRewardInfo info = Role.timing_reward_info.infos.Find(i => i.type == req.type);
-            DateTime now = DateTime.Now;
+            DateTime now = DateTime.Now.AddSeconds(GameServer.ClockOffset);
             uint minute = (uint)(now.Hour * 60 + now.Minute);
             Row window = Tables.FindAll("timing_reward", req.type).Find(r => Minutes(r, "最小领取时间小时", "最小领取时间分钟") < minute
                 && minute < Minutes(r, "最大领取时间小时", "最大领取时间分钟"));
