@@ -306,7 +306,7 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc") && s.Contains(worker + "/flogBtn  button (disabled)"));
                 Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));
                 Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
-                RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip 59:"));
+                RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip in 59:"));
                 Assert.Equal(coins, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
 
                 Click("071NuLi(Clone)/tabs/myInfo");

@@ -158,7 +158,7 @@ namespace QuadeNo.Tests
 
                 Click("036ChuanGong(Clone)/closeBtn");
                 screen = RunUntil(s => !s.Contains("036ChuanGong(Clone)") && s.Contains("001BeiBao(Clone)/items"));
-                Assert.Equal("+2", Label(screen, BagCard(screen, "name  label \"[148805]Young Blade\"") + "/level"));
+                Assert.Equal("Lv.2", Label(screen, BagCard(screen, "name  label \"[148805]Young Blade\"") + "/level"));
                 Assert.DoesNotContain("Spearman", screen);
             }
         }
