@@ -827,7 +827,7 @@ public partial class GSNetManager : INetManager
         WrestSlotPanel panel = WrestSlotPanel.Instance;
         if (panel == null)
         {
-            GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_011QiYu_07WrestSlotPanel);
+            GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_011QiYu_07WrestSlotPanel);
             if (go == null)
             {
                 return;
@@ -933,7 +933,7 @@ public partial class GSNetManager : INetManager
     private void _ProccessGCRelyOnCardListAck(object obj)
     {
         protocol.GCRelyOnCardListAck ack = (protocol.GCRelyOnCardListAck)obj;
-        GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
+        GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_058DaXiaXiangZhu);
         if (go == null)
         {
             return;

@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using data;
 
 /// <summary>
-/// Scene root of 04_Game. The game scene has one UI camera. Panels and dialogs share one stack on
-/// the GS_UI_MAIN anchor, with the main menu at its bottom: ShowGO puts a panel on top, DestroyGO
-/// and CloseModalDialog take the top one away, and DestroyAllGO takes every panel away down to the
-/// main menu. The message strip, chat, fight, animations, level-up popups and the tutorial have
-/// their own anchors. Every other layer number the callers pass is the panel stack.
+/// Scene root of 04_Game. The game scene has one UI camera, and each layer is an anchor of its own
+/// under it, as in the other scene controllers: ShowGO adds an object to the layer's anchor,
+/// DestroyGO and CloseModalDialog take away what was shown last on that layer alone (a panel's
+/// close), DestroyAllGO empties the layer (its back-to-town). The main menu stays at the bottom of
+/// the panels. Opening and closing a panel or a module dialog is what the tutorial's steps wait
+/// for, so the scene tells the help manager.
 /// </summary>
 public class GameSceneController : ISceneController
 {
@@ -24,38 +25,41 @@ public class GameSceneController : ISceneController
 
     /// <summary>
     /// Layers are numbers, and several names stand for one layer. The callers also pass the
-    /// numbers themselves: 8 is the panel stack, 10 the chat, 14 the fight scene, 15 the fight's
-    /// own dialogs and 18 the level-up popups. A number not listed with its own anchor below is
-    /// the panel stack.
+    /// numbers themselves: 8 is the panels, 10 the chat, 12 another player's details, 14 the fight
+    /// scene, 15 the fight's own dialogs and 18 the level-up popups. A number without an anchor of
+    /// its own below is the panels.
     /// </summary>
     public enum ANCHOR_LAYER
     {
         // The new-message strip over the main menu.
         GS_MESSAGE = 7,
 
-        // The panel stack: the main menu, the panels opened from it and their dialogs.
+        // The main menu and the panels opened from it.
         GS_UI_MAIN = 8,
         GS_UI = 8,
         GS_UI_PANEL = 8,
         GS_PANEL = 8,
         GS_UI_MAIN_MENU_PANEL = 8,
-        GS_UI_MODULE = 8,
-        GS_UI_MODULE_2 = 8,
-        GS_UI_POP = 8,
         GS_UI_MIDDLE = 8,
         GS_UI_PARENT = 8,
         GS_TOP_MODULE = 8,
-        GS_UI_SECONDARY = 8,
+        GS_UI_POP = 8,
         GS_UI_MODAL = 8,
         GS_UI_TOP = 8,
-        GS_UI_PRIORITY_DIALOG = 8,
         BOTTOM = 8,
+
+        // The dialogs and detail panels opened over a panel.
+        GS_UI_MODULE = 9,
 
         // Private chat, and the new-function animation of the tutorial.
         GS_UI_MODULE_3 = 10,
         GS_UI_MODULE_4 = 10,
 
-        // Another player's details, shown over the panels.
+        // What opens over a module dialog: its own dialogs, the item popups and another player's
+        // details.
+        GS_UI_MODULE_2 = 12,
+        GS_UI_PRIORITY_DIALOG = 12,
+        GS_UI_SECONDARY = 12,
         GS_UI_MESSAGE_BOX = 12,
         GS_UI_LOWER = 12,
 
@@ -84,7 +88,9 @@ public class GameSceneController : ISceneController
     {
         ANCHOR_LAYER.GS_MESSAGE,
         ANCHOR_LAYER.GS_UI_MAIN,
+        ANCHOR_LAYER.GS_UI_MODULE,
         ANCHOR_LAYER.GS_UI_MODULE_3,
+        ANCHOR_LAYER.GS_UI_MODULE_2,
         ANCHOR_LAYER.GS_UI_FIGHT,
         ANCHOR_LAYER.GS_UI_FIGHT_SCENE_DIALOG,
         ANCHOR_LAYER.GS_UI_ANIM,
@@ -95,7 +101,9 @@ public class GameSceneController : ISceneController
     {
         "07_Message",
         "08_Panels",
+        "09_Module",
         "10_Chat",
+        "12_Module2",
         "14_Fight",
         "15_FightDialog",
         "16_Anim",
@@ -121,9 +129,12 @@ public class GameSceneController : ISceneController
         public const ANCHOR_LAYER GC_WarriorDetailPanel = ANCHOR_LAYER.GS_UI_MAIN;
     }
 
+    /// <summary>
+    /// The world boss's pages open over the adventure hub, on the module layer.
+    /// </summary>
     public enum ANCHOR_PANEL
     {
-        CURRENT_PANEL = (int)ANCHOR_LAYER.GS_UI_MAIN,
+        CURRENT_PANEL = (int)ANCHOR_LAYER.GS_UI_MODULE,
     }
 
     public enum GAMESCENE_UILAYER
@@ -150,11 +161,11 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// The module a panel belongs to; the layer alone decides where it goes.
+    /// A module's panel, by the layer it opens on: the feedback opens from the main menu.
     /// </summary>
     public enum GameModule
     {
-        GM_038_FEEDBACK = 38,
+        GM_038_FEEDBACK = (int)ANCHOR_LAYER.GS_UI_MAIN,
     }
 
     /// <summary>
@@ -178,7 +189,7 @@ public class GameSceneController : ISceneController
     Dictionary<int, AnchorDepth> layerAnchors = new Dictionary<int, AnchorDepth>();
 
     /// <summary>
-    /// The main menu, which stays at the bottom of the panel stack.
+    /// The main menu, which stays at the bottom of the panels.
     /// </summary>
     GameObject mainMenuGO;
 
@@ -222,14 +233,17 @@ public class GameSceneController : ISceneController
 
     #region layers
 
-    AnchorDepth GetAnchor(int anchorLayer)
+    /// <summary>
+    /// The layer whose anchor holds what is shown on anchorLayer: the layer itself, or the panels.
+    /// </summary>
+    int OwnLayer(int anchorLayer)
     {
-        AnchorDepth anchor;
-        if (layerAnchors.TryGetValue(anchorLayer, out anchor))
-        {
-            return anchor;
-        }
-        return layerAnchors[(int)ANCHOR_LAYER.GS_UI_MAIN];
+        return layerAnchors.ContainsKey(anchorLayer) ? anchorLayer : (int)ANCHOR_LAYER.GS_UI_MAIN;
+    }
+
+    Transform GetAnchor(int anchorLayer)
+    {
+        return layerAnchors[OwnLayer(anchorLayer)].transform;
     }
 
     /// <summary>
@@ -237,7 +251,7 @@ public class GameSceneController : ISceneController
     /// </summary>
     Transform GetTopChild(int anchorLayer)
     {
-        Transform parent = GetAnchor(anchorLayer).transform;
+        Transform parent = GetAnchor(anchorLayer);
         if (parent.childCount == 0)
         {
             return null;
@@ -256,9 +270,39 @@ public class GameSceneController : ISceneController
         GameObject.Destroy(child.gameObject);
     }
 
+    /// <summary>
+    /// Tells the help manager that a panel or a module dialog opened or closed on the layer; the
+    /// tutorial's steps wait for these. Other layers tell nothing.
+    /// </summary>
+    void TellHelp(int anchorLayer, bool opened)
+    {
+        HelpStepTriggerCondition cond = new HelpStepTriggerCondition();
+        switch (OwnLayer(anchorLayer))
+        {
+            case (int)ANCHOR_LAYER.GS_UI_MAIN:
+                cond.condType = opened ? HelpStepTriggerConditionType.Cond_PanelSwitchOn : HelpStepTriggerConditionType.Cond_PanelSwitchOff;
+                break;
+            case (int)ANCHOR_LAYER.GS_UI_MODULE:
+                cond.condType = opened ? HelpStepTriggerConditionType.Cond_ModuleDialogOpen : HelpStepTriggerConditionType.Cond_ModuleDialogClosed;
+                break;
+            case (int)ANCHOR_LAYER.GS_UI_MODULE_2:
+                cond.condType = opened ? HelpStepTriggerConditionType.Cond_ModuleDialogOpen_2 : HelpStepTriggerConditionType.Cond_ModuleDialogClosed_2;
+                break;
+            default:
+                return;
+        }
+        HelpManager help = HelpManager.Instance();
+        if (help != null && help.IsInHelp())
+        {
+            help.OnFinishStepTrigger(cond);
+            help.OnStepTrigger(cond);
+        }
+    }
+
     public override void ShowGO(int cameraLayer, int anchorLayer, GameObject go)
     {
         UIHelper.AddGO2ExistPanel(GetAnchor(anchorLayer).gameObject, go);
+        TellHelp(anchorLayer, true);
     }
 
     public void ShowGO(uint cameraLayer, uint anchorLayer, GameObject go)
@@ -294,86 +338,94 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Takes the top object off the layer. The main menu is never taken off.
+    /// Takes the object shown last on the layer away, or with all set every object on it. The
+    /// main menu at the bottom of the panels stays.
     /// </summary>
-    public override void DestroyGO(int cameraLayer, int anchorLayer)
+    void RemoveFromLayer(int anchorLayer, bool all)
     {
-        Transform top = GetTopChild(anchorLayer);
-        if (top != null && top.gameObject != mainMenuGO)
-        {
-            RemoveGO(top);
-        }
-    }
-
-    public void DestroyGO(uint cameraLayer, uint anchorLayer)
-    {
-        DestroyGO((int)cameraLayer, (int)anchorLayer);
-    }
-
-    public void DestroyGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
-    {
-        DestroyGO((int)cameraLayer, (int)anchorLayer);
-    }
-
-    public void DestroyGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
-    {
-        ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
-    }
-
-    public void DestroyGO(ANCHOR_LAYER anchorLayer, int gameModule)
-    {
-        // A call DestroyGO(0, layer) also binds here, as a constant 0 converts to the enum: the 0
-        // is then the camera layer and the number the layer.
-        if (anchorLayer == 0)
-        {
-            ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, gameModule);
-            return;
-        }
-        ((ISceneController)this).DestroyGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
-    }
-
-    /// <summary>
-    /// Takes every object off the layer; on the panel stack everything down to the main menu.
-    /// </summary>
-    public void DestroyAllGO(int cameraLayer, int anchorLayer)
-    {
-        Transform parent = GetAnchor(anchorLayer).transform;
-        for (int i = parent.childCount - 1; i >= 0; i--)
+        Transform parent = GetAnchor(anchorLayer);
+        bool removed = false;
+        for (int i = parent.childCount - 1; i >= 0 && (all || !removed); i--)
         {
             Transform child = parent.GetChild(i);
             if (child.gameObject != mainMenuGO)
             {
                 RemoveGO(child);
+                removed = true;
             }
         }
+        if (removed)
+        {
+            TellHelp(anchorLayer, false);
+        }
+    }
+
+    /// <summary>
+    /// Closes what was shown last on the layer; DestroyAllGO empties the layer.
+    /// </summary>
+    public override void DestroyGO(int cameraLayer, int anchorLayer)
+    {
+        RemoveFromLayer(anchorLayer, false);
+    }
+
+    public void DestroyGO(uint cameraLayer, uint anchorLayer)
+    {
+        RemoveFromLayer((int)anchorLayer, false);
+    }
+
+    public void DestroyGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
+    {
+        RemoveFromLayer((int)anchorLayer, false);
+    }
+
+    public void DestroyGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
+    {
+        RemoveFromLayer((int)anchorLayer, false);
+    }
+
+    /// <summary>
+    /// Closes the module's panel, by the layer it opens on. A call DestroyGO(0, layer) also binds
+    /// here, as a constant 0 converts to the enum; the number is then the layer all the same.
+    /// </summary>
+    public void DestroyGO(ANCHOR_LAYER anchorLayer, int gameModule)
+    {
+        RemoveFromLayer(gameModule, false);
+    }
+
+    /// <summary>
+    /// Empties the layer, down to the main menu on the panels.
+    /// </summary>
+    public void DestroyAllGO(int cameraLayer, int anchorLayer)
+    {
+        RemoveFromLayer(anchorLayer, true);
     }
 
     public void DestroyAllGO(uint cameraLayer, uint anchorLayer)
     {
-        DestroyAllGO((int)cameraLayer, (int)anchorLayer);
+        RemoveFromLayer((int)anchorLayer, true);
     }
 
     public void DestroyAllGO(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
     {
-        DestroyAllGO((int)cameraLayer, (int)anchorLayer);
+        RemoveFromLayer((int)anchorLayer, true);
     }
 
     public void DestroyAllGO(ANCHOR_LAYER anchorLayer, GO_TYPE goType)
     {
-        DestroyAllGO((int)CAMERA_LAYER.GS_UI, (int)anchorLayer);
+        RemoveFromLayer((int)anchorLayer, true);
     }
 
     /// <summary>
-    /// Empties the layer, down to the main menu, and shows go on it.
+    /// Empties the layer and shows go on it.
     /// </summary>
     public void DestroyAndShow(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer, GameObject go)
     {
-        DestroyAllGO(cameraLayer, anchorLayer);
+        RemoveFromLayer((int)anchorLayer, true);
         ShowGO(cameraLayer, anchorLayer, go);
     }
 
     /// <summary>
-    /// The object shown last on the layer; on the panel stack the main menu when no panel is open.
+    /// The object shown last on the layer; on the panels the main menu when no panel is open.
     /// Null when the layer is empty.
     /// </summary>
     public GameObject GetNowObj(CAMERA_LAYER cameraLayer, ANCHOR_LAYER anchorLayer)
@@ -388,16 +440,18 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// True while a panel or dialog is open over the main menu.
+    /// True while a panel or a dialog is open over the main menu.
     /// </summary>
     public bool CheckIfOpenMainUI()
     {
         Transform top = GetTopChild((int)ANCHOR_LAYER.GS_UI_MAIN);
-        return top != null && top.gameObject != mainMenuGO;
+        return (top != null && top.gameObject != mainMenuGO)
+            || GetTopChild((int)ANCHOR_LAYER.GS_UI_MODULE) != null
+            || GetTopChild((int)ANCHOR_LAYER.GS_UI_MODULE_2) != null;
     }
 
     /// <summary>
-    /// Hides the object on top of the panel stack, as a fight starts.
+    /// Hides the panel in front, as a fight starts.
     /// </summary>
     public void HideNowPanel()
     {
@@ -442,7 +496,7 @@ public class GameSceneController : ISceneController
     #region main menu
 
     /// <summary>
-    /// Puts the main menu at the bottom of the panel stack, once.
+    /// Puts the main menu at the bottom of the panels, once.
     /// </summary>
     public void ShowMainMenu()
     {
@@ -450,7 +504,7 @@ public class GameSceneController : ISceneController
         {
             return;
         }
-        // The first role load shows it before any panel can open, so it is the bottom of the stack.
+        // The first role load shows it before any panel can open, so it is the bottom of the panels.
         mainMenuGO = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_00MainMenu);
     }
 
@@ -475,11 +529,12 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Takes the dialog or popup on top of the layer away.
+    /// Takes away the dialog shown last on the layer; what it was opened over stays. The main
+    /// menu is never taken away.
     /// </summary>
     public void CloseModalDialog(ANCHOR_LAYER anchorLayer)
     {
-        DestroyGO(CAMERA_LAYER.GS_UI, anchorLayer);
+        RemoveFromLayer((int)anchorLayer, false);
     }
 
     /// <summary>

@@ -116,6 +116,6 @@ public class HelpPanel : IPanelBase
 
     private void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO(0, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO(0, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 }

@@ -53,6 +53,6 @@ public class InstractionPanel : IPanelBase
 
     private void OnClickClose(GameObject go)
     {
-        GameSceneController.Instance.DestroyGO(0, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO(0, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 }

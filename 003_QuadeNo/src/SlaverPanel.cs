@@ -78,8 +78,7 @@ public class SlaverPanel : ITogglePanelBase
 
 	private void OnClickClose()
 	{
-		// Closing destroys whatever sits on the GS_UI_MODULE anchor layer, and this panel with it.
 		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
-			(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
+			(int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 	}
 }

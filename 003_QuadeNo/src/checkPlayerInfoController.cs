@@ -336,7 +336,7 @@ public class CheckPlayerInfoController : IPanelBase
         GSNetManager.Instance.SendData("protocol.CGDespiseReq", req);
 
         // Closes the GS_UI_MODULE layer, not GS_UI_MODULE_2 which OnClickCloseModelGO closes.
-        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
+        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
     }
 
     //关注
@@ -348,7 +348,7 @@ public class CheckPlayerInfoController : IPanelBase
         //Protocol
         GSNetManager.Instance.SendRespectReq(role_id);
 
-        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
+        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
     }
 
     //私聊
