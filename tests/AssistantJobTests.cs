@@ -94,7 +94,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J35: the store sells the server's goods: two lots of Exp Pills cost twice the price and
         /// give twice the lot. The assistant's gift tab lists the level gift; its preview shows
-        /// what the box holds; getting it (after the cost dialog) gives two boxes (its loot row),
+        /// what the box holds; getting it (after the cost dialog, which shows the gift's price, not
+        /// the level it needs) gives two boxes (its loot row),
         /// and the gift is then marked got. The prestige gift is refused to a role without the
         /// prestige its consumption row asks.
         /// </summary>
@@ -141,8 +142,11 @@ namespace QuadeNo.Tests
                 Click("014LiBaoYuLan(Clone)/close");
                 RunUntil(s => !s.Contains("014LiBaoYuLan(Clone)"));
 
+                // The level gift's row (consumption 30) asks level 1 and no gold: the cost shown is
+                // its price.
                 Click(row + "/buy");
-                RunUntil(s => s.Contains("035ConsumeModal(Clone)/sureBtn"));
+                screen = RunUntil(s => s.Contains("035ConsumeModal(Clone)/sureBtn"));
+                Assert.Equal("Gold0", Label(screen, "035ConsumeModal(Clone)/content"));
                 Click("035ConsumeModal(Clone)/sureBtn");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
                 Assert.Equal(new[] { "Treasure Box x2" }, ShownRewards());

@@ -617,13 +617,13 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// As ShowCostModalDialogByParam, with the cost taken from the consumption's first parameter.
+    /// As ShowCostModalDialogByParam, with the gold price the consumption row holds, as the gift
+    /// list shows it; the level a level gift's row also names is what it needs, not what it costs.
     /// </summary>
     public void ShowCostModalDialogByConsumptionId(ANCHOR_LAYER anchorLayer, ERemindTipType remindType, uint consumptionId, object data, string text, OnClickSureDelegate sure)
     {
         ConsumptionTemplate consumption = ConfigInstance.Instance().GetConsumption(consumptionId);
-        PBUIntPair cost = consumption.GetFirstConsumptionParam();
-        ShowCostModalDialogByParam(anchorLayer, remindType, (EConsumptionParams)cost.first, cost.second, data, text, sure);
+        ShowCostModalDialogByParam(anchorLayer, remindType, EConsumptionParams.CP_Gold, consumption.GetConsumptionParamByType(EConsumptionParams.CP_Gold), data, text, sure);
     }
 
     void OnClickCostSure(GameObject btn)
