@@ -139,10 +139,11 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J08: an empty hole of the worn sword opens the gems that fit it; the gem chosen fills the
-        /// hole and adds its stat, and a long press gives it back.
+        /// hole and adds its stat; its popup merges it into the next gem, and a long press gives
+        /// that back.
         /// </summary>
         [Fact]
-        public void TheGemPickerFillsTheHoleAndALongPressEmptiesIt()
+        public void TheGemPickerFillsTheHoleItsPopupMergesItAndALongPressEmptiesIt()
         {
             using (StartInTown())
             {
@@ -165,13 +166,29 @@ namespace QuadeNo.Tests
                 Assert.Equal("Outer power+15", Label(screen, "013Equip_XIangQian(Clone)/gemprop1"));
                 Assert.Equal(4u, HeroData.Instance.GetItem(6001));
 
+                // The set gem's popup upgrades it in place: gem.txt merges three Red Gems into a
+                // Fine Red Gem, the set one and two from the bag. That one merges into nothing, so
+                // its popup has no upgrade.
+                Click("013Equip_XIangQian(Clone)/hole00");
+                screen = RunUntil(s => s.Contains("013Equip_XiangQian_Res(Clone)/upgrade  button"));
+                Assert.Equal("1", Label(screen, "013Equip_XiangQian_Res(Clone)/level"));
+                Click("013Equip_XiangQian_Res(Clone)/upgrade");
+                screen = RunUntil(s => s.Contains("hole00/Item/name  label \"Fine Red Gem\""));
+                Assert.Equal("LV2", Label(screen, "hole00/Item/lv"));
+                Assert.Equal("Outer power+40", Label(screen, "013Equip_XIangQian(Clone)/gemprop1"));
+                Assert.Equal(2u, HeroData.Instance.GetItem(6001));
+                Click("013Equip_XIangQian(Clone)/hole00");
+                screen = RunUntil(s => s.Contains("013Equip_XiangQian_Res(Clone)/level  label \"2\""));
+                Assert.DoesNotContain("013Equip_XiangQian_Res(Clone)/upgrade", screen);
+                Click("013Equip_XiangQian_Res(Clone)/closeBtn");
+
                 string result = StandInHost.Command("press 013Equip_XIangQian(Clone)/hole00");
                 Assert.DoesNotContain("no object", result);
                 RunUntil(s => s.Contains("008Modal(Clone)/rightBtn"));
                 Click("008Modal(Clone)/rightBtn");
                 screen = RunUntil(s => s.Contains("013Equip_XIangQian(Clone)/gemprop1  label \"None\""));
                 Assert.DoesNotContain("hole00/Item/name", screen);
-                Assert.Equal(5u, HeroData.Instance.GetItem(6001));
+                Assert.Equal(1u, HeroData.Instance.GetItem(6003));
             }
         }
 

@@ -757,9 +757,40 @@ public class GameSceneController : ISceneController
         ShowItemDetail(Consts.GM_EquipInfo, equip.equip.template_id, equip.equip.level);
     }
 
+    /// <summary>
+    /// A gem's details. A gem set in a worn equipment shows its level and, while its row names a
+    /// gem it merges into, the upgrade that merges it in place with gems of its kind from the bag.
+    /// </summary>
     public void InitGemItemSecondaryUI(uint gemId, ENModalType modalType, WrapPBUniqueId equipId, int slot)
     {
-        ShowItemDetail(Consts.GM_ItemInfo, gemId, 0);
+        if (modalType != ENModalType.hasWeared)
+        {
+            ShowItemDetail(Consts.GM_ItemInfo, gemId, 0);
+            return;
+        }
+        ItemBase item = ConfigInstance.Instance().GetItem(gemId);
+        GemBase gem = item == null ? null : ((GemConfig)ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_Gem)).GetGemById(item.SublistID);
+        GameObject go = ShowItemDetail(Consts.GM_013Equip_GemInfo, gemId, gem == null ? 0 : gem.level);
+        if (go == null)
+        {
+            return;
+        }
+        UIButton upgrade = go.GetComponent<SpriteLink>().GetButton("upgrade");
+        upgrade.gameObject.SetActive(gem != null && gem.afterGemId != GemConfig.INVALID_COMBINE_DEST);
+        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(upgrade.gameObject);
+        msg.target = gameObject;
+        msg.functionName = "OnClickUpgradeGem";
+        msg.data = new object[] { equipId, slot };
+    }
+
+    void OnClickUpgradeGem(GameObject btn)
+    {
+        object[] data = btn.GetComponent<UIButtonMessage>().data as object[];
+        protocol.CGGemInEquipSyntheticReq req = new protocol.CGGemInEquipSyntheticReq();
+        req.id = ((WrapPBUniqueId)data[0]).m_uniqueId;
+        req.index = (uint)(int)data[1];
+        CloseModalDialog(ANCHOR_LAYER.GS_UI_SECONDARY);
+        GSNetManager.Instance.SendData("protocol.CGGemInEquipSyntheticReq", req, false);
     }
 
     public void InitSkillItemSecondaryUI(WrapSkill skill, ENModalType modalType, bool isChange)
@@ -784,20 +815,20 @@ public class GameSceneController : ISceneController
 
     /// <summary>
     /// Shows the detail popup prefabName of an item: name, description, icon, quality, and the
-    /// level when it has one. Its close button takes it away.
+    /// level when it has one. Its close button takes it away. Returns the popup, or null.
     /// </summary>
-    void ShowItemDetail(string prefabName, uint templateId, uint level)
+    GameObject ShowItemDetail(string prefabName, uint templateId, uint level)
     {
         ItemBase item = ConfigInstance.Instance().GetItem(templateId);
         if (item == null)
         {
             Debug.LogError("Item not found: " + templateId);
-            return;
+            return null;
         }
         GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_SECONDARY, Consts.GamePrefabPath + prefabName);
         if (go == null)
         {
-            return;
+            return null;
         }
         SpriteLink sl = go.GetComponent<SpriteLink>();
         LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("name"), item.m_ItemName);
@@ -809,6 +840,7 @@ public class GameSceneController : ISceneController
         UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("closeBtn").gameObject);
         msg.target = gameObject;
         msg.functionName = "OnClickCloseSecondaryUI";
+        return go;
     }
 
     void OnClickCloseSecondaryUI()

@@ -28,6 +28,7 @@ namespace GameServerStandIn
             On<CGEquipSwallowReq>(OnEquipSwallow);
             On<CGGemInlayReq>(OnGemInlay);
             On<CGGemUnInlayReq>(OnGemUnInlay);
+            On<CGGemInEquipSyntheticReq>(OnGemInEquipSynthetic);
             On<CGUpgradeSkillReq>(OnUpgradeSkill);
             On<CGUpQualityReq>(OnUpQuality);
             On<CGStarUpgradeReq>(OnStarUpgrade);
@@ -376,6 +377,30 @@ namespace GameServerStandIn
             {
                 GiveItem(equip.holes[(int)req.index], 1);
                 equip.holes[(int)req.index] = 0;
+                SyncEquip(equip, wearer);
+            }
+            Send(ack);
+        }
+
+        void OnGemInEquipSynthetic(CGGemInEquipSyntheticReq req)
+        {
+            // The set gem and the rest of the gem.txt row's 合成数量 of its kind from the bag make
+            // its 合成目标 in place.
+            GCGemInEquipSyntheticAck ack = new GCGemInEquipSyntheticAck();
+            ack.index = req.index;
+            PBBaseWarrior wearer;
+            PBEquip equip = FindEquip(req.id, out wearer);
+            uint gemId = equip != null && req.index < equip.holes.Count ? equip.holes[(int)req.index] : 0;
+            Row gem = gemId != 0 ? Tables.Sub("gem", gemId) : null;
+            if (gem == null)
+                ack.err_code = Err.NotFound;
+            else if (gem["合成目标"] == 0)
+                ack.err_code = Err.MaxLevel;
+            else
+                ack.err_code = TakeItem(gemId, gem["合成数量"] - 1);
+            if (ack.err_code == Err.Ok)
+            {
+                equip.holes[(int)req.index] = gem["合成目标"];
                 SyncEquip(equip, wearer);
             }
             Send(ack);
