@@ -266,27 +266,60 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J56: the new role's first tutorial talks in turn on each tap, then points at the dungeon
-        /// button and, tapped, walks to the dungeon NPC, whose map opens; the adventure hub's help
-        /// button opens the help on its topic and the blood fight's instruction button its
-        /// instruction page.
+        /// J56: the new role's first tutorial talks in turn on each tap; it points at the dungeon
+        /// button, the map that opens at the first dungeon and, once that dungeon's stages are up,
+        /// at the first stage's fight; the fight won, it talks again and points at the second
+        /// stage, whose tap ends the guide. The adventure hub's help button opens the help on its
+        /// topic and the blood fight's instruction button its instruction page.
         /// </summary>
         [Fact]
-        public void TutorialLeadsToTheDungeonAndHelpButtonsOpenTheirPages()
+        public void TutorialLeadsThroughTheFirstStagesAndHelpButtonsOpenTheirPages()
         {
             using (StartGame())
             {
-                RunUntil(s => s.Contains("064YinDao02(Clone)/talk  label \"Welcome, young hero. The town is yours to explore.\""));
+                const string Hand = "37Help(Clone)/btn/Ani016_Hand(Clone)  sprite hand";
+                foreach (string talk in new[] { "Welcome, young hero. The town is yours to explore.", "Thank you. Where should I begin?",
+                    "Bandits roam outside the town. Prove yourself in the dungeons.", "Then I will head to the dungeons." })
+                {
+                    RunUntil(s => s.Contains("talk  label \"" + talk + "\""));
+                    Click("37Help(Clone)/btn");
+                }
+                RunUntil(s => s.Contains(Hand) && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("064YinDao01(Clone)/talk  label \"Thank you. Where should I begin?\""));
+                // The map's first dungeon is the next button, shown once the map is up.
+                RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button") && s.Contains(Hand));
                 Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("talk  label \"Bandits roam outside the town. Prove yourself in the dungeons.\""));
+                RunUntil(s => s.Contains("talk  label \"Each dungeon holds several stages.\"") && s.Contains("018FB_Res01"));
+                for (int i = 0; i < 4; i++)
+                {
+                    Click("37Help(Clone)/btn");
+                }
+                RunUntil(s => s.Contains(Hand) && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("talk  label \"Then I will head to the dungeons.\""));
+                RunUntil(s =>
+                {
+                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
+                    if (talk != null)
+                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
+                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
+                });
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                RunUntil(s => s.Contains("talk  label \"Well fought!\""));
+                for (int i = 0; i < 3; i++)
+                {
+                    Click("37Help(Clone)/btn");
+                }
+                RunUntil(s => s.Contains(Hand) && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("37Help(Clone)/btn/Ani016_Hand(Clone)  sprite hand") && !s.Contains("064YinDao"));
-                Click("37Help(Clone)/btn");
-                RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+                RunUntil(s => !HelpManager.Instance().IsInHelp());
+                RunUntil(s =>
+                {
+                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
+                    if (talk != null)
+                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
+                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
+                });
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
                 Click("06Map(Clone)/closeBtn");
 
                 Click("rowRight/qiyu");
@@ -297,8 +330,10 @@ namespace QuadeNo.Tests
                 Assert.Contains("detail 0/title  label \"Daily adventures\"", screen);
                 Assert.Contains("detail 0/content  label \"Each adventure opens at its level and resets every day.\"", screen);
                 Click("048XiaoZhuShou_01BangZhu(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)"));
+                screen = RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)") && s.Contains("011QiYu(Clone)/helpBtn"));
 
+                Click(Find(screen, @"011QiYu\(Clone\)/list/grid/adventure \d+", "/btn/name  label \"Blood fight\"") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/instructBtn"));
                 Click("011QiYu_06XueZhan(Clone)/instructBtn");
                 screen = RunUntil(s => s.Contains("075Help(Clone)/list/grid/content 0/content"));
                 Assert.Contains("075Help(Clone)/title  label \"Blood fight\"", screen);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using System.Collections.Generic;
 using data;
 
@@ -302,6 +303,16 @@ public class GameSceneController : ISceneController
     public override void ShowGO(int cameraLayer, int anchorLayer, GameObject go)
     {
         UIHelper.AddGO2ExistPanel(GetAnchor(anchorLayer).gameObject, go);
+        StartCoroutine(TellHelpOpened(anchorLayer));
+    }
+
+    /// <summary>
+    /// A panel binds its buttons as it starts, and the step that follows points at them: the
+    /// opening is told on the next frame, once the panel has started.
+    /// </summary>
+    IEnumerator TellHelpOpened(int anchorLayer)
+    {
+        yield return null;
         TellHelp(anchorLayer, true);
     }
 
