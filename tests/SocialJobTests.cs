@@ -157,7 +157,7 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J43: the mail list shows the waiting gift with its reward; claiming it puts the item in
-        /// the bag and the mail leaves the list and the main menu.
+        /// the bag and shows it, and the mail leaves the main menu and, the last one, closes.
         /// </summary>
         [Fact]
         public void MailGiftIsClaimedIntoTheBag()
@@ -170,7 +170,9 @@ namespace QuadeNo.Tests
                 string screen = RunUntil(s => s.Contains("/reward  label \"Reward: Treasure Box\u00d71\""));
                 string row = Row(screen, "037YouJian_Res", "explain  label \"Welcome\"");
                 Click(row + "/getBtn");
-                RunUntil(s => !s.Contains("dynamic/mail  button") && !s.Contains(row + "/"));
+                // The last mail claimed: its reward shows and the empty mail panel closes.
+                RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward") && !s.Contains("037YouJian(Clone)") && !s.Contains("dynamic/mail  button"));
+                Assert.Equal(new[] { "Treasure Box x1" }, ShownRewards());
                 Assert.Equal(boxes + 1, HeroData.Instance.GetItem(5003));
             }
         }
@@ -412,8 +414,15 @@ namespace QuadeNo.Tests
                 Assert.Equal(1u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_InviteRewardGot));
 
                 Click("060HuoDeDaoJu(Clone)/closeBtn");
+                // The settings' help opens over them; their close closes the settings, not it.
+                Click("010SheZhi(Clone)/tabs/set");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/set/btnHelp"));
+                Click("010SheZhi(Clone)/set/btnHelp");
+                RunUntil(s => s.Contains("048XiaoZhuShou_01BangZhu(Clone)/closeBtn"));
                 Click("010SheZhi(Clone)/btnClose");
-                RunUntil(s => !s.Contains("010SheZhi(Clone)"));
+                RunUntil(s => !s.Contains("010SheZhi(Clone)") && s.Contains("048XiaoZhuShou_01BangZhu(Clone)/closeBtn"));
+                Click("048XiaoZhuShou_01BangZhu(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)"));
                 Click("lineTop/system");
                 Click("010SheZhi(Clone)/tabs/account");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)"));
