@@ -47,9 +47,10 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J29 and J30: the arena lists the rivals around the hero's rank; beating the one a place
-        /// above costs 2 energy and one of the day's 5 challenges, takes its place and earns 10
-        /// points, which the points shop then spends on two exp pills.
+        /// J29, J45 and J30: the arena lists the rivals around the hero's rank; the one a place
+        /// above shows its squad, whose fighter shows its detail; beating that rival costs 2
+        /// energy and one of the day's 5 challenges, takes its place and earns 10 points, which
+        /// the points shop then spends on two exp pills.
         /// </summary>
         [Fact]
         public void ArenaChallengeTakesTheRivalsPlaceAndItsPointsBuyFromTheShop()
@@ -62,9 +63,30 @@ namespace QuadeNo.Tests
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"", screen);
                 string rival = Row(screen, "015LunJian(Clone)/rankList/grid", "Rival A");
                 Assert.Contains(rival + "/myRank/rank  label \"Rank 50\"", screen);
+                string worth = Label(screen, rival + "/worth");
+
+                // The rival's squad shows its worth and its fighter at its place; the fighter
+                // opens its detail, level and meridians as the server keeps them.
+                Click(rival + "/detect");
+                screen = RunUntil(s => s.Contains("015LunJianXinXi(Clone)/worth  label \"" + worth + "\""));
+                Assert.Contains("015LunJianXinXi(Clone)/fighters/fighter1/Icon  sprite Texture02/02Itemsitem2003", screen);
+                Assert.DoesNotContain("015LunJianXinXi(Clone)/fighters/fighter0", screen);
+                Click("015LunJianXinXi(Clone)/fighters/fighter1");
+                screen = RunUntil(s => s.Contains("005DiZi_Other(Clone)/name  label \"[054c88]Rival A\""));
+                Assert.Contains("005DiZi_Other(Clone)/lv  label \"3\"", screen);
+                Assert.Contains("005DiZi_Other(Clone)/tabs/prop  toggle on", screen);
+                Click("005DiZi_Other(Clone)/tabs/jingmai");
+                screen = RunUntil(s => s.Contains("005DiZi_JinMai_Other(Clone)/reached/level  label \"Lv.1\""));
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/reached/effect  label \"Max life+15\"", screen);
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint0/Name  label \"Point 1\"", screen);
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint1/Lock  sprite", screen);
+                Click("005DiZi_Other(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("005DiZi_Other(Clone)") && !s.Contains("015LunJianXinXi(Clone)"));
 
                 Click(rival + "/challenge");
-                screen = RunUntil(s => s.Contains("015LunJian(Clone)/rank  label \"50\""));
+                RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                screen = RunUntil(s => s.Contains("015LunJian(Clone)/rank  label \"50\"") && !s.Contains("024ZhanDouShengLi(Clone)"));
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 4/5\"", screen);
                 Assert.Contains("015LunJian(Clone)/vigor  label \"48/50\"", screen);
 
@@ -76,7 +98,7 @@ namespace QuadeNo.Tests
                 Click(pill + "/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)"));
                 Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
-                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
 
                 // Opened again, the shop shows the exchanges the server counts against each row's
@@ -87,14 +109,13 @@ namespace QuadeNo.Tests
                 Click("015LunJian(Clone)/reward");
                 screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
                 pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
-                Assert.Contains(pill + "/exchangeNum  label \"Rank 4/5\"", screen);
+                Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
             }
         }
 
         /// <summary>
-        /// J31: the bag's exp pills lead to the black market, whose exchange (exchange.txt, its
-        /// consumption and loot rows) takes three of them for a treasure box; being the last one,
-        /// it is not made twice.
+        /// J31: the bag's exp pills lead to the black market, which says where they drop and takes
+        /// three of them for a treasure box; opened again, it offers the next exchange.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
@@ -112,18 +133,24 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"Exp Pill\""));
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"", screen);
+                Assert.Equal("Exp Pill drops from Young Blade at Bamboo Forest.", Label(screen, "069HeiShiShangRen_Res(Clone)/desc"));
 
                 Click("069HeiShiShangRen_Res(Clone)/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
                 Assert.Equal(7u, HeroData.Instance.GetItem(5001));
 
-                // That was the last exchange of the table: asked again (the panel still shows it),
-                // it is refused and takes nothing.
+                // Opened again, the market offers the next exchange.
                 Click("060HuoDeDaoJu(Clone)/closeBtn");
-                Click("069HeiShiShangRen_Res(Clone)/exchange");
-                RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not found.\""));
-                Assert.Equal(7u, HeroData.Instance.GetItem(5001));
+                Click("069HeiShiShangRen(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("069HeiShiShangRen(Clone)"));
+                Click("lineDown/bagBtn");
+                screen = RunUntil(s => s.Contains("label \"[148805]Star Stone[-]\""));
+                Click(Row(screen, "001BeiBao(Clone)/items/grid", "[148805]Star Stone[-]") + "/use");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"") && !s.Contains("item1/Name  label \"\""));
+                Assert.Equal("Star Stone", Label(screen, "069HeiShiShangRen_Res(Clone)/item1/Name"));
             }
         }
 
@@ -242,7 +269,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
-        /// decides, the hands only show it) shows the win and puts the worker in the slot; flogging
+        /// decides, the hands only show it) shows the win and puts the worker in the slot; the
+        /// header counts the workers held and taken today against what VIP 0 allows; flogging
         /// the worker shows the success with its name, pays nothing and starts the flog cd of
         /// constant 31004 (an hour). The my-info page shows the role, the worker's message and the
         /// master who holds the role; a round against him (the master's hand is random) frees the
@@ -255,6 +283,7 @@ namespace QuadeNo.Tests
             {
                 Click("rowRight/slave");
                 string screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn  button"));
+                Assert.Equal("VIP 0: servants 0/1, taken today 0/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
                 Click(Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn(?=  button)").Value);
                 screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_FreeList\(Clone\)/list/grid/\S+/name  label ""Rival A"""));
                 Click(Row(screen, "071NuLi_FreeList(Clone)/list/grid", "Rival A") + "/getBtn");
@@ -269,6 +298,7 @@ namespace QuadeNo.Tests
                 Click("071NuLi_CaiQuan02(Clone)");
                 screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
+                Assert.Equal("VIP 0: servants 1/1, taken today 1/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
 
                 uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
                 string worker = Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A");
@@ -276,7 +306,7 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc") && s.Contains(worker + "/flogBtn  button (disabled)"));
                 Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));
                 Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
-                RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip 59:"));
+                RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip in 59:"));
                 Assert.Equal(coins, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
 
                 Click("071NuLi(Clone)/tabs/myInfo");

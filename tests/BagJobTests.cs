@@ -180,8 +180,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
-        /// swallowing the other is put to use, and the formation page shows it. The assist tab's
-        /// slots ask the level's assist cap, none at level 1, so its picker stays shut.
+        /// swallowing the other is put to use, and the formation page shows it at the share of
+        /// its strength the hero's level gives. The assist tab's slots ask the level's assist cap,
+        /// none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersAndUsesTheChosenBook()
@@ -207,7 +208,7 @@ namespace QuadeNo.Tests
                 Click("009ZhenFa_02ZhenFa(Clone)/upgrade");
                 screen = RunUntil(s => Regex.IsMatch(s, @"009ZhenFaZhenJueShengJi_Res_\d+/formName  label ""\[148805\]Book of Wind"""));
                 Click(Find(screen, @"009ZhenFaZhenJueShengJi\(Clone\)/formList/grid/Prefab/01Game/[^/ ]+", "/formName  label \"[148805]Book of Wind\"") + "/select");
-                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/destLevel  label \"+2\""));
+                screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/destLevel  label \"Lv.2\""));
                 Click("009ZhenFaZhenJueShengJi(Clone)/okBtn");
                 screen = RunUntil(s => s.Contains("009ZhenFaZhenJueShengJi(Clone)/lv  label \"Lv.2\""));
                 Assert.Equal("Stamina+18", Label(screen, "009ZhenFaZhenJueShengJi(Clone)/props/00/prop1/Label01"));
@@ -224,12 +225,41 @@ namespace QuadeNo.Tests
                 Assert.Equal("[000000]Book of Stone", Label(screen, "formbook/Name"));
                 Assert.Equal("Strengthen level 2", Label(screen, "formbook/L01"));
                 Assert.Equal("3", Label(screen, "formbestuselevel"));
+                // At level 1 of the book's 3 it gives a third of its strength: 18 * 3333 / 10000.
+                Assert.Equal("33.33%", Label(screen, "nowopenratio"));
+                Assert.Equal("Full strength from level 3; now 33.33%", Label(screen, "forminstruction"));
+                Assert.Equal("Stamina+5", Label(screen, "formBookInfo/00"));
 
                 Click("009ZhenFa(Clone)/tabs/assistWarrior");
                 RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
                 Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
                 screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
                 Assert.DoesNotContain("001BeiBao(Clone)", screen);
+            }
+        }
+
+        /// <summary>
+        /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
+        /// formation shows the new order; the hero dropped on that fighter's slot is refused.
+        /// </summary>
+        [Fact]
+        public void DraggingAFighterMovesItInTheFormation()
+        {
+            using (StartInTown())
+            {
+                const string Page = "009ZhenFa_01BuZhen(Clone)/";
+                Click("lineDown/formationBtn");
+                RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
+                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\""));
+                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
+                screen = RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+                Assert.Equal("[148805]Young Blade", Label(screen, Page + "warriors/warrior3/Name"));
             }
         }
     }

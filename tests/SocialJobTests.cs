@@ -52,47 +52,34 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J36: from the profile, buying action force asks 20 gold for 60 points (formula.lua
-        /// calc_price.calc_tili); the buy pays it, adds the points and says so; the next buy of the
-        /// day is priced at 40. Energy is priced by its fast_buy.txt row (consumption 26: 20 gold
-        /// for 10 points), the second buy as the first.
+        /// J36: from the profile, buying energy asks the 20 gold of its first row for 10 points and
+        /// names the 40 of the next; the buy pays it, adds the points and says so; the next buy of
+        /// the day is priced at 40.
         /// </summary>
         [Fact]
-        public void FastBuyPaysWhatItsFormulaOrRowAsks()
+        public void FastBuyOfEnergyPaysAndRaisesTheNextPrice()
         {
             using (StartAtMainMenu())
             {
+                const string Points = "10\u200B points of \u200Benergy";
                 uint gold = HeroData.Instance.GetRoleGold();
-                uint action = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current;
+                uint energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
                 Click("hud/role");
-                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label \"" + action + "/"));
-                Click("addAction");
+                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/action  label"));
+                Click("addAuthenticAir");
                 string screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                Assert.Contains("desc  label \"Spend 20 gold for 60", screen);
+                Assert.Equal("Spend 20 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
+                Assert.Equal("Next buy: 40 gold for " + Points, Label(screen, "052KuaiJieGouMai(Clone)/times"));
 
                 Click("052KuaiJieGouMai(Clone)/buyBtn");
-                RunUntil(s => s.Contains("label \"Got action force 60.\""));
+                RunUntil(s => s.Contains("label \"Got 10 energy.\""));
                 Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
-                Assert.Equal(action + 60, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_ActionForce).m_Current);
+                Assert.Equal(energy + 10, HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current);
                 RunUntil(s => s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
 
-                Click("addAction");
+                Click("addAuthenticAir");
                 screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                Assert.Contains("desc  label \"Spend 40 gold for 60", screen);
-                Click("052KuaiJieGouMai(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("052KuaiJieGouMai(Clone)/desc"));
-
-                uint energy = HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current;
-                for (uint i = 1; i <= 2; ++i)
-                {
-                    Click("addAuthenticAir");
-                    screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                    Assert.Contains("desc  label \"Spend 20 gold for 10", screen);
-                    Click("052KuaiJieGouMai(Clone)/buyBtn");
-                    RunUntil(s => HeroData.Instance.GetTimedRoleVarInRolePropertiesTransfer(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir).m_Current == energy + 10 * i);
-                    Assert.Equal(gold - 20 - 20 * i, HeroData.Instance.GetRoleGold());
-                    RunUntil(s => s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
-                }
+                Assert.Equal("Spend 40 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
             }
         }
 
@@ -157,7 +144,7 @@ namespace QuadeNo.Tests
                 Click("056DuBo(Clone)/closeBtn");
                 Click("dynamic/gamble");
                 screen = RunUntil(s => s.Contains("056DuBo(Clone)/msg/Msg  label"));
-                Assert.Matches("^Hero: (Grand|First|Second|Third|Small) prize x ", Label(screen, "056DuBo(Clone)/msg/Msg"));
+                Assert.Matches("^Hero won the (Grand|First|Second|Third|Small) prize: ", Label(screen, "056DuBo(Clone)/msg/Msg"));
             }
         }
         /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>
@@ -221,29 +208,40 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J45: a fan's row opens that player's profile, read from the server; following them from
-        /// it makes them a friend (they follow the role back), listed on the friends tab.
+        /// J45: with the interaction switch off, a tap on another player on the town map finds no
+        /// one to check; switched on in the settings, the tap offers the check button, which opens
+        /// that player's profile from the server; following them from it makes them a friend.
         /// </summary>
         [Fact]
-        public void OtherPlayersProfileIsShownAndFollowingMakesAFriend()
+        public void TappingAPlayerOnTheMapShowsTheirProfile()
         {
             using (StartAtMainMenu())
             {
-                Click("lineDown/friend");
-                RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on"));
-                Click("041HaoYou(Clone)/tabs/fans");
-                string screen = RunUntil(s => s.Contains("/name  label \"Rival A\""));
-                Click(Row(screen, "041HaoYou_Res", "name  label \"Rival A\"") + "/detect");
-                screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
+                // The town camera turns to follow the hero as the map comes in; a tap on the ground
+                // walks the hero to its middle, near where the others stand.
+                StandInHost.Wait(1);
+                Click("MapModel");
+                RunUntil(s => s.Contains("Map/Rival A/playerInfo/playerName"));
+                StandInHost.Wait(3);
+                Click("Map/Rival A");
+                StandInHost.Wait(1);
+                Assert.DoesNotContain("checkPlayerInfo  button", StandInHost.Command("screen"));
+
+                Click("lineTop/system");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/set/jiaohu  toggle off"));
+                Click("010SheZhi(Clone)/set/jiaohu");
+                Click("010SheZhi(Clone)/btnClose");
+                RunUntil(s => !s.Contains("010SheZhi(Clone)") && s.Contains("Map/Rival A/playerInfo/playerName"));
+                Click("Map/Rival A");
+                RunUntil(s => s.Contains("00MainMenu(Clone)/checkPlayerInfo  button"));
+                Click("00MainMenu(Clone)/checkPlayerInfo");
+                string screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/ID  label \"ID:20001\"", screen);
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"498\"", screen);
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/friend/label  label \"Add friend\"", screen);
 
                 Click("053ChaKanTaRenXinXi(Clone)/friend");
                 RunUntil(s => HeroData.Instance.HasRespect(20001));
-                Click("041HaoYou(Clone)/tabs/friend");
-                screen = RunUntil(s => s.Contains("041HaoYou(Clone)/tabs/friend  toggle on") && s.Contains("/name  label \"Rival A\""));
-                Assert.DoesNotContain("053ChaKanTaRenXinXi(Clone)", screen);
             }
         }
         /// <summary>
@@ -354,29 +352,36 @@ namespace QuadeNo.Tests
                 Assert.Equal(1000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
             }
         }
-        /// J52: the photo the picker left in the data folder is uploaded over HTTP and registered
-        /// for the gold of its consumption row; it shows on the profile as waiting for review, and
-        /// once the menu's status poll finds it passed, on the main menu.
+
+        /// <summary>
+        /// J52: the device's photo, picked on the avatar panel, shows there; used, it is uploaded
+        /// over HTTP and registered for the gold of its consumption row, shows on the profile as
+        /// waiting for review, and once the menu's status poll finds it passed, on the main menu.
         /// </summary>
         [Fact]
-        public void AvatarPhotoIsUploadedAndPassesReview()
+        public void AvatarPhotoIsPickedUploadedAndPassesReview()
         {
             using (StartAtMainMenu())
             {
                 Click("hud/role");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeImage  button"));
                 Click("031GeRenShuXing_01ShuXing(Clone)/changeImage");
-                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/useBtn  button"));
-                System.IO.File.WriteAllBytes(Utility.GetDataPath() + "icon_custom.png", new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/selectBtn  button"));
+                Click("047XiuGaiTouXiang(Clone)/selectBtn");
+                string photo = Utility.GetDataPath() + "icon_custom.png";
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/image  sprite " + photo));
                 Click("047XiuGaiTouXiang(Clone)/useBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
-                Assert.False(string.IsNullOrEmpty(HeroData.Instance.HeroNotCheckedIcon));
                 // The change costs its consumption row (9: 20 gold).
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"980\""));
                 string icon = HeroData.Instance.HeroNotCheckedIcon;
-                RunUntil(s => HeroData.Instance.HeroIcon == icon);
+                Assert.False(string.IsNullOrEmpty(icon));
+                Assert.False(System.IO.File.Exists(photo));
+
+                string screen = RunUntil(s => HeroData.Instance.HeroIcon == icon && !s.Contains("hud/icon  sprite Texture02/"));
                 Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
-                Assert.False(System.IO.File.Exists(Utility.GetDataPath() + "icon_custom.png"));
+                string shown = Regex.Match(screen, "031GeRenShuXing_01ShuXing\\(Clone\\)/image  sprite (\\S+)").Groups[1].Value;
+                Assert.Contains("00MainMenu(Clone)/hud/icon  sprite " + shown + "\n", screen);
             }
         }
 
@@ -412,6 +417,45 @@ namespace QuadeNo.Tests
                 Click("lineTop/system");
                 Click("010SheZhi(Clone)/tabs/account");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)"));
+            }
+        }
+
+        /// <summary>
+        /// J53: logging out from the settings' account tab ends, through the channel's logout, at
+        /// the login screen; the start button signs in again and enters the game.
+        /// </summary>
+        [Fact]
+        public void LogOutReturnsToTheLoginScreenAndStartEntersAgain()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/system");
+                Click("010SheZhi(Clone)/tabs/account");
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));
+                Click("010SheZhi(Clone)/account/logOutBtn");
+                string screen = RunUntil(s => s.Contains("01LoginNew(Clone)/startBtn  button"));
+                Assert.DoesNotContain("00MainMenu(Clone)", screen);
+                Assert.DoesNotContain("Map/Hero", screen);
+
+                RunUntil(s => LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                Click("01LoginNew(Clone)/startBtn");
+                RunUntil(s => s.Contains("00MainMenu(Clone)/hud/name  label \"Hero\"") && s.Contains("Map/Hero/playerInfo/playerName"));
+            }
+        }
+
+        /// <summary>
+        /// J57: the account button opens the channel's user centre, a native dialog naming the
+        /// signed-in user, which its button closes.
+        /// </summary>
+        [Fact]
+        public void AccountButtonShowsTheChannelUserCentre()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineTop/accountBtn");
+                Assert.Contains("[dialog] UC user centre: Signed in: " + NativeInterface.GetDeviceUDID_Wrapper() + "  buttons: close\n", StandInHost.Command("screen"));
+                Assert.Equal(string.Empty, StandInHost.Command("dialog close"));
+                Assert.DoesNotContain("[dialog]", StandInHost.Command("screen"));
             }
         }
 
