@@ -84,7 +84,9 @@ namespace QuadeNo.Tests
                 RunUntil(s => !s.Contains("005DiZi_Other(Clone)") && !s.Contains("015LunJianXinXi(Clone)"));
 
                 Click(rival + "/challenge");
-                screen = RunUntil(s => s.Contains("015LunJian(Clone)/rank  label \"50\""));
+                RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                screen = RunUntil(s => s.Contains("015LunJian(Clone)/rank  label \"50\"") && !s.Contains("024ZhanDouShengLi(Clone)"));
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 4/5\"", screen);
                 Assert.Contains("015LunJian(Clone)/vigor  label \"48/50\"", screen);
 

@@ -90,9 +90,10 @@ namespace QuadeNo.Tests
         /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
         /// on): each fighter's bar starts full and only the fighters hit lose some; the result
         /// panel shows the win with the rewards the server gave (the stage's loot row), and its
-        /// buttons by their names. The second win meets a rival who jousts, worth 100 coins a level of his; the
-        /// joust fought (as the joust dialog starts it) and won pays them. The system message of
-        /// the joust the role lost before offers the strike back, whose win takes the coins back.
+        /// buttons by their names. The second win meets a rival who jousts, worth 100 coins a level
+        /// of his; the joust fought (as the joust dialog starts it) and won pays them. The system
+        /// message of the joust the role lost before offers the strike back, whose win takes the
+        /// coins back.
         /// </summary>
         [Fact]
         public void FightsPlayTheirResultsAndMeetAJoust()
