@@ -115,7 +115,8 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J31: the bag's exp pills lead to the black market, which says where they drop and takes
-        /// three of them for a treasure box; opened again, it offers the next exchange.
+        /// three of them for a treasure box; the exchange progress the server then gives makes the
+        /// open market offer the next exchange.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
@@ -139,18 +140,8 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));
                 Assert.Contains("/name  label \"[148805]Treasure Box[-]\"", screen);
                 Assert.Equal(7u, HeroData.Instance.GetItem(5001));
-
-                // Opened again, the market offers the next exchange.
-                Click("060HuoDeDaoJu(Clone)/closeBtn");
-                Click("069HeiShiShangRen(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("069HeiShiShangRen(Clone)"));
-                Click("lineDown/bagBtn");
-                screen = RunUntil(s => s.Contains("label \"[148805]Star Stone[-]\""));
-                Click(Row(screen, "001BeiBao(Clone)/items/grid", "[148805]Star Stone[-]") + "/use");
-                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-                Click("062NPC_DuiHuaKuang(Clone)/enter");
-                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"") && !s.Contains("item1/Name  label \"\""));
-                Assert.Equal("Star Stone", Label(screen, "069HeiShiShangRen_Res(Clone)/item1/Name"));
+                screen = RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/item1/Name  label \"Star Stone\""));
+                Assert.Contains("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
             }
         }
 
