@@ -254,7 +254,7 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
-        /// formation shows the new order; the hero dropped on that fighter's slot is refused.
+        /// formation shows the new order; the hero dropped on that fighter swaps places with it.
         /// </summary>
         [Fact]
         public void DraggingAFighterMovesItInTheFormation()
@@ -266,14 +266,16 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
                 StandInHost.Frame();
                 Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
-                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\""));
+                // The page previews the move at once; the server's answer then places the card.
+                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\"")
+                    && HeroData.Instance.GetWarriorById(2001).pos == 3);
                 Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
                 Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
 
+                StandInHost.Frame();
                 Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
-                screen = RunUntil(s => s.Contains("errortext  label \"The limit is reached.\""));
-                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
-                Assert.Equal("[148805]Young Blade", Label(screen, Page + "warriors/warrior3/Name"));
+                RunUntil(s => HeroData.Instance.GetFormation().heroPos == 3 && HeroData.Instance.GetWarriorById(2001).pos == 1
+                    && s.Contains(Page + "warriors/warrior3/Name  label \"[054c88]Hero\"") && s.Contains(Page + "warriors/warrior1/Name  label \"[148805]Young Blade\""));
             }
         }
     }

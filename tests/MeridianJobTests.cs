@@ -167,7 +167,7 @@ namespace QuadeNo.Tests
         /// J13: the Young Blade's first acupoint is changed (a free change of three; the roll waits
         /// unsaved until saved), then levelled by feeding the Archer card and 21 healer souls, ten
         /// exp each: 220 exp, just what level 1 takes; the meridian page shows the new level, and a
-        /// new roll saved over it asks first.
+        /// new roll saved over it asks first and starts again at level 1.
         /// </summary>
         [Fact]
         public void AcupointChangeIsSavedAndLevelledByFeeding()
@@ -214,15 +214,16 @@ namespace QuadeNo.Tests
                 Assert.Equal(9u, HeroData.Instance.GetItem(8001));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
 
-                // A new roll saved over the levelled point asks first; cancelled, the point stays.
+                // A new roll saved over the levelled point asks first, and starts it again at level 1.
                 Click("005DiZi_JinMai(Clone)/setBtn");
-                RunUntil(s => s.Contains("005DiZi_JinMai(Clone)/cost  label \"Free times: 1\"") && s.Contains("reached/next/nextName  label \"["));
+                screen = RunUntil(s => s.Contains("005DiZi_JinMai(Clone)/cost  label \"Free times: 1\"") && s.Contains("reached/next/nextName  label \"["));
+                string second = Label(screen, "005DiZi_JinMai(Clone)/reached/next/nextName");
                 Click("005DiZi_JinMai(Clone)/reached/sureBtn");
                 screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
                 Assert.Equal("Saving resets this acupoint's level and exp. Save?", Label(screen, "008Modal(Clone)/content"));
-                Click("008Modal(Clone)/leftBtn");
-                screen = RunUntil(s => !s.Contains("008Modal(Clone)"));
-                Assert.Equal(rolled, Label(screen, "005DiZi_JinMai(Clone)/reached/now/name"));
+                Click("008Modal(Clone)/rightBtn");
+                screen = RunUntil(s => !s.Contains("008Modal(Clone)") && s.Contains("005DiZi_JinMai(Clone)/reached/now/level  label \"Lv.1\""));
+                Assert.Equal(second, Label(screen, "005DiZi_JinMai(Clone)/reached/now/name"));
             }
         }
     }

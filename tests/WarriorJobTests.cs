@@ -128,9 +128,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J09: the light step (a defence citta) shows its defence now and at the next level;
-        /// swallowing the inner breath (200 exp) raises it (200 exp a level at quality 1) to level
-        /// 2, as the preview said.
+        /// J09: the worn palm strike shows its hit on the hero; the light step (a defence citta)
+        /// shows its defence now and at the next level; swallowing the inner breath (200 exp)
+        /// raises it (200 exp a level at quality 1) to level 2, as the preview said.
         /// </summary>
         [Fact]
         public void SkillUpgradeSwallowsTheChosenSkill()
@@ -139,6 +139,9 @@ namespace QuadeNo.Tests
             {
                 Click("lineDown/skillBtn");
                 string screen = RunUntil(s => s.Contains("label \"[000000]Light Step\""));
+                // The palm strike the hero wears hits with his 109 outer power at its full rate,
+                // a tenth more at level 1.
+                Assert.Equal("Damage:Front row/Row hit:119", Label(screen, BagCard(screen, "itemName  label \"[148805]Palm Strike\"") + "/price/worth"));
                 Click(BagCard(screen, "itemName  label \"[000000]Light Step\"") + "/use");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/skillList/grid/"));
                 Assert.Equal("1", Label(screen, "019WuGongShengJi(Clone)/xinxi/lv"));

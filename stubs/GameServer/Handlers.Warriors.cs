@@ -628,10 +628,11 @@ namespace GameServerStandIn
                     a.not_save_id = Tables.Rows("acupoint")[(int)req.index]["ID"];
                 if (a.not_save_id != 0)
                 {
+                    // The new point starts again at level 1 (the client's "meridians.reset" confirm).
                     a.id = a.not_save_id;
                     a.not_save_id = 0;
-                    if (a.level == 0)
-                        a.level = 1;
+                    a.level = 1;
+                    a.exp = 0;
                 }
                 SyncMeridians(w);
                 SyncWarrior(w);
@@ -815,16 +816,32 @@ namespace GameServerStandIn
                 return Err.Limit;
             if (!fiveElement && templateId == Hero.template_id)
             {
-                if (list.Exists(p => p.pos == pos))
-                    return Err.Limit;
+                // A fighter on the hero's new place swaps to the hero's old one, as the client's
+                // formation previews it (FakeChangeFighterPos): off first, back after the move.
+                PBCardWarriorFormationPosition other = list.Find(p => p.pos == pos);
+                if (other != null)
+                {
+                    list.Remove(other);
+                    SendDelFromFormation(other.card.base_warrior.template_id, false);
+                    other.pos = Role.formation_positions.hero.pos;
+                }
                 Role.formation_positions.hero.pos = pos;
                 GCHeroWarriorPosChangeNtf ntf = new GCHeroWarriorPosChangeNtf();
                 ntf.pos = pos;
                 Send(ntf);
+                if (other != null)
+                {
+                    list.Add(other);
+                    SendAddToFormation(other, false);
+                }
                 return Err.Ok;
             }
             if (!fiveElement && pos == Role.formation_positions.hero.pos && templateId != 0)
-                return Err.Limit;
+            {
+                // A fighter dropped on the hero swaps with it; one from the bag can't take its place.
+                PBCardWarriorFormationPosition moved = list.Find(p => p.card.base_warrior.template_id == templateId);
+                return moved == null ? Err.Limit : Place(Hero.template_id, moved.pos, false);
+            }
             PBCardWarrior card = null;
             PBCardWarriorFormationPosition placed = list.Find(p => p.card.base_warrior.template_id == templateId);
             if (placed != null)

@@ -101,11 +101,12 @@ F["skill.formbook_activate_amount"] = function(p)
     return { value = floor(10000 * p.warrior_level / p.base_level) }
 end
 
+-- The rates are percents; the ratio is in hundredths of a hit (Warrior.GetHurt divides it by 100).
 F["skill.get_ratio"] = function(p)
     local power = p.attacker_inner_power * p.skill_inner_power_rate
         + p.attacker_outter_power * p.skill_outter_power_rate
         + p.attacker_agility_power * p.skill_agility_power_rate
-    return { value = power * p.skill_hurt_rate * (1 + p.skill_level / 10) }
+    return { value = power * p.skill_hurt_rate / 100 * (1 + p.skill_level / 10) }
 end
 
 F["skill.social_status"] = function(p)
