@@ -82,9 +82,9 @@ namespace GameServerStandIn
         {
             // The n-th buy of a kind today: energy as its fast_buy.txt row says (the row of its
             // type with the most times not above today's buys: its consumption row and what it
-            // gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000 and a stage's wins
-            // 10 * n gold for 3 more (param[0] = stage), as formula.lua calc_price.* tells the
-            // client.
+            // gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena challenge
+            // 10 * n gold for one more and a stage's wins 10 * n gold for 3 more (param[0] = stage),
+            // as formula.lua calc_price.* tells the client.
             GCFastBuyAck ack = new GCFastBuyAck();
             ack.fast_buy_type = req.fast_buy_type;
             uint n;
@@ -104,7 +104,7 @@ namespace GameServerStandIn
                 ack.err_code = row == null ? Err.NotFound : Consume(row["consumptionId"]);
             else if (type == EFastBuyType.FastBuy_ActionForce)
                 ack.err_code = Pay(0, 20 * n);
-            else if (type == EFastBuyType.FastBuy_Coins || killTimes)
+            else if (type == EFastBuyType.FastBuy_Coins || type == EFastBuyType.FastBuy_HeroIslandIncLimit || killTimes)
                 ack.err_code = killTimes && d == null ? Err.NotFound : Pay(0, 10 * n);
             else
                 ack.err_code = Err.NotFound;
@@ -127,6 +127,8 @@ namespace GameServerStandIn
                     SetDaily(ERoleDailyVars.RV_DAILY_FastBuyCoins, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 10000));
                 }
+                else if (type == EFastBuyType.FastBuy_HeroIslandIncLimit)
+                    SetDaily(ERoleDailyVars.RV_DAILY_SwordArenaExtraBuyTimes, n);
                 else
                 {
                     PBInstance inst = InstanceOf(d["关卡类型"]);

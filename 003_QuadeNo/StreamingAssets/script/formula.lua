@@ -125,13 +125,14 @@ F["calc_price.skill_price"] = function(p)
 end
 
 -- Buying more action force, sword arena challenges, dungeon challenges and coins: the gold asked
--- grows with the times already bought today.
+-- grows with the times already bought today. An arena buy gives one challenge: the client counts
+-- the challenges bought today as its buys.
 F["calc_price.calc_tili"] = function(p)
     return { gold = 20 * (p.day_buy_times + 1), give = 60 }
 end
 
 F["calc_price.calc_sword_arena"] = function(p)
-    return { gold = 10 * (p.day_buy_times + 1), give = 5 }
+    return { gold = 10 * (p.day_buy_times + 1), give = 1 }
 end
 
 F["calc_price.calc_instance"] = function(p)
