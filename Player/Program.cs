@@ -42,7 +42,6 @@ namespace Player
             StandInHost.StreamingAssetsPath = Path.Combine(home, "StreamingAssets");
             StandInHost.DataPath = home;
             StandInHost.PersistentDataPath = data;
-            StandInHost.TemporaryCachePath = Path.Combine(data, "Cache");
             NGUIStandInScreen.Install();
 
             if (!serverUrl.EndsWith("/"))

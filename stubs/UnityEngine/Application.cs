@@ -8,8 +8,8 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+    public enum RuntimePlatform { OSXEditor = 0, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
     {
@@ -25,9 +25,7 @@ namespace UnityEngine
         public static string dataPath { get { return StandInHost.DataPath; } }
         public static string persistentDataPath { get { return StandInHost.PersistentDataPath; } }
         public static string streamingAssetsPath { get { return StandInHost.StreamingAssetsPath; } }
-        public static string temporaryCachePath { get { return StandInHost.TemporaryCachePath; } }
         public static string loadedLevelName { get { return s_LoadedLevelName; } }
-        public static int loadedLevel { get { return Engine.SceneOrder.IndexOf(s_LoadedLevelName); } }
 
         // The scene is loaded at the start of the next frame.
         public static void LoadLevel(string name) { LoadLevelAsync(name); }
@@ -47,7 +45,6 @@ namespace UnityEngine
         }
 
         public static void RegisterLogCallback(LogCallback handler) { s_LogCallback = handler; }
-        public static void OpenURL(string url) { Console.WriteLine("[OpenURL] " + url); }
         public static void Quit()
         {
             Console.WriteLine("[Quit]");
@@ -79,11 +76,8 @@ namespace UnityEngine
         [ThreadStatic] static bool s_InCallback;
 
         public static void Log(object message) { Write(LogType.Log, message); }
-        public static void Log(object message, Object context) { Write(LogType.Log, message); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
-        public static void LogWarning(object message, Object context) { Write(LogType.Warning, message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, message); }
         public static void LogException(Exception exception)
         {
             Console.WriteLine("[Exception] " + exception);
@@ -126,8 +120,7 @@ namespace UnityEngine
                         string[] p = line.Split('\t');
                         if (p.Length != 3) continue;
                         string key = Unescape(p[0]), v = Unescape(p[2]);
-                        s_Values[key] = p[1] == "i" ? (object)int.Parse(v, CultureInfo.InvariantCulture)
-                            : p[1] == "f" ? (object)float.Parse(v, CultureInfo.InvariantCulture) : v;
+                        s_Values[key] = p[1] == "i" ? (object)int.Parse(v, CultureInfo.InvariantCulture) : v;
                     }
                 return s_Values;
             }
@@ -154,25 +147,21 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static int GetInt(string key) { return Get(key, 0); }
         public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
-        public static float GetFloat(string key) { return Get(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
         public static string GetString(string key) { return Get(key, ""); }
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
 
         public static void Save()
         {
             StringBuilder sb = new StringBuilder();
             foreach (KeyValuePair<string, object> kv in Values)
             {
-                string kind = kv.Value is int ? "i" : kv.Value is float ? "f" : "s";
-                string v = kv.Value is float ? ((float)kv.Value).ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
+                string kind = kv.Value is int ? "i" : "s";
+                string v = Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
                 sb.Append(Escape(kv.Key)).Append('\t').Append(kind).Append('\t').Append(Escape(v)).Append('\n');
             }
             Directory.CreateDirectory(Application.persistentDataPath);
@@ -186,13 +175,12 @@ namespace UnityEngine
         public static int height { get { return 640; } }
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3 }
 
     public struct Touch
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -215,7 +203,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get { return Vector3.zero; } }
         public static int touchCount { get { return s_Touches.Length; } }
         public static Touch[] touches { get { return (Touch[])s_Touches.Clone(); } }
-        public static Touch GetTouch(int index) { return s_Touches[index]; }
         public static bool GetMouseButton(int button) { return false; }
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
@@ -226,10 +213,4 @@ namespace UnityEngine
         public static bool Button(Rect position, string text) { return false; }
         public static void Label(Rect position, string text) { }
     }
-}
-
-namespace UnityEngine.SocialPlatforms
-{
-    // Named by a `using` of the game; nothing of it is called.
-    public enum TimeScope { Today = 0, Week = 1, AllTime = 2 }
 }

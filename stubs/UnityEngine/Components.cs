@@ -2,15 +2,14 @@
 // animation, navigation) and the assets they hold, and Physics' raycasts against the box colliders. Nothing is drawn
 // or heard: they keep their values.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
 {
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum FilterMode { Bilinear = 1 }
+    public enum TextureFormat { RGBA32 = 4, ARGB32 = 5 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 
     public class Texture : Object
     {
@@ -55,7 +54,6 @@ namespace UnityEngine
             for (int j = 0; j < blockHeight; j++)
                 for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
-        public Color32[] GetPixels32() { return Array.ConvertAll(Pixels, c => (Color32)c); }
         public void SetPixels32(Color32[] colors) { SetPixels(Array.ConvertAll(colors, c => (Color)c)); }
 
         // Takes the size from a PNG header; the pixels stay blank.
@@ -90,19 +88,12 @@ namespace UnityEngine
         }
         public void SetFloat(string propertyName, float value) { }
         public void SetColor(string propertyName, Color color) { if (propertyName == "_Color") this.color = color; }
-        public void SetTexture(string propertyName, Texture texture) { if (propertyName == "_MainTex") mainTexture = texture; }
     }
 
     public struct BoneWeight
     {
         public int boneIndex0 { get; set; }
-        public int boneIndex1 { get; set; }
-        public int boneIndex2 { get; set; }
-        public int boneIndex3 { get; set; }
         public float weight0 { get; set; }
-        public float weight1 { get; set; }
-        public float weight2 { get; set; }
-        public float weight3 { get; set; }
     }
 
     public sealed class Mesh : Object
@@ -116,7 +107,6 @@ namespace UnityEngine
         public Matrix4x4[] bindposes { get; set; } = new Matrix4x4[0];
         public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; triangles = new int[0]; boneWeights = new BoneWeight[0]; }
         public void RecalculateNormals() { normals = new Vector3[vertices.Length]; }
-        public void RecalculateBounds() { }
     }
 
     public class TextAsset : Object
@@ -146,7 +136,6 @@ namespace UnityEngine
     {
         public float length { get; internal set; }
         public WrapMode wrapMode { get; set; }
-        public float frameRate { get; set; } = 60f;
         public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
         {
             if (curve.length > 0) length = Mathf.Max(length, curve.keys[curve.length - 1].time);
@@ -160,21 +149,15 @@ namespace UnityEngine
         {
             return typeof(GameObject).IsAssignableFrom(type) || typeof(Component).IsAssignableFrom(type) ? null : Resources.Placeholder(Path.GetFileName(name), type);
         }
-        public Object Load(string name) { return Load(name, typeof(Object)); }
-        public void Unload(bool unloadAllLoadedObjects) { }
     }
 
     public class Renderer : Component
     {
         Material[] m_Materials = new Material[0];
-        public bool enabled { get; set; } = true;
         public Material sharedMaterial { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { m_Materials = new[] { value }; } }
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
-        public Material[] sharedMaterials { get { return m_Materials; } set { m_Materials = value ?? new Material[0]; } }
         public Material[] materials { get { return m_Materials; } set { m_Materials = value ?? new Material[0]; } }
     }
-
-    public class MeshRenderer : Renderer { }
 
     public class SkinnedMeshRenderer : Renderer
     {
@@ -182,16 +165,9 @@ namespace UnityEngine
         public Mesh sharedMesh { get; set; }
     }
 
-    public sealed class MeshFilter : Component
-    {
-        public Mesh sharedMesh { get; set; }
-        public Mesh mesh { get { return sharedMesh ?? (sharedMesh = new Mesh()); } set { sharedMesh = value; } }
-    }
-
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
     }
 
     public class BoxCollider : Collider
@@ -204,15 +180,6 @@ namespace UnityEngine
     // (orthographicSize); a ray starts on the near plane.
     public sealed class Camera : Behaviour
     {
-        public static Camera main
-        {
-            get
-            {
-                foreach (GameObject go in Engine.SceneObjects())
-                    if (go.activeInHierarchy && go.tag == "MainCamera") { Camera c = go.GetComponent<Camera>(); if (c != null && c.enabled) return c; }
-                return null;
-            }
-        }
         public float depth { get; set; }
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
@@ -248,7 +215,6 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
 
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity); }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers); }
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
         {
@@ -309,7 +275,6 @@ namespace UnityEngine
         public void Pause() { m_Playing = false; }
         public void Stop() { m_Playing = false; }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 
     public sealed class AnimationState
@@ -317,37 +282,23 @@ namespace UnityEngine
         public string name { get; set; }
         public AnimationClip clip { get; set; }
         public float speed { get; set; } = 1f;
-        public float time { get; set; }
-        public float normalizedTime { get; set; }
         public WrapMode wrapMode { get; set; }
-        public float length { get { return clip != null ? clip.length : 0f; } }
     }
 
     // Plays nothing: Play answers true and the animation has ended at once.
-    public sealed class Animation : Behaviour, IEnumerable
+    public sealed class Animation : Behaviour
     {
         List<AnimationState> m_States = new List<AnimationState>();
-        public AnimationClip clip { get; set; }
-        public WrapMode wrapMode { get; set; }
-        public bool playAutomatically { get; set; } = true;
-        public bool isPlaying { get { return false; } }
         public AnimationState this[string name] { get { return m_States.Find(s => s.name == name); } }
         public void AddClip(AnimationClip clip, string newName)
         {
             m_States.RemoveAll(s => s.name == newName);
             m_States.Add(new AnimationState { name = newName, clip = clip, wrapMode = clip != null ? clip.wrapMode : WrapMode.Default });
         }
-        public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
         public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
-        public int GetClipCount() { return m_States.Count; }
-        public bool IsPlaying(string name) { return false; }
-        public bool Play() { return true; }
         public bool Play(string animation) { return true; }
         public void CrossFade(string animation) { }
-        public void CrossFade(string animation, float fadeLength) { }
         public void Stop() { }
-        public void Stop(string name) { }
-        public IEnumerator GetEnumerator() { return m_States.ToArray().GetEnumerator(); }
     }
 
     // Goes straight to its destination at its speed, one step a frame.
@@ -370,8 +321,6 @@ namespace UnityEngine
             return true;
         }
         public void Stop() { m_Moving = false; }
-        public void Resume() { m_Moving = hasPath; }
-        public void ResetPath() { hasPath = false; m_Moving = false; }
 
         internal override void EngineUpdate()
         {
@@ -382,19 +331,15 @@ namespace UnityEngine
     }
 
     // No Java here: calls do nothing, static fields read as empty objects.
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         readonly string m_ClassName;
         public AndroidJavaObject(string className, params object[] args) { m_ClassName = className; }
         public void Call(string methodName, params object[] args) { }
-        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
-        public void CallStatic(string methodName, params object[] args) { }
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
         public FieldType GetStatic<FieldType>(string fieldName)
         {
             return typeof(FieldType) == typeof(AndroidJavaObject) ? (FieldType)(object)new AndroidJavaObject(m_ClassName + "." + fieldName) : default(FieldType);
         }
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -25,11 +25,10 @@ namespace UnityEngine
     public static class StandInHost
     {
         public static string ResourcesRoot = Path.Combine(Directory.GetCurrentDirectory(), "Resources");
-        // What Application.dataPath, persistentDataPath, streamingAssetsPath and temporaryCachePath answer.
+        // What Application.dataPath, persistentDataPath and streamingAssetsPath answer.
         public static string DataPath = Directory.GetCurrentDirectory();
         public static string PersistentDataPath = Path.Combine(Directory.GetCurrentDirectory(), "PersistentData");
         public static string StreamingAssetsPath = Path.Combine(Directory.GetCurrentDirectory(), "StreamingAssets");
-        public static string TemporaryCachePath = Path.Combine(Path.GetTempPath(), "StandInCache");
 
         public static Func<GameObject, string> DescribeWidget;
         public static Func<GameObject, string, string, bool> ActOnWidget;
@@ -325,7 +324,7 @@ namespace UnityEngine
         {
             object result;
             if (!Call(mb, name, arg, out result)) return false;
-            if (result is IEnumerator && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) mb.StartCoroutine((IEnumerator)result, name);
+            if (result is IEnumerator && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) mb.StartCoroutine((IEnumerator)result);
             return true;
         }
 

@@ -7,39 +7,17 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Behaviour
     {
-        public static void print(object message) { Debug.Log(message); }
-
-        public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            object result;
-            if (!Engine.Call(this, methodName, value, out result) || !(result is IEnumerator))
-            {
-                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-                return null;
-            }
-            return StartCoroutine((IEnumerator)result, methodName);
-        }
-        internal Coroutine StartCoroutine(IEnumerator routine, string methodName)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (!gameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine(this, routine) { m_MethodName = methodName };
+            Coroutine c = new Coroutine(this, routine);
             Engine.Coroutines.Add(c);
             c.Step();
             return c;
-        }
-        public void StopCoroutine(string methodName) { Stop(c => c.m_MethodName == methodName); }
-        public void StopCoroutine(IEnumerator routine) { Stop(c => c.m_Root == routine); }
-        public void StopCoroutine(Coroutine routine) { Stop(c => c == routine); }
-        public void StopAllCoroutines() { Stop(c => true); }
-        void Stop(System.Predicate<Coroutine> which)
-        {
-            foreach (Coroutine c in Engine.Coroutines) if (c.m_Owner == this && which(c)) c.m_Done = true;
         }
 
         public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, 0); }
@@ -49,8 +27,6 @@ namespace UnityEngine
         }
         public void CancelInvoke() { Engine.Invokes.RemoveAll(i => i.Owner == this); }
         public void CancelInvoke(string methodName) { Engine.Invokes.RemoveAll(i => i.Owner == this && i.Method == methodName); }
-        public bool IsInvoking() { return Engine.Invokes.Exists(i => i.Owner == this); }
-        public bool IsInvoking(string methodName) { return Engine.Invokes.Exists(i => i.Owner == this && i.Method == methodName); }
     }
 
     public class YieldInstruction { }
@@ -65,16 +41,12 @@ namespace UnityEngine
     {
         internal bool m_Done;
         public bool isDone { get { return m_Done; } }
-        public float progress { get { return m_Done ? 1f : 0f; } }
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     // A running coroutine: a stack of enumerators (nested ones on top) and what the top one waits for.
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour m_Owner;
-        internal readonly IEnumerator m_Root;
-        internal string m_MethodName;
         readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
         object m_Wait;
         float m_WaitUntil;
@@ -84,7 +56,6 @@ namespace UnityEngine
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             m_Owner = owner;
-            m_Root = routine;
             m_Stack.Push(routine);
         }
 

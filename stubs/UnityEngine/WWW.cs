@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): WWW and WWWForm over real HTTP (and file://). The request runs in
 // the background from the start; reading any result waits for it, so the game sees it done within a frame.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -18,9 +17,7 @@ namespace UnityEngine
         const string Boundary = "StandInFormBoundary7d1f3a";
 
         public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
         public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, "file.dat", "application/octet-stream"); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, "application/octet-stream"); }
         public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
         {
             m_FileInfo.Add(new[] { fieldName, fileName ?? "file.dat", mimeType ?? "application/octet-stream" });
@@ -31,7 +28,6 @@ namespace UnityEngine
         {
             get { return m_FileData.Count == 0 ? "application/x-www-form-urlencoded" : "multipart/form-data; boundary=" + Boundary; }
         }
-        public Hashtable headers { get { return new Hashtable { { "Content-Type", ContentType } }; } }
 
         public byte[] data
         {
@@ -68,7 +64,6 @@ namespace UnityEngine
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.ContentType) { }
-        public WWW(string url, byte[] postData) : this(url, postData, "application/x-www-form-urlencoded") { }
         WWW(string url, byte[] postData, string contentType)
         {
             m_Url = url;
@@ -121,7 +116,6 @@ namespace UnityEngine
         internal void Finish() { m_Task.Wait(); }
 
         public string url { get { return m_Url; } }
-        public bool isDone { get { Finish(); return true; } }
         public float progress { get { Finish(); return 1f; } }
         public string error { get { Finish(); return m_Error; } }
         public byte[] bytes { get { Finish(); return m_Bytes; } }
@@ -134,7 +128,6 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(m_Bytes, bom, m_Bytes.Length - bom);
             }
         }
-        public Texture2D texture { get { Texture2D t = new Texture2D(8, 8); LoadImageIntoTexture(t); return t; } }
         public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(bytes); }
         public AssetBundle assetBundle { get { return error == null ? new AssetBundle { name = Path.GetFileName(m_Url) } : null; } }
         public void Dispose() { }
