@@ -46,18 +46,18 @@ namespace QuadeNo.Tests
 
                 StandInHost.RegisterScene(Consts.SCENE_LOGIN, BuildLoginScene);
                 StandInHost.RegisterScene(Consts.SCENE_ROLE, () => { });
-                StandInHost.RegisterScene(Consts.SCENE_GAME, () => { });
+                bool gameLoaded = false;
+                StandInHost.RegisterScene(Consts.SCENE_GAME, () => gameLoaded = true);
                 Application.LoadLevel(Consts.SCENE_LOGIN);
 
                 // The HTTP steps end on the login screen, showing the server from the list.
-                RunUntil(() => LoginSceneController.Instance != null
-                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                RunUntil(() => LoginShown(StandInHost.Command("screen")));
                 Assert.Equal(1, ServerManager.Instance().ServerList.Count);
                 string serverName = (ServerManager.Instance().ServerList[0] as DistrictSetting).serverName;
                 Assert.Contains("serverName  label \"" + serverName + "\"", StandInHost.Command("screen"));
 
                 StandInHost.Command("click startBtn");
-                RunUntil(() => Application.loadedLevelName == Consts.SCENE_GAME);
+                RunUntil(() => gameLoaded);
 
                 Assert.Equal(new string[]
                 {

@@ -36,8 +36,7 @@ namespace QuadeNo.Tests
                 // The logo, then the login screen showing the server of the list.
                 string screen = RunUntil(s => s.Contains("06Logo"));
                 Assert.Contains("/logo  sprite ", screen);
-                RunUntil(s => LoginSceneController.Instance != null
-                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                RunUntil(LoginShown);
                 DistrictSetting setting = ServerManager.Instance().ServerList[0] as DistrictSetting;
                 Assert.Contains("serverName  label \"" + setting.serverName + "\"", StandInHost.Command("screen"));
 
@@ -51,7 +50,6 @@ namespace QuadeNo.Tests
                 // Start: sign-in, the role and the game scene, where the role data opens the main menu.
                 StandInHost.Command("click startBtn");
                 screen = RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
-                Assert.Equal(Consts.SCENE_GAME, Application.loadedLevelName);
                 Assert.Equal(StoredData.Instance().RoleList[0].nick, HeroData.Instance.HeroName);
                 Assert.Contains("hud/lv  label \"" + HeroData.Instance.HeroLevel + "\"", screen);
                 Assert.Contains("hud/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"", screen);

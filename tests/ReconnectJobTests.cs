@@ -91,8 +91,7 @@ namespace QuadeNo.Tests
             {
                 Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
                 Application.LoadLevel(Consts.SCENE_LOADTEXT);
-                RunUntil(s => LoginSceneController.Instance != null
-                    && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+                RunUntil(LoginShown);
                 StandInHost.Command("click startBtn");
                 RunUntil(s => s.Contains("01CreateRole_new(Clone)/createBtn  button"));
 

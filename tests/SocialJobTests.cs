@@ -442,11 +442,10 @@ namespace QuadeNo.Tests
                 Click("010SheZhi(Clone)/tabs/account");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));
                 Click("010SheZhi(Clone)/account/logOutBtn");
-                string screen = RunUntil(s => s.Contains("01LoginNew(Clone)/startBtn  button"));
+                string screen = RunUntil(LoginShown);
                 Assert.DoesNotContain("00MainMenu(Clone)", screen);
                 Assert.DoesNotContain("Map/Hero", screen);
 
-                RunUntil(s => LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
                 Click("01LoginNew(Clone)/startBtn");
                 RunUntil(s => s.Contains("00MainMenu(Clone)/hud/name  label \"Hero\"") && s.Contains("Map/Hero/playerInfo/playerName"));
             }
@@ -526,8 +525,7 @@ namespace QuadeNo.Tests
         {
             Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
             Application.LoadLevel(Consts.SCENE_LOADTEXT);
-            RunUntil(s => LoginSceneController.Instance != null
-                && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+            RunUntil(LoginShown);
             Click("startBtn");
             RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
         }

@@ -226,6 +226,14 @@ namespace QuadeNo.Tests
             return game;
         }
 
+        /// <summary>Whether the screen shows the login screen ready to start: the chosen server's
+        /// name and the start button taking taps (disabled while a start runs).</summary>
+        public static bool LoginShown(string screen)
+        {
+            return Regex.IsMatch(screen, "01LoginNew\\(Clone\\)/serverName  label \"[^\"]+\"")
+                && Regex.IsMatch(screen, "01LoginNew\\(Clone\\)/startBtn  button$", RegexOptions.Multiline);
+        }
+
         /// <summary>The path of the row (a list entry) whose widget shows this line.</summary>
         public static string RowOf(string screen, string widgetAndText)
         {
@@ -280,8 +288,7 @@ namespace QuadeNo.Tests
             server.Start(httpPort, FreePort());
             Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
             Application.LoadLevel(Consts.SCENE_LOADTEXT);
-            RunUntil(s => LoginSceneController.Instance != null
-                && LoginSceneController.Instance.NowState == LoginSceneController.LoginState.State_ChooseServer);
+            RunUntil(LoginShown);
             StandInHost.Command("click startBtn");
             RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
             return new RunningGame(server);

@@ -59,11 +59,6 @@ public class LoginSceneController : ISceneController
     /// </summary>
     int selectedIndex = 0;
 
-    public LoginState NowState
-    {
-        get { return nowState; }
-    }
-
     /// <summary>
     /// The scene's step helpers live on this object; ServerManager, LuaScriptWrapper and
     /// WWWResourceLoader make their own persistent objects.

@@ -15,7 +15,6 @@ namespace UnityEngine
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         internal static LogCallback s_LogCallback;
-        internal static string s_LoadedLevelName = "";
 
         // The game runs as its build runs on a device, not in the editor's play mode, so it calls the device's
         // native parts (pickers, dialogs); the platform is the Windows editor's, whose streaming assets are files.
@@ -25,7 +24,6 @@ namespace UnityEngine
         public static string dataPath { get { return StandInHost.DataPath; } }
         public static string persistentDataPath { get { return StandInHost.PersistentDataPath; } }
         public static string streamingAssetsPath { get { return StandInHost.StreamingAssetsPath; } }
-        public static string loadedLevelName { get { return s_LoadedLevelName; } }
 
         // The scene is loaded at the start of the next frame.
         public static void LoadLevel(string name) { LoadLevelAsync(name); }

@@ -426,7 +426,6 @@ namespace UnityEngine
             PendingScene = null;
             PendingOp = null;
             foreach (GameObject root in Roots.ToArray()) if (!root.m_Kept) DestroyNow(root);
-            Application.s_LoadedLevelName = name;
             try { Scenes[name](); }
             catch (Exception e) { Debug.LogException(e); }
             if (op != null) op.m_Done = true;
