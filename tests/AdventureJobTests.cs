@@ -383,8 +383,11 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
-        /// lists the players holding it, and robbing the first wins a sixth. The compose takes the
-        /// five the hat needs (its compose count): one is left, too few for another hat.
+        /// lists the players holding it, and robbing the first (in the tutorial a robot) wins a
+        /// sixth. The compose takes the five the hat needs (its compose count): one is left, too few
+        /// for another hat. A player of higher level keeps his fragment but at 2000 of 10000
+        /// (constant 1102): the won fight then ends in the draw of the failed rob, whose picked card
+        /// shows the 300 coins of loot 18 (constant 1104), the others the box of loot 9 (1105).
         /// </summary>
         [Fact]
         public void RobbedFragmentJoinsTheSetAndTheComposeTakesItsCount()
@@ -407,6 +410,34 @@ namespace QuadeNo.Tests
                 Assert.Equal(new[] { "Straw Hat x1" }, ShownRewards());
                 screen = RunUntil(s => s.Contains("/fragments/f0/num  label \"1\""));
                 Assert.Contains(StrawHatRow(screen) + "/compose  button (disabled)", screen);
+
+                const string Draw = "032LueDuo_ShiBaiChouJiang(Clone)/items/";
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                RunUntil(s => s.Contains("008Modal(Clone)/rightBtn  button"));
+                Click("008Modal(Clone)/rightBtn");
+                for (int tries = 0; !screen.Contains(Draw); tries++)
+                {
+                    Assert.True(tries < 10, "every rob took the fragment");
+                    Click(StrawHatRow(RunUntil(s => !s.Contains("008Modal(Clone)"))) + "/fragments/f0");
+                    RunUntil(s => s.Contains("032LueDuo_CanBen(Clone)/heros/hero1/nick  label \"Rival B\""));
+                    Click("032LueDuo_CanBen(Clone)/heros/hero1/rob");
+                    RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));
+                    Click("024ZhanDouShengLi(Clone)/bg/exit");
+                    screen = RunUntil(s => s.Contains(Draw) || s.Contains("008Modal(Clone)/rightBtn  button"));
+                    if (!screen.Contains(Draw))
+                        Click("008Modal(Clone)/rightBtn");
+                }
+                string fragments = Label(screen, StrawHatRow(screen) + "/fragments/f0/num");
+                Click(Draw + "item2");
+                screen = RunUntil(s => s.Contains("032LueDuo_ShiBaiChouJiang(Clone)/closeBtn  button\n"));
+                Assert.Equal("Coins", Label(screen, Draw + "item2/name"));
+                Assert.Equal("300", Label(screen, Draw + "item2/num"));
+                Assert.Equal("Treasure Box", Label(screen, Draw + "item0/name"));
+                Click("032LueDuo_ShiBaiChouJiang(Clone)/closeBtn");
+                screen = RunUntil(s => !s.Contains("032LueDuo_ShiBaiChouJiang(Clone)"));
+                Assert.Equal(fragments, Label(screen, StrawHatRow(screen) + "/fragments/f0/num"));
             }
         }
 

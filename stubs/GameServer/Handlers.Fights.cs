@@ -544,10 +544,26 @@ namespace GameServerStandIn
                 ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_BookFragmentSnatchAuthenticAirCost));
             if (ack.err_code == Err.Ok)
             {
+                // A won fight takes the fragment from a robot, and from a player at the chance out of
+                // 10000 that constants 1100-1102 give for a player of lower, equal or higher level;
+                // else the draw of the failed rob gives the loot of constant 1104, beside two of
+                // constant 1105 it shows.
                 bool win;
-                ack.fight_procedure = RoleFight(req.hero != null ? req.hero.id : Ids.OtherRoles[0], 100, out win);
-                ack.rob = win;
-                ack.reward = win ? Give(Rules.ItemLoot(req.template_id, 1)) : Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 100));
+                uint rival = req.hero != null ? req.hero.id : Ids.OtherRoles[0];
+                ack.fight_procedure = RoleFight(rival, 100, out win);
+                uint level = Ids.OtherLevels[Math.Max(0, Array.IndexOf(Ids.OtherRoles, rival))];
+                EServerIntegerConstants rate = level < HeroLevel ? EServerIntegerConstants.SIC_BookFragmentSnatchLowerLevelPlayerSuccessRate
+                    : level == HeroLevel ? EServerIntegerConstants.SIC_BookFragmentSnatchEqualLevelPlayerSuccessRate : EServerIntegerConstants.SIC_BookFragmentSnatchHigherLevelPlayerSuccessRate;
+                ack.rob = win && (req.hero != null && req.hero.type == (uint)EHeroType.HT_Robot || Roll(Tables.Constant(rate)));
+                ack.reward = ack.rob ? Give(Rules.ItemLoot(req.template_id, 1)) : Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 100));
+                if (win && !ack.rob)
+                {
+                    GCRobRaffleNtf raffle = new GCRobRaffleNtf();
+                    raffle.show_reward1 = LootOf(Tables.Constant(EServerIntegerConstants.SIC_BookFragmentSnatchShowSingleLootId));
+                    raffle.show_reward2 = LootOf(Tables.Constant(EServerIntegerConstants.SIC_BookFragmentSnatchShowSingleLootId));
+                    raffle.get_reward = Give(LootOf(Tables.Constant(EServerIntegerConstants.SIC_BookFragmentSnatchSingleLootId)));
+                    Send(raffle);
+                }
                 GCRobInfoChangeNtf ntf = new GCRobInfoChangeNtf();
                 ntf.template_id = req.template_id;
                 ntf.timestamp = Rules.Now();
