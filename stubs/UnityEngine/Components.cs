@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public enum FilterMode { Bilinear = 1 }
     public enum TextureFormat { RGBA32 = 4, ARGB32 = 5 }
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
+    public enum WrapMode { Once = 1, Loop = 2 }
 
     public class Texture : Object
     {
@@ -99,14 +99,12 @@ namespace UnityEngine
     public sealed class Mesh : Object
     {
         public Vector3[] vertices { get; set; } = new Vector3[0];
-        public Vector3[] normals { get; set; } = new Vector3[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
-        public Color[] colors { get; set; } = new Color[0];
         public int[] triangles { get; set; } = new int[0];
         public BoneWeight[] boneWeights { get; set; } = new BoneWeight[0];
         public Matrix4x4[] bindposes { get; set; } = new Matrix4x4[0];
-        public void Clear() { vertices = new Vector3[0]; normals = new Vector3[0]; uv = new Vector2[0]; colors = new Color[0]; triangles = new int[0]; boneWeights = new BoneWeight[0]; }
-        public void RecalculateNormals() { normals = new Vector3[vertices.Length]; }
+        public void Clear() { vertices = new Vector3[0]; uv = new Vector2[0]; triangles = new int[0]; boneWeights = new BoneWeight[0]; }
+        public void RecalculateNormals() { }
     }
 
     public class TextAsset : Object
@@ -229,7 +227,7 @@ namespace UnityEngine
                     if (box.enabled && Enters(box, ray, out enter) && enter < distance)
                     {
                         distance = enter;
-                        hitInfo = new RaycastHit { point = ray.GetPoint(enter), distance = enter, collider = box };
+                        hitInfo = new RaycastHit { point = ray.GetPoint(enter), collider = box };
                         hit = true;
                     }
                 }
@@ -282,7 +280,6 @@ namespace UnityEngine
         public string name { get; set; }
         public AnimationClip clip { get; set; }
         public float speed { get; set; } = 1f;
-        public WrapMode wrapMode { get; set; }
     }
 
     // Plays nothing: Play answers true and the animation has ended at once.
@@ -293,7 +290,7 @@ namespace UnityEngine
         public void AddClip(AnimationClip clip, string newName)
         {
             m_States.RemoveAll(s => s.name == newName);
-            m_States.Add(new AnimationState { name = newName, clip = clip, wrapMode = clip != null ? clip.wrapMode : WrapMode.Default });
+            m_States.Add(new AnimationState { name = newName, clip = clip });
         }
         public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
         public bool Play(string animation) { return true; }

@@ -40,7 +40,6 @@ namespace UnityEngine
         public static void RegisterScene(string name, Action build)
         {
             Engine.Scenes[name] = build;
-            if (!Engine.SceneOrder.Contains(name)) Engine.SceneOrder.Add(name);
         }
 
         public static void Frame() { Engine.Frame(); }
@@ -217,7 +216,6 @@ namespace UnityEngine
         internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
         internal static readonly List<Invocation> Invokes = new List<Invocation>();
         internal static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
-        internal static readonly List<string> SceneOrder = new List<string>();
         internal static string PendingScene;
         internal static AsyncOperation PendingOp;
         internal static bool QuitRequested;

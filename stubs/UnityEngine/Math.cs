@@ -246,7 +246,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Vector3 point { get; set; }
-        public float distance { get; set; }
         public Collider collider { get; set; }
         public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
@@ -255,12 +254,10 @@ namespace UnityEngine
 
     public struct Keyframe
     {
-        public float time, value, inTangent, outTangent;
-        public Keyframe(float time, float value) : this(time, value, 0, 0) { }
-        public Keyframe(float time, float value, float inTangent, float outTangent)
-        {
-            this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent;
-        }
+        public float time, value;
+        public Keyframe(float time, float value) { this.time = time; this.value = value; }
+        // The tangents go unused: a curve is evaluated by straight lines between the keys.
+        public Keyframe(float time, float value, float inTangent, float outTangent) : this(time, value) { }
     }
 
     // Evaluated by straight lines between the keys.
