@@ -25,11 +25,10 @@ namespace UnityEngine
     public static class StandInHost
     {
         public static string ResourcesRoot = Path.Combine(Directory.GetCurrentDirectory(), "Resources");
-        // What Application.dataPath, persistentDataPath, streamingAssetsPath and temporaryCachePath answer.
+        // What Application.dataPath, persistentDataPath and streamingAssetsPath answer.
         public static string DataPath = Directory.GetCurrentDirectory();
         public static string PersistentDataPath = Path.Combine(Directory.GetCurrentDirectory(), "PersistentData");
         public static string StreamingAssetsPath = Path.Combine(Directory.GetCurrentDirectory(), "StreamingAssets");
-        public static string TemporaryCachePath = Path.Combine(Path.GetTempPath(), "StandInCache");
 
         public static Func<GameObject, string> DescribeWidget;
         public static Func<GameObject, string, string, bool> ActOnWidget;
@@ -41,7 +40,6 @@ namespace UnityEngine
         public static void RegisterScene(string name, Action build)
         {
             Engine.Scenes[name] = build;
-            if (!Engine.SceneOrder.Contains(name)) Engine.SceneOrder.Add(name);
         }
 
         public static void Frame() { Engine.Frame(); }
@@ -218,7 +216,6 @@ namespace UnityEngine
         internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
         internal static readonly List<Invocation> Invokes = new List<Invocation>();
         internal static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
-        internal static readonly List<string> SceneOrder = new List<string>();
         internal static string PendingScene;
         internal static AsyncOperation PendingOp;
         internal static bool QuitRequested;
@@ -325,7 +322,7 @@ namespace UnityEngine
         {
             object result;
             if (!Call(mb, name, arg, out result)) return false;
-            if (result is IEnumerator && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) mb.StartCoroutine((IEnumerator)result, name);
+            if (result is IEnumerator && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) mb.StartCoroutine((IEnumerator)result);
             return true;
         }
 
@@ -427,7 +424,6 @@ namespace UnityEngine
             PendingScene = null;
             PendingOp = null;
             foreach (GameObject root in Roots.ToArray()) if (!root.m_Kept) DestroyNow(root);
-            Application.s_LoadedLevelName = name;
             try { Scenes[name](); }
             catch (Exception e) { Debug.LogException(e); }
             if (op != null) op.m_Done = true;
