@@ -264,8 +264,9 @@ namespace QuadeNo.Tests
         /// J33: an empty worker slot lists the free players; capturing one (the server's fight
         /// decides, the hands only show it) shows the win and puts the worker in the slot; the
         /// header counts the workers held and taken today against what VIP 0 allows; flogging
-        /// the worker shows the success with its name, pays nothing and starts the flog cd of
-        /// constant 31004 (an hour). The my-info page shows the role, the worker's message and the
+        /// the worker shows the success with its name and the income it adds, pays nothing and
+        /// starts the flog cd of constant 31004 (an hour). The my-info page shows the role, the
+        /// worker's message and the
         /// master who holds the role; a round against him (the master's hand is random) frees the
         /// role when won, and else waits out the cd of constant 31005 (ten minutes).
         /// </summary>
@@ -298,7 +299,10 @@ namespace QuadeNo.Tests
                 Click(worker + "/flogBtn");
                 screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc") && s.Contains(worker + "/flogBtn  button (disabled)"));
                 Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));
-                Assert.StartsWith("Whipped Rival A", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
+                // The flog raises the income by constant 31008 (1000 in 10000) while its cd lasts.
+                Assert.Equal("Whipped Rival A: income +10%.", Label(screen, "071NuLi_bianchi_ani02(Clone)/desc"));
+                // The hero's level (1) a second, shown a minute.
+                Assert.Equal("60", Label(screen, worker + "/getmin"));
                 RunUntil(s => s.Contains(worker + "/flogCD  label \"Whip in 59:"));
                 Assert.Equal(coins, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
 

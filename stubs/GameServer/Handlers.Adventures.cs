@@ -311,13 +311,13 @@ namespace GameServerStandIn
         void OnCollect(CGCollectReq req)
         {
             // Collects each servant's income since its count began (formula.lua slave.get_income,
-            // as the client counts it: the hero's level a minute, up to the end of the role's own
-            // servitude), then counts anew.
+            // as the client counts it: the hero's level a second, more while flogged, up to the end
+            // of the role's own servitude), then counts anew.
             GCCollectAck ack = new GCCollectAck();
             uint now = Rules.Now();
             uint coin = 0;
             foreach (PBMySlaver s in account.Slaves)
-                coin += s.cur_income + Rules.SlaveIncome(HeroLevel, s.start_cal_income_time, account.Master != 0 ? account.MasterUntil : 0, now);
+                coin += s.cur_income + Rules.SlaveIncome(HeroLevel, s.start_cal_income_time, s.end_flog_time, account.Master != 0 ? account.MasterUntil : 0, now);
             if (coin == 0)
                 ack.err_code = Err.NotFound;
             else

@@ -17,7 +17,7 @@ namespace GameServerStandIn
     class HttpApi
     {
         // The built-in script zip version of the client is 35; a newer one makes it download ours.
-        const int ScriptVersion = 37;
+        const int ScriptVersion = 38;
 
         readonly Account account;
         readonly int httpPort;

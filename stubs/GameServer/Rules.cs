@@ -98,14 +98,14 @@ namespace GameServerStandIn
             return row == null ? 0 : (row["升级经验"] + row["升级经验成长率"] * level) * row["品质"];
         }
 
-        /// <summary>A slave's income since its count began (slave.get_income, with its per-minute
-        /// rate slave.get_income_per_min): the owner's level, raised by the flog percentage, each
-        /// whole minute up to now or the end of the slavery.</summary>
-        public static uint SlaveIncome(uint level, uint start, uint end, uint now)
+        /// <summary>A slave's income since its count began (slave.get_income): the owner's level
+        /// each second up to now or the end of the slavery, and while a flog lasts (the flog cd up
+        /// to its end) the flog income in 10000 more.</summary>
+        public static uint SlaveIncome(uint level, uint start, uint endFlog, uint end, uint now)
         {
             uint finish = end > 0 && end < now ? end : now;
-            uint perMin = level * (100 + Tables.Constant(EServerIntegerConstants.SIC_SlaveFlogIncome)) / 100;
-            return finish > start ? (finish - start) / 60 * perMin : 0;
+            long flogged = Math.Max(0, (long)Math.Min(finish, endFlog) - Math.Max(start, (long)endFlog - Tables.Constant(EServerIntegerConstants.SIC_FlogCD)));
+            return finish > start ? (uint)((finish - start) * level + flogged * level * Tables.Constant(EServerIntegerConstants.SIC_SlaveFlogIncome) / 10000) : 0;
         }
 
         public static PBLootReward ItemLoot(uint templateId, uint num)

@@ -191,10 +191,12 @@ end
 
 -- slaves -------------------------------------------------------------------------------------
 
--- Income of a slave owner: per minute, level times the flog increase (percent), counted from the
--- start time to now or to the end of the slavery, whichever comes first.
+-- Income of a slave owner: per second (the client shows it times 60 a minute) the level, and while
+-- a flog lasts (the flog cd up to end_flog_time) flog_inc_per in 10000 more; counted from the start
+-- time to now or to the end of the slavery, whichever comes first.
 F["slave.get_income_per_min"] = function(p)
-    return { value = floor(p.level * (100 + p.flog_inc_per) / 100) }
+    local inc = p.now_time < p.end_flog_time and p.flog_inc_per or 0
+    return { value = floor(p.level * (10000 + inc) / 10000) }
 end
 
 F["slave.get_income"] = function(p)
@@ -202,8 +204,9 @@ F["slave.get_income"] = function(p)
     if p.end_slaver_time > 0 and p.end_slaver_time < finish then
         finish = p.end_slaver_time
     end
-    local minutes = math.max(0, floor((finish - p.start_cal_income_time) / 60))
-    return { value = minutes * F["slave.get_income_per_min"](p).value }
+    local seconds = math.max(0, finish - p.start_cal_income_time)
+    local flogged = math.max(0, math.min(finish, p.end_flog_time) - math.max(p.start_cal_income_time, p.end_flog_time - p.flog_cd))
+    return { value = seconds * p.level + floor(flogged * p.level * p.flog_inc_per / 10000) }
 end
 
 -- refining -----------------------------------------------------------------------------------
