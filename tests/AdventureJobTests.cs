@@ -420,14 +420,16 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J46: the message centre opens on world chat; a line typed and sent comes back from the
-        /// server as one row under the hero's name and level. A private line to a fan shows once:
-        /// the server gives it to its reader, not back to the sender.
+        /// server as one row under the hero's name and level, for a horn (consumption row 7). A
+        /// private line to a fan shows once: the server gives it to its reader, not back to the
+        /// sender.
         /// </summary>
         [Fact]
         public void ChatLinesAreShownOnce()
         {
             using (StartAtMainMenu())
             {
+                uint horns = HeroData.Instance.GetItem(5007);
                 Click("rowRight/infoBtn");
                 RunUntil(s => s.Contains("021XiaoXi_02World(Clone)/send  button (disabled)"));
                 StandInHost.Frame();
@@ -438,6 +440,7 @@ namespace QuadeNo.Tests
                 Assert.Contains("wc 0/lv  label \"1\"", screen);
                 Assert.DoesNotContain("list/grid/wc 1/", screen);
                 Assert.Contains("021XiaoXi_02World(Clone)/input  input \"\"", screen);
+                RunUntil(s => HeroData.Instance.GetItem(5007) == horns - 1);
                 Click("021XiaoXi(Clone)/closeBtn");
                 RunUntil(s => !s.Contains("021XiaoXi(Clone)"));
 

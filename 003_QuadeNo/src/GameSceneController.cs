@@ -292,8 +292,9 @@ public class GameSceneController : ISceneController
             default:
                 return;
         }
+        // A module that closes every panel as it starts has no step yet: nothing waits then.
         HelpManager help = HelpManager.Instance();
-        if (help != null && help.IsInHelp())
+        if (help != null && help.GetNowHelpStep() != null)
         {
             help.OnFinishStepTrigger(cond);
             help.OnStepTrigger(cond);
@@ -368,6 +369,20 @@ public class GameSceneController : ISceneController
         if (removed)
         {
             TellHelp(anchorLayer, false);
+            ReloadMapInTown();
+        }
+    }
+
+    /// <summary>
+    /// A fight releases the town's map; with no panel or dialog left over the main menu and no
+    /// fight running, the town is shown again.
+    /// </summary>
+    void ReloadMapInTown()
+    {
+        if (MapController.Instance != null && !CheckIfOpenMainUI()
+            && (FightController.Instance == null || !FightController.Instance.IsFighting))
+        {
+            MapController.Instance.LoadMapIfNeeded(null);
         }
     }
 

@@ -128,10 +128,13 @@ namespace GameServerStandIn
         void OnSendMessage(CGSendMessageReq req)
         {
             // A world or guild line is kept and comes back to the sender as everyone sees it; a
-            // private line goes to its one reader (the client shows the sender's own copy).
+            // private line goes to its one reader (the client shows the sender's own copy). A world
+            // line costs the consumption row of constant 1400 (a horn).
             GCSendMessageAck ack = new GCSendMessageAck();
             if (string.IsNullOrEmpty(req.message) && req.equip_ids.Count == 0 && req.warrior_card_ids.Count == 0 && req.template_item_ids.Count == 0)
                 ack.err_code = Err.Failed;
+            else if (req.type == (uint)EMessageType.MT_World)
+                ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldChatConsumption));
             Send(ack);
             if (ack.err_code != Err.Ok)
                 return;
@@ -401,15 +404,17 @@ namespace GameServerStandIn
 
         void OnGetMapRolesCoordinate(CGGetMapRolesCoordinateReq req)
         {
-            // The other roles stand in a row on every map.
+            // The other roles stand in a row on every map, five map units apart across the middle
+            // of the town where a hero starts (coordinates as the client sends its own: map units
+            // times 10000, through int).
             GCSyncChangeMapCoordinateNtf ntf = new GCSyncChangeMapCoordinateNtf();
             for (int i = 0; i < Ids.OtherRoles.Length; ++i)
             {
                 PBSyncChangeMapCoordinate c = new PBSyncChangeMapCoordinate();
                 c.role_id = Ids.OtherRoles[i];
                 c.map_id = req.map_id;
-                c.x = (uint)(500 + 200 * i);
-                c.y = 300;
+                c.x = (uint)((5 + 5 * i) * 10000);
+                c.y = unchecked((uint)(-6 * 10000));
                 ntf.info.Add(c);
             }
             Send(ntf);

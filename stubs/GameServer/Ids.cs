@@ -70,6 +70,7 @@ namespace GameServerStandIn
             { 5010, 1 },
             { 5011, 1 },
             { 5012, 2 },    // meridian pills (acupoint change after the free ones)
+            { 5007, 5 },    // horns (world chat)
         };
         /// <summary>The item whose use gives its swallow exp to the hero (the other usable items
         /// are boxes).</summary>
