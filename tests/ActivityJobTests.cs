@@ -18,25 +18,6 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// The game at the main menu, once the tutorial's opening step (which closes every panel
-        /// when it starts) has come up.
-        /// </summary>
-        static System.IDisposable StartAtMainMenu()
-        {
-            System.IDisposable game = StartGame();
-            StandInHost.Wait(2);
-            return game;
-        }
-
-        /// <summary>The path of the list row (under the given list) that shows this label.</summary>
-        static string Row(string screen, string list, string label)
-        {
-            Match row = Regex.Match(screen, "(" + Regex.Escape(list) + @"/[^ ]+?)/[^ /]+  label """ + Regex.Escape(label) + @"""");
-            Assert.True(row.Success, label + " not listed:\n" + screen);
-            return row.Groups[1].Value;
-        }
-
-        /// <summary>
         /// Walks the hero to the NPC that a main menu button leads to and enters its panel.
         /// </summary>
         static void EnterNpc(string menuButton)
@@ -61,7 +42,7 @@ namespace QuadeNo.Tests
                 string screen = RunUntil(s => Regex.IsMatch(s, @"015LunJian\(Clone\)/rankList/grid/\S+/name  label ""Rival A"""));
                 Assert.Contains("015LunJian(Clone)/rank  label \"51\"", screen);
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"", screen);
-                string rival = Row(screen, "015LunJian(Clone)/rankList/grid", "Rival A");
+                string rival = RowOf(screen, "  label \"Rival A\"", "015LunJian(Clone)/rankList/grid/");
                 Assert.Contains(rival + "/myRank/rank  label \"Rank 50\"", screen);
                 string worth = Label(screen, rival + "/worth");
 
@@ -92,7 +73,7 @@ namespace QuadeNo.Tests
 
                 Click("015LunJian(Clone)/reward");
                 screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"10\"") && s.Contains("Exp Pill"));
-                string pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
+                string pill = RowOf(screen, "  label \"[000000]Exp Pill\"", "015LunJian_LinJiang(Clone)/reward/grid/");
                 Assert.Contains(pill + "/exchange  button", screen);
                 Assert.DoesNotContain(pill + "/exchange  button (disabled)", screen);
                 Click(pill + "/exchange");
@@ -108,7 +89,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => !s.Contains("015LunJian_LinJiang(Clone)"));
                 Click("015LunJian(Clone)/reward");
                 screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
-                pill = Row(screen, "015LunJian_LinJiang(Clone)/reward/grid", "[000000]Exp Pill");
+                pill = RowOf(screen, "  label \"[000000]Exp Pill\"", "015LunJian_LinJiang(Clone)/reward/grid/");
                 Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
             }
         }
@@ -125,7 +106,7 @@ namespace QuadeNo.Tests
             {
                 Click("lineDown/bagBtn");
                 string screen = RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
-                string pill = Row(screen, "001BeiBao(Clone)/items/grid", "[000000]Exp Pill[-]");
+                string pill = RowOf(screen, "  label \"[000000]Exp Pill[-]\"", "001BeiBao(Clone)/items/grid/");
                 Assert.Contains(pill + "/num  label \"10\"", screen);
                 Assert.Contains(pill + "/use/btnName  label \"Exchange\"", screen);
                 Click(pill + "/use");
@@ -280,7 +261,7 @@ namespace QuadeNo.Tests
                 Assert.Equal("VIP 0: servants 0/1, taken today 0/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
                 Click(Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn(?=  button)").Value);
                 screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_FreeList\(Clone\)/list/grid/\S+/name  label ""Rival A"""));
-                Click(Row(screen, "071NuLi_FreeList(Clone)/list/grid", "Rival A") + "/getBtn");
+                Click(RowOf(screen, "  label \"Rival A\"", "071NuLi_FreeList(Clone)/list/grid/") + "/getBtn");
                 RunUntil(s => s.Contains("071NuLi_CaiQuan(Clone)/item1  button"));
                 Click("071NuLi_CaiQuan(Clone)/item1");
                 // The result taps away once its badge has shown.
@@ -295,7 +276,7 @@ namespace QuadeNo.Tests
                 Assert.Equal("VIP 0: servants 1/1, taken today 1/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
 
                 uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
-                string worker = Row(screen, "071NuLi_MineList(Clone)/list/grid", "Rival A");
+                string worker = RowOf(screen, "  label \"Rival A\"", "071NuLi_MineList(Clone)/list/grid/");
                 Click(worker + "/flogBtn");
                 screen = RunUntil(s => s.Contains("071NuLi_bianchi_ani02(Clone)/desc") && s.Contains(worker + "/flogBtn  button (disabled)"));
                 Assert.Equal("Success", Label(screen, "071NuLi_bianchi_ani02(Clone)/title"));

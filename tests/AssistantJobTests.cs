@@ -18,15 +18,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>Taps the object, a few frames after it shows (a panel wires its buttons when it
-        /// starts).</summary>
-        static void Click(string path)
-        {
-            StandInHost.Wait(0.2f);
-            string result = StandInHost.Command("click " + path);
-            Assert.True(result == string.Empty, result);
-        }
-
         static void CloseRewards()
         {
             Click("060HuoDeDaoJu(Clone)/closeBtn");
@@ -69,13 +60,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("003ZhanDou(Clone)"));
                 // The story lines are tapped away as they come, until the result shows; its exit
                 // leads back to the stage list.
-                RunUntil(s =>
-                {
-                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
-                    if (talk != null)
-                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
-                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
-                });
+                PlayFight("exit");
                 Click("024ZhanDouShengLi(Clone)/bg/exit");
                 screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 2\"") && !s.Contains("003ZhanDou(Clone)"));
                 row = RowOf(screen, "/name  label \"Bandit Camp 1\"");
@@ -312,13 +297,7 @@ namespace QuadeNo.Tests
                 }
                 RunUntil(s => s.Contains(Hand) && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
-                RunUntil(s =>
-                {
-                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
-                    if (talk != null)
-                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
-                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
-                });
+                PlayFight("exit");
                 Click("024ZhanDouShengLi(Clone)/bg/exit");
                 RunUntil(s => s.Contains("talk  label \"Well fought!\""));
                 for (int i = 0; i < 3; i++)
@@ -328,13 +307,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains(Hand) && !s.Contains("064YinDao"));
                 Click("37Help(Clone)/btn");
                 RunUntil(s => !HelpManager.Instance().IsInHelp());
-                RunUntil(s =>
-                {
-                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
-                    if (talk != null)
-                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
-                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
-                });
+                PlayFight("exit");
                 Click("024ZhanDouShengLi(Clone)/bg/exit");
                 Click("06Map(Clone)/closeBtn");
 

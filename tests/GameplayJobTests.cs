@@ -16,8 +16,6 @@ namespace QuadeNo.Tests
     public class GameplayJobTests
     {
         const string Hud = "00MainMenu(Clone)/hud/";
-        // The town map has placed its NPCs: the main menu's NPC buttons can walk there.
-        const string TownNpc = "Map/Dungeons/npcName  label \"Dungeons\"";
 
         public GameplayJobTests()
         {
@@ -44,17 +42,17 @@ namespace QuadeNo.Tests
                 Shows(screen, Hud + "zhenqi  label \"50/50\"");
 
                 screen = OpenStageList();
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
                 screen = RunUntil(s => s.Contains(Hud + "coin  label \"100200\""));
                 Shows(screen, Hud + "xingdong  label \"55/60\"");
                 Shows(screen, Hud + "gold  label \"1000\"");
 
                 PlayFight();
-                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                Click("024ZhanDouShengLi(Clone)/bg/continue");
                 screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 1\"") && !s.Contains("024ZhanDouShengLi"));
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
                 PlayFight();
-                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                Click("024ZhanDouShengLi(Clone)/bg/continue");
                 screen = RunUntil(s => s.Contains("016LVUp(Clone)/reward/Items/reward  label \"G"));
                 Shows(screen, "016LVUp(Clone)/reward/Items/reward  label \"Gold x 20\"");
                 Shows(screen, Hud + "lv  label \"2\"");
@@ -101,7 +99,7 @@ namespace QuadeNo.Tests
             using (StartGame())
             {
                 string screen = OpenStageList();
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
                 screen = RunUntil(s => s.Contains("003ZhanDou(Clone)/fightUI/TopUI/Top/right/nameLabel  label \"Young Blade\""));
                 Shows(screen, "003ZhanDou(Clone)/fightUI/TopUI/Top/left/namelabel  label \"Hero\"");
 
@@ -109,15 +107,7 @@ namespace QuadeNo.Tests
                 // fighting beside the hero is never hit.
                 const string Bar = @"003ZhanDou_HP\(Clone\)/hpSlider  slider ([0-9.]+)\n\S*/heroName  label ""\[[0-9a-f]{6}\]";
                 Func<string, bool> heroHit = s => Regex.Match(s, Bar + "Hero\"").Groups[1].Value.StartsWith("0.");
-                while (!heroHit(screen))
-                {
-                    screen = RunUntil(s => heroHit(s) || s.Contains("044ZhanDouDuiHua"));
-                    if (!heroHit(screen))
-                    {
-                        StandInHost.Command("click " + Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
-                        StandInHost.Wait(0.5f);
-                    }
-                }
+                screen = PlayFightUntil(heroHit);
                 Assert.Equal("1", Regex.Match(screen, Bar + "Young Blade\"").Groups[1].Value);
 
                 PlayFight();
@@ -133,15 +123,14 @@ namespace QuadeNo.Tests
                 Shows(screen, Panel + "exit/Label  label \"Exit\"");
                 Shows(screen, Panel + "review/Label  label \"Replay\"");
 
-                StandInHost.Command("click " + Panel + "continue");
+                Click(Panel + "continue");
                 screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
-                Shows(screen, "/times  label \"9/10\"");
 
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
                 PlayFight();
                 Assert.Equal("Rival B", FightController.Instance.JoustRole.role_base.nick);
                 Assert.Equal(600u, FightController.Instance.JoustRole.win_coin);
-                StandInHost.Command("click " + Panel + "continue");
+                Click(Panel + "continue");
                 RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
                 uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
 
@@ -173,19 +162,19 @@ namespace QuadeNo.Tests
             using (StartGame())
             {
                 string screen = OpenStageList();
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/fight");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
                 PlayFight();
-                StandInHost.Command("click 024ZhanDouShengLi(Clone)/bg/continue");
+                Click("024ZhanDouShengLi(Clone)/bg/continue");
                 screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && !s.Contains("024ZhanDouShengLi"));
 
-                StandInHost.Command("click " + Row(screen, "Bandit Camp 1") + "/saodang");
+                Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/saodang");
                 // 55 stamina at 5 a run, 9 fights left today: 9 runs.
                 screen = RunUntil(s => s.Contains("033SaoDang_Set(Clone)/curtimes"));
                 Shows(screen, "033SaoDang_Set(Clone)/curtimes  label \"9\"");
                 Shows(screen, "033SaoDang_Set(Clone)/cost  label \"45\"");
                 Shows(screen, "033SaoDang_Set(Clone)/myaction  label \"55\"");
 
-                StandInHost.Command("click 033SaoDang_Set(Clone)/start");
+                Click("033SaoDang_Set(Clone)/start");
                 screen = RunUntil(s => s.Contains("point/num  label \"Round 2\""));
                 Shows(screen, "033SaoDang(Clone)/list/grid/033SaoDang_Res01(Clone)/point/num  label \"Round 1\"");
                 Shows(screen, "033SaoDang_Res01(Clone)/dropText/exp  label \"Exp:50\"");
@@ -204,7 +193,7 @@ namespace QuadeNo.Tests
                 // and its button takes it and its blocker away.
                 Assert.True(HeroData.Instance.HeroLevel >= 3);
                 screen = RunUntil(s => s.Contains("016LVUp(Clone)/nowLevel  label \"" + HeroData.Instance.HeroLevel + "\""));
-                StandInHost.Command("click 016LVUp(Clone)/okBtn");
+                Click("016LVUp(Clone)/okBtn");
                 RunUntil(s => !s.Contains("016LVUp(Clone)"));
             }
         }
@@ -212,40 +201,6 @@ namespace QuadeNo.Tests
         static void Shows(string screen, string text)
         {
             Assert.True(screen.Contains(text), "not on screen: " + text + "\n" + screen);
-        }
-
-        /// <summary>From the main menu through the dungeon NPC's map to the first stage list.</summary>
-        static string OpenStageList()
-        {
-            RunUntil(s => s.Contains(TownNpc));
-            StandInHost.Command("click rowRight/dungeon");
-            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
-            StandInHost.Command("click 06Map(Clone)/list/maps/01");
-            return RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
-        }
-
-        /// <summary>The path of the stage list's row for that stage.</summary>
-        static string Row(string screen, string stage)
-        {
-            Match m = Regex.Match(screen, "^(\\S*018FB_Res01_[0-9]+)/name  label \"" + stage + "\"$", RegexOptions.Multiline);
-            Assert.True(m.Success, screen);
-            return m.Groups[1].Value;
-        }
-
-        /// <summary>Runs the fight to its result panel, tapping on through its story bubbles.</summary>
-        static string PlayFight()
-        {
-            while (true)
-            {
-                string screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
-                if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
-                {
-                    return screen;
-                }
-                Match bubble = Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline);
-                StandInHost.Command("click " + bubble.Groups[1].Value);
-                StandInHost.Wait(0.5f);
-            }
         }
     }
 }

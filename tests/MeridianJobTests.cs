@@ -17,15 +17,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>The game at its main menu, past the tutorial's first step (it closes the
-        /// panels open then).</summary>
-        static System.IDisposable StartAtMenu()
-        {
-            System.IDisposable game = StartGame();
-            StandInHost.Wait(1);
-            return game;
-        }
-
         /// <summary>Opens the detail of the named warrior (as its bag card shows it) on a tab.</summary>
         static void OpenWarriorTab(string name, string tab)
         {
@@ -45,7 +36,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void KarmaViewShowsWhichBondsTheFormationMeets()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 OpenWarriorTab("Young Blade", "relation");
                 string screen = RunUntil(s => s.Contains("005DiZi_YuanFen(Clone)/karmaDesc  label \"["));
@@ -66,7 +57,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void RefineTurnsTheCardsPickedForItsSlotsIntoSoulStones()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("rowRight/lianhuaBtn");
                 RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/refine"));
@@ -120,7 +111,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void TransferPassesTheSwallowedCardsExperience()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("label \"Expert advice\""));
@@ -172,7 +163,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void AcupointChangeIsSavedAndLevelledByFeeding()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 OpenWarriorTab("Young Blade", "jingmai");
                 string screen = RunUntil(s => s.Contains("005DiZi_JinMai(Clone)/reached/now/name  label \"["));

@@ -234,10 +234,12 @@ namespace QuadeNo.Tests
                 && Regex.IsMatch(screen, "01LoginNew\\(Clone\\)/startBtn  button$", RegexOptions.Multiline);
         }
 
-        /// <summary>The path of the row (a list entry) whose widget shows this line.</summary>
-        public static string RowOf(string screen, string widgetAndText)
+        /// <summary>The path of the row (a list entry) whose widget shows this line; with under, the
+        /// first such row whose path holds under (the list, or the name its pooled rows share).</summary>
+        public static string RowOf(string screen, string widgetAndText, string under = "")
         {
-            string line = System.Linq.Enumerable.First(screen.Split('\n'), l => l.Contains(widgetAndText));
+            string line = System.Linq.Enumerable.FirstOrDefault(screen.Split('\n'), l => l.Contains(widgetAndText) && l.Substring(0, Math.Max(0, l.IndexOf("  "))).Contains(under));
+            Assert.True(line != null, widgetAndText + " not listed:\n" + screen);
             string path = line.Substring(0, line.IndexOf("  "));
             return path.Substring(0, path.LastIndexOf('/'));
         }
@@ -266,13 +268,61 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>A tap, on the next frame: what the last frame made has run its Start then (a
-        /// panel binds its buttons there), as a player only taps what a drawn frame shows.</summary>
-        public static string Click(string path)
+        /// panel binds its buttons there), as a player only taps what a drawn frame shows. The
+        /// object is there, active and on screen.</summary>
+        public static void Click(string path)
         {
             StandInHost.Frame();
-            string result = StandInHost.Command("click " + path);
-            Assert.DoesNotContain("no object", result);
-            return result;
+            Assert.Equal(string.Empty, StandInHost.Command("click " + path));
+        }
+
+        /// <summary>From the main menu through the dungeon NPC's map to the first stage list.</summary>
+        public static string OpenStageList()
+        {
+            // The town map has placed its NPCs: the menu's NPC buttons can walk there.
+            RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
+            Click("rowRight/dungeon");
+            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+            Click("06Map(Clone)/list/maps/01");
+            return RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
+        }
+
+        /// <summary>Runs the fight on to its result panel, tapping its story bubbles away as they
+        /// come; returns the screen that shows the panel's button.</summary>
+        public static string PlayFight(string button = "continue")
+        {
+            return PlayFightUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/" + button + "  button"));
+        }
+
+        /// <summary>Runs the fight, tapping its story bubbles away as they come, until the
+        /// condition holds for the screen; returns that screen.</summary>
+        public static string PlayFightUntil(Func<string, bool> done)
+        {
+            return RunUntil(s =>
+            {
+                if (done(s))
+                    return true;
+                Match bubble = Regex.Match(s, @"^(\S*044ZhanDouDuiHuaKuang0[12]\(Clone\))  button", RegexOptions.Multiline);
+                if (bubble.Success)
+                    StandInHost.Command("click " + bubble.Groups[1].Value);
+                return false;
+            });
+        }
+
+        /// <summary>
+        /// From the main menu through the dungeon map, the first stage is fought and won; the
+        /// result, the stage list and the map are closed again.
+        /// </summary>
+        public static void WinTheFirstStage()
+        {
+            string screen = OpenStageList();
+            string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
+            Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
+            PlayFight();
+            Click("024ZhanDouShengLi(Clone)/bg/continue");
+            RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
+            Click(list + "/closeBtn");
+            Click("06Map(Clone)/closeBtn");
         }
 
         /// <summary>
@@ -286,12 +336,24 @@ namespace QuadeNo.Tests
             int httpPort = FreePort();
             GameServerStandIn.GameServer server = Server();
             server.Start(httpPort, FreePort());
+            Enter(httpPort);
+            return new RunningGame(server, httpPort);
+        }
+
+        /// <summary>
+        /// A new run of the Player against the server at this port: from the logo, signs in on the
+        /// login screen and runs until the main menu shows.
+        /// </summary>
+        public static void Enter(int httpPort)
+        {
+            // The other players' info is cached for the process, with its requests in flight: a
+            // new run of the client starts without it.
+            typeof(LocalCacheInfoController).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
             Application.LoadLevel(Consts.SCENE_LOADTEXT);
             RunUntil(LoginShown);
-            StandInHost.Command("click startBtn");
+            Click("startBtn");
             RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
-            return new RunningGame(server);
         }
 
         /// <summary>The server stand-in with what the built game carries beside its code (the test
@@ -305,8 +367,9 @@ namespace QuadeNo.Tests
         public class RunningGame : IDisposable
         {
             readonly GameServerStandIn.GameServer server;
-            public RunningGame(GameServerStandIn.GameServer server) { this.server = server; }
+            public RunningGame(GameServerStandIn.GameServer server, int httpPort) { this.server = server; HttpPort = httpPort; }
             public GameServerStandIn.GameServer Server { get { return server; } }
+            public int HttpPort { get; private set; }
             public void Dispose()
             {
                 CSocket.Instance.Close(true);
