@@ -20,46 +20,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>
-        /// The game at the main menu, once the tutorial's opening step (which closes every panel
-        /// when it starts) has come up.
-        /// </summary>
-        static System.IDisposable StartAtMainMenu()
-        {
-            System.IDisposable game = StartGame();
-            StandInHost.Wait(2);
-            return game;
-        }
-
-        /// <summary>
-        /// From the main menu through the dungeon map, the first stage is fought and won (its
-        /// story bubbles tapped on); the result, the stage list and the map are closed again.
-        /// </summary>
-        static void WinTheFirstStage()
-        {
-            RunUntil(s => s.Contains("Map/Dungeons/npcName") && !s.Contains("011QiYu(Clone)"));
-            Click("rowRight/dungeon");
-            RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
-            Click("06Map(Clone)/list/maps/01");
-            string screen = RunUntil(s => s.Contains("/title  label \"Bamboo Forest\"") && s.Contains("/name  label \"Bandit Camp 1\""));
-            string list = Find(screen, @"\S*/018FB_[0-9]+", "/title");
-            Click(RowOf(screen, "/name  label \"Bandit Camp 1\"") + "/fight");
-            while (true)
-            {
-                screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/continue") || s.Contains("044ZhanDouDuiHua"));
-                if (screen.Contains("024ZhanDouShengLi(Clone)/bg/continue"))
-                {
-                    break;
-                }
-                Click(Regex.Match(screen, "^(\\S*044ZhanDouDuiHuaKuang0[12]\\(Clone\\))  ", RegexOptions.Multiline).Groups[1].Value);
-                StandInHost.Wait(0.5f);
-            }
-            Click("024ZhanDouShengLi(Clone)/bg/continue");
-            RunUntil(s => s.Contains(list + "/closeBtn") && !s.Contains("024ZhanDouShengLi"));
-            Click(list + "/closeBtn");
-            Click("06Map(Clone)/closeBtn");
-        }
-
         /// <summary>The path of the hub's list row whose name is this text.</summary>
         static string HubRow(string screen, string name)
         {
@@ -103,9 +63,12 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J23: the advice due now is claimed at the normal rate: the hero gets 100 exp per level
         /// and advice type (enough for level 2), the notice says so and the advice leaves the hub.
+        /// The role then meets an expert in the next dungeon win (the popup that announces it
+        /// waits for the end of the tutorial): the hub then holds the new advice, worth 100 exp per
+        /// level (now 2), counting down its hour.
         /// </summary>
         [Fact]
-        public void ExpertAdviceClaimGivesItsExp()
+        public void ExpertAdviceClaimGivesItsExpAndTheNextWinMeetsAnother()
         {
             using (StartAtMainMenu())
             {
@@ -115,29 +78,10 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("btnTrans/normalBtn  button"));
                 Click("btnTrans/normalBtn");
                 RunUntil(s => s.Contains("rewardGO(Clone)") && s.Contains("label \"Exp +100\""));
-                screen = RunUntil(s => s.Contains("016LVUp(Clone)/nowLevel  label \"2\""));
+                screen = RunUntil(s => s.Contains("016LVUp(Clone)/nowLevel  label \"2\"") && s.Contains("016LVUp(Clone)/okBtn"));
                 Assert.DoesNotContain("label \"Expert advice\"", screen);
                 Assert.DoesNotContain("011QiYu_03GaoRenZhiDian(Clone)", screen);
                 Assert.Equal(2u, HeroData.Instance.HeroLevel);
-            }
-        }
-
-        /// <summary>
-        /// J23: with its advice claimed, the role meets an expert in the next dungeon win (the
-        /// popup that announces it waits for the end of the tutorial): the hub then holds the new
-        /// advice, worth 100 exp per level (now 2), counting down its hour.
-        /// </summary>
-        [Fact]
-        public void AnExpertMetInADungeonWinJoinsTheHub()
-        {
-            using (StartAtMainMenu())
-            {
-                Click("rowRight/qiyu");
-                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
-                Click(HubRow(screen, "Expert advice") + "/btn");
-                RunUntil(s => s.Contains("btnTrans/normalBtn  button"));
-                Click("btnTrans/normalBtn");
-                RunUntil(s => s.Contains("016LVUp(Clone)/okBtn"));
                 Click("016LVUp(Clone)/okBtn");
                 Click("011QiYu(Clone)/closeBtn");
 
@@ -158,10 +102,13 @@ namespace QuadeNo.Tests
         /// round (three stars times factor 1), which leads to the buff spot, whose three buffs of
         /// fight_buff.txt cost 3, 6 and 9 stars; the first is bought, and at the next monster spot
         /// the hardest difficulty is lost: the run ends with two runs left, and the page tells the
-        /// floor it ended on.
+        /// floor it ended on. A new run (the ladder's reset) offers the sweep below yesterday's
+        /// best spot (the whole ladder, 5, for a new role). It takes the spots in turn, 3 stars a
+        /// monster; at the buff spot it waits for a buff to be bought (3 stars), then goes on to
+        /// the chest and the last monster and is done at spot 6, where it is no longer offered.
         /// </summary>
         [Fact]
-        public void BloodFightLadderOffersBuffsAndALossEndsTheRun()
+        public void BloodFightLadderOffersBuffsALossEndsTheRunAndTheNextIsSwept()
         {
             using (StartAtMainMenu())
             {
@@ -200,6 +147,25 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => !s.Contains("024ZhanDouShengLi(Clone)") && s.Contains("011QiYu_06XueZhan(Clone)/fail  label"));
                 Assert.DoesNotContain(Ladder, screen);
                 Assert.Equal("Failed on floor 2.", Label(screen, "011QiYu_06XueZhan(Clone)/fail"));
+
+                // A new run from the first spot, swept up to yesterday's best.
+                Click("011QiYu_06XueZhan(Clone)/rush");
+                RunUntil(s => s.Contains(Ladder + "reset  button"));
+                Click(Ladder + "reset");
+                RunUntil(s => s.Contains(Ladder + "spot  label \"1\"") && s.Contains(Ladder + "saodang  button"));
+                Click(Ladder + "saodang");
+                RunUntil(s => s.Contains(Ladder + "buffs/buff1  button"));
+                Click(Ladder + "buffs/buff1");
+                const string Sweep = "011QiYu_06XueZhanSaoDang(Clone)/";
+                screen = RunUntil(s => s.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/text  label \"Done\""));
+                MatchCollection rows = Regex.Matches(screen, @"033SaoDang_Res\(Clone\)/point/num  label ""([^""]*)""");
+                Assert.Equal(new[] { "Points +1", "Points +2", "Chest", "Points +3" }, rows.Cast<Match>().Select(m => m.Groups[1].Value));
+                Assert.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/buff/cost  label \"3\"", screen);
+
+                Click(Sweep + "start");
+                screen = RunUntil(s => !s.Contains(Sweep) && s.Contains(Ladder + "spot  label \"6\""));
+                Assert.Equal("6", Label(screen, Ladder + "stars"));
+                Assert.DoesNotContain(Ladder + "saodang", screen);
             }
         }
 
@@ -305,40 +271,6 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains(Boss + "attckBtn  button"));
                 Assert.DoesNotContain(Boss + "reviveBtn", screen);
                 Assert.Equal(gold - cost, HeroData.Instance.GetRoleGold());
-            }
-        }
-
-        /// <summary>
-        /// J25, the sweep: the ladder offers it below yesterday's best spot (the whole ladder, 5,
-        /// for a new role). It takes the spots in turn, 3 stars a monster; at the buff spot it
-        /// waits for a buff to be bought (3 stars), then goes on to the chest and the last monster
-        /// and is done at spot 6, where it is no longer offered.
-        /// </summary>
-        [Fact]
-        public void BloodFightSweepGoesUpToYesterdaysBestSpot()
-        {
-            using (StartAtMainMenu())
-            {
-                Click("rowRight/qiyu");
-                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
-                Click(HubRow(screen, "Blood fight") + "/btn");
-                RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
-                Click("011QiYu_06XueZhan(Clone)/rush");
-                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
-                RunUntil(s => s.Contains(Ladder + "spot  label \"1\"") && s.Contains(Ladder + "saodang  button"));
-                Click(Ladder + "saodang");
-                RunUntil(s => s.Contains(Ladder + "buffs/buff1  button"));
-                Click(Ladder + "buffs/buff1");
-                const string Sweep = "011QiYu_06XueZhanSaoDang(Clone)/";
-                screen = RunUntil(s => s.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/text  label \"Done\""));
-                MatchCollection rows = Regex.Matches(screen, @"033SaoDang_Res\(Clone\)/point/num  label ""([^""]*)""");
-                Assert.Equal(new[] { "Points +1", "Points +2", "Chest", "Points +3" }, rows.Cast<Match>().Select(m => m.Groups[1].Value));
-                Assert.Contains(Sweep + "list/grid/033SaoDang_Res(Clone)/buff/cost  label \"3\"", screen);
-
-                Click(Sweep + "start");
-                screen = RunUntil(s => !s.Contains(Sweep) && s.Contains(Ladder + "spot  label \"6\""));
-                Assert.Equal("6", Label(screen, Ladder + "stars"));
-                Assert.DoesNotContain(Ladder + "saodang", screen);
             }
         }
 

@@ -193,13 +193,14 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J17: the formation shows the fighters and refuses a third at level 1; a book raised by
+        /// J17: the formation shows the fighters and refuses a third at level 1; a fighter dragged
+        /// to an empty slot moves there, and the hero dropped on it swaps places. A book raised by
         /// swallowing the other is put to use, and the formation page shows it at the share of
         /// its strength the hero's level gives. The assist tab's slots ask the level's assist cap,
         /// none at level 1, so its picker stays shut.
         /// </summary>
         [Fact]
-        public void TheFormationShowsItsFightersAndUsesTheChosenBook()
+        public void TheFormationShowsItsFightersMovesThemAndUsesTheChosenBook()
         {
             using (StartInTown())
             {
@@ -212,6 +213,22 @@ namespace QuadeNo.Tests
                 Click("009ZhenFa_01BuZhen(Clone)/positions/pos3");
                 RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
                 Assert.DoesNotContain("001BeiBao(Clone)", StandInHost.Command("screen"));
+
+                // A fighter dragged onto an empty slot is moved there by the server, and the page
+                // shows the new order; the hero dropped on that fighter swaps places with it.
+                const string Page = "009ZhenFa_01BuZhen(Clone)/";
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
+                // The page previews the move at once; the server's answer then places the card.
+                screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\"")
+                    && HeroData.Instance.GetWarriorById(2001).pos == 3);
+                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
+                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
+
+                StandInHost.Frame();
+                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
+                RunUntil(s => HeroData.Instance.GetFormation().heroPos == 3 && HeroData.Instance.GetWarriorById(2001).pos == 1
+                    && s.Contains(Page + "warriors/warrior3/Name  label \"[054c88]Hero\"") && s.Contains(Page + "warriors/warrior1/Name  label \"[148805]Young Blade\""));
 
                 Click("009ZhenFa(Clone)/tabs/formBook");
                 screen = RunUntil(s => s.Contains("009ZhenFa_02ZhenFa(Clone)/props/00"));
@@ -249,33 +266,6 @@ namespace QuadeNo.Tests
                 Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
                 screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
                 Assert.DoesNotContain("001BeiBao(Clone)", screen);
-            }
-        }
-
-        /// <summary>
-        /// J17: a fighter dragged onto an empty slot is moved there by the server, and the
-        /// formation shows the new order; the hero dropped on that fighter swaps places with it.
-        /// </summary>
-        [Fact]
-        public void DraggingAFighterMovesItInTheFormation()
-        {
-            using (StartInTown())
-            {
-                const string Page = "009ZhenFa_01BuZhen(Clone)/";
-                Click("lineDown/formationBtn");
-                RunUntil(s => s.Contains(Page + "warriors/warrior2/Name  label \"[148805]Young Blade\""));
-                StandInHost.Frame();
-                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior2 " + Page + "positions/pos3"));
-                // The page previews the move at once; the server's answer then places the card.
-                string screen = RunUntil(s => s.Contains(Page + "warriors/warrior3/Name  label \"[148805]Young Blade\"")
-                    && HeroData.Instance.GetWarriorById(2001).pos == 3);
-                Assert.DoesNotContain(Page + "warriors/warrior2/Name", screen);
-                Assert.Equal("[054c88]Hero", Label(screen, Page + "warriors/warrior1/Name"));
-
-                StandInHost.Frame();
-                Assert.Equal(string.Empty, StandInHost.Command("drag " + Page + "warriors/warrior1 " + Page + "warriors/warrior3"));
-                RunUntil(s => HeroData.Instance.GetFormation().heroPos == 3 && HeroData.Instance.GetWarriorById(2001).pos == 1
-                    && s.Contains(Page + "warriors/warrior3/Name  label \"[054c88]Hero\"") && s.Contains(Page + "warriors/warrior1/Name  label \"[148805]Young Blade\""));
             }
         }
     }

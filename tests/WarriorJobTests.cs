@@ -20,24 +20,13 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// The game at its main menu, past the moment the tutorial starts: its first step closes
-        /// the panels open then, a few frames after the menu shows.
-        /// </summary>
-        static System.IDisposable StartAtMenu()
-        {
-            System.IDisposable game = StartGame();
-            StandInHost.Wait(1);
-            return game;
-        }
-
-        /// <summary>
         /// J04: thirty healer souls recruit the healer: the card shows the count against the cost,
         /// the recruit shows the new warrior, and the souls are spent.
         /// </summary>
         [Fact]
         public void SoulRecruitSpendsTheSoulsForTheWarrior()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("lineDown/bagBtn");
                 RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
@@ -66,7 +55,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void EquipStrengthenRaisesTheLevelForCoinsUpToTheHeroLevel()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("label \"Expert advice\""));
@@ -103,7 +92,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void EquipRebuildSwallowsTheChosenEquipment()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("lineDown/equipBtn");
                 string screen = RunUntil(s => s.Contains("label \"[000000]Iron Sword\""));
@@ -135,7 +124,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void SkillUpgradeSwallowsTheChosenSkill()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("lineDown/skillBtn");
                 string screen = RunUntil(s => s.Contains("label \"[000000]Light Step\""));
@@ -167,7 +156,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void HeroQualityUpgradeSpendsTheStonesShown()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 Click("lineDown/warriorBtn");
                 string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
@@ -205,11 +194,14 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J11: the hero's first star costs the five star stones and 1000 coins shown, and raises
         /// the base stats the page compares as it foretold; the stone count drops and the star shows.
+        /// A card: the healer's first star asks for four star pills and eight of its souls besides
+        /// 800 coins; just recruited with all its souls, it has none, nor pills, and the server
+        /// refuses as the red counts say, the first thing lacking being the souls.
         /// </summary>
         [Fact]
-        public void WarriorStarUpgradePaysTheCostShown()
+        public void StarUpgradePaysTheCostShownAndIsRefusedACardWithoutItsSouls()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 OpenHeroTab("shengxing");
                 string screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label"));
@@ -226,23 +218,14 @@ namespace QuadeNo.Tests
                 Assert.Contains("005DiZi(Clone)/stars/star0  sprite", screen);
                 Assert.Equal(1u, HeroData.Instance.GetHeroWarrior().warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(99000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
-            }
-        }
+                Click("005DiZi(Clone)/closeBtn");
+                Click("001BeiBao(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("005DiZi(Clone)") && !s.Contains("001BeiBao(Clone)"));
 
-        /// <summary>
-        /// J11, a card: the healer's first star asks for four star pills and eight of its souls
-        /// besides 800 coins; just recruited with all its souls, it has none, nor pills, and the
-        /// server refuses as the red counts say, the first thing lacking being the souls.
-        /// </summary>
-        [Fact]
-        public void CardStarUpgradeWithoutItsSoulsIsRefused()
-        {
-            using (StartAtMenu())
-            {
                 Click("lineDown/bagBtn");
                 RunUntil(s => s.Contains("label \"[000000]Exp Pill[-]\""));
                 Click("001BeiBao(Clone)/tabs/tab1");
-                string screen = RunUntil(s => s.Contains("label \"[054c88]Healer Soul\""));
+                screen = RunUntil(s => s.Contains("label \"[054c88]Healer Soul\""));
                 Click(BagCard(screen, "name  label \"[054c88]Healer Soul\"") + "/btn");
                 RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"["));
                 Click("030DiZiZhanShi(Clone)/closeBtn");
@@ -262,7 +245,7 @@ namespace QuadeNo.Tests
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
                 RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not enough Healer Soul.\""));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
-                Assert.Equal(100000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+                Assert.Equal(99000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
             }
         }
 
@@ -273,7 +256,7 @@ namespace QuadeNo.Tests
         [Fact]
         public void WarriorDevelopShowsTheTryAndKeepsItOnlyWhenAccepted()
         {
-            using (StartAtMenu())
+            using (StartAtMainMenu())
             {
                 OpenHeroTab("peiyang");
                 string screen = RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/props/prop3/old"));
