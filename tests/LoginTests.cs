@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
-using System.Threading;
 using GameServerStandIn;
 using UnityEngine;
 using Xunit;
@@ -20,17 +18,17 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// The login scene against the server stand-in: the HTTP steps, the login screen, then
-        /// sign-in, connect, login and the role list, ending in the game scene with its one role.
+        /// The start flow against the server stand-in, through the Player's scenes: the logo, then
+        /// the login scene's HTTP steps end on the login screen with the server of the list, which
+        /// the server list offers; start signs in, connects, logs in and takes the one role on the
+        /// role list into the game scene. Each step leaves what the next reads.
         /// </summary>
         [Fact]
         public void LoginStepsRunInOrderAndStoreTheRoleList()
         {
-            string root = RepoRoot();
             int httpPort = FreePort();
-            int tcpPort = FreePort();
             GameServer server = Server();
-            server.Start(httpPort, tcpPort);
+            server.Start(httpPort, FreePort());
 
             TextWriter console = Console.Out;
             LogLines log = new LogLines(console);
@@ -41,23 +39,29 @@ namespace QuadeNo.Tests
                 INetManager.m_ReConnectSessionId = string.Empty;
                 StoredData.Instance().RoleList = null;
 
-                Consts.ServerListUrl = "http://127.0.0.1:" + httpPort + "/api.php?";
-                Consts.ListOfServerList = "http://127.0.0.1:" + httpPort + "/list.txt";
-
-                StandInHost.RegisterScene(Consts.SCENE_LOGIN, BuildLoginScene);
-                StandInHost.RegisterScene(Consts.SCENE_ROLE, () => { });
+                Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
+                // The game scene is the main menu's job (J01): here it is only reached.
                 bool gameLoaded = false;
                 StandInHost.RegisterScene(Consts.SCENE_GAME, () => gameLoaded = true);
-                Application.LoadLevel(Consts.SCENE_LOGIN);
+                Application.LoadLevel(Consts.SCENE_LOADTEXT);
 
+                string screen = RunUntil(s => s.Contains("06Logo"));
+                Assert.Contains("/logo  sprite ", screen);
                 // The HTTP steps end on the login screen, showing the server from the list.
-                RunUntil(() => LoginShown(StandInHost.Command("screen")));
+                RunUntil(LoginShown);
                 Assert.Equal(1, ServerManager.Instance().ServerList.Count);
-                string serverName = (ServerManager.Instance().ServerList[0] as DistrictSetting).serverName;
-                Assert.Contains("serverName  label \"" + serverName + "\"", StandInHost.Command("screen"));
+                DistrictSetting setting = ServerManager.Instance().ServerList[0] as DistrictSetting;
+                Assert.Contains("serverName  label \"" + setting.serverName + "\"", StandInHost.Command("screen"));
 
-                StandInHost.Command("click startBtn");
-                RunUntil(() => gameLoaded);
+                // The server list holds it; choosing it closes the list.
+                Click("serverBtn");
+                screen = RunUntil(s => s.Contains("/server" + setting.index + "/"));
+                Assert.Contains("label \"" + setting.serverName + "\"", screen);
+                Click("server" + setting.index);
+                RunUntil(s => !s.Contains("/server" + setting.index + "/"));
+
+                Click("startBtn");
+                RunUntil(s => gameLoaded);
 
                 Assert.Equal(new string[]
                 {
@@ -66,53 +70,22 @@ namespace QuadeNo.Tests
                     "State_Notice", "State_SignIn", "State_Connect", "State_Login",
                 }, log.States.ToArray());
 
-                // What each step left behind.
+                // What each step left behind: the server's client config, its formula script, the
+                // channel's sign-in, the server's session and its one role (the stand-in's 10001).
                 Assert.Equal(ServerManager.Instance().NowServerInfo.clientConfigUrl, StoredData.Instance().GetValueByKey(Consts.Store_ClientConfigUrl));
                 Assert.Equal(30f, LuaScriptWrapper.Instance.CalcWithFormula("equip.max_level", new Dictionary<string, float> { { "quality", 3 } })["max_level"]);
                 Assert.Equal("" + (uint)data.EPlatformType.PT_UC, StoredData.Instance().GetValueByKey(Consts.Store_PlatformType));
                 Assert.Equal(NativeInterface.GetDeviceUDID_Wrapper(), StoredData.Instance().GetValueByKey(Consts.Store_UC_Uin));
-                Assert.False(string.IsNullOrEmpty(INetManager.m_ReConnectSessionId));
+                Assert.Equal("1", INetManager.m_ReConnectSessionId);
                 Assert.Single(StoredData.Instance().RoleList);
-                Assert.NotEqual(0u, StoredData.Instance().RoleList[0].role_id);
+                Assert.Equal(10001u, StoredData.Instance().RoleList[0].role_id);
+                Assert.Equal("Hero", StoredData.Instance().RoleList[0].nick);
             }
             finally
             {
                 Console.SetOut(console);
                 CSocket.Instance.Close(true);
                 server.Stop();
-            }
-        }
-
-        /// <summary>
-        /// The login scene's root objects: the UI root with its camera and two anchors, the login
-        /// net manager and the scene controller.
-        /// </summary>
-        static void BuildLoginScene()
-        {
-            GameObject uiRoot = new GameObject("LoginScene");
-            uiRoot.AddComponent<UIRoot>();
-            GameObject camera = new GameObject("Camera");
-            camera.transform.parent = uiRoot.transform;
-            camera.AddComponent<Camera>();
-            camera.AddComponent<UICamera>();
-            foreach (string anchor in new string[] { "01UI", "02Pop" })
-            {
-                GameObject go = new GameObject(anchor);
-                go.transform.parent = camera.transform;
-                go.AddComponent<UIPanel>();
-            }
-            uiRoot.AddComponent<LSNetManager>();
-            uiRoot.AddComponent<LoginSceneController>();
-        }
-
-        static void RunUntil(Func<bool> done)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(60), "timed out; dialogs: " + StandInHost.Command("screen"));
-                StandInHost.Frame();
-                Thread.Sleep(5);
             }
         }
 

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 using static QuadeNo.Tests.TestSetup;
@@ -15,15 +14,6 @@ namespace QuadeNo.Tests
         public RewardJobTests()
         {
             UseShippedFiles();
-        }
-
-        /// <summary>Taps the object, a few frames after it shows (a panel wires its buttons when it
-        /// starts).</summary>
-        static void Click(string path)
-        {
-            StandInHost.Wait(0.2f);
-            string result = StandInHost.Command("click " + path);
-            Assert.True(result == string.Empty, result);
         }
 
         /// <summary>
@@ -43,10 +33,15 @@ namespace QuadeNo.Tests
                 string row = RowOf(screen, "/roleName  label \"Rival B\"");
                 Assert.Contains(row + "/name  label \"[054c88]Spearman\"", screen);
                 Assert.Contains(row + "/level  label \"Lv.6\"", screen);
-                Assert.Contains(row + "/price  label \"538\"", screen);
+                string price = Label(screen, row + "/price");
                 Assert.Contains(RowOf(screen, "/roleName  label \"Rival A\"") + "/level  label \"Lv.3\"", screen);
 
                 Click(row + "/btn");
+                // The worth shown is formula.lua's warrior_props.social_status over the card's stats.
+                data.PBRelyOnCard lent = CompanionController.Instance.lastSelectedRoc;
+                data.PBBaseWarrior stats = new data.PBBaseWarrior { template_id = lent.card.template_id };
+                stats.int_props.AddRange(lent.card.int_props);
+                Assert.Equal(LuaCalcValue.CalcWarriorPrice(Warrior.CreateWarriorFromPBWarrior(stats, false)).ToString(), price);
                 screen = RunUntil(s => s.Contains("BuZhen(Clone)/warriors/warrior3/Icon  sprite Texture02/02Itemsitem2003"));
                 Assert.Contains("BuZhen(Clone)/warriors/warrior1/Icon  sprite Texture02/02Itemsitem1001", screen);
                 Assert.Contains("BuZhen(Clone)/warriors/warrior2/Icon  sprite Texture02/02Itemsitem2001", screen);
@@ -56,13 +51,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("003ZhanDou_DaXiaXiangZhu(Clone)/card  sprite"));
                 screen = RunUntil(s => s.Contains("003ZhanDou_HP(Clone)/heroName  label \"[054c88]Spearman\""));
                 Assert.DoesNotContain("058DaXiaXiangZhu", screen);
-                RunUntil(s =>
-                {
-                    string talk = s.Split('\n').FirstOrDefault(l => l.Contains("ZhanDouDuiHuaKuang") && l.Contains("  button"));
-                    if (talk != null)
-                        StandInHost.Command("click " + talk.Substring(0, talk.IndexOf("  ")));
-                    return s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button");
-                });
+                PlayFight("exit");
                 Assert.Contains("024ZhanDouShengLi(Clone)/bg/win/stars", StandInHost.Command("screen"));
             }
         }

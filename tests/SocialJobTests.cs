@@ -18,34 +18,6 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        /// <summary>
-        /// The game at the main menu once the new role's first tutorial step is up: the step
-        /// begins by closing every open panel, so a job starts after it.
-        /// </summary>
-        static System.IDisposable StartAtMainMenu()
-        {
-            ForgetOtherPlayers();
-            return TestSetup.StartAtMainMenu();
-        }
-
-        /// <summary>
-        /// The other players' info is cached for the process, with its requests in flight: a new
-        /// run of the client starts without it.
-        /// </summary>
-        static void ForgetOtherPlayers()
-        {
-            typeof(LocalCacheInfoController).GetField("instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
-        }
-
-        static string Click(string path)
-        {
-            // A view shown this frame has its handlers once it has started.
-            StandInHost.Frame();
-            string result = StandInHost.Command("click " + path);
-            Assert.True(result == string.Empty, result);
-            return result;
-        }
-
         static string Gold()
         {
             return "hud/gold  label \"" + HeroData.Instance.GetRoleGold() + "\"";
@@ -147,14 +119,6 @@ namespace QuadeNo.Tests
                 Assert.Matches("^Hero won the (Grand|First|Second|Third|Small) prize: ", Label(screen, "056DuBo(Clone)/msg/Msg"));
             }
         }
-        /// <summary>The path of the list row (a pooled view named by its prefab) with this line.</summary>
-        static string Row(string screen, string view, string line)
-        {
-            Match row = Regex.Match(screen, @"(" + Regex.Escape(view) + @"_\d+)/" + Regex.Escape(line));
-            Assert.True(row.Success, line + " not listed:\n" + screen);
-            return row.Groups[1].Value;
-        }
-
         /// <summary>
         /// J43: the mail list shows the waiting gift with its reward; claiming it puts the item in
         /// the bag and shows it, and the mail leaves the main menu and, the last one, closes.
@@ -168,7 +132,7 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("dynamic/mail/Nom/Nom  label \"1\""));
                 Click("dynamic/mail");
                 string screen = RunUntil(s => s.Contains("/reward  label \"Reward: Treasure Box\u00d71\""));
-                string row = Row(screen, "037YouJian_Res", "explain  label \"Welcome\"");
+                string row = RowOf(screen, "/explain  label \"Welcome\"", "037YouJian_Res");
                 Click(row + "/getBtn");
                 // The last mail claimed: its reward shows and the empty mail panel closes.
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward") && !s.Contains("037YouJian(Clone)") && !s.Contains("dynamic/mail  button"));
@@ -193,7 +157,7 @@ namespace QuadeNo.Tests
                 Assert.Contains("/worth  label \"498\"", screen);
                 Click("041HaoYou(Clone)/tabs/enemy");
                 screen = RunUntil(s => s.Contains("/name  label \"Rival B\""));
-                string row = Row(screen, "041HaoYou_EnemyRes", "name  label \"Rival B\"");
+                string row = RowOf(screen, "/name  label \"Rival B\"", "041HaoYou_EnemyRes");
                 Assert.Contains(row + "/lock  button", screen);
                 Assert.DoesNotContain(row + "/delete", screen);
 
@@ -202,7 +166,7 @@ namespace QuadeNo.Tests
                 Assert.DoesNotContain("/lock  button", screen);
                 Assert.True(HeroData.Instance.GetEnemy(20002).locked);
 
-                row = Row(screen, "041HaoYou_EnemyRes", "name  label \"Rival B\"");
+                row = RowOf(screen, "/name  label \"Rival B\"", "041HaoYou_EnemyRes");
                 Click(row + "/delete");
                 RunUntil(s => !s.Contains("label \"Rival B\""));
                 Assert.Null(HeroData.Instance.GetEnemy(20002));
@@ -274,19 +238,15 @@ namespace QuadeNo.Tests
             {
                 Click("lineTop/gonggao");
                 string screen = RunUntil(s => s.Contains("/btnAnchor/btn  button"));
-                Click(Row(screen, "065GengLuGongGao_Res02", "btnAnchor/btn  button") + "/btnAnchor/btn");
+                Click(RowOf(screen, "/btnAnchor/btn  button", "065GengLuGongGao_Res02") + "/btn");
                 screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 2\"") && s.Contains("layout0/03Name  label \"Rival A\""));
-                string second = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"2\"");
-                Assert.Contains(second + "/layouts/layout0/03Name  label \"Hero\"", screen);
-                string first = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"1\"");
-                Assert.Contains(first + "/layouts/layout0/03Name  label \"Rival C\"", screen);
+                Assert.Contains(RowOf(screen, "/layout0/03Name  label \"Hero\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"2\"", screen);
+                Assert.Contains(RowOf(screen, "/layout0/03Name  label \"Rival C\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"1\"", screen);
 
                 Click("077PaiHangBang(Clone)/tabs/level");
                 screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 4\"") && s.Contains("layout1/03Name  label \"Hero\""));
-                string last = Row(screen, "077PaiHangBang_Res", "layouts/layout1/02PaiMing/L01  label \"Rank 4\"");
-                Assert.Contains(last + "/layouts/layout1/03Name  label \"Hero\"", screen);
-                first = Row(screen, "077PaiHangBang_Res", "layouts/layout1/01PaiMing123/L02  label \"1\"");
-                Assert.Contains(first + "/layouts/layout1/03Name  label \"Rival C\"", screen);
+                Assert.Contains(RowOf(screen, "/layout1/03Name  label \"Hero\"", "077PaiHangBang_Res") + "/02PaiMing/L01  label \"Rank 4\"", screen);
+                Assert.Contains(RowOf(screen, "/layout1/03Name  label \"Rival C\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"1\"", screen);
             }
         }
         /// <summary>
@@ -389,10 +349,12 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J53: the settings keep the music switch; a friend's invite code is redeemed once for
-        /// its reward, after which the invite button is off.
+        /// its reward, after which the invite button is off. Logging out from the account tab
+        /// ends, through the channel's logout, at the login screen; the start button signs in
+        /// again and enters the game.
         /// </summary>
         [Fact]
-        public void SettingsKeepMusicAndRedeemAnInviteCodeOnce()
+        public void SettingsKeepMusicRedeemAnInviteCodeOnceAndLogOut()
         {
             using (StartAtMainMenu())
             {
@@ -425,22 +387,8 @@ namespace QuadeNo.Tests
                 RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)"));
                 Click("lineTop/system");
                 Click("010SheZhi(Clone)/tabs/account");
-                RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)"));
-            }
-        }
+                RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)") && s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));
 
-        /// <summary>
-        /// J53: logging out from the settings' account tab ends, through the channel's logout, at
-        /// the login screen; the start button signs in again and enters the game.
-        /// </summary>
-        [Fact]
-        public void LogOutReturnsToTheLoginScreenAndStartEntersAgain()
-        {
-            using (StartAtMainMenu())
-            {
-                Click("lineTop/system");
-                Click("010SheZhi(Clone)/tabs/account");
-                RunUntil(s => s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));
                 Click("010SheZhi(Clone)/account/logOutBtn");
                 string screen = RunUntil(LoginShown);
                 Assert.DoesNotContain("00MainMenu(Clone)", screen);
@@ -516,20 +464,10 @@ namespace QuadeNo.Tests
                 Click("008Modal(Clone)/rightBtn");
                 Click("38Feedback(Clone)/tabs/reply");
                 string screen = RunUntil(s => s.Contains("/content  label \"The map is too dark\""));
-                string row = Row(screen, "38Feedback_Res01", "content  label \"The map is too dark\"");
+                string row = RowOf(screen, "/content  label \"The map is too dark\"", "38Feedback_Res01");
                 Assert.Contains(row + "/gmReply/gmcontent  label \"Thanks for your feedback.\"", screen);
             }
         }
-        /// <summary>Signs in from the login screen against the server at this port and runs to the main menu.</summary>
-        static void Enter(int httpPort)
-        {
-            Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
-            Application.LoadLevel(Consts.SCENE_LOADTEXT);
-            RunUntil(LoginShown);
-            Click("startBtn");
-            RunUntil(s => MainMenu.Instance != null && s.Contains("hud/name  label \"" + HeroData.Instance.HeroName + "\""));
-        }
-
         /// <summary>
         /// J41: a role past level 1 (raised by an expert advice) gets the login raffle on its next
         /// entry; its one free flip shows and gives the card's prize, then the other cards are
@@ -538,14 +476,8 @@ namespace QuadeNo.Tests
         [Fact]
         public void LoginRaffleComesOnTheNextEntryAndFlipsOneCard()
         {
-            ForgetOtherPlayers();
-            int httpPort = FreePort();
-            GameServerStandIn.GameServer server = Server();
-            server.Start(httpPort, FreePort());
-            try
+            using (RunningGame game = (RunningGame)StartAtMainMenu())
             {
-                Enter(httpPort);
-                RunUntil(s => s.Contains("37Help(Clone)/064YinDao"));
                 Assert.DoesNotContain("027ChouJiang(Clone)", StandInHost.Command("screen"));
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("/btn/name  label \"Expert advice\""));
@@ -555,27 +487,23 @@ namespace QuadeNo.Tests
                 RunUntil(s => HeroData.Instance.HeroLevel == 2);
                 CSocket.Instance.Close(true);
 
-                uint[] prizes = { 5001, 5003, 6001, 5005 };
-                uint before = 0;
-                foreach (uint id in prizes) before += HeroData.Instance.GetItem(id);
-                Enter(httpPort);
+                Enter(game.HttpPort);
                 screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/rewards/5  button") && s.Contains("027ChouJiang(Clone)/times/0/make"));
                 Assert.DoesNotContain("027ChouJiang(Clone)/closeBtn", screen);
+                uint[] prizes = { 5001, 5003, 6001, 5005 };
+                uint[] held = System.Array.ConvertAll(prizes, id => HeroData.Instance.GetItem(id));
                 Click("027ChouJiang(Clone)/rewards/2");
                 screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/closeBtn  button"));
                 for (int i = 0; i < 6; i++)
                 {
                     Assert.Matches("027ChouJiang\\(Clone\\)/rewards/" + i + "/Child/Name  label \"\\[[0-9a-f]{6}\\]\\w", screen);
                 }
-                uint after = 0;
-                foreach (uint id in prizes) after += HeroData.Instance.GetItem(id);
-                Assert.True(after > before, before + " -> " + after);
+                // The flipped card's prize, by the name and the number it shows, is in the bag.
+                string name = Regex.Replace(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Name"), @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
+                int won = System.Array.FindIndex(prizes, id => ConfigInstance.Instance().GetItem(id).m_ItemName == name);
+                Assert.True(won >= 0, name);
+                Assert.Equal(held[won] + uint.Parse(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Num")), HeroData.Instance.GetItem(prizes[won]));
                 Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_LoginRaffleNums));
-            }
-            finally
-            {
-                CSocket.Instance.Close(true);
-                server.Stop();
             }
         }
     }
