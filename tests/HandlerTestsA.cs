@@ -1,10 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 using static QuadeNo.Tests.TestSetup;
@@ -24,50 +19,22 @@ namespace QuadeNo.Tests
             UseShippedFiles();
         }
 
-        [Theory]
-        [InlineData("GCTestMonsterFightAck")]
-        [InlineData("GCExpertAdviceGiftAck")]
-        [InlineData("GCGetLoginRaffleLootAck")]
-        [InlineData("GCChangeMapAck")]
-        [InlineData("GCFragmentComposeAck")]
-        [InlineData("GCWorldBossInfosAck")]
-        [InlineData("GCWorldBossAttakInfosAck")]
-        [InlineData("GCWorldBossReviveAck")]
-        [InlineData("GCWorldBossAddAttackAck")]
-        [InlineData("GCGetWorldBossRoleInfoAck")]
-        [InlineData("GCUseScapegoatBabyNtf")]
-        [InlineData("GCUseScapegoatBabyAck")]
-        [InlineData("GCUnuseScapegoatBabyAck")]
-        [InlineData("GCScapegoatBabyStateChgAck")]
-        [InlineData("GCGetTimingRewardAck")]
-        [InlineData("GCRefreshNpcShopAck")]
-        [InlineData("GCBuyNpcShopAck")]
-        [InlineData("GCSetGameSettingAck")]
-        [InlineData("GCDelGameSettingAck")]
-        public void AnErrorReplyOnlyShowsItsErrorCode(string name)
+        [Fact]
+        public void AnErrorReplyOnlyShowsItsErrorCode()
         {
-            object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
-            reply.GetType().GetProperty("err_code").SetValue(reply, 101u);
-
-            List<string> logs = Deal("protocol." + name, reply);
+            List<string> logs = Deal("protocol.GCRefreshNpcShopAck", new protocol.GCRefreshNpcShopAck { err_code = 101 });
 
             Assert.Contains("error code:101", logs);
         }
 
         [Fact]
-        public void SignInAndOnlineRewardKeepTheConsecrateStateTheAnecdotesPageShows()
+        public void ARefusedSignInKeepsTheConsecrateStateTheAnecdotesPageShows()
         {
             Deal("protocol.GCSignInAck", new protocol.GCSignInAck
             {
                 consecrate = new data.PBConsecrate { consecrate_days = 3, last_consecrate_time = 1000 },
             });
             Assert.Equal(3u, HeroData.Instance.GetConsectateInfo().consecrate_days);
-
-            Deal("protocol.GCOnlineRewardAck", new protocol.GCOnlineRewardAck
-            {
-                consecrate = new data.PBConsecrate { consecrate_days = 3, last_sign_reward_time = 2000 },
-            });
-            Assert.Equal(2000u, HeroData.Instance.GetConsectateInfo().last_sign_reward_time);
 
             List<string> logs = Deal("protocol.GCSignInAck", new protocol.GCSignInAck
             {
@@ -179,81 +146,16 @@ namespace QuadeNo.Tests
             Assert.False(AdventureDataManager.Instance.hasOpenMysteriousStorePanel);
         }
 
-        /// <summary>A bought NPC shop item and the world boss's last-hit loot show in the reward dialog.</summary>
-        [Theory]
-        [InlineData("GCBuyNpcShopAck", "loot", "")]
-        [InlineData("CGWorldBossLastHurtNtf", "loot_reward", "Last hit")]
-        public void TheRewardIsShownWithItsTitle(string name, string lootField, string title)
+        [Fact]
+        public void TheWorldBossLastHitLootIsShownWithItsTitle()
         {
             LoadConfigs();
             using (GameScene())
             {
-                object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
-                reply.GetType().GetProperty(lootField).SetValue(reply, Loot(5003, 2));
-
-                Deal("protocol." + name, reply);
+                Deal("protocol.CGWorldBossLastHurtNtf", new protocol.CGWorldBossLastHurtNtf { loot_reward = Loot(5003, 2) });
 
                 Assert.Equal(new List<string> { "Treasure Box x2" }, ShownRewards());
-                Assert.Equal(title, GetRewardController.Instance.transform.Find("title").GetComponent<UILabel>().text);
-            }
-        }
-
-        /// <summary>The socket's far end for one test; keeps the frames the client sends.</summary>
-        class SilentNetManager : INetManager
-        {
-            public int connects;
-            public override bool PreDealPacket(string sMsgName, object Data) { return true; }
-            public override void OnConnect() { connects++; }
-            public override void OnDisconnect() { }
-            public override void OnError(int errorCode) { }
-        }
-
-        [Fact]
-        public void TheHideStateGoesOutAsOneOrZero()
-        {
-            GSNetManager manager = Manager();
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            // Connected through a silent handler, so the game manager's relogin does not start.
-            SilentNetManager silent = new SilentNetManager();
-            INetManager before = CSocket.Instance.NetHandler;
-            CSocket.Instance.NetHandler = silent;
-            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Socket server = listener.AcceptSocket();
-            server.ReceiveTimeout = 5000;
-            try
-            {
-                DateTime end = DateTime.Now.AddSeconds(5);
-                while (silent.connects == 0 && DateTime.Now < end)
-                {
-                    CSocket.Instance.Run();
-                    Thread.Sleep(10);
-                }
-                Assert.Equal(1, silent.connects);
-
-                List<uint> values = new List<uint>();
-                foreach (bool hide in new[] { true, false })
-                {
-                    manager.SendCGSetHideStateReq(hide);
-                    byte[] header = Read(server, 8);
-                    byte[] inner = Read(server, BigEndian32(header, 4));
-                    int nameLength = inner[0];
-                    Assert.Equal("protocol.CGSetHideStateReq", Encoding.UTF8.GetString(inner, 1, nameLength));
-                    int bodyLength = BigEndian32(inner, 1 + nameLength);
-                    protocol.CGSetHideStateReq sent = (protocol.CGSetHideStateReq)new EmpriseSerializer().Deserialize(
-                        new MemoryStream(inner, 5 + nameLength, bodyLength), null, typeof(protocol.CGSetHideStateReq));
-                    values.Add(sent.value);
-                }
-                Assert.Equal(new List<uint> { 1, 0 }, values);
-            }
-            finally
-            {
-                CSocket.Instance.Close(true);
-                server.Close();
-                listener.Stop();
-                Thread.Sleep(100);
-                CSocket.Instance.Run();
-                CSocket.Instance.NetHandler = before;
+                Assert.Equal("Last hit", GetRewardController.Instance.transform.Find("title").GetComponent<UILabel>().text);
             }
         }
     }

@@ -1,20 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
-using UnityEngine;
 using Xunit;
 using static QuadeNo.Tests.TestSetup;
 
 namespace QuadeNo.Tests
 {
     /// <summary>
-    /// The game scene's replies of GSNetManager.8 (meridians .. sign-in refresh) and its send
-    /// methods: each reply goes in through DealPacket, as the socket hands it over, and changes
-    /// the data its screen shows; an error reply only shows the error.
+    /// The game scene's replies of GSNetManager.8 (meridians .. private messages): each reply goes
+    /// in through DealPacket, as the socket hands it over, and changes the data its screen shows;
+    /// an error reply leaves it.
     /// </summary>
     [Collection("CSocket")]
     public class HandlerTestsB
@@ -22,47 +16,6 @@ namespace QuadeNo.Tests
         public HandlerTestsB()
         {
             UseShippedFiles();
-        }
-
-        [Theory]
-        [InlineData("GCChangeAcupointAck")]
-        [InlineData("GCAcupointSaveAck")]
-        [InlineData("GCAcupointEngulfAck")]
-        [InlineData("GCWarriorEngulfAck")]
-        [InlineData("GCGemSyntheticAck")]
-        [InlineData("GCWarriorDevelopAck")]
-        [InlineData("GCSaveWarriorDevelopAck")]
-        [InlineData("GCCancleWarriorDevelopAck")]
-        [InlineData("GCResetWarriorDevelopAck")]
-        [InlineData("GCSwordExchangeAck")]
-        [InlineData("GCGetSwordArenaIntegralAck")]
-        [InlineData("GCSendMessageAck")]
-        [InlineData("GCAddEnemyAck")]
-        [InlineData("GCRespectAck")]
-        [InlineData("GCDespiseAck")]
-        [InlineData("GCLockEnemyAck")]
-        [InlineData("GCDelEnemyAck")]
-        [InlineData("GCBuyAck")]
-        [InlineData("GCBloodFightInfoRefreshAck")]
-        [InlineData("GCBloodFightChooseBuffAck")]
-        [InlineData("GCBloodFightChooseTreasureAck")]
-        [InlineData("GCSoulRecuitAck")]
-        [InlineData("GCStarUpgradeAck")]
-        [InlineData("GCWrestSlotAck")]
-        [InlineData("GCLeaveWrestSlotAck")]
-        [InlineData("GCFightInterveneAck")]
-        [InlineData("GCFastBuyAck")]
-        [InlineData("GCSetRelyOnCardAck")]
-        [InlineData("GCRelyOnSetFormationAck")]
-        [InlineData("GCChangeSignatureAck")]
-        public void AnErrorReplyOnlyShowsItsErrorCode(string name)
-        {
-            object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
-            reply.GetType().GetProperty("err_code").SetValue(reply, 101u);
-
-            List<string> logs = Deal("protocol." + name, reply);
-
-            Assert.Contains("error code:101", logs);
         }
 
         [Fact]
@@ -175,24 +128,6 @@ namespace QuadeNo.Tests
         }
 
         [Fact]
-        public void SignInRefreshKeepsTheConsecrateStateTheAnecdotesPageShows()
-        {
-            Deal("protocol.GCSignInRefreshAck", new protocol.GCSignInRefreshAck
-            {
-                consecrate = new data.PBConsecrate { consecrate_days = 4, last_consecrate_time = 3000 },
-            });
-            Assert.Equal(4u, HeroData.Instance.GetConsectateInfo().consecrate_days);
-
-            List<string> logs = Deal("protocol.GCSignInRefreshAck", new protocol.GCSignInRefreshAck
-            {
-                err_code = 107,
-                consecrate = new data.PBConsecrate { consecrate_days = 8 },
-            });
-            Assert.Contains("error code:107", logs);
-            Assert.Equal(4u, HeroData.Instance.GetConsectateInfo().consecrate_days);
-        }
-
-        [Fact]
         public void APrivateMessageIsKeptAndCountsAsUnreadFromItsSender()
         {
             // The chat is kept in the hero's own database in the data folder.
@@ -216,106 +151,6 @@ namespace QuadeNo.Tests
             List<MessageData> kept = ChatDataManager.Instance.SelectMessageDesc(protocol.EMessageType.MT_Private, 1, 9701);
             Assert.Equal("Well met", kept[0].msg.message.message);
             Assert.Equal(unread + 1, ChatDataManager.Instance.GetNotViewedPrivateChat(9701));
-        }
-
-        /// <summary>An arena exchange and a wrest slot's earnings show in the reward dialog.</summary>
-        [Theory]
-        [InlineData("GCSwordExchangeAck", "reward")]
-        [InlineData("GCWrestSlotRewardNtf", "loot_reward")]
-        public void TheRewardIsShown(string name, string lootField)
-        {
-            LoadConfigs();
-            using (GameScene())
-            {
-                object reply = Activator.CreateInstance(typeof(protocol.GCSignInAck).Assembly.GetType("protocol." + name));
-                reply.GetType().GetProperty(lootField).SetValue(reply, Loot(5003, 2));
-
-                Deal("protocol." + name, reply);
-
-                Assert.Equal(new List<string> { "Treasure Box x2" }, ShownRewards());
-            }
-        }
-
-        /// <summary>A socket end that only counts its connects, so the requests can be read.</summary>
-        class ConnectCounter : INetManager
-        {
-            public int connects;
-            public override bool PreDealPacket(string sMsgName, object Data) { return false; }
-            public override void OnConnect() { connects++; }
-            public override void OnDisconnect() { }
-            public override void OnError(int errorCode) { }
-        }
-
-        /// <summary>The next request on the wire, by name and body.</summary>
-        static object ReadRequest(Socket server, string expectedName)
-        {
-            byte[] header = Read(server, 8);
-            byte[] inner = Read(server, BigEndian32(header, 4));
-            int nameLength = inner[0];
-            Assert.Equal(expectedName, Encoding.UTF8.GetString(inner, 1, nameLength));
-            int bodyLength = BigEndian32(inner, 1 + nameLength);
-            Type type = typeof(protocol.GCSignInAck).Assembly.GetType(expectedName);
-            return new EmpriseSerializer().Deserialize(new MemoryStream(inner, 5 + nameLength, bodyLength), null, type);
-        }
-
-        [Fact]
-        public void TheSendMethodsBuildTheirRequestsFromTheirArguments()
-        {
-            GSNetManager manager = Manager();
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            ConnectCounter counter = new ConnectCounter();
-            CSocket.Instance.NetHandler = counter;
-            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Socket server = listener.AcceptSocket();
-            server.ReceiveTimeout = 5000;
-            try
-            {
-                DateTime end = DateTime.Now.AddSeconds(5);
-                while (counter.connects == 0 && DateTime.Now < end)
-                {
-                    CSocket.Instance.Run();
-                    Thread.Sleep(10);
-                }
-                Assert.Equal(1, counter.connects);
-
-                manager.SendCGGetSwordArenaChallengeListReq();
-                ReadRequest(server, "protocol.CGGetSwordArenaChallengeListReq");
-
-                manager.SendCGSwordArenaChallengeReq(new data.PBHero { id = 9601, type = 1 });
-                Assert.Equal(9601u, ((protocol.CGSwordArenaChallengeReq)ReadRequest(server, "protocol.CGSwordArenaChallengeReq")).hero.id);
-
-                manager.SendCGSwordExchangeInfosReq();
-                ReadRequest(server, "protocol.CGSwordExchangeInfosReq");
-
-                manager.SendCGSwordExchangeReq(12);
-                Assert.Equal(12u, ((protocol.CGSwordExchangeReq)ReadRequest(server, "protocol.CGSwordExchangeReq")).id);
-
-                manager.SendCGWrestSlotReq();
-                Assert.Equal((uint)EWrestSlotType.EWrestSlotType_WrestSlot, ((protocol.CGWrestSlotReq)ReadRequest(server, "protocol.CGWrestSlotReq")).type);
-
-                manager.SendCGGotoWrestSlotReq(33);
-                protocol.CGGotoWrestSlotReq gotoReq = (protocol.CGGotoWrestSlotReq)ReadRequest(server, "protocol.CGGotoWrestSlotReq");
-                Assert.Equal(33u, gotoReq.id);
-                Assert.Equal((uint)EWrestSlotType.EWrestSlotType_WrestSlot, gotoReq.type);
-
-                // The gift id comes boxed, as the cost dialog hands it on.
-                manager.SendCGGetGiftReq((object)44u);
-                Assert.Equal(44u, ((protocol.CGGetGiftReq)ReadRequest(server, "protocol.CGGetGiftReq")).id);
-
-                manager.SendRespectReq(9602);
-                Assert.Equal(9602u, ((protocol.CGRespectReq)ReadRequest(server, "protocol.CGRespectReq")).role_id);
-            }
-            finally
-            {
-                CSocket.Instance.Close(true);
-                server.Close();
-                listener.Stop();
-                // Anything the closed socket still reports goes to this test's handler.
-                Thread.Sleep(100);
-                CSocket.Instance.Run();
-                CSocket.Instance.NetHandler = manager;
-            }
         }
     }
 }

@@ -49,7 +49,9 @@ namespace QuadeNo.Tests
             public override void OnError(int errorCode) { errors.Add(errorCode); }
         }
 
-        static void RunUntil(Func<bool> done)
+        /// <summary>Runs the socket, not the frames (no scene object may send meanwhile), until
+        /// done.</summary>
+        static void PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(5);
             while (!done() && DateTime.Now < end)
@@ -68,7 +70,7 @@ namespace QuadeNo.Tests
             CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
             Socket server = listener.AcceptSocket();
             server.ReceiveTimeout = 5000;
-            RunUntil(() => handler.connects == 1);
+            PumpUntil(() => handler.connects == 1);
             return server;
         }
 
@@ -122,7 +124,7 @@ namespace QuadeNo.Tests
                 back.Write(header, 0, header.Length);
                 back.Write(inner, 0, inner.Length);
                 server.Send(back.ToArray());
-                RunUntil(() => handler.names.Count == 2);
+                PumpUntil(() => handler.names.Count == 2);
 
                 Assert.Equal(new[] { "protocol.CGSyncTimeReq", "protocol.CGChooseRoleReq" }, handler.names);
                 Assert.IsType<protocol.CGSyncTimeReq>(handler.bodies[0]);
@@ -135,6 +137,36 @@ namespace QuadeNo.Tests
             finally
             {
                 Disconnect(server, listener);
+            }
+        }
+
+        /// <summary>The town map, the arena and the dungeon map hide the hero from the others and
+        /// show him again; the request carries EBoolean's 1 or 0.</summary>
+        [Fact]
+        public void TheHideStateGoesOutAsOneOrZero()
+        {
+            GSNetManager manager = Manager();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Socket server = Connect(listener, new RecordingNetManager());
+            try
+            {
+                foreach (uint value in new uint[] { 1, 0 })
+                {
+                    manager.SendCGSetHideStateReq(value == 1);
+                    byte[] header = Read(server, 8);
+                    byte[] inner = Read(server, BigEndian32(header, 4));
+                    int nameLength = inner[0];
+                    Assert.Equal("protocol.CGSetHideStateReq", Encoding.UTF8.GetString(inner, 1, nameLength));
+                    protocol.CGSetHideStateReq sent = (protocol.CGSetHideStateReq)new EmpriseSerializer().Deserialize(
+                        new MemoryStream(inner, 5 + nameLength, BigEndian32(inner, 1 + nameLength)), null, typeof(protocol.CGSetHideStateReq));
+                    Assert.Equal(value, sent.value);
+                }
+            }
+            finally
+            {
+                Disconnect(server, listener);
+                CSocket.Instance.NetHandler = manager;
             }
         }
 
@@ -153,7 +185,7 @@ namespace QuadeNo.Tests
                 byte[] frame = Read(server, 8 + 27);
                 frame[changedByte] ^= 1;
                 server.Send(frame);
-                RunUntil(() => handler.disconnects == 1);
+                PumpUntil(() => handler.disconnects == 1);
 
                 Assert.Equal(new[] { -1 }, handler.errors);
                 Assert.Empty(handler.names);
