@@ -256,6 +256,9 @@ namespace QuadeNo.Tests
         {
             using (StartAtMainMenu())
             {
+                // The login's slave data in: a panel opened as it lands, before its own start,
+                // draws no tab.
+                RunUntil(s => HeroData.Instance.mSlaveData != null);
                 Click("rowRight/slave");
                 string screen = RunUntil(s => Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/getBtn  button"));
                 Assert.Equal("VIP 0: servants 0/1, taken today 0/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));

@@ -490,19 +490,20 @@ namespace QuadeNo.Tests
                 Enter(game.HttpPort);
                 screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/rewards/5  button") && s.Contains("027ChouJiang(Clone)/times/0/make"));
                 Assert.DoesNotContain("027ChouJiang(Clone)/closeBtn", screen);
-                uint[] prizes = { 5001, 5003, 6001, 5005 };
-                uint[] held = System.Array.ConvertAll(prizes, id => HeroData.Instance.GetItem(id));
+                // The first flip shows the first of the prizes the panel was sent, whichever card
+                // is flipped, and gives it.
+                PBTemplateItemLootAward prize = ((protocol.GCLoginRaffleInfoAck)typeof(LoginRafflePanel).GetField("mData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .GetValue(LoginRafflePanel.Instance)).reward[0].template_awards[0];
+                uint held = HeroData.Instance.GetItem(prize.template_id);
                 Click("027ChouJiang(Clone)/rewards/2");
                 screen = RunUntil(s => s.Contains("027ChouJiang(Clone)/closeBtn  button"));
                 for (int i = 0; i < 6; i++)
                 {
                     Assert.Matches("027ChouJiang\\(Clone\\)/rewards/" + i + "/Child/Name  label \"\\[[0-9a-f]{6}\\]\\w", screen);
                 }
-                // The flipped card's prize, by the name and the number it shows, is in the bag.
-                string name = Regex.Replace(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Name"), @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
-                int won = System.Array.FindIndex(prizes, id => ConfigInstance.Instance().GetItem(id).m_ItemName == name);
-                Assert.True(won >= 0, name);
-                Assert.Equal(held[won] + uint.Parse(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Num")), HeroData.Instance.GetItem(prizes[won]));
+                Assert.Equal(ConfigInstance.Instance().GetItem(prize.template_id).m_ItemName,
+                    Regex.Replace(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Name"), @"\[([0-9a-fA-F]{6}|-)\]", string.Empty));
+                Assert.Equal(held + prize.num, HeroData.Instance.GetItem(prize.template_id));
                 Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_LoginRaffleNums));
             }
         }
