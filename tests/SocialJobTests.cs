@@ -263,9 +263,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J47: the activity's line opens the ranking list: by fighting power (the worth) the hero
-        /// (555) comes second behind Rival C (599), by level the hero (level 1) comes fourth behind
-        /// the three others.
+        /// J47: the activity's line opens the ranking list: by fighting power (the worth, 1008 as the
+        /// main menu shows it) the hero comes first before Rival C (599), by level the hero (level 1)
+        /// comes fourth behind the three others.
         /// </summary>
         [Fact]
         public void RankingListRanksByTheChosenList()
@@ -275,11 +275,12 @@ namespace QuadeNo.Tests
                 Click("lineTop/gonggao");
                 string screen = RunUntil(s => s.Contains("/btnAnchor/btn  button"));
                 Click(Row(screen, "065GengLuGongGao_Res02", "btnAnchor/btn  button") + "/btnAnchor/btn");
-                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 2\"") && s.Contains("layout0/03Name  label \"Rival A\""));
+                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 1\"") && s.Contains("layout0/03Name  label \"Rival A\""));
                 string second = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"2\"");
-                Assert.Contains(second + "/layouts/layout0/03Name  label \"Hero\"", screen);
+                Assert.Contains(second + "/layouts/layout0/03Name  label \"Rival C\"", screen);
                 string first = Row(screen, "077PaiHangBang_Res", "layouts/layout0/01PaiMing123/L02  label \"1\"");
-                Assert.Contains(first + "/layouts/layout0/03Name  label \"Rival C\"", screen);
+                Assert.Contains(first + "/layouts/layout0/03Name  label \"Hero\"", screen);
+                Assert.Contains(first + "/layouts/layout0/06ZhanLi  label \"" + HeroData.Instance.GetFormation().GetPrice() + "\"", screen);
 
                 Click("077PaiHangBang(Clone)/tabs/level");
                 screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 4\"") && s.Contains("layout1/03Name  label \"Hero\""));

@@ -239,16 +239,24 @@ namespace GameServerStandIn
 
         void OnGetRankList(CGGetRankListReq req)
         {
-            // The fight list ranks by fighting capacity, every other list by level: this role and the
-            // others. The client counts the role's rank from 0.
+            // The fight list ranks by fighting capacity, the prestige list this role by its prestige,
+            // every other list (and the others' prestige) by level. The client counts the role's rank
+            // from 0.
             GCGetRankListAck ack = new GCGetRankListAck();
             List<PBRankListEntry> all = new List<PBRankListEntry>();
             PBRankListEntry me = new PBRankListEntry();
             me.role_id = Ids.RoleId;
             me.role_nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick);
             me.role_level = HeroLevel;
+            // The role's worth, as the client sums it (Formation.GetPrice): the hero, the fighters
+            // and the five-element fighters.
             me.role_capability = Hero.social_status;
-            me.role_value = req.type == (uint)ERankListType.RLT_FightCapacity ? me.role_capability : HeroLevel;
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.fight_cards)
+                me.role_capability += p.card.base_warrior.social_status;
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.five_element_cards)
+                me.role_capability += p.card.base_warrior.social_status;
+            me.role_value = req.type == (uint)ERankListType.RLT_FightCapacity ? me.role_capability
+                : req.type == (uint)ERankListType.RLT_Celebrity ? Int(ERoleIntVars.RV_INT_Prestige) : HeroLevel;
             all.Add(me);
             for (int i = 0; i < Ids.OtherRoles.Length; ++i)
             {
