@@ -227,9 +227,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J47: the activity's line opens the ranking list: by fighting power (the worth) the hero
-        /// (555) comes second behind Rival C (599), by level the hero (level 1) comes fourth behind
-        /// the three others.
+        /// J47: the activity's line opens the ranking list: by fighting power (the worth, 1008 as the
+        /// main menu shows it) the hero comes first before Rival C (599), by level the hero (level 1)
+        /// comes fourth behind the three others.
         /// </summary>
         [Fact]
         public void RankingListRanksByTheChosenList()
@@ -239,9 +239,11 @@ namespace QuadeNo.Tests
                 Click("lineTop/gonggao");
                 string screen = RunUntil(s => s.Contains("/btnAnchor/btn  button"));
                 Click(RowOf(screen, "/btnAnchor/btn  button", "065GengLuGongGao_Res02") + "/btn");
-                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 2\"") && s.Contains("layout0/03Name  label \"Rival A\""));
-                Assert.Contains(RowOf(screen, "/layout0/03Name  label \"Hero\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"2\"", screen);
-                Assert.Contains(RowOf(screen, "/layout0/03Name  label \"Rival C\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"1\"", screen);
+                screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 1\"") && s.Contains("layout0/03Name  label \"Rival A\""));
+                string first = RowOf(screen, "/layout0/03Name  label \"Hero\"", "077PaiHangBang_Res");
+                Assert.Contains(first + "/01PaiMing123/L02  label \"1\"", screen);
+                Assert.Contains(first + "/06ZhanLi  label \"" + HeroData.Instance.GetFormation().GetPrice() + "\"", screen);
+                Assert.Contains(RowOf(screen, "/layout0/03Name  label \"Rival C\"", "077PaiHangBang_Res") + "/01PaiMing123/L02  label \"2\"", screen);
 
                 Click("077PaiHangBang(Clone)/tabs/level");
                 screen = RunUntil(s => s.Contains("077PaiHangBang(Clone)/nowRanking  label \"My rank: 4\"") && s.Contains("layout1/03Name  label \"Hero\""));
