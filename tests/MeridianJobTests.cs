@@ -96,10 +96,10 @@ namespace QuadeNo.Tests
                 Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
                 Assert.Equal("", Label(screen, "073LianHua_LianHua(Clone)/items/item2/name"));
 
-                // The server gives ten per quality and one per level: 3 * 10 + 2 and 2 * 10 + 1.
+                // The server gives what the previews showed: 38 and 2 * 10 + 1 + 1 * 2.
                 Click("073LianHua_LianHua(Clone)/refine");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid/"));
-                Assert.Equal(new[] { "Soul stones x53" }, ShownRewards());
+                Assert.Equal(new[] { "Soul stones x61" }, ShownRewards());
                 RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));

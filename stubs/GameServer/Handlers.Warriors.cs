@@ -724,6 +724,14 @@ namespace GameServerStandIn
             Send(ack);
         }
 
+        /// <summary>Soul stones back for a refined card.</summary>
+        static uint CardRefineStones(PBCardWarrior card)
+        {
+            uint level = Rules.GetProp(card.base_warrior, EWarriorIntProps.WarriorIntProps_Level);
+            uint quality = card.base_warrior.quality;
+            return 10 * quality + level + (uint)card.base_warrior.meridians.acupoints.Count * level * quality;
+        }
+
         void OnLianHua(CGLianHuaReq req)
         {
             // Refining turns bag cards, equipment, skills and items into coins (and soul stones
@@ -751,8 +759,9 @@ namespace GameServerStandIn
                 }
                 else if (pair.type == (uint)EBagType.BagType_WarriorCards && card != null)
                 {
-                    // lianhua.card_ret: 10 soul stones per quality and one per level.
-                    soulStone += 10 * card.base_warrior.quality + Rules.GetProp(card.base_warrior, EWarriorIntProps.WarriorIntProps_Level);
+                    // lianhua.card_ret: 10 soul stones per quality and one per level; lianhua.acupoint_ret
+                    // for each acupoint, at the card's level, as the client's preview counts it.
+                    soulStone += CardRefineStones(card);
                     takes.Add(() =>
                     {
                         Role.bags.cards.Remove(card);
@@ -770,7 +779,7 @@ namespace GameServerStandIn
                 PBCardWarrior card = Role.bags.cards.Find(c => c.base_warrior.template_id == item.first);
                 if (card != null)
                 {
-                    soulStone += 10 * card.base_warrior.quality + Rules.GetProp(card.base_warrior, EWarriorIntProps.WarriorIntProps_Level);
+                    soulStone += CardRefineStones(card);
                     takes.Add(() =>
                     {
                         Role.bags.cards.Remove(card);
