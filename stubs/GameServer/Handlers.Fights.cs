@@ -285,10 +285,31 @@ namespace GameServerStandIn
             if (win)
             {
                 ack.rewards = Give(LootOf(d["掉落ID"]));
+                GiveFightersExp(ack.rewards);
                 RecordWin(type, inst, d, mine);
                 Meet();
             }
             return ack;
+        }
+
+        /// <summary>The loot's exp (the result panel's "Disciple exp") goes to the formation's cards as
+        /// well as to the hero, each up to the hero's level and exp, as the panel shows each fighter's
+        /// bar from the level and exp it had before the fight.</summary>
+        void GiveFightersExp(PBLootReward loot)
+        {
+            uint exp = 0;
+            foreach (PBParamLootAward p in loot.param_awards)
+            {
+                if (p.param_award_type == (uint)EParamAwardType.PAT_Exp)
+                    exp += p.value;
+            }
+            if (exp == 0)
+                return;
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.fight_cards)
+            {
+                Rules.AddExp(p.card.base_warrior, exp, HeroLevel, Rules.GetProp(Hero, EWarriorIntProps.WarriorIntProps_Exp));
+                SyncWarrior(p.card.base_warrior);
+            }
         }
 
         /// <summary>What a stage win meets, one at most, its notice coming with the fight's answer
