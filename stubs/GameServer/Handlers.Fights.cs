@@ -292,8 +292,8 @@ namespace GameServerStandIn
             return ack;
         }
 
-        /// <summary>The loot's exp (the result panel's "Disciple exp") goes to the formation's cards as
-        /// well as to the hero, each up to the hero's level and exp, as the panel shows each fighter's
+        /// <summary>The loot's exp of a stage win or sweep run (the result panel's "Disciple exp") goes
+        /// to the formation's cards as well as to the hero, each up to the hero's level and exp, as the panel shows each fighter's
         /// bar from the level and exp it had before the fight.</summary>
         void GiveFightersExp(PBLootReward loot)
         {
@@ -418,6 +418,7 @@ namespace GameServerStandIn
                 {
                     ack.win = true;
                     ack.rewards = Give(LootOf(d["掉落ID"]));
+                    GiveFightersExp(ack.rewards);
                     RecordWin(req.instance_type, inst, d, mine);
                 }
             }
