@@ -179,7 +179,6 @@ public class BloodFightPanel : MonoBehaviour
     {
         uint index = (uint)go.GetComponent<UIButtonMessage>().data;
         GSNetManager.Instance.SendCGBloodFightChooseBuffReq(index);
-        spriteLink.GetTransform("buffs").gameObject.SetActive(false);
     }
 
     private void OnClickCloseBuff(GameObject go)
