@@ -4,6 +4,7 @@
 // loses, and after 20 rounds the camp with the larger share of hp left wins.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using data;
 using protocol;
 
@@ -88,7 +89,8 @@ namespace GameServerStandIn
             On<CGWorldBossReviveReq>(req => { GCWorldBossReviveAck ack = new GCWorldBossReviveAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossReviveConsumption)); if (ack.err_code == Err.Ok) worldBossNextAttack = 0; Send(ack); });
             On<CGWorldBossAddAttackReq>(req => { GCWorldBossAddAttackAck ack = new GCWorldBossAddAttackAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossAddAttackConsumption)); if (ack.err_code == Err.Ok) worldBossAddAttack++; Send(ack); });
             On<CGGetWorldBossRoleInfoReq>(req => { GCGetWorldBossRoleInfoAck ack = new GCGetWorldBossRoleInfoAck(); ack.add_attack_num = worldBossAddAttack; ack.next_attack_time = worldBossNextAttack; ack.role_hurt = account.WorldBossMyHurt; Send(ack); });
-            On<CGUseScapegoatBabyReq>(req => { GCUseScapegoatBabyAck ack = new GCUseScapegoatBabyAck(); ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossScapegoatBabyConsumption)); Send(ack); });
+            // The protection opens at the VIP level of its vip_control.txt row, as the client shows it.
+            On<CGUseScapegoatBabyReq>(req => { GCUseScapegoatBabyAck ack = new GCUseScapegoatBabyAck(); ack.err_code = Tables.Rows("vip_control").Any(r => r["controlType"] == (uint)EVIPControlType.VCT_UseScapegoatBaby && r["vipLevel"] > VipLevel()) ? Err.Limit : Consume(Tables.Constant(EServerIntegerConstants.SIC_WorldBossScapegoatBabyConsumption)); Send(ack); });
             On<CGScapegoatBabyStateChgReq>(req => { GCScapegoatBabyStateChgAck ack = new GCScapegoatBabyStateChgAck(); ack.state = req.state; ack.next_attack_time = worldBossNextAttack; Send(ack); });
             On<CGWorldBossAttackRolesReq>(OnWorldBossAttackRoles);
             On<CGBloodFightInfoRefreshReq>(req => { SyncBloodFight(); Send(new GCBloodFightInfoRefreshAck()); });
