@@ -80,9 +80,9 @@ namespace GameServerStandIn
 
         void OnFastBuy(CGFastBuyReq req)
         {
-            // The n-th buy of a kind today: energy as its fast_buy.txt row says (the row of its
-            // type with the most times not above today's buys: its consumption row and what it
-            // gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena challenge
+            // The n-th buy of a kind today: energy and slot tries as their fast_buy.txt row says
+            // (the row of its type with the most times not above today's buys: its consumption row
+            // and what it gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena challenge
             // 10 * n gold for one more and a stage's wins 10 * n gold for 3 more (param[0] = stage),
             // as formula.lua calc_price.* tells the client.
             GCFastBuyAck ack = new GCFastBuyAck();
@@ -100,7 +100,7 @@ namespace GameServerStandIn
                 if (r["buyType"] == req.fast_buy_type && r["times"] <= n - 1 && (row == null || r["times"] > row["times"]))
                     row = r;
             }
-            if (type == EFastBuyType.FastBuy_AuthenticAir)
+            if (type == EFastBuyType.FastBuy_AuthenticAir || type == EFastBuyType.FastBuy_WrestSlotTimes)
                 ack.err_code = row == null ? Err.NotFound : Consume(row["consumptionId"]);
             else if (type == EFastBuyType.FastBuy_ActionForce)
                 ack.err_code = Pay(0, 20 * n);
@@ -121,6 +121,12 @@ namespace GameServerStandIn
                 {
                     SetDaily(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, row["val"]));
+                }
+                else if (type == EFastBuyType.FastBuy_WrestSlotTimes)
+                {
+                    // The client counts the slot challenges left from the tries bought today.
+                    SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyTime, n);
+                    SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes, Daily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes) + row["val"]);
                 }
                 else if (type == EFastBuyType.FastBuy_Coins)
                 {
