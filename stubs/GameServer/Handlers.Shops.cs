@@ -82,9 +82,9 @@ namespace GameServerStandIn
         {
             // The n-th buy of a kind today: energy and slot tries as their fast_buy.txt row says
             // (the row of its type with the most times not above today's buys: its consumption row
-            // and what it gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena challenge
-            // 10 * n gold for one more and a stage's wins 10 * n gold for 3 more (param[0] = stage),
-            // as formula.lua calc_price.* tells the client.
+            // and what it gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena
+            // challenge 10 * n gold for one more; a stage's wins 10 * n gold for 3 more, n counted
+            // for that stage (param[0]), as formula.lua calc_price.* tells the client.
             GCFastBuyAck ack = new GCFastBuyAck();
             ack.fast_buy_type = req.fast_buy_type;
             uint n;
@@ -104,8 +104,10 @@ namespace GameServerStandIn
                 ack.err_code = row == null ? Err.NotFound : Consume(row["consumptionId"]);
             else if (type == EFastBuyType.FastBuy_ActionForce)
                 ack.err_code = Pay(0, 20 * n);
-            else if (type == EFastBuyType.FastBuy_Coins || type == EFastBuyType.FastBuy_HeroIslandIncLimit || killTimes)
-                ack.err_code = killTimes && d == null ? Err.NotFound : Pay(0, 10 * n);
+            else if (type == EFastBuyType.FastBuy_Coins || type == EFastBuyType.FastBuy_HeroIslandIncLimit)
+                ack.err_code = Pay(0, 10 * n);
+            else if (killTimes)
+                ack.err_code = d == null ? Err.NotFound : Pay(0, 10 * (StageBuyTimes(d) + 1));
             else
                 ack.err_code = Err.NotFound;
             if (ack.err_code == Err.Ok)
@@ -156,6 +158,13 @@ namespace GameServerStandIn
                 }
             }
             Send(ack);
+        }
+
+        /// <summary>Extra wins of a stage bought today, by which the client prices the next buy.</summary>
+        uint StageBuyTimes(Row d)
+        {
+            PBInstanceMonsterAdditionKillTimes extra = InstanceOf(d["关卡类型"]).monster_additional_counts.Find(m => m.id == d["ID"]);
+            return extra != null ? extra.buy_times : 0;
         }
 
         void OnRechargeOptions(CGGetRechargeOptionListReq req)
