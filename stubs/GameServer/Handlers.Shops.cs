@@ -80,11 +80,11 @@ namespace GameServerStandIn
 
         void OnFastBuy(CGFastBuyReq req)
         {
-            // The n-th buy of a kind today: energy as its fast_buy.txt row says (the row of its
-            // type with the most times not above today's buys: its consumption row and what it
-            // gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena challenge
-            // 10 * n gold for one more and a stage's wins 10 * n gold for 3 more (param[0] = stage),
-            // as formula.lua calc_price.* tells the client.
+            // The n-th buy of a kind today: energy and slot tries as their fast_buy.txt row says
+            // (the row of its type with the most times not above today's buys: its consumption row
+            // and what it gives); stamina 20 * n gold for 60, coins 10 * n gold for 10000, an arena
+            // challenge 10 * n gold for one more; a stage's wins 10 * n gold for 3 more, n counted
+            // for that stage (param[0]), as formula.lua calc_price.* tells the client.
             GCFastBuyAck ack = new GCFastBuyAck();
             ack.fast_buy_type = req.fast_buy_type;
             uint n;
@@ -100,12 +100,14 @@ namespace GameServerStandIn
                 if (r["buyType"] == req.fast_buy_type && r["times"] <= n - 1 && (row == null || r["times"] > row["times"]))
                     row = r;
             }
-            if (type == EFastBuyType.FastBuy_AuthenticAir)
+            if (type == EFastBuyType.FastBuy_AuthenticAir || type == EFastBuyType.FastBuy_WrestSlotTimes)
                 ack.err_code = row == null ? Err.NotFound : Consume(row["consumptionId"]);
             else if (type == EFastBuyType.FastBuy_ActionForce)
                 ack.err_code = Pay(0, 20 * n);
-            else if (type == EFastBuyType.FastBuy_Coins || type == EFastBuyType.FastBuy_HeroIslandIncLimit || killTimes)
-                ack.err_code = killTimes && d == null ? Err.NotFound : Pay(0, 10 * n);
+            else if (type == EFastBuyType.FastBuy_Coins || type == EFastBuyType.FastBuy_HeroIslandIncLimit)
+                ack.err_code = Pay(0, 10 * n);
+            else if (killTimes)
+                ack.err_code = d == null ? Err.NotFound : Pay(0, 10 * (StageBuyTimes(d) + 1));
             else
                 ack.err_code = Err.NotFound;
             if (ack.err_code == Err.Ok)
@@ -121,6 +123,12 @@ namespace GameServerStandIn
                 {
                     SetDaily(ERoleDailyVars.RV_DAILY_FastBuyAuthenticAir, n);
                     Give(Rules.ParamLoot(EParamAwardType.PAT_AuthenticAir, row["val"]));
+                }
+                else if (type == EFastBuyType.FastBuy_WrestSlotTimes)
+                {
+                    // The client counts the slot challenges left from the tries bought today.
+                    SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyTime, n);
+                    SetDaily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes, Daily(ERoleDailyVars.RV_DAILY_WrestSlotFastBuyAddTimes) + row["val"]);
                 }
                 else if (type == EFastBuyType.FastBuy_Coins)
                 {
@@ -150,6 +158,13 @@ namespace GameServerStandIn
                 }
             }
             Send(ack);
+        }
+
+        /// <summary>Extra wins of a stage bought today, by which the client prices the next buy.</summary>
+        uint StageBuyTimes(Row d)
+        {
+            PBInstanceMonsterAdditionKillTimes extra = InstanceOf(d["关卡类型"]).monster_additional_counts.Find(m => m.id == d["ID"]);
+            return extra != null ? extra.buy_times : 0;
         }
 
         void OnRechargeOptions(CGGetRechargeOptionListReq req)
