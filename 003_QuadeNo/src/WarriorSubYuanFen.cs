@@ -27,6 +27,20 @@ public class WarriorSubYuanFen : IPanelBase
     {
     }
 
+    /// <summary>
+    /// The fighter shown and the player whose formation, skills and equipment meet its bonds: the
+    /// role's fighter open in WarriorDetailPanel; PlayerWarriorSubYuanFen shows another player's.
+    /// </summary>
+    protected virtual WrapWarrior ShownWarrior
+    {
+        get { return null == WarriorDetailPanel.Instance ? null : WarriorDetailPanel.Instance.NowWarrior; }
+    }
+
+    protected virtual PlayerInfoBase Owner
+    {
+        get { return HeroData.Instance; }
+    }
+
     public static WarriorSubYuanFen Instance
     {
         get{ return instance; }
@@ -71,12 +85,11 @@ public class WarriorSubYuanFen : IPanelBase
         base.RefreshSpec();
 
         // Each early return leaves the labels showing whatever the previous refresh wrote.
-        if (null == WarriorDetailPanel.Instance)
+        WrapWarrior warrior = ShownWarrior;
+        if (null == warrior)
         {
             return;
         }
-
-        WrapWarrior warrior = WarriorDetailPanel.Instance.NowWarrior;
 
         ItemBase itemBase = ConfigInstance.Instance().GetItem(warrior.warrior.templateId);
         if (null == itemBase)
@@ -107,7 +120,7 @@ public class WarriorSubYuanFen : IPanelBase
         Transform t = spriteLink.GetTransform("cs");
         // Copy of the formation's values, compared below against the template ids listed in each
         // joint skill and bond.
-        List<uint> warriorsInBattle = new List<uint>(HeroData.Instance.GetFormation().fightWarriors.Values);
+        List<uint> warriorsInBattle = new List<uint>(Owner.GetFormation().fightWarriors.Values);
         // Reset on every refresh; any partner missing from the formation turns it off.
         canCompose = true;
 
@@ -312,9 +325,9 @@ public class WarriorSubYuanFen : IPanelBase
             {
                 // Met only when the partner is owned and placed, and the warrior shown is placed
                 // too.
-                if (null != HeroData.Instance.GetWarriorById(karmaItemBase.ItemID))
+                if (null != Owner.GetWarriorById(karmaItemBase.ItemID))
                 {
-                    if (HeroData.Instance.GetWarriorById(karmaItemBase.ItemID).pos != Consts.INVALID_WARRIORPOSITION)
+                    if (Owner.GetWarriorById(karmaItemBase.ItemID).pos != Consts.INVALID_WARRIORPOSITION)
                     {
                         if (warrior.pos != Consts.INVALID_WARRIORPOSITION)
                         {
@@ -340,7 +353,7 @@ public class WarriorSubYuanFen : IPanelBase
                 // to no skill are skipped.
                 foreach (WrapPBUniqueId id in warrior.warrior.skillSlots.Values)
                 {
-                    data.PBSkill skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id).skill;
+                    data.PBSkill skill = Owner.GetBagByType(data.EBagType.BagType_Skills).GetWrapSkill(id).skill;
                     if (null == skill)
                     {
                         continue;
@@ -366,7 +379,7 @@ public class WarriorSubYuanFen : IPanelBase
                 // Met if any equipped item has the bond's template id.
                 foreach (WrapPBUniqueId id in warrior.warrior.equipSlots.Values)
                 {
-                    data.PBEquip skill = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(id).equip;
+                    data.PBEquip skill = Owner.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(id).equip;
                     if (skill.template_id == karmaItemBase.ItemID)
                     {
                         meetCondition = true;
@@ -449,7 +462,7 @@ public class WarriorSubYuanFen : IPanelBase
         wrapper.isGift = false;
         wrapper.skill = pskill;
 
-        WrapWarrior warrior = WarriorDetailPanel.Instance.NowWarrior;
+        WrapWarrior warrior = ShownWarrior;
         uint comsSkillId = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_ComposeSkill) as ComposeSkillConfig).GetComposeSkillIdByWarriorTemplateId(warrior.warrior.templateId);
         ComposeSkillBase composeSkillBase = (ConfigInstance.Instance().GetConfigByType(ConfigInstance.ConfigIndex.ConfigIdx_ComposeSkill) as ComposeSkillConfig).GetComposeSkillById(comsSkillId);
 
@@ -460,7 +473,7 @@ public class WarriorSubYuanFen : IPanelBase
         {
             for (int i = 0; i < composeSkillBase.warriors.Count; i++)
             {
-                WrapWarrior w = HeroData.Instance.GetWarriorById(composeSkillBase.warriors[i]);
+                WrapWarrior w = Owner.GetWarriorById(composeSkillBase.warriors[i]);
                 if (null == w)
                 {
                     continue;
