@@ -166,43 +166,6 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J36, the recharge prompt on too little gold: ten summons at the final inn cost 900 of the 1000 gold and
-        /// show the ten cards (the healer, then its souls); once more, the server finds too little
-        /// gold and the recharge prompt offers the first-recharge gift of constant 2100, whose
-        /// button opens the recharge panel.
-        /// </summary>
-        [Fact]
-        public void TenSummonsThenTooLittleGoldOffersTheFirstRecharge()
-        {
-            using (StartAtMainMenu())
-            {
-                EnterNpc("lineDown/kezhanBtn");
-                RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
-                Click("highQuality/03HireBtn");
-                string screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/tenTimes  button"));
-                Assert.Equal("900", Label(screen, "066KeZhan_Res(Clone)/tenTimesCost"));
-                Click("066KeZhan_Res(Clone)/tenTimes");
-                screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                Assert.Equal("Healer", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
-                Assert.Equal("Healer Soul", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                // A warrior held already comes as its souls: warrior.txt 2004, 20 of 8001.
-                Assert.Equal("20", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"100\"", screen);
-
-                Click("066KeZhan_Res_Ani(Clone)/onceMore");
-                screen = RunUntil(s => s.Contains("057YuanBaoBuZu(Clone)/desc"));
-                Assert.Equal("First recharge", Label(screen, "057YuanBaoBuZu(Clone)/desc"));
-                Assert.Equal("Treasure Box", Label(screen, "057YuanBaoBuZu(Clone)/items/item0/L01"));
-                Assert.Equal("Gold", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/L01"));
-                Assert.Equal("60", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/num"));
-                Assert.DoesNotContain("057YuanBaoBuZu(Clone)/items/item2", screen);
-                Assert.Equal(100u, HeroData.Instance.GetRoleGold());
-
-                Click("057YuanBaoBuZu(Clone)/rechargeBtn");
-                RunUntil(s => s.Contains("price  label \"6 yuan\"") && !s.Contains("057YuanBaoBuZu(Clone)"));
-            }
-        }
-        /// <summary>
         /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
         /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
         /// challenges, puts the hero there with the leave button. Leaving pays the slot's income

@@ -26,10 +26,12 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J36: from the profile, buying energy asks the 20 gold of its first row for 10 points and
         /// names the 40 of the next; the buy pays it, adds the points and says so; the next buy of
-        /// the day is priced at 40.
+        /// the day is priced at 40, and from the third on at 60. Once the gold is short of the
+        /// price, the buy sends nothing and the recharge prompt offers the first-recharge gift of
+        /// constant 2100, whose button opens the recharge panel.
         /// </summary>
         [Fact]
-        public void FastBuyOfEnergyPaysAndRaisesTheNextPrice()
+        public void FastBuyOfEnergyRaisesThePriceUntilTheRechargePrompt()
         {
             using (StartAtMainMenu())
             {
@@ -52,6 +54,29 @@ namespace QuadeNo.Tests
                 Click("addAuthenticAir");
                 screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
                 Assert.Equal("Spend 40 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
+
+                // Bought on at the price asked while the gold lasts.
+                for (uint price = 40; price <= HeroData.Instance.GetRoleGold(); price = uint.Parse(Regex.Match(Label(screen, "052KuaiJieGouMai(Clone)/desc"), @"\d+").Value))
+                {
+                    gold = HeroData.Instance.GetRoleGold();
+                    Click("052KuaiJieGouMai(Clone)/buyBtn");
+                    RunUntil(s => HeroData.Instance.GetRoleGold() == gold - price && s.Contains(Gold()) && !s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                    Click("addAuthenticAir");
+                    screen = RunUntil(s => s.Contains("052KuaiJieGouMai(Clone)/desc"));
+                }
+                Assert.Equal("Spend 60 gold for " + Points + "?", Label(screen, "052KuaiJieGouMai(Clone)/desc"));
+                gold = HeroData.Instance.GetRoleGold();
+                Click("052KuaiJieGouMai(Clone)/buyBtn");
+                screen = RunUntil(s => s.Contains("057YuanBaoBuZu(Clone)/desc") && !s.Contains("052KuaiJieGouMai(Clone)"));
+                Assert.Equal("First recharge", Label(screen, "057YuanBaoBuZu(Clone)/desc"));
+                Assert.Equal("Treasure Box", Label(screen, "057YuanBaoBuZu(Clone)/items/item0/L01"));
+                Assert.Equal("Gold", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/L01"));
+                Assert.Equal("60", Label(screen, "057YuanBaoBuZu(Clone)/items/item1/num"));
+                Assert.DoesNotContain("057YuanBaoBuZu(Clone)/items/item2", screen);
+                Assert.Equal(gold, HeroData.Instance.GetRoleGold());
+
+                Click("057YuanBaoBuZu(Clone)/rechargeBtn");
+                RunUntil(s => s.Contains("price  label \"6 yuan\"") && !s.Contains("057YuanBaoBuZu(Clone)"));
             }
         }
 
