@@ -18,18 +18,8 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// Walks the hero to the NPC that a main menu button leads to and enters its panel.
-        /// </summary>
-        static void EnterNpc(string menuButton)
-        {
-            Click(menuButton);
-            RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
-            Click("062NPC_DuiHuaKuang(Clone)/enter");
-        }
-
-        /// <summary>
-        /// J29, J45 and J30: the arena lists the rivals around the hero's rank; the one a place
-        /// above shows its squad, whose fighter shows its detail; beating that rival costs 2
+        /// J29 and J30: the arena lists the rivals around the hero's rank, the one a place above
+        /// at rank 50; beating that rival costs 2
         /// energy and one of the day's 5 challenges, takes its place and earns 10 points, which
         /// the points shop then spends on two exp pills.
         /// </summary>
@@ -44,25 +34,6 @@ namespace QuadeNo.Tests
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 5/5\"", screen);
                 string rival = RowOf(screen, "  label \"Rival A\"", "015LunJian(Clone)/rankList/grid/");
                 Assert.Contains(rival + "/myRank/rank  label \"Rank 50\"", screen);
-                string worth = Label(screen, rival + "/worth");
-
-                // The rival's squad shows its worth and its fighter at its place; the fighter
-                // opens its detail, level and meridians as the server keeps them.
-                Click(rival + "/detect");
-                screen = RunUntil(s => s.Contains("015LunJianXinXi(Clone)/worth  label \"" + worth + "\""));
-                Assert.Contains("015LunJianXinXi(Clone)/fighters/fighter1/Icon  sprite Texture02/02Itemsitem2003", screen);
-                Assert.DoesNotContain("015LunJianXinXi(Clone)/fighters/fighter0", screen);
-                Click("015LunJianXinXi(Clone)/fighters/fighter1");
-                screen = RunUntil(s => s.Contains("005DiZi_Other(Clone)/name  label \"[054c88]Rival A\""));
-                Assert.Contains("005DiZi_Other(Clone)/lv  label \"3\"", screen);
-                Assert.Contains("005DiZi_Other(Clone)/tabs/prop  toggle on", screen);
-                Click("005DiZi_Other(Clone)/tabs/jingmai");
-                screen = RunUntil(s => s.Contains("005DiZi_JinMai_Other(Clone)/reached/level  label \"Lv.1\""));
-                Assert.Contains("005DiZi_JinMai_Other(Clone)/reached/effect  label \"Max life+15\"", screen);
-                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint0/Name  label \"Point 1\"", screen);
-                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint1/Lock  sprite", screen);
-                Click("005DiZi_Other(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("005DiZi_Other(Clone)") && !s.Contains("015LunJianXinXi(Clone)"));
 
                 Click(rival + "/challenge");
                 RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button"));

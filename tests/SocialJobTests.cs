@@ -199,15 +199,40 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J45: with the interaction switch off, a tap on another player on the town map finds no
-        /// one to check; switched on in the settings, the tap offers the check button, which opens
-        /// that player's profile from the server; following them from it makes them a friend.
+        /// J45: in the arena another player's squad shows its worth and its fighter at its place;
+        /// the fighter opens its detail, level and meridians as the server keeps them. With the
+        /// interaction switch off, a tap on that player on the town map finds no one to check;
+        /// switched on in the settings, the tap offers the check button, which opens the player's
+        /// profile from the server, at the squad's worth; following them from it makes them a friend.
         /// </summary>
         [Fact]
-        public void TappingAPlayerOnTheMapShowsTheirProfile()
+        public void AnotherPlayersFighterAndProfileAreShown()
         {
             using (StartAtMainMenu())
             {
+                EnterNpc("rowRight/arena");
+                string screen = RunUntil(s => Regex.IsMatch(s, @"015LunJian\(Clone\)/rankList/grid/\S+/name  label ""Rival A"""));
+                string rival = RowOf(screen, "  label \"Rival A\"", "015LunJian(Clone)/rankList/grid/");
+                string worth = Label(screen, rival + "/worth");
+
+                Click(rival + "/detect");
+                screen = RunUntil(s => s.Contains("015LunJianXinXi(Clone)/worth  label \"" + worth + "\""));
+                Assert.Contains("015LunJianXinXi(Clone)/fighters/fighter1/Icon  sprite Texture02/02Itemsitem2003", screen);
+                Assert.DoesNotContain("015LunJianXinXi(Clone)/fighters/fighter0", screen);
+                Click("015LunJianXinXi(Clone)/fighters/fighter1");
+                screen = RunUntil(s => s.Contains("005DiZi_Other(Clone)/name  label \"[054c88]Rival A\""));
+                Assert.Contains("005DiZi_Other(Clone)/lv  label \"3\"", screen);
+                Assert.Contains("005DiZi_Other(Clone)/tabs/prop  toggle on", screen);
+                Click("005DiZi_Other(Clone)/tabs/jingmai");
+                screen = RunUntil(s => s.Contains("005DiZi_JinMai_Other(Clone)/reached/level  label \"Lv.1\""));
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/reached/effect  label \"Max life+15\"", screen);
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint0/Name  label \"Point 1\"", screen);
+                Assert.Contains("005DiZi_JinMai_Other(Clone)/acupoints/acupoint1/Lock  sprite", screen);
+                Click("005DiZi_Other(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("005DiZi_Other(Clone)") && !s.Contains("015LunJianXinXi(Clone)"));
+                Click("015LunJian(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("015LunJian(Clone)"));
+
                 // The town camera turns to follow the hero as the map comes in; a tap on the ground
                 // walks the hero to its middle, near where the others stand.
                 StandInHost.Wait(1);
@@ -226,9 +251,9 @@ namespace QuadeNo.Tests
                 Click("Map/Rival A");
                 RunUntil(s => s.Contains("00MainMenu(Clone)/checkPlayerInfo  button"));
                 Click("00MainMenu(Clone)/checkPlayerInfo");
-                string screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
+                screen = RunUntil(s => s.Contains("053ChaKanTaRenXinXi(Clone)/name  label \"Rival A\""));
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/ID  label \"ID:20001\"", screen);
-                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"498\"", screen);
+                Assert.Contains("053ChaKanTaRenXinXi(Clone)/price  label \"" + worth + "\"", screen);
                 Assert.Contains("053ChaKanTaRenXinXi(Clone)/friend/label  label \"Add friend\"", screen);
 
                 Click("053ChaKanTaRenXinXi(Clone)/friend");

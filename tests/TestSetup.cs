@@ -276,6 +276,16 @@ namespace QuadeNo.Tests
             Assert.Equal(string.Empty, StandInHost.Command("click " + path));
         }
 
+        /// <summary>
+        /// Walks the hero to the NPC that a main menu button leads to and enters its panel.
+        /// </summary>
+        public static void EnterNpc(string menuButton)
+        {
+            Click(menuButton);
+            RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+            Click("062NPC_DuiHuaKuang(Clone)/enter");
+        }
+
         /// <summary>From the main menu through the dungeon NPC's map to the first stage list.</summary>
         public static string OpenStageList()
         {
