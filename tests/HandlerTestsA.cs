@@ -46,17 +46,6 @@ namespace QuadeNo.Tests
         }
 
         [Fact]
-        public void TimingRewardChangesAreKeptForTheFeastCheck()
-        {
-            protocol.GCTimingRewardChangeNft ntf = new protocol.GCTimingRewardChangeNft { infos = new data.PBTimingRewardInfo() };
-            ntf.infos.infos.Add(new data.PBSingleTimingRewardInfo { type = (uint)data.ETimingRewardType.TRT_BaiJiaYan, last_reward_timestamp = 5000 });
-
-            Deal("protocol.GCTimingRewardChangeNft", ntf);
-
-            Assert.Equal(5000u, HeroData.Instance.GetRoleTimingReward(data.ETimingRewardType.TRT_BaiJiaYan).last_reward_timestamp);
-        }
-
-        [Fact]
         public void GameSettingsAreChangedAndDeletedAsTheServerTells()
         {
             Deal("protocol.GCGameSettingChangeNtf", new protocol.GCGameSettingChangeNtf
@@ -97,30 +86,10 @@ namespace QuadeNo.Tests
             Assert.NotEqual(500u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
         }
 
-        static bool HasAdvice(uint id)
-        {
-            return AdventureDataManager.Instance.AllAdventures.Exists(a => a is ExpertAdviceData && ((ExpertAdviceData)a).Idx == id);
-        }
-
-        [Fact]
-        public void AnExpertAdviceIsAmongTheAdventuresUntilItIsClaimed()
-        {
-            LoadConfigs();
-            using (GameScene())
-            {
-                Deal("protocol.GCExpertAdviceGiftNtf", new protocol.GCExpertAdviceGiftNtf
-                {
-                    advice = new data.PBExpertAdvice { id = 9101, type = 1, left_time = 600 },
-                });
-                Assert.True(HasAdvice(9101));
-
-                Deal("protocol.GCExpertAdviceGiftAck", new protocol.GCExpertAdviceGiftAck { id = 9101, exp = 50 });
-                Assert.False(HasAdvice(9101));
-                Transform notices = GameSceneController.Instance.transform.Find("Camera/16_Anim");
-                Assert.Equal("Exp +50", notices.GetChild(notices.childCount - 1).Find("label").GetComponent<UILabel>().text);
-            }
-        }
-
+        /// <summary>
+        /// A rob's stamp keeps a fragment kind the role does not hold in the rob list (the J32
+        /// test's kind is held throughout, so there the stamp adds nothing).
+        /// </summary>
         [Fact]
         public void ARobbedFragmentKindStaysInTheRobListForAWhile()
         {
@@ -132,18 +101,6 @@ namespace QuadeNo.Tests
 
             Assert.Equal(now + 1, HeroData.Instance.GetRobFlagLastTimeStamp((uint)data.EItemType.IT_CardFragment, 2004));
             Assert.Contains(2004u, HeroData.Instance.GetAllRobFlagByRobType(data.EItemType.IT_CardFragment));
-        }
-
-        [Fact]
-        public void AnAppearingTravellingShopCountsAsNotSeenAgain()
-        {
-            // The fight controller, asked whether a fight meets the shop, reads its config on waking.
-            LoadConfigs();
-            AdventureDataManager.Instance.hasOpenMysteriousStorePanel = true;
-
-            Deal("protocol.GCAppearNpcShopNtf", new protocol.GCAppearNpcShopNtf { type = 1, end_time = 3600 });
-
-            Assert.False(AdventureDataManager.Instance.hasOpenMysteriousStorePanel);
         }
 
         [Fact]

@@ -37,23 +37,19 @@ namespace QuadeNo.Tests
             Assert.Equal(3u, card.warrior.acupoints[1].level);
         }
 
+        /// <summary>
+        /// A mail the server adds in play is listed, and a refused claim keeps it (the J43 test
+        /// reads the mails of the login and claims one that the server grants).
+        /// </summary>
         [Fact]
-        public void MailGiftsArriveAndAClaimedOneLeaves()
+        public void AMailArrivingInPlayStaysWhenItsClaimIsRefused()
         {
-            protocol.GCPeekMailGiftAck peek = new protocol.GCPeekMailGiftAck { gifts = new data.PBMailGifts() };
-            peek.gifts.gifts.Add(new data.PBMailGift { id = 9401, name = "a", reward = new data.PBLootReward() });
-            peek.gifts.gifts.Add(new data.PBMailGift { id = 9402, name = "b", reward = new data.PBLootReward() });
-            Deal("protocol.GCPeekMailGiftAck", peek);
             Deal("protocol.GCAddGiftNtf", new protocol.GCAddGiftNtf { gift = new data.PBMailGift { id = 9403, name = "c", reward = new data.PBLootReward() } });
-            Assert.Subset(new HashSet<uint>(HeroData.Instance.GetSortedMailGiftIds()), new HashSet<uint> { 9401, 9402, 9403 });
             Assert.Equal("c", HeroData.Instance.GetMailById(9403).name);
 
-            List<string> logs = Deal("protocol.GCGetMailGiftAck", new protocol.GCGetMailGiftAck { err_code = 103, id = 9401 });
+            List<string> logs = Deal("protocol.GCGetMailGiftAck", new protocol.GCGetMailGiftAck { err_code = 103, id = 9403 });
             Assert.Contains("error code:103", logs);
-            Assert.Contains(9401u, HeroData.Instance.GetSortedMailGiftIds());
-
-            Deal("protocol.GCGetMailGiftAck", new protocol.GCGetMailGiftAck { id = 9401, reward = new data.PBLootReward() });
-            Assert.DoesNotContain(9401u, HeroData.Instance.GetSortedMailGiftIds());
+            Assert.Contains(9403u, HeroData.Instance.GetSortedMailGiftIds());
         }
 
         [Fact]
