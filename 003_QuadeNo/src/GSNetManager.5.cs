@@ -381,6 +381,10 @@ public partial class GSNetManager : INetManager
         protocol.GCAddFiveElementWarriorNtf notice = (protocol.GCAddFiveElementWarriorNtf)obj;
 
         HeroData.Instance.InstallElementWarriorCard(notice.card, notice.pos);
+        if (FormSubAssistWarrior.Instance != null)
+        {
+            FormSubAssistWarrior.Instance.RefreshSpec();
+        }
     }
 
     private void _ProccessGCDelFiveElementWarriorNtf(object obj)
@@ -388,6 +392,10 @@ public partial class GSNetManager : INetManager
         protocol.GCDelFiveElementWarriorNtf notice = (protocol.GCDelFiveElementWarriorNtf)obj;
 
         HeroData.Instance.UnInstallElementWarrior(notice.template_id);
+        if (FormSubAssistWarrior.Instance != null)
+        {
+            FormSubAssistWarrior.Instance.RefreshSpec();
+        }
     }
 
     private void _ProccessGCHeroWarriorPosChangeNtf(object obj)
