@@ -196,8 +196,8 @@ namespace QuadeNo.Tests
         /// J17: the formation shows the fighters and refuses a third at level 1; a fighter dragged
         /// to an empty slot moves there, and the hero dropped on it swaps places. A book raised by
         /// swallowing the other is put to use, and the formation page shows it at the share of
-        /// its strength the hero's level gives. The assist tab's slots ask the level's assist cap,
-        /// none at level 1, so its picker stays shut.
+        /// its strength the hero's level gives. On the assist tab each slot shows the card joined
+        /// from its picker, up to the level's assist cap.
         /// </summary>
         [Fact]
         public void TheFormationShowsItsFightersMovesThemAndUsesTheChosenBook()
@@ -261,11 +261,27 @@ namespace QuadeNo.Tests
                 Assert.Equal("Full strength from level 3; now 33.33%", Label(screen, "forminstruction"));
                 Assert.Equal("Stamina+5", Label(screen, "formBookInfo/00"));
 
+                // The assist tab: a card joined from a slot's picker shows in that slot, a second
+                // in the next; level 1's two assist slots (level.txt) then refuse a third.
+                const string Assist = "009ZhenFa_03LueZhen(Clone)/";
                 Click("009ZhenFa(Clone)/tabs/assistWarrior");
-                RunUntil(s => s.Contains("009ZhenFa_03LueZhen(Clone)/positions/pos1  button") && !s.Contains("errortext"));
-                Click("009ZhenFa_03LueZhen(Clone)/positions/pos1");
+                screen = RunUntil(s => s.Contains(Assist + "positions/pos1  button") && !s.Contains("errortext"));
+                Assert.DoesNotContain(Assist + "warriors/", screen);
+                Click(Assist + "positions/pos1");
+                screen = RunUntil(s => s.Contains("001BeiBao(Clone)") && s.Contains("name  label \"[054c88]Spearman\""));
+                Click(BagCard(screen, "name  label \"[054c88]Spearman\"") + "/btn");
+                RunUntil(s => s.Contains(Assist + "warriors/warrior1/Name  label \"[054c88]Spearman\"") && !s.Contains("001BeiBao(Clone)"));
+                Click(Assist + "positions/pos2");
+                screen = RunUntil(s => s.Contains("001BeiBao(Clone)") && s.Contains("name  label \"[148805]Archer\""));
+                Click(BagCard(screen, "name  label \"[148805]Archer\"") + "/btn");
+                screen = RunUntil(s => s.Contains(Assist + "warriors/warrior2/Name  label \"[148805]Archer\"") && !s.Contains("001BeiBao(Clone)"));
+                Assert.Equal("[054c88]Spearman", Label(screen, Assist + "warriors/warrior1/Name"));
+                Assert.Equal(2003u, HeroData.Instance.GetFormation().elementWarriors[1]);
+                Assert.Equal(2002u, HeroData.Instance.GetFormation().elementWarriors[2]);
+                Click(Assist + "positions/pos3");
                 screen = RunUntil(s => s.Contains("errortext  label \"The formation is full.\""));
                 Assert.DoesNotContain("001BeiBao(Clone)", screen);
+                Assert.DoesNotContain(Assist + "warriors/warrior3", screen);
             }
         }
     }
