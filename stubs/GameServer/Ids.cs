@@ -38,6 +38,8 @@ namespace GameServerStandIn
         public const uint StartStamina = 60;
         public const uint MaxStamina = 60;
         public const uint StartAuthenticAir = 50;
+        // The title the role holds (title.txt ID).
+        public const uint StartTitle = 1;
         public const uint MaxAuthenticAir = 50;
 
         // Warriors (cards): 2001 is in the formation, 2002 and 2003 wait in the bag.

@@ -25,6 +25,7 @@ namespace GameServerStandIn
             SetInt(role, ERoleIntVars.RV_INT_ContinueLoginDays, 1);
             SetInt(role, ERoleIntVars.RV_INT_SuccessiveDays, 1);
             SetInt(role, ERoleIntVars.RV_INT_PlatformGender, gender);
+            SetInt(role, ERoleIntVars.RV_INT_TitleId, Ids.StartTitle);
             role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_ActionForce, Ids.StartStamina, Ids.MaxStamina, now));
             role.properties.timed_vars.Add(Timed(ERoleTimedRecoverVars.RV_TIMED_AuthenticAir, Ids.StartAuthenticAir, Ids.MaxAuthenticAir, now));
             // The client reads daily counts (login raffle flips, arena and wrest slot attempts...)
