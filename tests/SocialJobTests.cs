@@ -253,8 +253,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J50: the profile shows the role's figures; a new text signature, once confirmed, is
-        /// kept by the server and shown on the profile; the titles tab takes the page's place and
-        /// the property tab brings it back.
+        /// kept by the server and shown on the profile; the titles tab takes the page's place,
+        /// listing the titles with the role's own marked, and the property tab brings it back.
         /// </summary>
         [Fact]
         public void ProfileSignatureIsChanged()
@@ -274,10 +274,18 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"Hello all\""));
                 Assert.Equal("Hello all", HeroData.Instance.GetRoleStringVarsInRolePropertiesTransfer(ERoleStringVars.RV_STR_TextSignature));
 
+                // The titles tab lists title.txt's titles by name, the role's current one marked.
                 Click("031GeRenShuXin(Clone)/tabs/title");
-                screen = RunUntil(s => !s.Contains("031GeRenShuXing_01ShuXing(Clone)"));
+                screen = RunUntil(s => !s.Contains("031GeRenShuXing_01ShuXing(Clone)") && s.Contains("/title2/name"));
                 Assert.Contains("031GeRenShuXin(Clone)/tabs/title  toggle on", screen);
                 Assert.Equal("031GeRenShuXing_02Title(Clone)", PersonalPropertyPanel.Instance.NowShowingControlGO.name);
+                const string Titles = "031GeRenShuXing_02Title(Clone)/list/grid/";
+                Assert.Equal("Newcomer", Label(screen, Titles + "title0/name"));
+                Assert.Equal("Knight-errant", Label(screen, Titles + "title1/name"));
+                Assert.Equal("Grand Master", Label(screen, Titles + "title2/name"));
+                Assert.Contains(Titles + "title0/now  sprite", screen);
+                Assert.DoesNotContain(Titles + "title1/now", screen);
+                Assert.DoesNotContain(Titles + "title2/now", screen);
                 Click("031GeRenShuXin(Clone)/tabs/property");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/signText  label \"Hello all\""));
             }
