@@ -642,11 +642,15 @@ public partial class GSNetManager : INetManager
     }
 
     /// <summary>
-    /// No screen of the client shows the blood fight ranking.
+    /// The blood fight ranking goes to its popup, while that is open.
     /// </summary>
     private void _ProccessGCGetBloodFightRankAck(object obj)
     {
         protocol.GCGetBloodFightRankAck ack = (protocol.GCGetBloodFightRankAck)obj;
+        if (BloodFightRankController.Instance != null)
+        {
+            BloodFightRankController.Instance.OnRecvBloodFightRank(ack);
+        }
     }
 
     /// <summary>

@@ -99,6 +99,7 @@ namespace GameServerStandIn
             On<CGBloodFightChooseTreasureReq>(OnBloodFightChooseTreasure);
             On<CGBloodFightMopUpReq>(OnBloodFightMopUp);
             On<CGBloodFightResetReq>(OnBloodFightReset);
+            On<CGGetBloodFightRankReq>(OnGetBloodFightRank);
         }
 
         #region the fight rule
@@ -1019,6 +1020,20 @@ namespace GameServerStandIn
                 SetInts((uint)ERoleIntVars.RV_INT_BloodFightDead, 0);
                 SyncBloodFight();
             }
+            Send(ack);
+        }
+
+        void OnGetBloodFightRank(CGGetBloodFightRankReq req)
+        {
+            // The role by today's best spot and the other roles by theirs, best first; the
+            // stand-in keeps one ranking for every card tier the request names.
+            GCGetBloodFightRankAck ack = new GCGetBloodFightRankAck();
+            ack.type = req.type;
+            List<PBBloodFightRankItem> all = new List<PBBloodFightRankItem>();
+            all.Add(new PBBloodFightRankItem { role_id = Ids.RoleId, level = HeroLevel, nick = Rules.GetStringProp(Hero, EWarriorStringProps.WarriorStringProps_Nick), final_spot = Int(ERoleIntVars.RV_INT_BloodFightTodayBestSpots) });
+            for (int i = 0; i < Ids.OtherRoles.Length; ++i)
+                all.Add(new PBBloodFightRankItem { role_id = Ids.OtherRoles[i], level = Ids.OtherLevels[i], nick = Ids.OtherNicks[i], final_spot = Ids.OtherBloodFightSpots[i] });
+            ack.rank.AddRange(all.OrderByDescending(r => r.final_spot));
             Send(ack);
         }
 

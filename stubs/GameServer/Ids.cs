@@ -119,6 +119,8 @@ namespace GameServerStandIn
         public static readonly uint[] OtherRoles = { 20001, 20002, 20003 };
         public static readonly string[] OtherNicks = { "Rival A", "Rival B", "Rival C" };
         public static readonly uint[] OtherLevels = { 3, 6, 10 };
+        /// <summary>The others' best blood fight spots (blood_fight.txt ids), for its ranking.</summary>
+        public static readonly uint[] OtherBloodFightSpots = { 1, 3, 5 };
         public static readonly uint OtherWarrior = 2003;
         /// <summary>Coins a joust takes from its loser, per level of the rival.</summary>
         public const uint JoustCoinPerLevel = 100;
