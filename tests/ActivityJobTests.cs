@@ -116,6 +116,18 @@ namespace QuadeNo.Tests
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
                 Assert.Contains("069HeiShiShangRen_Res(Clone)/item2/Name  label \"Treasure Box\"", screen);
                 Assert.Equal("Exp Pill drops from Young Blade at Bamboo Forest.", Label(screen, "069HeiShiShangRen_Res(Clone)/desc"));
+                // The desc tab lists exchange.txt's exchanges in order: what each takes and gives.
+                Click("069HeiShiShangRen(Clone)/tabs/desc");
+                const string Desc = "070QiMiBao(Clone)/list/grid/";
+                screen = RunUntil(s => s.Contains(Desc + "exchange 1/get"));
+                Assert.Equal("The trader takes the items he names for his reward, one exchange after another; each exchange says where its items drop.", Label(screen, "070QiMiBao(Clone)/desc"));
+                Assert.Equal("Exp Pill", Label(screen, Desc + "exchange 0/need"));
+                Assert.Equal("3", Label(screen, Desc + "exchange 0/num"));
+                Assert.Equal("Treasure Box", Label(screen, Desc + "exchange 0/get"));
+                Assert.Equal("Star Stone", Label(screen, Desc + "exchange 1/need"));
+                Assert.DoesNotContain("069HeiShiShangRen_Res(Clone)/exchange  button", screen);
+                Click("069HeiShiShangRen(Clone)/tabs/exchange");
+                RunUntil(s => s.Contains("069HeiShiShangRen_Res(Clone)/exchange  button"));
 
                 Click("069HeiShiShangRen_Res(Clone)/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid"));

@@ -148,6 +148,21 @@ namespace QuadeNo.Tests
                 Assert.DoesNotContain(Ladder, screen);
                 Assert.Equal("Failed on floor 2.", Label(screen, "011QiYu_06XueZhan(Clone)/fail"));
 
+                // The ranking lists the role among the other roles, its row at today's best spot
+                // (2, points as blood_fight.txt counts them, as the page shows them).
+                Click("011QiYu_06XueZhan(Clone)/rank");
+                const string Rank = "011QiYu_06XueZhan_PaiHang(Clone)/list/grid/";
+                screen = RunUntil(s => s.Contains(Rank + "rank 3/name"));
+                string me = RowOf(screen, "/name  label \"" + HeroData.Instance.HeroName + "\"", Rank);
+                uint best = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_BloodFightTodayBestSpots);
+                Assert.Equal(2u, best);
+                Assert.Equal("Points: " + ConfigInstance.Instance().GetBlootFightBaseById(best).point, Label(screen, me + "/points"));
+                Assert.Equal(Label(screen, "011QiYu_06XueZhan(Clone)/points"), Label(screen, me + "/points"));
+                Assert.Equal(string.Empty + HeroData.Instance.HeroLevel, Label(screen, me + "/level"));
+                Assert.Equal("Rival C", Label(screen, Rank + "rank 0/name"));
+                Click("011QiYu_06XueZhan_PaiHang(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("011QiYu_06XueZhan_PaiHang(Clone)"));
+
                 // A new run from the first spot, swept up to yesterday's best.
                 Click("011QiYu_06XueZhan(Clone)/rush");
                 RunUntil(s => s.Contains(Ladder + "reset  button"));
