@@ -96,8 +96,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J31: the bag's exp pills lead to the black market, which says where they drop and takes
-        /// three of them for a treasure box; the exchange progress the server then gives makes the
-        /// open market offer the next exchange.
+        /// three of them for a treasure box (its desc tab lists every exchange, what it takes and
+        /// gives); the exchange progress the server then gives makes the open market offer the
+        /// next exchange.
         /// </summary>
         [Fact]
         public void BlackMarketExchangesThreePillsForATreasureBox()
