@@ -40,8 +40,8 @@ public class PlayerWarriorSubDetail : IPanelBase
 		pos2Prop[8] = EWarriorIntProps.WarriorIntProps_Shove;
 		pos2Prop[9] = EWarriorIntProps.WarriorIntProps_Hit;
 		
-		pos2Prop[10] = EWarriorIntProps.WarriorIntProps_Crit;
-		pos2Prop[11] = EWarriorIntProps.WarriorIntProps_Shove;
+		pos2Prop[10] = EWarriorIntProps.WarriorIntProps_Tenacity;
+		pos2Prop[11] = EWarriorIntProps.WarriorIntProps_Wreck;
 		
 		pos2EquipType[0] = EEquipType.EquipType_Weapon;
 		pos2EquipType[1] = EEquipType.EquipType_Clothes;
