@@ -224,7 +224,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J26: the world boss is up: its page leads to the boss screen (the boss's name, level and
         /// full health, no damage ranked yet). An attack deals the damage the result shows, which
-        /// the boss's health then lacks; the attack waits its cooldown, which a paid revive ends.
+        /// the boss's health then lacks, and pays the coins of its row's participation loot; the
+        /// attack waits its row's cooldown, which a paid revive ends.
         /// </summary>
         [Fact]
         public void WorldBossAttackIsRankedAndItsCooldownRevived()
@@ -234,15 +235,17 @@ namespace QuadeNo.Tests
                 Click("rowRight/qiyu");
                 string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
                 Click(HubRow(screen, "World boss") + "/btn");
-                RunUntil(s => s.Contains("011QiYu_05ZhanShenShiLian(Clone)/startedTran/challenge  button")
-                    && s.Contains("startedTran/bossHP  label \"100000 / 100000\""));
+                screen = RunUntil(s => s.Contains("011QiYu_05ZhanShenShiLian(Clone)/startedTran/challenge  button")
+                    && Regex.IsMatch(s, @"startedTran/bossHP  label ""(\d+) / \1"""));
+                string maxHp = Regex.Match(screen, @"startedTran/bossHP  label ""(\d+) / ").Groups[1].Value;
+                WorldBossTemplate row = ConfigInstance.Instance().GetWorldBossTimeById(1);
 
                 Click("011QiYu_05ZhanShenShiLian(Clone)/startedTran/challenge");
                 const string Boss = "011QiYu_05ZhanShenShiLian_01(Clone)/";
                 screen = RunUntil(s => s.Contains(Boss + "attckBtn  button") && s.Contains(Boss + "bossName"));
                 Assert.Contains(Boss + "bossName  label \"Old Master\"", screen);
                 Assert.Contains(Boss + "bossLv  label \"Level 10\"", screen);
-                Assert.Contains(Boss + "hp/bossHP  label \"HP:100000 / 100000\"", screen);
+                Assert.Contains(Boss + "hp/bossHP  label \"HP:" + maxHp + " / " + maxHp + "\"", screen);
                 Assert.Contains(Boss + "playerNum  label \"Fighters: 1\"", screen);
                 Click(Boss + "rankBtn");
                 const string Rank = "011QiYu_05ZhanShenShiLian_Res(Clone)/";
@@ -253,15 +256,19 @@ namespace QuadeNo.Tests
                 Click(Rank + "okBtn");
                 RunUntil(s => !s.Contains(Rank));
 
+                uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin);
                 Click(Boss + "attckBtn");
                 screen = RunUntil(s => s.Contains("024ZhanDouShengLi(Clone)/bg/exit  button") && s.Contains("bg/boss/hurt"));
                 uint hurt = uint.Parse(Label(screen, "024ZhanDouShengLi(Clone)/bg/boss/hurt"));
                 Assert.True(hurt > 0);
                 Click("024ZhanDouShengLi(Clone)/bg/exit");
-                screen = RunUntil(s => s.Contains(Boss + "reviveBtn  button") && s.Contains(Boss + "hp/bossHP  label \"HP:" + (100000 - hurt) + " / 100000\""));
+                screen = RunUntil(s => s.Contains(Boss + "reviveBtn  button") && s.Contains(Boss + "hp/bossHP  label \"HP:" + (uint.Parse(maxHp) - hurt) + " / " + maxHp + "\""));
                 Assert.DoesNotContain(Boss + "attckBtn", screen);
-                // A minute's cooldown, counting down.
-                Assert.Matches(Regex.Escape(Boss) + @"reviveTime  label ""Back in (01:00|00:[0-5][0-9])""", screen);
+                Assert.Equal(coins + ConfigInstance.Instance().GetLoot(row.ordinaryRewardId).allPrograms[(uint)EParamAwardType.PAT_Coin],
+                    HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+                // The row's cooldown, counting down (the fight played some of it).
+                Match wait = Regex.Match(screen, Regex.Escape(Boss) + @"reviveTime  label ""Back in (\d\d):(\d\d)""");
+                Assert.InRange(int.Parse(wait.Groups[1].Value) * 60 + int.Parse(wait.Groups[2].Value), 1, (int)row.m_CD);
 
                 uint gold = HeroData.Instance.GetRoleGold();
                 uint cost = uint.Parse(Label(screen, Boss + "reviveBtn/cost"));

@@ -788,7 +788,10 @@ namespace GameServerStandIn
 
         void OnWorldBossAttack(CGWorldBossAttackReq req)
         {
-            // One attack a minute (revive clears the wait); each bought "add attack" adds 20%.
+            // One attack per cooldown of the boss's world_boss.txt row (revive clears the wait);
+            // each bought "add attack" adds constant 1706 in 10000. An attack gives the row's
+            // participation loot, the killing one its last-hit loot too.
+            Row row = Tables.Rows("world_boss")[0];
             GCWorldBossAttackAck ack = new GCWorldBossAttackAck();
             ack.boss_id = WorldBossId();
             if (account.WorldBossHp == 0)
@@ -799,7 +802,7 @@ namespace GameServerStandIn
             {
                 List<Fighter> mine = MyFighters();
                 foreach (Fighter f in mine)
-                    f.Attack = f.Attack * (100 + 20 * worldBossAddAttack) / 100;
+                    f.Attack = f.Attack * (10000 + Tables.Constant(EServerIntegerConstants.SIC_WorldBossPerAttackAdd) * worldBossAddAttack) / 10000;
                 Fighter boss = MonsterFighters(WorldBossId(), 1)[0];
                 boss.MaxHp = boss.Hp = account.WorldBossHp;
                 boss.Attack = Ids.WorldBossAttack;
@@ -809,14 +812,14 @@ namespace GameServerStandIn
                 account.WorldBossHp = boss.Hp;
                 account.WorldBossMyHurt += ack.this_hurt;
                 ack.hurted = account.WorldBossMyHurt;
-                worldBossNextAttack = Rules.Now() + 60;
+                worldBossNextAttack = Rules.Now() + row["攻击冷却"];
                 ack.next_timestamp = worldBossNextAttack;
-                ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, ack.this_hurt / 10 + 1));
+                ack.loot_reward = Give(LootOf(row["参与掉落"]));
                 if (account.WorldBossHp == 0)
                 {
                     CGWorldBossLastHurtNtf last = new CGWorldBossLastHurtNtf();
                     last.boss_id = WorldBossId();
-                    last.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Gold, 100));
+                    last.loot_reward = Give(LootOf(row["最后一击掉落"]));
                     Send(ack);
                     Send(last);
                     return;
