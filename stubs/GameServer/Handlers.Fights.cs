@@ -579,7 +579,7 @@ namespace GameServerStandIn
                 EServerIntegerConstants rate = level < HeroLevel ? EServerIntegerConstants.SIC_BookFragmentSnatchLowerLevelPlayerSuccessRate
                     : level == HeroLevel ? EServerIntegerConstants.SIC_BookFragmentSnatchEqualLevelPlayerSuccessRate : EServerIntegerConstants.SIC_BookFragmentSnatchHigherLevelPlayerSuccessRate;
                 ack.rob = win && (req.hero != null && req.hero.type == (uint)EHeroType.HT_Robot || Roll(Tables.Constant(rate)));
-                ack.reward = ack.rob ? Give(Rules.ItemLoot(req.template_id, 1)) : Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 100));
+                ack.reward = ack.rob ? Give(Rules.ItemLoot(req.template_id, 1)) : Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.RobFailedCoin));
                 if (win && !ack.rob)
                 {
                     GCRobRaffleNtf raffle = new GCRobRaffleNtf();
@@ -618,7 +618,7 @@ namespace GameServerStandIn
             GCFightInterveneAck ack = new GCFightInterveneAck();
             ack.camp1_win = req.camp1_win;
             if (req.camp1_win != 0)
-                ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 100));
+                ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.InterveneWinCoin));
             Send(ack);
         }
 
@@ -646,15 +646,20 @@ namespace GameServerStandIn
             ack.my_rank = account.ArenaRank;
             ack.history_highest = account.ArenaRank;
             ack.last_rank = account.ArenaRank;
-            ack.next_reward_rank = Math.Max(1, account.ArenaRank - 10);
-            ack.next_reward_gold = 50;
+            // The next first-reach reward: the sword_rank_reward.txt row of the nearest better rank.
+            Row next = Tables.Rows("sword_rank_reward").Where(r => r["排名"] < account.ArenaRank).OrderBy(r => r["排名"]).LastOrDefault();
+            if (next != null)
+            {
+                ack.next_reward_rank = next["排名"];
+                ack.next_reward_gold = next["第一次排名奖励"];
+            }
             Send(ack);
         }
 
         void OnSwordArenaChallenge(CGSwordArenaChallengeReq req)
         {
             // A challenge costs the consumption of constant 905; a win takes the rival's rank if
-            // it is better and gives 10 arena points.
+            // it is better and gives the arena points and coins of Ids.
             GCSwordArenaChallengeAck ack = new GCSwordArenaChallengeAck();
             ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_SwordArenaChallengeAuthenticAirCost));
             if (ack.err_code == Err.Ok)
@@ -670,9 +675,9 @@ namespace GameServerStandIn
                 {
                     if (rank < account.ArenaRank)
                         account.ArenaRank = rank;
-                    account.ArenaPoints += 10;
+                    account.ArenaPoints += Ids.ArenaWinPoints;
                     SetInts((uint)ERoleIntVars.RV_INT_SwordArenaIntegral, account.ArenaPoints);
-                    ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 300));
+                    ack.loot_reward = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.ArenaWinCoin));
                 }
             }
             Send(ack);
@@ -934,7 +939,7 @@ namespace GameServerStandIn
         void OnBloodFightChooseMonster(CGBloodFightChooseMonsterReq req)
         {
             // A win gives the fight's stars times the difficulty (1..3), as the result screen shows
-            // them, and 200 coins a difficulty; a loss ends the run.
+            // them, and Ids.BloodFightCoinPerDifficulty coins a difficulty; a loss ends the run.
             GCBloodFightChooseMonsterAck ack = new GCBloodFightChooseMonsterAck();
             Row spot = BloodFightSpot();
             if (req.index < 1 || req.index > 3 || spot == null || spot["类型"] != 1 || Int(ERoleIntVars.RV_INT_BloodFightDead) != 0)
@@ -950,7 +955,7 @@ namespace GameServerStandIn
                 {
                     ack.stars = FightStars(ack.fight_procedure) * req.index;
                     account.BloodFightStars += ack.stars;
-                    ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, 200 * req.index));
+                    ack.rewards = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, Ids.BloodFightCoinPerDifficulty * req.index));
                     NextBloodFightSpot();
                     SyncBloodFight();
                 }

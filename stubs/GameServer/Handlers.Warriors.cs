@@ -561,7 +561,7 @@ namespace GameServerStandIn
             if (w == null || Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_IncDevelopBlood) == 0)
                 ack.err_code = Err.NotFound;
             else
-                ack.err_code = Pay(0, 20);
+                ack.err_code = Pay(0, Ids.DevelopResetGold);
             if (ack.err_code == Err.Ok)
             {
                 account.Develops.Remove(req.warrior);

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: its own choices, which no shipped table holds: the one account
-// and its role at the start, the other players it shows, its store, shop and raffle goods and its
-// error codes. Every config id here is an ItemConfig (item.txt) id; costs, rewards and limits of
+// and its role at the start, the other players it shows, its store, shop and raffle goods, the
+// rewards and prices no table holds and its error codes. Every config id here is an ItemConfig (item.txt) id; costs, rewards and limits of
 // the shipped tables are read from them (Tables.cs).
 using System.Collections.Generic;
 
@@ -126,6 +126,21 @@ namespace GameServerStandIn
         /// <summary>World boss hp and attack.</summary>
         public const uint WorldBossHp = 100000;
         public const uint WorldBossAttack = 100;
+
+        // Rewards and prices that no shipped table holds.
+        /// <summary>Coins a blood fight win gives per difficulty (1..3) of its fight.</summary>
+        public const uint BloodFightCoinPerDifficulty = 200;
+        /// <summary>Coins a rob gives when it takes no fragment.</summary>
+        public const uint RobFailedCoin = 100;
+        /// <summary>Coins a won inner-power contest gives.</summary>
+        public const uint InterveneWinCoin = 100;
+        /// <summary>Coins and arena points an arena win gives (sword_reward.txt holds the points a
+        /// rank earns every 10 minutes, which the stand-in does not pay over time).</summary>
+        public const uint ArenaWinCoin = 300;
+        public const uint ArenaWinPoints = 10;
+        /// <summary>Gold a warrior's develop reset takes (the client shows no price; the server
+        /// constants hold no SIC_WarriorResetDevelopConsume row).</summary>
+        public const uint DevelopResetGold = 20;
 
         /// <summary>Mail gifts the role holds at the start: title and its reward item.</summary>
         public const string WelcomeMailTitle = "Welcome";
