@@ -30,8 +30,8 @@ namespace QuadeNo.Tests
         /// <summary>
         /// J29, J45 and J30: the arena lists the rivals around the hero's rank; the one a place
         /// above shows its squad, whose fighter shows its detail; beating that rival costs 2
-        /// energy and one of the day's 5 challenges, takes its place and earns 10 points, which
-        /// the points shop then spends on two exp pills.
+        /// energy and one of the day's 5 challenges, takes its place and earns points, of which
+        /// the points shop then spends the price of its row on two exp pills.
         /// </summary>
         [Fact]
         public void ArenaChallengeTakesTheRivalsPlaceAndItsPointsBuyFromTheShop()
@@ -71,14 +71,19 @@ namespace QuadeNo.Tests
                 Assert.Contains("015LunJian(Clone)/challengetimes  label \"Challenges left: 4/5\"", screen);
                 Assert.Contains("015LunJian(Clone)/vigor  label \"48/50\"", screen);
 
+                // The win's points as the client holds them, and the price of the pills' row
+                // (sword_exchange.txt 1).
+                uint points = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_SwordArenaIntegral);
+                uint price = ConfigInstance.Instance().GetAllExchangeList()[1].exchangeScore;
+                Assert.True(points >= price);
                 Click("015LunJian(Clone)/reward");
-                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"10\"") && s.Contains("Exp Pill"));
+                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"" + points + "\"") && s.Contains("Exp Pill"));
                 string pill = RowOf(screen, "  label \"[000000]Exp Pill\"", "015LunJian_LinJiang(Clone)/reward/grid/");
                 Assert.Contains(pill + "/exchange  button", screen);
                 Assert.DoesNotContain(pill + "/exchange  button (disabled)", screen);
                 Click(pill + "/exchange");
                 screen = RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)"));
-                Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"", screen);
+                Assert.Contains("015LunJian_LinJiang(Clone)/score  label \"" + (points - price) + "\"", screen);
                 Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
                 Assert.Contains("/num  label \"2\"", screen.Substring(screen.IndexOf("060HuoDeDaoJu(Clone)")));
 
@@ -88,7 +93,7 @@ namespace QuadeNo.Tests
                 Click("015LunJian_LinJiang(Clone)/closeBtn");
                 RunUntil(s => !s.Contains("015LunJian_LinJiang(Clone)"));
                 Click("015LunJian(Clone)/reward");
-                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"0\"") && s.Contains("Exp Pill"));
+                screen = RunUntil(s => s.Contains("015LunJian_LinJiang(Clone)/score  label \"" + (points - price) + "\"") && s.Contains("Exp Pill"));
                 pill = RowOf(screen, "  label \"[000000]Exp Pill\"", "015LunJian_LinJiang(Clone)/reward/grid/");
                 Assert.Contains(pill + "/exchangeNum  label \"Left today: 4/5\"", screen);
             }

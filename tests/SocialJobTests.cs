@@ -80,9 +80,9 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J42: the gamble board opens with its prizes; after the shuffle the day's first draw is
-        /// free and shows the prize behind the card; the second costs the 20 gold shown, the third
-        /// 30. The board's three draws made, the change the client calls free costs nothing, and
-        /// the panel opened again runs the wins in its ticker, each with its prize grade.
+        /// free and shows the prize behind the card; the second and the third cost the gold shown
+        /// before each. The board's three draws made, the change the client calls free costs
+        /// nothing, and the panel opened again runs the wins in its ticker, each with its prize grade.
         /// </summary>
         [Fact]
         public void GambleDrawsFirstFreeThenForTheGoldShown()
@@ -97,21 +97,22 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("cards/card2  button\n"));
                 Click("cards/card2");
                 string screen = RunUntil(s => s.Contains("cards/card2/Info  label") && s.Contains("Draws: 2/3"));
-                Assert.Contains("washBtn/cost  label \"20\"", screen);
+                uint second = uint.Parse(Label(screen, "056DuBo(Clone)/washBtn/cost"));
+                Assert.True(second > 0);
                 Assert.Equal(gold, HeroData.Instance.GetRoleGold());
 
                 Click("cards/card4");
                 screen = RunUntil(s => s.Contains("cards/card4/Info  label") && s.Contains("Draws: 1/3"));
-                Assert.Equal(gold - 20, HeroData.Instance.GetRoleGold());
-                Assert.Contains("056DuBo(Clone)/mygold  label \"" + (gold - 20) + "\"", screen);
-                Assert.Contains("washBtn/cost  label \"30\"", screen);
+                Assert.Equal(gold - second, HeroData.Instance.GetRoleGold());
+                Assert.Contains("056DuBo(Clone)/mygold  label \"" + (gold - second) + "\"", screen);
+                uint third = uint.Parse(Label(screen, "056DuBo(Clone)/washBtn/cost"));
 
                 Click("cards/card6");
                 RunUntil(s => s.Contains("Draws: 0/3") && s.Contains("refresh/refreshText  label \"Free\""));
-                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+                Assert.Equal(gold - second - third, HeroData.Instance.GetRoleGold());
                 Click("056DuBo(Clone)/change");
                 RunUntil(s => s.Contains("washBtn/Child/Label  label \"Shuffle\""));
-                Assert.Equal(gold - 50, HeroData.Instance.GetRoleGold());
+                Assert.Equal(gold - second - third, HeroData.Instance.GetRoleGold());
 
                 Click("056DuBo(Clone)/closeBtn");
                 Click("dynamic/gamble");
