@@ -472,8 +472,8 @@ namespace QuadeNo.Tests
         }
         /// <summary>
         /// J41: a role past level 1 (raised by an expert advice) gets the login raffle on its next
-        /// entry; its one free flip shows and gives the card's prize, then the other cards are
-        /// turned and the panel can be closed.
+        /// entry; its one free flip shows and gives the card's prize at the count the card shows,
+        /// then the other cards are turned and the panel can be closed.
         /// </summary>
         [Fact]
         public void LoginRaffleComesOnTheNextEntryAndFlipsOneCard()
@@ -505,7 +505,9 @@ namespace QuadeNo.Tests
                 }
                 Assert.Equal(ConfigInstance.Instance().GetItem(prize.template_id).m_ItemName,
                     Regex.Replace(Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Name"), @"\[([0-9a-fA-F]{6}|-)\]", string.Empty));
-                Assert.Equal(held + prize.num, HeroData.Instance.GetItem(prize.template_id));
+                // An item card shows a count of 1, and the flip gives what it shows.
+                Assert.Equal("1", Label(screen, "027ChouJiang(Clone)/rewards/2/Child/Num"));
+                Assert.Equal(held + 1, HeroData.Instance.GetItem(prize.template_id));
                 Assert.Equal(1u, HeroData.Instance.GetDailyRoleVarInRolePropertiesTransferVal(ERoleDailyVars.RV_DAILY_LoginRaffleNums));
             }
         }

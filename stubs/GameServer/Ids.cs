@@ -133,8 +133,9 @@ namespace GameServerStandIn
 
         /// <summary>30-day sign-in: one reward item a day.</summary>
         public const uint ThirtyDayItem = 5001;
-        /// <summary>Login raffle prizes (item, count), one drawn per card.</summary>
-        public static readonly uint[,] LoginRafflePool = { { 5001, 2 }, { 5003, 1 }, { 6001, 1 }, { 5005, 5 } };
+        /// <summary>Login raffle prizes (item, count), one drawn per card; one of each, as a card
+        /// shows any item prize (LoginRafflePanel.InitOneSlot).</summary>
+        public static readonly uint[,] LoginRafflePool = { { 5001, 1 }, { 5003, 1 }, { 6001, 1 }, { 5005, 1 } };
         /// <summary>The cards of the login raffle panel (its view 027ChouJiang has six).</summary>
         public const int LoginRaffleCards = 6;
         /// <summary>Gamble board: prizes (item, count), the grand prize last, and the gold of the
