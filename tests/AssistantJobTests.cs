@@ -169,7 +169,7 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
-        /// per VIP level at its price, closed to a VIP 0 player, beside what the level gives; the
+        /// per VIP level at its price and description, closed to a VIP 0 player, beside what the level gives; the
         /// VIP 1 gift previews its box, and the server refuses it to a VIP 0 role.
         /// </summary>
         [Fact]
@@ -188,6 +188,8 @@ namespace QuadeNo.Tests
                 Assert.Contains(row + "/nowPrice  label \"200\"", screen);
                 Assert.Contains(row + "/origPrice  label \"300\"", screen);
                 Assert.Contains(row + "/buy  button (disabled)", screen);
+                // The pack's description is the effect of the item its loot gives first (5003).
+                Assert.Equal("Opens into two Exp Pills and a Red Gem.", Label(screen, row + "/giftBagDesc"));
                 Assert.Contains(RowOf(screen, "/descTitle  label \"VIP 2\"") + "/nowPrice  label \"400\"", screen);
                 Assert.Equal("1. Blood fight tries a day: 8\\n2. Wrest slot buys a day: 8\\n3. Slaves held at once: 3\\n4. Slaves held a day: 3",
                     Label(screen, RowOf(screen, "/descTitle  label \"VIP 3\"") + "/desc"));
