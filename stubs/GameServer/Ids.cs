@@ -89,6 +89,9 @@ namespace GameServerStandIn
             new Offer(1, 5001, 5, 50, true),
             new Offer(2, 5003, 1, 80, true),
             new Offer(3, 5005, 10, 120, true),
+            // The avatar card that an avatar change costs (consumption row 9), where the change's
+            // lack dialog leads (the store's first tab).
+            new Offer(4, 5013, 1, 20, true),
         };
 
         /// <summary>Travelling shop goods (index in the shop).</summary>
