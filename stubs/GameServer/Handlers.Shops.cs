@@ -252,8 +252,24 @@ namespace GameServerStandIn
             return Role.inn_infos.infos.Find(i => i.id == id);
         }
 
+        /// <summary>A random card of those an inn summons: the item.txt cards that are warrior.txt
+        /// warriors with a soul (the heroes have none; the other card rows picture these), so one
+        /// held already comes as its souls. The final inn's first paid summon (the role var of its
+        /// purple cards still 0, its "first paid summon" tip) draws from the purple ones.</summary>
+        PBLootReward InnCard(uint innId, bool free)
+        {
+            bool purple = innId == 3 && !free && Int(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes) == 0;
+            List<Row> cards = Tables.Rows("item").FindAll(i => (EItemType)i["物品类型"] == EItemType.IT_Card
+                && Tables.Find("warrior", i["ID"]) != null && Tables.Find("warrior", i["ID"])["精华ID"] != 0
+                && (!purple || i["品质"] == (uint)EItemQuality.IQ_PURPLE));
+            Row card = cards[random.Next(cards.Count)];
+            if (card["品质"] == (uint)EItemQuality.IQ_PURPLE && innId == 3)
+                AddInt(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes, 1);
+            return Give(Loot(card["ID"], 1));
+        }
+
         /// <summary>One summon at an inn of inn.txt: free (its daily free times, once its free cd is
-        /// over) or paid (its consumption row); a random warrior of the pool.</summary>
+        /// over) or paid (its consumption row); a card of InnCard.</summary>
         uint Summon(uint innId, bool free, out PBLootReward reward)
         {
             reward = null;
@@ -274,7 +290,7 @@ namespace GameServerStandIn
                 info.last_free_timestamp = Rules.Now();
             }
             info.first_flag = 1;
-            reward = Give(Loot(Ids.InnPool[random.Next(Ids.InnPool.Length)], 1));
+            reward = InnCard(innId, free);
             GCInnSummonTimesInfoChangeNtf ntf = new GCInnSummonTimesInfoChangeNtf();
             ntf.infos = Role.inn_infos;
             Send(ntf);
@@ -291,7 +307,7 @@ namespace GameServerStandIn
             if (ack.err_code == Err.Ok)
             {
                 for (int i = 0; i < 10; ++i)
-                    ack.reward.Add(Give(Loot(Ids.InnPool[random.Next(Ids.InnPool.Length)], 1)));
+                    ack.reward.Add(InnCard(req.id, false));
             }
             Send(ack);
         }

@@ -79,10 +79,6 @@ namespace GameServerStandIn
         /// <summary>Expert advice types the role holds at the start.</summary>
         public static readonly uint[] ExpertAdvices = { 1 };
 
-        /// <summary>Warriors the inn summons: warriors that have a soul, so one held already comes
-        /// as its souls.</summary>
-        public static readonly uint[] InnPool = { 2004 };
-
         /// <summary>Store goods (goods_id, template, count, price in gold).</summary>
         public static readonly Offer[] StoreGoods =
         {
