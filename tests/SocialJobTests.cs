@@ -318,9 +318,11 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J52: the device's photo, picked on the avatar panel, shows there; used, it is uploaded
-        /// over HTTP and registered for the gold of its consumption row, shows on the profile as
-        /// waiting for review, and once the menu's status poll finds it passed, on the main menu.
+        /// J52: the avatar panel shows the price of its consumption row (9: one Avatar Card); with
+        /// none held, picking a photo is refused and the dialog leads to the store, which sells
+        /// the card. Then the device's photo, picked, shows there; used, it is uploaded over HTTP
+        /// and registered for the card, shows on the profile as waiting for review, and once the
+        /// menu's status poll finds it passed, on the main menu.
         /// </summary>
         [Fact]
         public void AvatarPhotoIsPickedUploadedAndPassesReview()
@@ -330,19 +332,35 @@ namespace QuadeNo.Tests
                 Click("hud/role");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/changeImage  button"));
                 Click("031GeRenShuXing_01ShuXing(Clone)/changeImage");
-                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/selectBtn  button"));
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/desc  label \"Change the icon for 1 Avatar Card? (0)\""));
+                Click("047XiuGaiTouXiang(Clone)/selectBtn");
+                RunUntil(s => s.Contains("008Modal(Clone)/content  label \"Not enough Avatar Card.\""));
+                Click("008Modal(Clone)/rightBtn");
+                string screen = RunUntil(s => s.Contains("/name  label \"[148805]Avatar Card\"") && !s.Contains("047XiuGaiTouXiang(Clone)"));
+                string row = RowOf(screen, "/name  label \"[148805]Avatar Card\"");
+                Click(row + "/buy");
+                RunUntil(s => s.Contains("067GouMai(Clone)/cost  label \"20\""));
+                Click("067GouMai(Clone)/ok");
+                RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/closeBtn  button"));
+                Click("060HuoDeDaoJu(Clone)/closeBtn");
+                Click("022ShangCheng(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("022ShangCheng(Clone)") && s.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"980\""));
+
+                Click("031GeRenShuXing_01ShuXing(Clone)/changeImage");
+                RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/desc  label \"Change the icon for 1 Avatar Card? (1)\""));
                 Click("047XiuGaiTouXiang(Clone)/selectBtn");
                 string photo = Utility.GetDataPath() + "icon_custom.png";
                 RunUntil(s => s.Contains("047XiuGaiTouXiang(Clone)/image  sprite " + photo));
                 Click("047XiuGaiTouXiang(Clone)/useBtn");
                 RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/image/iconChecking  sprite") && !s.Contains("047XiuGaiTouXiang(Clone)"));
-                // The change costs its consumption row (9: 20 gold).
-                RunUntil(s => s.Contains("031GeRenShuXing_01ShuXing(Clone)/gold  label \"980\""));
+                // The change takes the card, and no gold.
+                RunUntil(s => HeroData.Instance.GetItem(5013) == 0);
+                Assert.Equal(980u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
                 string icon = HeroData.Instance.HeroNotCheckedIcon;
                 Assert.False(string.IsNullOrEmpty(icon));
                 Assert.False(System.IO.File.Exists(photo));
 
-                string screen = RunUntil(s => HeroData.Instance.HeroIcon == icon && !s.Contains("hud/icon  sprite Texture02/"));
+                screen = RunUntil(s => HeroData.Instance.HeroIcon == icon && !s.Contains("hud/icon  sprite Texture02/"));
                 Assert.Equal(string.Empty, HeroData.Instance.HeroNotCheckedIcon);
                 string shown = Regex.Match(screen, "031GeRenShuXing_01ShuXing\\(Clone\\)/image  sprite (\\S+)").Groups[1].Value;
                 Assert.Contains("00MainMenu(Clone)/hud/icon  sprite " + shown + "\n", screen);
