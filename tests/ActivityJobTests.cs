@@ -128,18 +128,20 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J34: the middle inn asks one summon token a summon and ten for ten; the final inn's daily
-        /// free summon (inn.txt: one a day, then two days' wait) shows the new warrior for no gold;
-        /// the inn then counts down its wait and asks 100 gold, and the same warrior summoned again
-        /// comes as its souls.
+        /// free summon (inn.txt: one a day, then two days' wait) shows a warrior for no gold; the
+        /// inn then counts down its wait and asks 100 gold, and its first paid summon gives the
+        /// purple disciple its tip promised (unless the free one did, which turns the tip).
         /// </summary>
         [Fact]
-        public void InnSummonIsFreeOnceThenPaidAndGivesSouls()
+        public void InnSummonIsFreeOnceThenPaidForThePurpleDisciple()
         {
             using (StartAtMainMenu())
             {
+                string purple = Consts.ItemQualityColorStr[data.EItemQuality.IQ_PURPLE];
                 EnterNpc("lineDown/kezhanBtn");
                 string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
                 Assert.Equal("Free: 1/1", Label(screen, "066KeZhan(Clone)/highQuality/02NotInCD/01NotInCDLabel"));
+                Assert.Equal("First paid summon gives a purple disciple.", Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
                 Click("midQuality/03HireBtn");
                 screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
@@ -150,26 +152,32 @@ namespace QuadeNo.Tests
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
-                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[054c88]Healer[-]\""));
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"["));
+                string free = Label(screen, "030DiZiZhanShi(Clone)/dizi/name");
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
-                Assert.Contains("030DiZiZhanShi(Clone)/soulAnim/changetosoul  label \"\"", screen);
 
                 Click("030DiZiZhanShi(Clone)/closeBtn");
                 screen = RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)") && s.Contains("highQuality/01InCD/04TimeLabel  label \"47:59:"));
                 Assert.Equal("100", Label(screen, "066KeZhan(Clone)/highQuality/04Gold/02GoldLabel"));
+                // A purple card counts (RV_INT_BlueInnSummonGotPurpleCardTimes): the tip then
+                // counts the summons to the next one (fake_random.txt 10 credits a summon of 100).
+                string tip = Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label");
+                Assert.Equal(free.StartsWith(purple) ? "A purple disciple within 10 summons" : "First paid summon gives a purple disciple.", tip);
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
-                screen = RunUntil(s => s.Contains("changetosoul  label \"Already held"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[") && s.Contains("066KeZhan(Clone)/mygold  label \"900\""));
+                if (!free.StartsWith(purple))
+                    Assert.StartsWith(purple, Label(screen, "030DiZiZhanShi(Clone)/dizi/name"));
+                Assert.Equal("A purple disciple within 10 summons", Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
             }
         }
 
         /// <summary>
         /// J36, the recharge prompt on too little gold: ten summons at the final inn cost 900 of the 1000 gold and
-        /// show the ten cards (the healer, then its souls); once more, the server finds too little
-        /// gold and the recharge prompt offers the first-recharge gift of constant 2100, whose
-        /// button opens the recharge panel.
+        /// show the ten cards (the first the purple one of the first paid summon, the held ones as
+        /// their souls); once more, the server finds too little gold and the recharge prompt offers
+        /// the first-recharge gift of constant 2100, whose button opens the recharge panel.
         /// </summary>
         [Fact]
         public void TenSummonsThenTooLittleGoldOffersTheFirstRecharge()
@@ -183,10 +191,11 @@ namespace QuadeNo.Tests
                 Assert.Equal("900", Label(screen, "066KeZhan_Res(Clone)/tenTimesCost"));
                 Click("066KeZhan_Res(Clone)/tenTimes");
                 screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                Assert.Equal("Healer", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
-                Assert.Equal("Healer Soul", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
-                // A warrior held already comes as its souls: warrior.txt 2004, 20 of 8001.
-                Assert.Equal("20", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card9/Num"));
+                Assert.Equal("Old Master", Label(screen, "066KeZhan_Res_Ani(Clone)/cards/card0/Name"));
+                // A warrior held already comes as its souls (warrior.txt: 20 of its 精华ID); of the
+                // nine random cards at most one is new.
+                string soul = Regex.Match(screen, @"(\S*066KeZhan_Res_Ani\(Clone\)/cards/card\d)/Name  label ""\w[\w ]* Soul""").Groups[1].Value;
+                Assert.Equal("20", Label(screen, soul + "/Num"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"100\"", screen);
 
                 Click("066KeZhan_Res_Ani(Clone)/onceMore");
