@@ -196,7 +196,8 @@ namespace QuadeNo.Tests
         /// the base stats the page compares as it foretold; the stone count drops and the star shows.
         /// A card: the healer's first star asks for four star pills and eight of its souls besides
         /// 800 coins; just recruited with all its souls, it has none, nor pills, and the server
-        /// refuses as the red counts say, the first thing lacking being the souls.
+        /// refuses as the red counts say, the first thing lacking being the souls. Then the inn's
+        /// summons bring souls and Bandit Camp 2 star pills, for which a card gains its first star.
         /// </summary>
         [Fact]
         public void StarUpgradePaysTheCostShownAndIsRefusedACardWithoutItsSouls()
@@ -246,6 +247,56 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"Not enough Healer Soul.\""));
                 Assert.Equal(0u, HeroData.Instance.GetWarriorById(2004).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars));
                 Assert.Equal(99000u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_Coin));
+                Click("005DiZi(Clone)/closeBtn");
+                Click("001BeiBao(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("005DiZi(Clone)") && !s.Contains("001BeiBao(Clone)"));
+
+                // Souls come from the inn, where a held warrior comes as its souls (of ten summons
+                // at most two are new cards), and star pills drop in Bandit Camp 2 (loot 2).
+                Click("lineDown/kezhanBtn");
+                RunUntil(s => s.Contains("062NPC_DuiHuaKuang(Clone)/enter  button"));
+                Click("062NPC_DuiHuaKuang(Clone)/enter");
+                RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
+                Click("highQuality/03HireBtn");
+                RunUntil(s => s.Contains("066KeZhan_Res(Clone)/tenTimes  button"));
+                Click("066KeZhan_Res(Clone)/tenTimes");
+                RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/ok  button"));
+                Click("066KeZhan_Res_Ani(Clone)/ok");
+                Click("066KeZhan(Clone)/closeBtn");
+                screen = OpenStageList();
+                foreach (string stage in new[] { "Bandit Camp 1", "Bandit Camp 1", "Bandit Camp 2", "Bandit Camp 2", "Bandit Camp 2" })
+                {
+                    screen = RunUntil(s => s.Contains("/name  label \"" + stage + "\"") && !s.Contains("024ZhanDouShengLi"));
+                    Click(RowOf(screen, "/name  label \"" + stage + "\"") + "/fight");
+                    PlayFight();
+                    Click("024ZhanDouShengLi(Clone)/bg/continue");
+                }
+                RunUntil(s => s.Contains("/name  label \"Bandit Camp 2\"") && !s.Contains("024ZhanDouShengLi"));
+                uint pills = HeroData.Instance.GetItem(30020);
+                Assert.True(pills >= 6);
+                Click("06Map(Clone)/closeBtn");
+
+                // A card with the souls of its first star: its page asks pills and souls, and the
+                // star is paid with the pills won.
+                ItemBase card = null;
+                for (uint soul = 8001; soul <= 8005 && card == null; soul++)
+                {
+                    uint warrior = ConfigInstance.Instance().GetItem(soul).SublistID;
+                    if (HeroData.Instance.GetItem(soul) >= 20 && HeroData.Instance.GetWarriorById(warrior) != null)
+                        card = ConfigInstance.Instance().GetItem(warrior);
+                }
+                string shown = Consts.ItemQualityColorStr[(EItemQuality)card.Quality] + card.m_ItemName;
+                Click("lineDown/warriorBtn");
+                screen = RunUntil(s => s.Contains("name  label \"" + shown + "\""));
+                Click(BagCard(screen, "name  label \"" + shown + "\"") + "/check");
+                RunUntil(s => s.Contains("005DiZi(Clone)/name  label \"" + shown + "\""));
+                Click("005DiZi(Clone)/tabs/shengxing");
+                screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label  label \"[00ff00]" + pills + "[-]/"));
+                uint need = uint.Parse(Regex.Match(Label(screen, "compose/compose1/Label"), @"/(\d+)$").Groups[1].Value);
+                Assert.Equal("[00ff00]20[-]/", Regex.Replace(Label(screen, "compose/compose2/Label"), @"\d+$", string.Empty));
+                Click("005DiZi_shengxing(Clone)/UpgradeBtn");
+                RunUntil(s => HeroData.Instance.GetWarriorById(card.ItemID).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars) == 1);
+                Assert.Equal(pills - need, HeroData.Instance.GetItem(30020));
             }
         }
 
