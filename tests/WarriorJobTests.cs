@@ -279,10 +279,12 @@ namespace QuadeNo.Tests
                 // A card with the souls of its first star: its page asks pills and souls, and the
                 // star is paid with the pills won.
                 ItemBase card = null;
+                uint souls = 0;
                 for (uint soul = 8001; soul <= 8005 && card == null; soul++)
                 {
                     uint warrior = ConfigInstance.Instance().GetItem(soul).SublistID;
-                    if (HeroData.Instance.GetItem(soul) >= 20 && HeroData.Instance.GetWarriorById(warrior) != null)
+                    souls = HeroData.Instance.GetItem(soul);
+                    if (souls >= 20 && HeroData.Instance.GetWarriorById(warrior) != null)
                         card = ConfigInstance.Instance().GetItem(warrior);
                 }
                 string shown = Consts.ItemQualityColorStr[(EItemQuality)card.Quality] + card.m_ItemName;
@@ -293,7 +295,7 @@ namespace QuadeNo.Tests
                 Click("005DiZi(Clone)/tabs/shengxing");
                 screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/compose/compose1/Label  label \"[00ff00]" + pills + "[-]/"));
                 uint need = uint.Parse(Regex.Match(Label(screen, "compose/compose1/Label"), @"/(\d+)$").Groups[1].Value);
-                Assert.Equal("[00ff00]20[-]/", Regex.Replace(Label(screen, "compose/compose2/Label"), @"\d+$", string.Empty));
+                Assert.Equal("[00ff00]" + souls + "[-]/", Regex.Replace(Label(screen, "compose/compose2/Label"), @"\d+$", string.Empty));
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
                 RunUntil(s => HeroData.Instance.GetWarriorById(card.ItemID).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars) == 1);
                 Assert.Equal(pills - need, HeroData.Instance.GetItem(30020));
