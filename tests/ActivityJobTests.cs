@@ -117,18 +117,21 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J34: the middle inn asks one summon token a summon and ten for ten; the final inn's daily
-        /// free summon (inn.txt: one a day, then two days' wait) shows the new warrior for no gold;
-        /// the inn then counts down its wait and asks 100 gold, and the same warrior summoned again
-        /// comes as its souls.
+        /// free summon (inn.txt: one a day, then two days' wait) shows a warrior for no gold; the
+        /// inn then counts down its wait and asks 100 gold, and its first paid summon gives the
+        /// purple disciple its tip promised (unless the free one did, which turns the tip); ten
+        /// summons then take the rest of the gold and bring the held warriors as their souls.
         /// </summary>
         [Fact]
-        public void InnSummonIsFreeOnceThenPaidAndGivesSouls()
+        public void InnSummonIsFreeOnceThenPaidForThePurpleDisciple()
         {
             using (StartAtMainMenu())
             {
+                string purple = Consts.ItemQualityColorStr[data.EItemQuality.IQ_PURPLE];
                 EnterNpc("lineDown/kezhanBtn");
                 string screen = RunUntil(s => s.Contains("066KeZhan(Clone)/highQuality/03HireBtn  button"));
                 Assert.Equal("Free: 1/1", Label(screen, "066KeZhan(Clone)/highQuality/02NotInCD/01NotInCDLabel"));
+                Assert.Equal("First paid summon gives a purple disciple.", Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
                 Click("midQuality/03HireBtn");
                 screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
@@ -139,18 +142,37 @@ namespace QuadeNo.Tests
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
-                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[054c88]Healer[-]\""));
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"["));
+                string free = Label(screen, "030DiZiZhanShi(Clone)/dizi/name");
                 Assert.Contains("066KeZhan(Clone)/mygold  label \"1000\"", screen);
-                Assert.Contains("030DiZiZhanShi(Clone)/soulAnim/changetosoul  label \"\"", screen);
 
                 Click("030DiZiZhanShi(Clone)/closeBtn");
                 screen = RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)") && s.Contains("highQuality/01InCD/04TimeLabel  label \"47:59:"));
                 Assert.Equal("100", Label(screen, "066KeZhan(Clone)/highQuality/04Gold/02GoldLabel"));
+                // A purple card counts (RV_INT_BlueInnSummonGotPurpleCardTimes): the tip then
+                // counts the summons to the next one (fake_random.txt 10 credits a summon of 100).
+                string tip = Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label");
+                Assert.Equal(free.StartsWith(purple) ? "A purple disciple within 10 summons" : "First paid summon gives a purple disciple.", tip);
                 Click("highQuality/03HireBtn");
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
-                screen = RunUntil(s => s.Contains("changetosoul  label \"Already held"));
-                Assert.Contains("066KeZhan(Clone)/mygold  label \"900\"", screen);
+                screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[") && s.Contains("066KeZhan(Clone)/mygold  label \"900\""));
+                if (!free.StartsWith(purple))
+                    Assert.StartsWith(purple, Label(screen, "030DiZiZhanShi(Clone)/dizi/name"));
+                Assert.Equal("A purple disciple within 10 summons", Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
+
+                // Ten summons (inn.txt: 900 gold) show ten cards; a warrior held already comes as
+                // its souls (warrior.txt: 20 of its 精华ID).
+                Click("030DiZiZhanShi(Clone)/closeBtn");
+                RunUntil(s => !s.Contains("030DiZiZhanShi(Clone)"));
+                Click("highQuality/03HireBtn");
+                screen = RunUntil(s => s.Contains("066KeZhan_Res(Clone)/tenTimes  button"));
+                Assert.Equal("900", Label(screen, "066KeZhan_Res(Clone)/tenTimesCost"));
+                Click("066KeZhan_Res(Clone)/tenTimes");
+                screen = RunUntil(s => s.Contains("066KeZhan_Res_Ani(Clone)/cards/card9/Name"));
+                string soul = Regex.Match(screen, @"(\S*066KeZhan_Res_Ani\(Clone\)/cards/card\d)/Name  label ""\w[\w ]* Soul""").Groups[1].Value;
+                Assert.Equal("20", Label(screen, soul + "/Num"));
+                Assert.Contains("066KeZhan(Clone)/mygold  label \"0\"", screen);
             }
         }
 

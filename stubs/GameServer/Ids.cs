@@ -81,16 +81,15 @@ namespace GameServerStandIn
         /// <summary>Expert advice types the role holds at the start.</summary>
         public static readonly uint[] ExpertAdvices = { 1 };
 
-        /// <summary>Warriors the inn summons: warriors that have a soul, so one held already comes
-        /// as its souls.</summary>
-        public static readonly uint[] InnPool = { 2004 };
-
         /// <summary>Store goods (goods_id, template, count, price in gold).</summary>
         public static readonly Offer[] StoreGoods =
         {
             new Offer(1, 5001, 5, 50, true),
             new Offer(2, 5003, 1, 80, true),
             new Offer(3, 5005, 10, 120, true),
+            // The avatar card that an avatar change costs (consumption row 9), where the change's
+            // lack dialog leads (the store's first tab).
+            new Offer(4, 5013, 1, 20, true),
         };
 
         /// <summary>Travelling shop goods (index in the shop).</summary>
@@ -152,8 +151,9 @@ namespace GameServerStandIn
 
         /// <summary>30-day sign-in: one reward item a day.</summary>
         public const uint ThirtyDayItem = 5001;
-        /// <summary>Login raffle prizes (item, count), one drawn per card.</summary>
-        public static readonly uint[,] LoginRafflePool = { { 5001, 2 }, { 5003, 1 }, { 6001, 1 }, { 5005, 5 } };
+        /// <summary>Login raffle prizes (item, count), one drawn per card; one of each, as a card
+        /// shows any item prize (LoginRafflePanel.InitOneSlot).</summary>
+        public static readonly uint[,] LoginRafflePool = { { 5001, 1 }, { 5003, 1 }, { 6001, 1 }, { 5005, 1 } };
         /// <summary>The cards of the login raffle panel (its view 027ChouJiang has six).</summary>
         public const int LoginRaffleCards = 6;
         /// <summary>Gamble board: prizes (item, count), the grand prize last, and the gold of the
