@@ -128,12 +128,15 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
                 Assert.Equal("Take off Iron Sword?", Label(screen, "008Modal(Clone)/content"));
                 Click("008Modal(Clone)/rightBtn");
-                // The reply closes the layer over the dialogs, which is empty: the detail stays,
-                // the sword's slot empty and the hat worn, over the warrior list.
-                screen = RunUntil(s => !s.Contains("equips/equip0/Name/Label01") && !s.Contains("008Modal(Clone)"));
-                Assert.Equal("Straw Hat", Label(screen, "005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
-                BagCard(screen, "name  label \"[054c88]Hero\"");
+                // The reply closes a dialog of the panels; with none left open, it closes the
+                // panel shown last, the detail. Opened again, it shows the sword's slot empty and
+                // the hat worn.
+                screen = RunUntil(s => !s.Contains("005DiZi_XinXi(Clone)") && s.Contains("label \"[054c88]Hero\""));
                 Assert.False(HeroData.Instance.GetHeroWarrior().warrior.equipSlots.ContainsKey(EEquipType.EquipType_Weapon));
+                Click(heroCheck);
+                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
+                Assert.DoesNotContain("equips/equip0/Name/Label01", screen);
+                Assert.Equal("Straw Hat", Label(screen, "equips/equip1/Name/Label01"));
             }
         }
 

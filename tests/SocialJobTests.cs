@@ -378,15 +378,15 @@ namespace QuadeNo.Tests
                 Assert.Equal(1u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_InviteRewardGot));
 
                 Click("060HuoDeDaoJu(Clone)/closeBtn");
-                // The settings' help opens over them; their close closes the settings, not it.
+                // The settings' help opens over them; its close closes it, and theirs the settings.
                 Click("010SheZhi(Clone)/tabs/set");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/set/btnHelp"));
                 Click("010SheZhi(Clone)/set/btnHelp");
                 RunUntil(s => s.Contains("048XiaoZhuShou_01BangZhu(Clone)/closeBtn"));
-                Click("010SheZhi(Clone)/btnClose");
-                RunUntil(s => !s.Contains("010SheZhi(Clone)") && s.Contains("048XiaoZhuShou_01BangZhu(Clone)/closeBtn"));
                 Click("048XiaoZhuShou_01BangZhu(Clone)/closeBtn");
-                RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)"));
+                RunUntil(s => !s.Contains("048XiaoZhuShou_01BangZhu(Clone)") && s.Contains("010SheZhi(Clone)/btnClose"));
+                Click("010SheZhi(Clone)/btnClose");
+                RunUntil(s => !s.Contains("010SheZhi(Clone)"));
                 Click("lineTop/system");
                 Click("010SheZhi(Clone)/tabs/account");
                 RunUntil(s => s.Contains("010SheZhi(Clone)/account/invite  button (disabled)") && s.Contains("010SheZhi(Clone)/account/logOutBtn  button"));

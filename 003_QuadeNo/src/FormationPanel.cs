@@ -132,7 +132,7 @@ public class FormationPanel : ITogglePanelBase
 
 	void OnClickClose(GameObject obj)
 	{
-		GameSceneController.Instance.DestroyGO(GameSceneController.AnchorPos.UPPER_LEFT, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+		GameSceneController.Instance.DestroyGO(GameSceneController.AnchorPos.UPPER_LEFT, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
 	}
 
 	/// <summary>

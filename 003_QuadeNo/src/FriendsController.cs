@@ -627,7 +627,7 @@ public class FriendPanel : IPanelBase {
 
 	void OnClickClose(GameObject obj)
 	{
-        GameSceneController.Instance.DestroyGO(GameSceneController.AnchorPos.UPPER_LEFT, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO(GameSceneController.AnchorPos.UPPER_LEFT, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
 	}
 
 }

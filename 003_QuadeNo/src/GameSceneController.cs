@@ -4,12 +4,14 @@ using System.Collections.Generic;
 using data;
 
 /// <summary>
-/// Scene root of 04_Game. The game scene has one UI camera, and each layer is an anchor of its own
-/// under it, as in the other scene controllers: ShowGO adds an object to the layer's anchor,
-/// DestroyGO and CloseModalDialog take away what was shown last on that layer alone (a panel's
-/// close), DestroyAllGO empties the layer (its back-to-town). The main menu stays at the bottom of
-/// the panels. Opening and closing a panel or a module dialog is what the tutorial's steps wait
-/// for, so the scene tells the help manager.
+/// Scene root of 04_Game. The game scene has one UI camera, and a few anchors under it. Most layer
+/// names are aliases of one of them: the panels, their module dialogs and another player's details
+/// share one stack, with the main menu at its bottom, as the callers open on one name and close on
+/// another. ShowGO adds a panel to the layer's anchor and ShowCustomModalDialog (and the message,
+/// cost and reward dialogs) a dialog; DestroyGO takes away the panel shown last on it (a panel's
+/// close), CloseModalDialog the dialog shown last, DestroyAllGO empties it (its back-to-town).
+/// Opening and closing a panel, a module dialog or an item popup is what the tutorial's steps
+/// wait for, so the scene tells the help manager.
 /// </summary>
 public class GameSceneController : ISceneController
 {
@@ -26,16 +28,18 @@ public class GameSceneController : ISceneController
 
     /// <summary>
     /// Layers are numbers, and several names stand for one layer. The callers also pass the
-    /// numbers themselves: 8 is the panels, 10 the chat, 12 another player's details, 14 the fight
-    /// scene, 15 the fight's own dialogs and 18 the level-up popups. A number without an anchor of
-    /// its own below is the panels.
+    /// numbers themselves: 8 is the panels, 10 the chat, 12 another player's details (on the
+    /// panels), 14 the fight scene, 15 the fight's own dialogs and 18 the level-up popups. A number
+    /// without an anchor of its own below is the panels.
     /// </summary>
     public enum ANCHOR_LAYER
     {
         // The new-message strip over the main menu.
         GS_MESSAGE = 7,
 
-        // The main menu and the panels opened from it.
+        // The main menu, the panels opened from it and the dialogs opened over them: MainMenu opens
+        // the store with 8, which StorePanel closes as GS_UI_MODULE_2; SkillItem opens the skill
+        // upgrade on GS_UI_MODULE, which SkillUpgradeController closes with 8.
         GS_UI_MAIN = 8,
         GS_UI = 8,
         GS_UI_PANEL = 8,
@@ -48,21 +52,20 @@ public class GameSceneController : ISceneController
         GS_UI_MODAL = 8,
         GS_UI_TOP = 8,
         BOTTOM = 8,
-
-        // The dialogs and detail panels opened over a panel.
-        GS_UI_MODULE = 9,
+        GS_UI_MODULE = 8,
+        GS_UI_MODULE_2 = 8,
 
         // Private chat, and the new-function animation of the tutorial.
         GS_UI_MODULE_3 = 10,
         GS_UI_MODULE_4 = 10,
 
-        // What opens over a module dialog: its own dialogs, the item popups and another player's
-        // details.
-        GS_UI_MODULE_2 = 12,
-        GS_UI_PRIORITY_DIALOG = 12,
-        GS_UI_SECONDARY = 12,
+        // Another player's details, which the callers close as GS_UI_MODULE_2: on the panels.
         GS_UI_MESSAGE_BOX = 12,
         GS_UI_LOWER = 12,
+
+        // The item popups, over the panels and their dialogs.
+        GS_UI_PRIORITY_DIALOG = 13,
+        GS_UI_SECONDARY = 13,
 
         // The fight scene and the dialogs that end a fight.
         GS_UI_FIGHT = 14,
@@ -89,9 +92,8 @@ public class GameSceneController : ISceneController
     {
         ANCHOR_LAYER.GS_MESSAGE,
         ANCHOR_LAYER.GS_UI_MAIN,
-        ANCHOR_LAYER.GS_UI_MODULE,
         ANCHOR_LAYER.GS_UI_MODULE_3,
-        ANCHOR_LAYER.GS_UI_MODULE_2,
+        ANCHOR_LAYER.GS_UI_SECONDARY,
         ANCHOR_LAYER.GS_UI_FIGHT,
         ANCHOR_LAYER.GS_UI_FIGHT_SCENE_DIALOG,
         ANCHOR_LAYER.GS_UI_ANIM,
@@ -102,9 +104,8 @@ public class GameSceneController : ISceneController
     {
         "07_Message",
         "08_Panels",
-        "09_Module",
         "10_Chat",
-        "12_Module2",
+        "13_Popup",
         "14_Fight",
         "15_FightDialog",
         "16_Anim",
@@ -131,7 +132,7 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// The world boss's pages open over the adventure hub, on the module layer.
+    /// The world boss's pages open over the adventure hub, on the panels.
     /// </summary>
     public enum ANCHOR_PANEL
     {
@@ -198,6 +199,12 @@ public class GameSceneController : ISceneController
     /// Panels hidden by HideNowPanel, in the order they were hidden.
     /// </summary>
     List<GameObject> hiddenObjs = new List<GameObject>();
+
+    /// <summary>
+    /// The objects shown as dialogs (ShowCustomModalDialog, the message, cost and reward dialogs);
+    /// ShowGO shows panels.
+    /// </summary>
+    HashSet<GameObject> dialogs = new HashSet<GameObject>();
 
     public override void OnAwake()
     {
@@ -267,38 +274,42 @@ public class GameSceneController : ISceneController
     void RemoveGO(Transform child)
     {
         hiddenObjs.Remove(child.gameObject);
+        dialogs.Remove(child.gameObject);
         child.parent = null;
         GameObject.Destroy(child.gameObject);
     }
 
     /// <summary>
-    /// Tells the help manager that a panel or a module dialog opened or closed on the layer; the
-    /// tutorial's steps wait for these. Other layers tell nothing.
+    /// Tells the help manager that a panel or dialog opened or closed on the panels, or an item
+    /// popup on its layer; the tutorial's steps wait for these. As panels and module dialogs share
+    /// the panels, an opening or closing there is a module dialog's when the step waits for one,
+    /// else a panel's. Other layers tell nothing.
     /// </summary>
     void TellHelp(int anchorLayer, bool opened)
     {
+        // A module that closes every panel as it starts has no step yet: nothing waits then.
+        HelpManager help = HelpManager.Instance();
+        HelpStep step = help == null ? null : help.GetNowHelpStep();
+        if (step == null)
+        {
+            return;
+        }
         HelpStepTriggerCondition cond = new HelpStepTriggerCondition();
         switch (OwnLayer(anchorLayer))
         {
             case (int)ANCHOR_LAYER.GS_UI_MAIN:
-                cond.condType = opened ? HelpStepTriggerConditionType.Cond_PanelSwitchOn : HelpStepTriggerConditionType.Cond_PanelSwitchOff;
+                HelpStepTriggerConditionType dialog = opened ? HelpStepTriggerConditionType.Cond_ModuleDialogOpen : HelpStepTriggerConditionType.Cond_ModuleDialogClosed;
+                cond.condType = step.nextStepCond.condType == dialog ? dialog
+                    : opened ? HelpStepTriggerConditionType.Cond_PanelSwitchOn : HelpStepTriggerConditionType.Cond_PanelSwitchOff;
                 break;
-            case (int)ANCHOR_LAYER.GS_UI_MODULE:
-                cond.condType = opened ? HelpStepTriggerConditionType.Cond_ModuleDialogOpen : HelpStepTriggerConditionType.Cond_ModuleDialogClosed;
-                break;
-            case (int)ANCHOR_LAYER.GS_UI_MODULE_2:
+            case (int)ANCHOR_LAYER.GS_UI_SECONDARY:
                 cond.condType = opened ? HelpStepTriggerConditionType.Cond_ModuleDialogOpen_2 : HelpStepTriggerConditionType.Cond_ModuleDialogClosed_2;
                 break;
             default:
                 return;
         }
-        // A module that closes every panel as it starts has no step yet: nothing waits then.
-        HelpManager help = HelpManager.Instance();
-        if (help != null && help.GetNowHelpStep() != null)
-        {
-            help.OnFinishStepTrigger(cond);
-            help.OnStepTrigger(cond);
-        }
+        help.OnFinishStepTrigger(cond);
+        help.OnStepTrigger(cond);
     }
 
     public override void ShowGO(int cameraLayer, int anchorLayer, GameObject go)
@@ -350,8 +361,9 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Takes the object shown last on the layer away, or with all set every object on it. The
-    /// main menu at the bottom of the panels stays.
+    /// Takes the panel shown last on the layer away, passing over the dialogs shown after it (the
+    /// mail shows its reward, then closes), or with all set every object on it. The main menu at
+    /// the bottom of the panels stays.
     /// </summary>
     void RemoveFromLayer(int anchorLayer, bool all)
     {
@@ -360,7 +372,7 @@ public class GameSceneController : ISceneController
         for (int i = parent.childCount - 1; i >= 0 && (all || !removed); i--)
         {
             Transform child = parent.GetChild(i);
-            if (child.gameObject != mainMenuGO)
+            if (child.gameObject != mainMenuGO && (all || !dialogs.Contains(child.gameObject)))
             {
                 RemoveGO(child);
                 removed = true;
@@ -371,6 +383,40 @@ public class GameSceneController : ISceneController
             TellHelp(anchorLayer, false);
             ReloadMapInTown();
         }
+    }
+
+    /// <summary>
+    /// Takes the dialog shown last on the layer away; with none open, the panel shown last, as
+    /// the details opened with ShowGO close as dialogs.
+    /// </summary>
+    void RemoveDialogFromLayer(int anchorLayer)
+    {
+        Transform parent = GetAnchor(anchorLayer);
+        for (int i = parent.childCount - 1; i >= 0; i--)
+        {
+            Transform child = parent.GetChild(i);
+            if (dialogs.Contains(child.gameObject))
+            {
+                RemoveGO(child);
+                TellHelp(anchorLayer, false);
+                ReloadMapInTown();
+                return;
+            }
+        }
+        RemoveFromLayer(anchorLayer, false);
+    }
+
+    /// <summary>
+    /// Shows a copy of the prefab on the layer as a dialog, as ShowCustomModalDialog does.
+    /// </summary>
+    GameObject ShowDialog(ANCHOR_LAYER anchorLayer, string prefabPath)
+    {
+        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, prefabPath);
+        if (go != null)
+        {
+            dialogs.Add(go);
+        }
+        return go;
     }
 
     /// <summary>
@@ -387,7 +433,7 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Closes what was shown last on the layer; DestroyAllGO empties the layer.
+    /// Closes the panel shown last on the layer; DestroyAllGO empties the layer.
     /// </summary>
     public override void DestroyGO(int cameraLayer, int anchorLayer)
     {
@@ -472,8 +518,7 @@ public class GameSceneController : ISceneController
     {
         Transform top = GetTopChild((int)ANCHOR_LAYER.GS_UI_MAIN);
         return (top != null && top.gameObject != mainMenuGO)
-            || GetTopChild((int)ANCHOR_LAYER.GS_UI_MODULE) != null
-            || GetTopChild((int)ANCHOR_LAYER.GS_UI_MODULE_2) != null;
+            || GetTopChild((int)ANCHOR_LAYER.GS_UI_SECONDARY) != null;
     }
 
     /// <summary>
@@ -552,15 +597,16 @@ public class GameSceneController : ISceneController
     public void ShowCustomModalDialog(ANCHOR_LAYER anchorLayer, GameObject go)
     {
         ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, go);
+        dialogs.Add(go);
     }
 
     /// <summary>
-    /// Takes away the dialog shown last on the layer; what it was opened over stays. The main
-    /// menu is never taken away.
+    /// Takes away the dialog shown last on the layer (with none open, the panel shown last); what
+    /// it was opened over stays. The main menu is never taken away.
     /// </summary>
     public void CloseModalDialog(ANCHOR_LAYER anchorLayer)
     {
-        RemoveFromLayer((int)anchorLayer, false);
+        RemoveDialogFromLayer((int)anchorLayer);
     }
 
     /// <summary>
@@ -570,7 +616,7 @@ public class GameSceneController : ISceneController
     /// </summary>
     public void ShowModalDialog(ANCHOR_LAYER anchorLayer, bool showCloseBtn, string content, string leftBtnText, string rightBtnText, NormalModalDelegate del, string title = "")
     {
-        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, Consts.GamePrefabPath + Consts.GM_008Modal);
+        GameObject go = ShowDialog(anchorLayer, Consts.GamePrefabPath + Consts.GM_008Modal);
         if (go == null)
         {
             return;
@@ -622,7 +668,7 @@ public class GameSceneController : ISceneController
             return;
         }
 
-        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, anchorLayer, Consts.GamePrefabPath + Consts.GM_035ConsumeModal);
+        GameObject go = ShowDialog(anchorLayer, Consts.GamePrefabPath + Consts.GM_035ConsumeModal);
         if (go == null)
         {
             return;
@@ -740,7 +786,7 @@ public class GameSceneController : ISceneController
     /// </summary>
     public void ShowRewards(PBLootReward reward, string title = "", bool notify = true)
     {
-        GameObject go = ShowGO(CAMERA_LAYER.GS_UI, ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu);
+        GameObject go = ShowDialog(ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_060HuoDeDaoJu);
         if (go == null)
         {
             return;

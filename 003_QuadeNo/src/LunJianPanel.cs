@@ -482,7 +482,7 @@ public class LunJianPanel : IPanelBase
 
     void OnClickClose()
     {
-        GameSceneController.Instance.DestroyGO(0,GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO(0,GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
         GSNetManager.Instance.SendCGSetHideStateReq(false);
     }
 
@@ -493,7 +493,7 @@ public class LunJianPanel : IPanelBase
         if (exchangeUI == null)
         {
             exchangeUI = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_015Sword_Reward)) as GameObject;
-            GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, exchangeUI);
+            GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, exchangeUI);
         }
        
     }

@@ -328,7 +328,7 @@ public class NewDungeonMapController : MonoBehaviour {
 		}
 		if(isOpend){	
 			GameObject go = PoolManager.Instance().FetchObj(Consts.GamePrefabPath+Consts.GM_018FB);
-			GameSceneController.Instance.ShowGO((int)GameSceneController.GS_MODAL_BACKGROUND,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN,go);
+			GameSceneController.Instance.ShowGO((int)GameSceneController.GS_MODAL_BACKGROUND,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,go);
 			go.GetComponent<NewSingleDungeonController>().Init(dungeonId,nowDungeonType);
 			lastSelectedDungeonMainId = dungeonId;
 		}else{
@@ -361,7 +361,7 @@ public class NewDungeonMapController : MonoBehaviour {
 		}
 	}
 	void OnClickClose(){
-		GameSceneController.Instance.DestroyGO((int)GameSceneController.GS_MODAL_BACKGROUND,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+		GameSceneController.Instance.DestroyGO((int)GameSceneController.GS_MODAL_BACKGROUND,(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
 		GSNetManager.Instance.SendCGSetHideStateReq(false);
 	}
 

@@ -448,6 +448,6 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 
 	void OnClickClose(GameObject obj)
 	{
-		GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
+		GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
 	}
 }

@@ -242,7 +242,7 @@ public class SkillItem : IBagItemBase
         SkillUpgradeController skillUpgrade = skillUpgradeGO.GetComponent<SkillUpgradeController>();
         skillUpgrade.SetInitParam(new WrapPBUniqueId(skill.skill.id));
 
-        GameSceneController.Instance.ShowGO((uint)GameSceneController.CAMERA_LAYER.GS_UI, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, skillUpgradeGO);
+        GameSceneController.Instance.ShowGO((uint)GameSceneController.CAMERA_LAYER.GS_UI, (uint)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, skillUpgradeGO);
     }
 
     private void OnClickItem()

@@ -78,7 +78,8 @@ public class SlaverPanel : ITogglePanelBase
 
 	private void OnClickClose()
 	{
+		// Closing destroys what was shown last on the GS_UI_MODULE anchor layer: this panel.
 		GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP,
-			(int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+			(int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
 	}
 }

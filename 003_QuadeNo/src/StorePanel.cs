@@ -80,12 +80,13 @@ public class StorePanel : ITogglePanelBase
 
     private void OnClickRecgarge(UnityEngine.GameObject obj)
     {
+        // Recharge opens on the same GS_UI_MODULE_2 layer that OnClickClose destroys.
         GameObject go = UnityEngine.Object.Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_043ChongZhi)) as GameObject;
-        GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, go);
+        GameSceneController.Instance.ShowGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2, go);
     }
 
     private void OnClickClose(UnityEngine.GameObject go)
     {
-        GameSceneController.Instance.DestroyGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO(0, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
     }
 }

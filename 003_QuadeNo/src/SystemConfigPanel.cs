@@ -338,12 +338,12 @@ public class SystemConfigPanel : MonoBehaviour {
     // ----------------------------------------------------------------------------
     void OnClose() {
         // Closing destroys the panel, and OnDestroy then reports the page end.
-        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MAIN);
+        GameSceneController.Instance.DestroyGO((int)GameSceneController.CAMERA_LAYER.GS_CMAP, (int)GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     void OnHelp() {
 
-        GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MODULE, Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu) ;
+        GameObject go = GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, Consts.GamePrefabPath + Consts.GM_048XiaoZhuShou_01BangZhu) ;
 
 
 

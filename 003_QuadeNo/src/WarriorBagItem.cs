@@ -288,7 +288,7 @@ public class WarriorBagItem : IBagItemBase
 			sc.WarriorTemplateId = warrior.warrior.templateId;
 			GameSceneController.Instance.ShowGO(
 				GameSceneController.CAMERA_LAYER.GS_CMAP,
-				GameSceneController.ANCHOR_LAYER.GS_UI_MAIN,
+				GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
 				wgo);
 			
 			// These lookups are not null-checked here, unlike in Init.
@@ -415,7 +415,7 @@ public class WarriorBagItem : IBagItemBase
 				transferWgo.WarriorTemplateId = warrior.warrior.templateId;
 				GameSceneController.Instance.ShowGO(
 					GameSceneController.CAMERA_LAYER.GS_CMAP,
-					GameSceneController.ANCHOR_LAYER.GS_UI_MAIN,
+					GameSceneController.ANCHOR_LAYER.GS_UI_MODULE,
 					wgo);	
 			}
 		}

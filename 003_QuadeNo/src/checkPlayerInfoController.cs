@@ -335,8 +335,8 @@ public class CheckPlayerInfoController : IPanelBase
         req.role_id = role_id;
         GSNetManager.Instance.SendData("protocol.CGDespiseReq", req);
 
-        // Closes the GS_UI_MODULE layer, not GS_UI_MODULE_2 which OnClickCloseModelGO closes.
-        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
+        // Closes this dialog: GS_UI_MODULE is the layer OnClickCloseModelGO closes as GS_UI_MODULE_2.
+        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     //关注
@@ -348,7 +348,7 @@ public class CheckPlayerInfoController : IPanelBase
         //Protocol
         GSNetManager.Instance.SendRespectReq(role_id);
 
-        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE_2);
+        GameSceneController.Instance.CloseModalDialog(GameSceneController.ANCHOR_LAYER.GS_UI_MODULE);
     }
 
     //私聊
