@@ -440,8 +440,8 @@ public class BloodFightSaoDangController : MonoBehaviour
 
         // Type 2 stages pause the loop and open buff selection instead of sending a request. play
         // is always true here because pausing cancels the pending Invoke. AddBuffInfoToList flips
-        // it back and resumes. Spot 0, before the first stage, has no row.
-        if (bloodTemplate != null && bloodTemplate.type == 2u)
+        // it back and resumes.
+        if (bloodTemplate.type == 2u)
         {
             play = !play;
             
