@@ -45,9 +45,9 @@ namespace GameServerStandIn
         public static readonly uint[] CardsInBag = { 2002, 2003 };
         /// <summary>The bag card that starts at level 2 (experience transfer takes cards from level 2).</summary>
         public const uint CardAtLevel2 = 2003;
-        // Equipment: 3001 worn by the hero, the others in the bag.
-        public const uint HeroWeapon = 3001;
-        public static readonly uint[] EquipsInBag = { 3002, 3003, 3004 };
+        // Equipment, all in the bag: the hero's weapon slot starts empty, for the first-equipment
+        // guide (tutorial module 3) to fill.
+        public static readonly uint[] EquipsInBag = { 3001, 3002, 3003, 3004 };
         // Skills: 4001 on the hero at pos 1, the others in the bag.
         public const uint HeroSkill = 4001;
         public static readonly uint[] SkillsInBag = { 4002, 4003 };

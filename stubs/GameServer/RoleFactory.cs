@@ -41,15 +41,14 @@ namespace GameServerStandIn
             code.val = "SI" + Ids.RoleId;
             role.properties.str_vars.Add(code);
 
-            // The hero (the first warrior of the job and gender), wearing a weapon and a skill, and
-            // one card beside it.
+            // The hero (the first warrior of the job and gender), wearing a skill, and one card
+            // beside it.
             Row heroItem = Tables.Rows("item").Find(i => (EItemType)i["物品类型"] == EItemType.IT_Card
                 && Tables.Sub("warrior", i["ID"])["职业"] == job && Tables.Sub("warrior", i["ID"])["性别"] == gender);
             PBBaseWarrior hero = Warrior(heroItem["ID"], 1);
             Rules.SetStringProp(hero, EWarriorStringProps.WarriorStringProps_Nick, nick);
             Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Gender, gender);
             Rules.SetProp(hero, EWarriorIntProps.WarriorIntProps_Job, job);
-            Wear(hero, Equip(account, Ids.HeroWeapon));
             PBSkillSlot skillSlot = new PBSkillSlot();
             skillSlot.pos = 1;
             skillSlot.skill = Skill(account, Ids.HeroSkill);
