@@ -308,11 +308,13 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// A panel binds its buttons as it starts, and the step that follows points at them: the
-    /// opening is told on the next frame, once the panel has started.
+    /// A panel binds its buttons as it starts, and the step that follows points at them; a panel
+    /// of tabs opens its first page as it starts, and that page binds its own a frame later: the
+    /// opening is told two frames on, once both have started.
     /// </summary>
     IEnumerator TellHelpOpened(int anchorLayer)
     {
+        yield return null;
         yield return null;
         TellHelp(anchorLayer, true);
     }
@@ -778,9 +780,35 @@ public class GameSceneController : ISceneController
         ShowItemDetail(Consts.GM_ItemInfo, templateId, 0);
     }
 
+    /// <summary>
+    /// An equipment's details; a worn piece's lead on to its strengthen page (the first-equipment
+    /// guide's zhuangbeiForHelp).
+    /// </summary>
     public void InitEquipItemSecondaryUI(WrapEquip equip, ENModalType modalType, bool isChange)
     {
-        ShowItemDetail(Consts.GM_EquipInfo, equip.equip.template_id, equip.equip.level);
+        GameObject go = ShowItemDetail(Consts.GM_EquipInfo, equip.equip.template_id, equip.equip.level);
+        if (go == null)
+        {
+            return;
+        }
+        UIButton strengthen = go.GetComponent<SpriteLink>().GetButton("strengthen");
+        strengthen.gameObject.SetActive(modalType == ENModalType.hasWeared);
+        UIButtonMessage msg = UIButtonMessage.AttachUIButtonMessageForGO(strengthen.gameObject);
+        msg.target = gameObject;
+        msg.functionName = "OnClickStrengthenEquip";
+        msg.data = new WrapPBUniqueId(equip.equip.id);
+    }
+
+    void OnClickStrengthenEquip(GameObject btn)
+    {
+        WrapPBUniqueId id = btn.GetComponent<UIButtonMessage>().data as WrapPBUniqueId;
+        CloseModalDialog(ANCHOR_LAYER.GS_UI_SECONDARY);
+        GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_013Equip)) as GameObject;
+        EquipStrengthenPanel panel = go.GetComponent<EquipStrengthenPanel>();
+        // The panel reads the piece and its start tab in its Start, so both are set before.
+        panel.SetInitInfo(id);
+        panel.SetStartPanelIndex(EquipStrengthenPanel.EquipStrengthenPanelIndex.Strengthen);
+        ShowGO(CAMERA_LAYER.GS_CMAP, ANCHOR_LAYER.GS_UI_MAIN, go);
     }
 
     /// <summary>
