@@ -270,8 +270,10 @@ namespace QuadeNo.Tests
         /// J56: the new role's first tutorial talks in turn on each tap; it points at the dungeon
         /// button, the map that opens at the first dungeon and, once that dungeon's stages are up,
         /// at the first stage's fight; the fight won, it talks again and points at the second
-        /// stage, whose tap ends the guide. The adventure hub's help button opens the help on its
-        /// topic and the blood fight's instruction button its instruction page.
+        /// stage, whose tap ends the guide, and the win offers a joust. The next stage's weapon
+        /// starts the first-equipment guide, which wears it and strengthens it to the hero's level.
+        /// The adventure hub's help button opens the help on its topic and the blood fight's
+        /// instruction button its instruction page.
         /// </summary>
         [Fact]
         public void TutorialLeadsThroughTheFirstStagesAndHelpButtonsOpenTheirPages()
@@ -309,12 +311,40 @@ namespace QuadeNo.Tests
                 RunUntil(s => !HelpManager.Instance().IsInHelp());
                 PlayFight("exit");
                 Click("024ZhanDouShengLi(Clone)/bg/exit");
+                // Out of the guide, the second win offers its joust.
+                RunUntil(s => s.Contains("040BiWu(Clone)/closeBtn"));
+                Click("040BiWu(Clone)/closeBtn");
+
+                // The second stage drops the first weapon: its guide has it worn in the hero's
+                // empty weapon slot, then strengthened, and ends on the dungeon button.
+                string screen = RunUntil(s => s.Contains("/name  label \"Bandit Camp 2\""));
+                Click(RowOf(screen, "/name  label \"Bandit Camp 2\"") + "/fight");
+                PlayFight("exit");
+                Click("024ZhanDouShengLi(Clone)/bg/exit");
+                RunUntil(s => s.Contains("talk  label \"You found your first equipment! Let us put it on your warrior.\""));
+                while (HelpManager.Instance().IsInHelp())
+                {
+                    RunUntil(s => s.Contains("37Help(Clone)/btn/Ani016_Hand") || s.Contains("064YinDao") || !HelpManager.Instance().IsInHelp());
+                    if (HelpManager.Instance().IsInHelp())
+                    {
+                        // A player's pause: the server's answer to the last tap (the sword worn)
+                        // is in before the next.
+                        StandInHost.Wait(1);
+                        Click("37Help(Clone)/btn");
+                    }
+                }
+                screen = RunUntil(s => s.Contains("06Map(Clone)/list/maps/01  button"));
+                WrapEquip sword = HeroData.Instance.GetBagByType(data.EBagType.BagType_Equips).GetWrapEquip(
+                    HeroData.Instance.GetHeroWarrior().warrior.equipSlots[data.EEquipType.EquipType_Weapon]);
+                // A Rusty Sword (item 3004), the first of the weapon bag.
+                Assert.Equal(3004u, sword.equip.template_id);
+                Assert.Equal(2u, sword.equip.level);
                 Click("06Map(Clone)/closeBtn");
 
                 Click("rowRight/qiyu");
                 RunUntil(s => s.Contains("011QiYu(Clone)/helpBtn"));
                 Click("011QiYu(Clone)/helpBtn");
-                string screen = RunUntil(s => s.Contains("048XiaoZhuShou_01BangZhu(Clone)/details/grid/detail 0/content"));
+                screen = RunUntil(s => s.Contains("048XiaoZhuShou_01BangZhu(Clone)/details/grid/detail 0/content"));
                 Assert.Contains("048XiaoZhuShou_01BangZhu(Clone)/title  label \"Adventures\"", screen);
                 Assert.Contains("detail 0/title  label \"Daily adventures\"", screen);
                 Assert.Contains("detail 0/content  label \"Each adventure opens at its level and resets every day.\"", screen);
