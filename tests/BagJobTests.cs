@@ -95,7 +95,14 @@ namespace QuadeNo.Tests
                 string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
                 string heroCheck = BagCard(screen, "name  label \"[054c88]Hero\"") + "/check";
                 Click(heroCheck);
-                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01"));
+                RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0  button"));
+                // The weapon slot's bag holds the two swords, and nothing else.
+                Click("005DiZi_XinXi(Clone)/equips/equip0");
+                screen = RunUntil(s => s.Contains("label \"Weapons\""));
+                Assert.DoesNotContain("Straw Hat", screen);
+                BagCard(screen, "itemName  label \"[000000]Rusty Sword\"");
+                Click(BagCard(screen, "itemName  label \"[000000]Iron Sword\"") + "/use");
+                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0/Name/Label01") && !s.Contains("label \"Weapons\""));
                 Assert.Equal("Iron Sword", Label(screen, "equips/equip0/Name/Label01"));
                 Assert.DoesNotContain("equips/equip1/Name/Label01", screen);
                 // The sword's equip.txt row raises its stat type, the outer power (63 of the hero's

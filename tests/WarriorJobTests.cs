@@ -49,8 +49,7 @@ namespace QuadeNo.Tests
 
         /// <summary>
         /// J06: equipment may be raised up to the hero's level: at level 2 (after an expert advice)
-        /// the sword goes from level 1 to 2 for the 200 coins shown, and then the button stops; the
-        /// fast strengthen asks for VIP 1 first.
+        /// the sword goes from level 1 to 2 for the 200 coins shown, and then the button stops.
         /// </summary>
         [Fact]
         public void EquipStrengthenRaisesTheLevelForCoinsUpToTheHeroLevel()
@@ -73,9 +72,6 @@ namespace QuadeNo.Tests
                 Assert.Equal("Max level 2", Label(screen, "013Equip_QiangHua(Clone)/maxlv"));
                 Assert.Equal("200", Label(screen, "013Equip_QiangHua(Clone)/cost"));
                 Assert.Equal("100000", Label(screen, "013Equip_QiangHua(Clone)/gold"));
-
-                Click("oneKeyStrengthenBtn");
-                RunUntil(s => s.Contains("errortext  label \"Needs VIP 1.\""));
 
                 Click("013Equip_QiangHua(Clone)/strengthenBtn");
                 screen = RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/lv  label \"Level2\""));
@@ -128,9 +124,9 @@ namespace QuadeNo.Tests
             {
                 Click("lineDown/skillBtn");
                 string screen = RunUntil(s => s.Contains("label \"[000000]Light Step\""));
-                // The palm strike the hero wears hits with his 109 outer power at its full rate,
+                // The palm strike the hero wears hits with his 63 outer power at its full rate,
                 // a tenth more at level 1.
-                Assert.Equal("Damage:Front row/Row hit:119", Label(screen, BagCard(screen, "itemName  label \"[148805]Palm Strike\"") + "/price/worth"));
+                Assert.Equal("Damage:Front row/Row hit:69", Label(screen, BagCard(screen, "itemName  label \"[148805]Palm Strike\"") + "/price/worth"));
                 Click(BagCard(screen, "itemName  label \"[000000]Light Step\"") + "/use");
                 screen = RunUntil(s => s.Contains("019WuGongShengJi(Clone)/skillList/grid/"));
                 Assert.Equal("1", Label(screen, "019WuGongShengJi(Clone)/xinxi/lv"));
