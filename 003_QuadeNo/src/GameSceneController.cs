@@ -39,7 +39,6 @@ public class GameSceneController : ISceneController
         GS_UI_MAIN = 8,
         GS_UI = 8,
         GS_UI_PANEL = 8,
-        GS_PANEL = 8,
         GS_UI_MAIN_MENU_PANEL = 8,
         GS_UI_MIDDLE = 8,
         GS_UI_PARENT = 8,
@@ -48,6 +47,10 @@ public class GameSceneController : ISceneController
         GS_UI_MODAL = 8,
         GS_UI_TOP = 8,
         BOTTOM = 8,
+
+        // A panel opened by its id (OpenPanelManager: an NPC's, a notice's, a new play's): it
+        // opens on the panels in place of those open, as the town's dungeon map does.
+        GS_PANEL = 13,
 
         // The dialogs and detail panels opened over a panel.
         GS_UI_MODULE = 9,
@@ -303,6 +306,10 @@ public class GameSceneController : ISceneController
 
     public override void ShowGO(int cameraLayer, int anchorLayer, GameObject go)
     {
+        if (anchorLayer == (int)ANCHOR_LAYER.GS_PANEL)
+        {
+            RemoveFromLayer(anchorLayer, true);
+        }
         UIHelper.AddGO2ExistPanel(GetAnchor(anchorLayer).gameObject, go);
         StartCoroutine(TellHelpOpened(anchorLayer));
     }
