@@ -93,8 +93,7 @@ namespace QuadeNo.Tests
             {
                 Click("lineDown/warriorBtn");
                 string screen = RunUntil(s => s.Contains("label \"[054c88]Hero\""));
-                string heroCheck = BagCard(screen, "name  label \"[054c88]Hero\"") + "/check";
-                Click(heroCheck);
+                Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/check");
                 RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip0  button"));
                 // The weapon slot's bag holds the two swords, and nothing else.
                 Click("005DiZi_XinXi(Clone)/equips/equip0");
@@ -140,7 +139,8 @@ namespace QuadeNo.Tests
                 // the hat worn.
                 screen = RunUntil(s => !s.Contains("005DiZi_XinXi(Clone)") && s.Contains("label \"[054c88]Hero\""));
                 Assert.False(HeroData.Instance.GetHeroWarrior().warrior.equipSlots.ContainsKey(EEquipType.EquipType_Weapon));
-                Click(heroCheck);
+                // The list is sorted again by the cards' worth: the hero's row is read anew.
+                Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/check");
                 screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
                 Assert.DoesNotContain("equips/equip0/Name/Label01", screen);
                 Assert.Equal("Straw Hat", Label(screen, "equips/equip1/Name/Label01"));
