@@ -115,18 +115,7 @@ public class EquipBagItem : IBagItemBase
         {
             return;
         }
-        GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_013Equip);
-        if (prefab == null)
-        {
-            Debug.LogError("Prefab not found: " + Consts.GM_013Equip);
-            return;
-        }
-        GameObject go = Instantiate(prefab) as GameObject;
-        EquipStrengthenPanel panel = go.GetComponent<EquipStrengthenPanel>();
-        // The panel reads the piece and its start tab in its Start, so both are set before.
-        panel.SetInitInfo(new WrapPBUniqueId(equip.equip.id));
-        panel.SetStartPanelIndex(EquipStrengthenPanel.EquipStrengthenPanelIndex.Strengthen);
-        GameSceneController.Instance.ShowGO(GameSceneController.CAMERA_LAYER.GS_CMAP, GameSceneController.ANCHOR_LAYER.GS_UI_MAIN, go);
+        GameSceneController.Instance.ShowEquipStrengthen(new WrapPBUniqueId(equip.equip.id));
     }
 
     /// <summary>

@@ -854,9 +854,22 @@ public class GameSceneController : ISceneController
 
     void OnClickStrengthenEquip(GameObject btn)
     {
-        WrapPBUniqueId id = btn.GetComponent<UIButtonMessage>().data as WrapPBUniqueId;
         CloseModalDialog(ANCHOR_LAYER.GS_UI_SECONDARY);
-        GameObject go = Instantiate(ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_013Equip)) as GameObject;
+        ShowEquipStrengthen(btn.GetComponent<UIButtonMessage>().data as WrapPBUniqueId);
+    }
+
+    /// <summary>
+    /// Opens the piece's strengthen page on the panels, at its strengthen tab.
+    /// </summary>
+    public void ShowEquipStrengthen(WrapPBUniqueId id)
+    {
+        GameObject prefab = ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_013Equip);
+        if (prefab == null)
+        {
+            Debug.LogError("Prefab not found: " + Consts.GM_013Equip);
+            return;
+        }
+        GameObject go = Instantiate(prefab) as GameObject;
         EquipStrengthenPanel panel = go.GetComponent<EquipStrengthenPanel>();
         // The panel reads the piece and its start tab in its Start, so both are set before.
         panel.SetInitInfo(id);

@@ -259,9 +259,12 @@ namespace GameServerStandIn
         PBLootReward InnCard(uint innId, bool free)
         {
             bool purple = innId == 3 && !free && Int(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes) == 0;
-            List<Row> cards = Tables.Rows("item").FindAll(i => (EItemType)i["物品类型"] == EItemType.IT_Card
-                && Tables.Find("warrior", i["ID"]) != null && Tables.Find("warrior", i["ID"])["精华ID"] != 0
-                && (!purple || i["品质"] == (uint)EItemQuality.IQ_PURPLE));
+            List<Row> cards = Tables.Rows("item").FindAll(i =>
+            {
+                Row warrior = Tables.Find("warrior", i["ID"]);
+                return (EItemType)i["物品类型"] == EItemType.IT_Card && warrior != null && warrior["精华ID"] != 0
+                    && (!purple || i["品质"] == (uint)EItemQuality.IQ_PURPLE);
+            });
             Row card = cards[random.Next(cards.Count)];
             if (card["品质"] == (uint)EItemQuality.IQ_PURPLE && innId == 3)
                 AddInt(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes, 1);
