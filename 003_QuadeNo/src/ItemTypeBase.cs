@@ -6,16 +6,16 @@ using data;
 public static class ItemTypeBase
 {
     /// <summary>
-    /// The fragments, which are marked as lacking, and the gem, which has a mark of its own; the
+    /// The fragments marked as lacking, and the warrior's soul, which has a mark of its own; the
     /// same values as data.EItemType.
     /// </summary>
     public enum EItemType
     {
-        WARRIOR = (int)data.EItemType.IT_CardFragment,
+        WARRIOR = (int)data.EItemType.IT_EquipFragment,
         SKILL_BOOK = (int)data.EItemType.IT_SkillFragment,
         ORGANISM = (int)data.EItemType.IT_OrgAirFragment,
         FORM_BOOK = (int)data.EItemType.IT_FormBookFragment,
         FORM = (int)data.EItemType.IT_WordsFragment,
-        ACUPOINT = (int)data.EItemType.IT_Gem,
+        ACUPOINT = (int)data.EItemType.IT_CardFragment,
     }
 }

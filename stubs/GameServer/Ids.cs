@@ -153,7 +153,7 @@ namespace GameServerStandIn
         public const uint ThirtyDayItem = 5001;
         /// <summary>Login raffle prizes (item, count), one drawn per card; one of each, as a card
         /// shows any item prize (LoginRafflePanel.InitOneSlot).</summary>
-        public static readonly uint[,] LoginRafflePool = { { 5001, 1 }, { 5003, 1 }, { 6001, 1 }, { 5005, 1 } };
+        public static readonly uint[,] LoginRafflePool = { { 5001, 1 }, { 5003, 1 }, { 6001, 1 }, { 5005, 1 }, { 8002, 1 } };
         /// <summary>The cards of the login raffle panel (its view 027ChouJiang has six).</summary>
         public const int LoginRaffleCards = 6;
         /// <summary>Gamble board: prizes (item, count), the grand prize last, and the gold of the
