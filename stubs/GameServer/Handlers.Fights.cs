@@ -732,8 +732,8 @@ namespace GameServerStandIn
 
         void OnLeaveWrestSlot(CGLeaveWrestSlotReq req)
         {
-            // Leaving pays the slot's income (the loot of its wrest_slot.txt 收益值, times its 倍率)
-            // for each minute begun there; the notice tells that the slot has no holder now.
+            // Leaving pays the slot's income (the loot of its wrest_slot.txt 收益值, times its 倍率 in
+            // 10000) for each minute begun there; the notice tells that the slot has no holder now.
             GCLeaveWrestSlotAck ack = new GCLeaveWrestSlotAck();
             Row slot = Tables.Find("wrest_slot", req.id);
             if (account.WrestSlotHeld == 0 || account.WrestSlotHeld != req.id || slot == null)
@@ -747,7 +747,7 @@ namespace GameServerStandIn
                 PBLootReward loot = LootOf(slot["收益值"]);
                 foreach (PBParamLootAward p in loot.param_awards)
                 {
-                    p.value *= slot["倍率"] * Math.Max(1, (ntf.active_time + 59) / 60);
+                    p.value = (uint)((ulong)p.value * slot["倍率"] * Math.Max(1, (ntf.active_time + 59) / 60) / 10000);
                     if (p.param_award_type == (uint)EParamAwardType.PAT_Coin)
                         account.WrestSlotEarned += p.value;
                 }
