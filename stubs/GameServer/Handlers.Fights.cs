@@ -112,7 +112,7 @@ namespace GameServerStandIn
                 list.Add(Fighter.Of(p.card.base_warrior, 1, p.pos));
             if (relyCard != null && relyPos != 0 && !list.Exists(f => f.Pos == relyPos))
             {
-                PBBaseWarrior borrowed = RoleFactory.Warrior(relyCard.card.template_id, 1);
+                PBBaseWarrior borrowed = RoleFactory.Warrior(relyCard.card.template_id, relyCard.card.int_props.Find(p => p.prop_id == (uint)EWarriorIntProps.WarriorIntProps_Level).value);
                 list.Add(Fighter.Of(borrowed, 1, relyPos));
             }
             relyCard = null;
@@ -280,6 +280,8 @@ namespace GameServerStandIn
             if (ack.error_code != Err.Ok)
                 return ack;
 
+            // A borrowed card's win gives the prestige of constant 715 (its owner respected) or 716.
+            uint relyMaster = relyCard != null && relyPos != 0 ? relyCard.master_id : 0;
             List<Fighter> mine = MyFighters();
             bool win;
             ack.fight_procedure = Fight(mine, Me, MonsterFighters(d["对象ID"], 1), HeroRef(EHeroType.HT_Monster, id), out win);
@@ -290,6 +292,8 @@ namespace GameServerStandIn
                 ack.rewards = Give(LootOf(d["掉落ID"]));
                 GiveFightersExp(ack.rewards);
                 RecordWin(type, inst, d, mine);
+                if (relyMaster != 0)
+                    AddInt(ERoleIntVars.RV_INT_Prestige, Tables.Constant(Role.friends.respects.Contains(relyMaster) ? EServerIntegerConstants.SIC_RelyOnCardFriendPrestige : EServerIntegerConstants.SIC_RelyOnCardStrangerPrestige));
                 Meet();
             }
             return ack;
