@@ -660,7 +660,8 @@ namespace GameServerStandIn
         void OnSwordArenaChallenge(CGSwordArenaChallengeReq req)
         {
             // A challenge costs the consumption of constant 905; a win takes the rival's rank if
-            // it is better and gives the arena points and coins of Ids.
+            // it is better and gives the arena points and coins of Ids, and adds one to the
+            // streak of wins, which a loss resets.
             GCSwordArenaChallengeAck ack = new GCSwordArenaChallengeAck();
             ack.err_code = Consume(Tables.Constant(EServerIntegerConstants.SIC_SwordArenaChallengeAuthenticAirCost));
             if (ack.err_code == Err.Ok)
@@ -672,6 +673,7 @@ namespace GameServerStandIn
                 uint rank = RankOf(rival);
                 bool win;
                 ack.fight_procedure = RoleFight(rival, 100, out win);
+                SetInts((uint)ERoleIntVars.RV_INT_SwordArenaContinueWinTimes, win ? Int(ERoleIntVars.RV_INT_SwordArenaContinueWinTimes) + 1 : 0);
                 if (win)
                 {
                     if (rank < account.ArenaRank)
