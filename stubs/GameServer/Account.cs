@@ -26,6 +26,10 @@ namespace GameServerStandIn
         public uint Master = Ids.OtherRoles[2];
         public uint MasterUntil;
         public readonly List<uint> Gainsts = new List<uint>();
+        /// <summary>How many servants the role has captured, and the coins collected from them on the day begun at SlaveIncomeDay.</summary>
+        public uint SlaveCaptures;
+        public uint SlaveIncomeDay;
+        public uint SlaveIncome;
         /// <summary>When the travelling shop last showed up (0: never), and what was bought there.</summary>
         public uint NpcShopSince;
         public readonly List<uint> NpcShopBought = new List<uint>();

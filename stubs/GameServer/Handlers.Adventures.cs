@@ -246,6 +246,8 @@ namespace GameServerStandIn
                 ntf.data.slaveholder_over_time = account.MasterUntil;
                 ntf.data.become_slaver_num = 1;
             }
+            ntf.data.become_slaveholder_num = account.SlaveCaptures;
+            ntf.data.today_get_slaver_money = account.SlaveIncomeDay == Rules.TodayStart() ? account.SlaveIncome : 0;
             ntf.data.today_gainst_num = (uint)account.Gainsts.FindAll(t => t >= Rules.TodayStart()).Count;
             ntf.data.next_gainst_time = account.Gainsts.Count > 0 ? account.Gainsts[account.Gainsts.Count - 1] + Tables.Constant(EServerIntegerConstants.SIC_GainstCD) : 0;
             Send(ntf);
@@ -284,6 +286,7 @@ namespace GameServerStandIn
                     s.start_cal_income_time = Rules.Now();
                     s.end_time = s.start_cal_income_time + Tables.Constant(EServerIntegerConstants.SIC_SlaverTime);
                     account.Slaves.Add(s);
+                    account.SlaveCaptures++;
                     SendSlaveData();
                 }
             }
@@ -327,6 +330,8 @@ namespace GameServerStandIn
                     s.cur_income = 0;
                     s.start_cal_income_time = now;
                 }
+                account.SlaveIncome = (account.SlaveIncomeDay == Rules.TodayStart() ? account.SlaveIncome : 0) + coin;
+                account.SlaveIncomeDay = Rules.TodayStart();
                 ack.loot = Give(Rules.ParamLoot(EParamAwardType.PAT_Coin, coin));
                 SendSlaveData();
             }
