@@ -255,10 +255,17 @@ namespace GameServerStandIn
         /// <summary>A random card of those an inn summons: the item.txt cards that are warrior.txt
         /// warriors with a soul (the heroes have none; the other card rows picture these), so one
         /// held already comes as its souls. The final inn's first paid summon (the role var of its
-        /// purple cards still 0, its "first paid summon" tip) draws from the purple ones.</summary>
+        /// purple cards still 0, its "first paid summon" tip) draws from the purple ones, and so
+        /// does the summon there that brings fake_random.txt 1002's credits to constant 1250; a
+        /// purple card there starts the credits anew.</summary>
         PBLootReward InnCard(uint innId, bool free)
         {
-            bool purple = innId == 3 && !free && Int(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes) == 0;
+            PBFakeRandomInfo credit = Role.fake_random_infos.infos.Find(f => f.type == 1002);
+            if (credit == null)
+                Role.fake_random_infos.infos.Add(credit = new PBFakeRandomInfo { type = 1002 });
+            uint step = Tables.Find("fake_random", 1002)["creditPerTime"];
+            bool purple = innId == 3 && ((!free && Int(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes) == 0)
+                || credit.credits + step >= Tables.Constant(EServerIntegerConstants.SIC_InnSumonOneOfTenThousandCredits));
             List<Row> cards = Tables.Rows("item").FindAll(i =>
             {
                 Row warrior = Tables.Find("warrior", i["ID"]);
@@ -268,6 +275,11 @@ namespace GameServerStandIn
             Row card = cards[random.Next(cards.Count)];
             if (card["品质"] == (uint)EItemQuality.IQ_PURPLE && innId == 3)
                 AddInt(ERoleIntVars.RV_INT_BlueInnSummonGotPurpleCardTimes, 1);
+            if (innId == 3)
+            {
+                credit.credits = card["品质"] == (uint)EItemQuality.IQ_PURPLE ? 0 : credit.credits + step;
+                Send(new GCSynFakeRandomInfosNtf { fake_random_infos = Role.fake_random_infos });
+            }
             return Give(Loot(card["ID"], 1));
         }
 
