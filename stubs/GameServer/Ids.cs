@@ -90,6 +90,8 @@ namespace GameServerStandIn
             // The avatar card that an avatar change costs (consumption row 9), where the change's
             // lack dialog leads (the store's first tab).
             new Offer(4, 5013, 1, 20, true),
+            // The horn that a world chat line costs, where the chat's lack dialog leads.
+            new Offer(5, 5007, 1, 10, true),
         };
 
         /// <summary>Travelling shop goods (index in the shop).</summary>
