@@ -501,17 +501,23 @@ namespace GameServerStandIn
 
         void OnWarriorDevelop(CGWarriorDevelopReq req)
         {
-            // A try costs the consumption row of its recipe (warrior_develop.txt) and rolls an hp
-            // gain of up to 50 a recipe that waits to be saved or cancelled.
+            // A try costs the consumption row of its recipe (warrior_develop.txt), its pill as many
+            // times as the page's cost (Rules.DevelopPills), and rolls an hp gain of up to 50 a
+            // recipe that waits to be saved or cancelled.
             GCWarriorDevelopAck ack = new GCWarriorDevelopAck();
             PBBaseWarrior w = FindWarrior(req.warrior);
             Row recipe = Tables.Find("warrior_develop", req.recipe);
+            uint[] pill = ConsumptionItem(recipe != null ? recipe["消耗表ID"] : 0);
             if (w == null || recipe == null)
                 ack.err_code = Err.NotFound;
+            else if (ItemCount(pill[0]) < Rules.DevelopPills(w))
+                ack.err_code = Err.ItemBase + pill[0];
             else
                 ack.err_code = Consume(recipe["消耗表ID"]);
             if (ack.err_code == Err.Ok)
             {
+                if (Rules.DevelopPills(w) > pill[1])
+                    TakeItem(pill[0], Rules.DevelopPills(w) - pill[1]);
                 uint gain = (uint)random.Next(1, 50 * (int)req.recipe + 1);
                 account.Develops[req.warrior] = gain;
                 // The client shows the try from these two props: the develop prop raised, and by how much.

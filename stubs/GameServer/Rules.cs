@@ -91,6 +91,13 @@ namespace GameServerStandIn
             return 10 * quality;
         }
 
+        /// <summary>Develop pills a develop try takes, the page's cost (warrior_develop.get_consumption):
+        /// one a level and one a point of potential.</summary>
+        public static uint DevelopPills(PBBaseWarrior w)
+        {
+            return GetProp(w, EWarriorIntProps.WarriorIntProps_Level) + GetProp(w, EWarriorIntProps.WarriorIntProps_Potentiality);
+        }
+
         /// <summary>Exp an acupoint needs to pass a level (acupoint_level_exp over its acupoint.txt row).</summary>
         public static uint AcupointLevelUpExp(uint acupoint, uint level)
         {

@@ -21,7 +21,7 @@ F["warrior_props.social_status"] = function(p)
 end
 
 F["warrior_develop.get_consumption"] = function(p)
-    return { val = 10 * p.level + p.potentialNum }
+    return { val = p.level + p.potentialNum }
 end
 
 -- constants ----------------------------------------------------------------------------------
