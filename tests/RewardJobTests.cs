@@ -49,7 +49,7 @@ namespace QuadeNo.Tests
 
                 Click("058DaXiaXiangZhu_BuZhen(Clone)/challenge");
                 RunUntil(s => s.Contains("003ZhanDou_DaXiaXiangZhu(Clone)/card  sprite"));
-                screen = RunUntil(s => s.Contains("003ZhanDou_HP(Clone)/heroName  label \"[054c88]Spearman\""));
+                screen = RunUntil(s => s.Contains("003ZhanDou_HP(Clone)/hpSlider/heroName  label \"[054c88]Spearman\""));
                 Assert.DoesNotContain("058DaXiaXiangZhu", screen);
                 PlayFight("exit");
                 Assert.Contains("024ZhanDouShengLi(Clone)/bg/win/stars", StandInHost.Command("screen"));

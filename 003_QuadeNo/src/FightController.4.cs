@@ -60,8 +60,10 @@ public partial class FightController : MonoBehaviour
         }
         else if (mainAttacker.is_five_element == 1)
         {
-            // 五行之力
-            return;
+            // 五行之力: the assist stands off the field, so its hit falls on the defenders at once.
+            nowEffectPlayOver = true;
+            attackerToPrimiPosCount = nowAttackPrimitive.attackers.Count;
+            SetHurtBlence();
         }
         else
         {

@@ -1,7 +1,8 @@
 // Stand-in for the game's game server: dungeons and every fight. A fight is decided by a plain
 // rule from the fighters' values: in each round every living fighter, camp 1 first, in position
 // order, hits the first living enemy for max(1, attack - defence / 2); a camp with no one left
-// loses, and after 20 rounds the camp with the larger share of hp left wins.
+// loses, and after five rounds (a sequence) the inner-power contest decides. The role's assist
+// warriors strike once first.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +22,7 @@ namespace GameServerStandIn
         public uint MaxHp;
         public uint Attack;
         public uint Defence;
+        public uint InnerPower;
         public uint Dealt;
 
         public static Fighter Of(PBBaseWarrior w, uint camp, uint pos)
@@ -34,6 +36,7 @@ namespace GameServerStandIn
             f.MaxHp = f.Hp = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_MaxHp);
             f.Attack = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Attack);
             f.Defence = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Defence);
+            f.InnerPower = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_InnerPower);
             return f;
         }
 
@@ -53,7 +56,8 @@ namespace GameServerStandIn
 
     partial class GameSession
     {
-        const int MaxRounds = 20;
+        /// <summary>The rounds of a sequence: the client's round dial counts to five.</summary>
+        const int MaxRounds = 5;
         uint worldBossNextAttack;
         uint worldBossAddAttack;
         PBRelyOnCard relyCard;
@@ -162,6 +166,7 @@ namespace GameServerStandIn
             PBFightProcedure proc = new PBFightProcedure();
             proc.camp1.Add(Formation(camp1, master1));
             proc.camp2.Add(Formation(camp2, master2));
+            List<Fighter> assists = Assists(proc.camp1[0]);
             PBFightSequence seq = new PBFightSequence();
             List<Fighter> order = new List<Fighter>();
             camp1.Sort((a, b) => a.Pos.CompareTo(b.Pos));
@@ -171,35 +176,20 @@ namespace GameServerStandIn
             for (int r = 0; r < MaxRounds && Alive(camp1) && Alive(camp2); ++r)
             {
                 PBRound round = new PBRound();
+                if (r == 0)
+                    AssistHits(round, assists, camp2);
                 foreach (Fighter f in order)
                 {
                     if (f.Hp == 0)
                         continue;
-                    Fighter target = (f.Camp == 1 ? camp2 : camp1).Find(x => x.Hp > 0);
-                    if (target == null)
+                    PBAttackPrimitive hit = Attack(f, f.Camp == 1 ? camp2 : camp1);
+                    if (hit == null)
                         break;
-                    uint hurt = Math.Max(1, f.Attack > target.Defence / 2 ? f.Attack - target.Defence / 2 : 1);
-                    hurt = Math.Min(hurt, target.Hp);
-                    target.Hp -= hurt;
-                    f.Dealt += hurt;
-                    PBAttackPrimitive hit = new PBAttackPrimitive();
-                    PBAttacker a = new PBAttacker();
-                    a.camp = f.Camp;
-                    a.pos = f.Pos;
-                    a.major_target_camp = target.Camp;
-                    a.major_target_pos = target.Pos;
-                    a.hurt = hurt;
-                    hit.attackers.Add(a);
-                    PBDefender d = new PBDefender();
-                    d.camp = target.Camp;
-                    d.pos = target.Pos;
-                    d.hurt = hurt;
-                    hit.defenders.Add(d);
                     round.attacks.Add(hit);
                 }
                 seq.rounds.Add(round);
             }
-            camp1Win = !Alive(camp2) || (Alive(camp1) && HpShare(camp1) > HpShare(camp2));
+            camp1Win = Alive(camp1) && Alive(camp2) ? Contest(seq, camp1, camp2) : !Alive(camp2);
             seq.camp1_win = camp1Win;
             proc.sequences.Add(seq);
             proc.camp1_win = camp1Win;
@@ -211,15 +201,76 @@ namespace GameServerStandIn
             return camp.Exists(f => f.Hp > 0);
         }
 
-        static double HpShare(List<Fighter> camp)
+        /// <summary>One fighter's hit on the first living foe, or null when none is left.</summary>
+        static PBAttackPrimitive Attack(Fighter f, List<Fighter> foes)
         {
-            double hp = 0, max = 0;
-            foreach (Fighter f in camp)
+            Fighter target = foes.Find(x => x.Hp > 0);
+            if (target == null)
+                return null;
+            uint hurt = Math.Max(1, f.Attack > target.Defence / 2 ? f.Attack - target.Defence / 2 : 1);
+            hurt = Math.Min(hurt, target.Hp);
+            target.Hp -= hurt;
+            f.Dealt += hurt;
+            PBAttackPrimitive hit = new PBAttackPrimitive();
+            PBAttacker a = new PBAttacker();
+            a.camp = f.Camp;
+            a.pos = f.Pos;
+            a.major_target_camp = target.Camp;
+            a.major_target_pos = target.Pos;
+            a.hurt = hurt;
+            hit.attackers.Add(a);
+            PBDefender d = new PBDefender();
+            d.camp = target.Camp;
+            d.pos = target.Pos;
+            d.hurt = hurt;
+            hit.defenders.Add(d);
+            return hit;
+        }
+
+        /// <summary>The role's five-element assist warriors (the formation's assist tab), listed
+        /// with its formation: off the field, they cannot be hit.</summary>
+        List<Fighter> Assists(PBFightFormation form)
+        {
+            List<Fighter> list = new List<Fighter>();
+            foreach (PBCardWarriorFormationPosition p in Role.formation_positions.five_element_cards)
+                list.Add(Fighter.Of(p.card.base_warrior, 1, p.pos));
+            form.five_element_fighters.AddRange(Formation(list, null).fighters);
+            return list;
+        }
+
+        /// <summary>Each assist strikes the first living foe once, before the first round's fighters.</summary>
+        static void AssistHits(PBRound round, List<Fighter> assists, List<Fighter> foes)
+        {
+            foreach (Fighter f in assists)
             {
-                hp += f.Hp;
-                max += f.MaxHp;
+                PBAttackPrimitive hit = Attack(f, foes);
+                if (hit == null)
+                    return;
+                hit.attackers[0].is_five_element = 1;
+                hit.attackers[0].hurt = 0; // no field fighter of its place shows the hit
+                round.attacks.Add(hit);
             }
-            return max == 0 ? 0 : hp / max;
+        }
+
+        /// <summary>The inner-power contest after a sequence the rounds left undecided: each camp's
+        /// hp left plus its living fighters' inner power, the larger winning; the role (camp 1) may
+        /// intervene, and reports the outcome (OnFightIntervene).</summary>
+        static bool Contest(PBFightSequence seq, List<Fighter> camp1, List<Fighter> camp2)
+        {
+            PBCompareInnerPower c = new PBCompareInnerPower();
+            foreach (Fighter f in camp1.FindAll(x => x.Hp > 0))
+            {
+                c.blood1 += f.Hp;
+                c.inner_power1 += f.InnerPower;
+            }
+            foreach (Fighter f in camp2.FindAll(x => x.Hp > 0))
+            {
+                c.blood2 += f.Hp;
+                c.inner_power2 += f.InnerPower;
+            }
+            c.intervene = 1;
+            seq.compare_inner_power = c;
+            return c.blood1 + c.inner_power1 > c.blood2 + c.inner_power2;
         }
 
         static PBFightFormation Formation(List<Fighter> camp, PBHero master)
