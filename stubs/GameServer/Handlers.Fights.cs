@@ -22,6 +22,18 @@ namespace GameServerStandIn
         public uint Attack;
         public uint Defence;
         public uint Dealt;
+        /// <summary>The active skill of its lowest skill slot (item id) and its level; the charges,
+        /// rage and status of Handlers.Skills.cs.</summary>
+        public uint Skill;
+        public uint SkillLevel;
+        public uint SkillCharge = 5000;
+        public uint StatusCharge = 5000;
+        public uint Rage;
+        public uint Status;
+        public uint StatusRounds;
+        public uint Inner;
+        public uint Outer;
+        public uint Agility;
 
         public static Fighter Of(PBBaseWarrior w, uint camp, uint pos)
         {
@@ -34,6 +46,18 @@ namespace GameServerStandIn
             f.MaxHp = f.Hp = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_MaxHp);
             f.Attack = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Attack);
             f.Defence = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Defence);
+            f.Inner = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_InnerPower);
+            f.Outer = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_OutterPower);
+            f.Agility = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_AgilityPower);
+            foreach (PBSkillSlot slot in w.skill_slots != null ? w.skill_slots.slots.OrderBy(s => s.pos) : Enumerable.Empty<PBSkillSlot>())
+            {
+                Row skill = Tables.Sub("skill", slot.skill.template_id);
+                if (f.Skill == 0 && skill != null && skill["技能类型"] == (uint)ESkillType.SkillType_Active)
+                {
+                    f.Skill = slot.skill.template_id;
+                    f.SkillLevel = slot.skill.level;
+                }
+            }
             return f;
         }
 
@@ -175,27 +199,8 @@ namespace GameServerStandIn
                 {
                     if (f.Hp == 0)
                         continue;
-                    Fighter target = (f.Camp == 1 ? camp2 : camp1).Find(x => x.Hp > 0);
-                    if (target == null)
+                    if (!Attack(round, f, f.Camp == 1 ? camp2 : camp1, f.Camp == 1 ? camp1 : camp2))
                         break;
-                    uint hurt = Math.Max(1, f.Attack > target.Defence / 2 ? f.Attack - target.Defence / 2 : 1);
-                    hurt = Math.Min(hurt, target.Hp);
-                    target.Hp -= hurt;
-                    f.Dealt += hurt;
-                    PBAttackPrimitive hit = new PBAttackPrimitive();
-                    PBAttacker a = new PBAttacker();
-                    a.camp = f.Camp;
-                    a.pos = f.Pos;
-                    a.major_target_camp = target.Camp;
-                    a.major_target_pos = target.Pos;
-                    a.hurt = hurt;
-                    hit.attackers.Add(a);
-                    PBDefender d = new PBDefender();
-                    d.camp = target.Camp;
-                    d.pos = target.Pos;
-                    d.hurt = hurt;
-                    hit.defenders.Add(d);
-                    round.attacks.Add(hit);
                 }
                 seq.rounds.Add(round);
             }
