@@ -1,8 +1,8 @@
 // Stand-in for the game's game server: dungeons and every fight. A fight is decided by a plain
 // rule from the fighters' values: in each round every living fighter, camp 1 first, in position
-// order, hits the first living enemy for max(1, attack - defence / 2); a camp with no one left
-// loses, and after five rounds (a sequence) the inner-power contest decides. The role's assist
-// warriors strike once first.
+// order, takes its turn (Handlers.Skills.cs: a hit of max(1, attack - defence / 2) on the first living
+// enemy, or its skill); a camp with no one left loses, and after five rounds (a sequence) the
+// inner-power contest decides. The role's assist warriors take one turn first.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +24,17 @@ namespace GameServerStandIn
         public uint Defence;
         public uint InnerPower;
         public uint Dealt;
+        /// <summary>The active skill of its lowest skill slot (item id) and its level; the charges,
+        /// rage and status of Handlers.Skills.cs.</summary>
+        public uint Skill;
+        public uint SkillLevel;
+        public uint SkillCharge = 5000;
+        public uint StatusCharge = 5000;
+        public uint Rage;
+        public uint Status;
+        public uint StatusRounds;
+        public uint Outer;
+        public uint Agility;
 
         public static Fighter Of(PBBaseWarrior w, uint camp, uint pos)
         {
@@ -37,6 +48,17 @@ namespace GameServerStandIn
             f.Attack = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Attack);
             f.Defence = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_Defence);
             f.InnerPower = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_InnerPower);
+            f.Outer = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_OutterPower);
+            f.Agility = Rules.GetProp(w, EWarriorIntProps.WarriorIntProps_AgilityPower);
+            foreach (PBSkillSlot slot in w.skill_slots != null ? w.skill_slots.slots.OrderBy(s => s.pos) : Enumerable.Empty<PBSkillSlot>())
+            {
+                Row skill = Tables.Sub("skill", slot.skill.template_id);
+                if (f.Skill == 0 && skill != null && skill["技能类型"] == (uint)ESkillType.SkillType_Active)
+                {
+                    f.Skill = slot.skill.template_id;
+                    f.SkillLevel = slot.skill.level;
+                }
+            }
             return f;
         }
 
@@ -182,10 +204,8 @@ namespace GameServerStandIn
                 {
                     if (f.Hp == 0)
                         continue;
-                    PBAttackPrimitive hit = Attack(f, f.Camp == 1 ? camp2 : camp1);
-                    if (hit == null)
+                    if (!Attack(round, f, f.Camp == 1 ? camp2 : camp1, f.Camp == 1 ? camp1 : camp2))
                         break;
-                    round.attacks.Add(hit);
                 }
                 seq.rounds.Add(round);
             }
@@ -201,32 +221,6 @@ namespace GameServerStandIn
             return camp.Exists(f => f.Hp > 0);
         }
 
-        /// <summary>One fighter's hit on the first living foe, or null when none is left.</summary>
-        static PBAttackPrimitive Attack(Fighter f, List<Fighter> foes)
-        {
-            Fighter target = foes.Find(x => x.Hp > 0);
-            if (target == null)
-                return null;
-            uint hurt = Math.Max(1, f.Attack > target.Defence / 2 ? f.Attack - target.Defence / 2 : 1);
-            hurt = Math.Min(hurt, target.Hp);
-            target.Hp -= hurt;
-            f.Dealt += hurt;
-            PBAttackPrimitive hit = new PBAttackPrimitive();
-            PBAttacker a = new PBAttacker();
-            a.camp = f.Camp;
-            a.pos = f.Pos;
-            a.major_target_camp = target.Camp;
-            a.major_target_pos = target.Pos;
-            a.hurt = hurt;
-            hit.attackers.Add(a);
-            PBDefender d = new PBDefender();
-            d.camp = target.Camp;
-            d.pos = target.Pos;
-            d.hurt = hurt;
-            hit.defenders.Add(d);
-            return hit;
-        }
-
         /// <summary>The role's five-element assist warriors (the formation's assist tab), listed
         /// with its formation: off the field, they cannot be hit.</summary>
         List<Fighter> Assists(PBFightFormation form)
@@ -238,17 +232,14 @@ namespace GameServerStandIn
             return list;
         }
 
-        /// <summary>Each assist strikes the first living foe once, before the first round's fighters.</summary>
-        static void AssistHits(PBRound round, List<Fighter> assists, List<Fighter> foes)
+        /// <summary>Each assist takes one turn (Handlers.Skills.cs) before the first round's fighters.</summary>
+        void AssistHits(PBRound round, List<Fighter> assists, List<Fighter> foes)
         {
             foreach (Fighter f in assists)
             {
-                PBAttackPrimitive hit = Attack(f, foes);
-                if (hit == null)
+                if (!Attack(round, f, foes, assists))
                     return;
-                hit.attackers[0].is_five_element = 1;
-                hit.attackers[0].hurt = 0; // no field fighter of its place shows the hit
-                round.attacks.Add(hit);
+                round.attacks[round.attacks.Count - 1].attackers.ForEach(a => a.is_five_element = 1);
             }
         }
 
