@@ -11,7 +11,7 @@ public class ConstVersion
     /// <summary>
     /// Raise the matching constant whenever that content changes.
     /// </summary>
-    public const int CONFIG_DB_VERSION = 37; //db以前的版本手动增加
+    public const int CONFIG_DB_VERSION = 38; //db以前的版本手动增加
     public const int LUA_SCRIPT_VERSION = 35;// lua以前的版本手动增加
     public const int WORLD_CHAT_VERSION = 7;
     public const int PRIVATE_CHAT_VERSION = 7;
