@@ -134,16 +134,11 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains("008Modal(Clone)/content"));
                 Assert.Equal("Take off Iron Sword?", Label(screen, "008Modal(Clone)/content"));
                 Click("008Modal(Clone)/rightBtn");
-                // The reply closes a dialog of the panels; with none left open, it closes the
-                // panel shown last, the detail. Opened again, it shows the sword's slot empty and
-                // the hat worn.
-                screen = RunUntil(s => !s.Contains("005DiZi_XinXi(Clone)") && s.Contains("label \"[054c88]Hero\""));
+                // The dialog closes as its button sends; the reply's close of it leaves the
+                // detail open, which shows the sword's slot empty and the hat worn.
+                screen = RunUntil(s => !s.Contains("008Modal(Clone)") && !s.Contains("equips/equip0/Name/Label01"));
                 Assert.False(HeroData.Instance.GetHeroWarrior().warrior.equipSlots.ContainsKey(EEquipType.EquipType_Weapon));
-                // The list is sorted again by the cards' worth: the hero's row is read anew.
-                Click(BagCard(screen, "name  label \"[054c88]Hero\"") + "/check");
-                screen = RunUntil(s => s.Contains("005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
-                Assert.DoesNotContain("equips/equip0/Name/Label01", screen);
-                Assert.Equal("Straw Hat", Label(screen, "equips/equip1/Name/Label01"));
+                Assert.Equal("Straw Hat", Label(screen, "005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
             }
         }
 

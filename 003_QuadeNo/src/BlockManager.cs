@@ -105,6 +105,14 @@ public class BlockManager : MonoBehaviour
     }
 
     /// <summary>
+    /// True while a request sent awaits its reply.
+    /// </summary>
+    public bool IsAwaitingReply()
+    {
+        return awaitedReplies.Count > 0;
+    }
+
+    /// <summary>
     /// Hides the blocker when neither a Block nor a request holds it.
     /// </summary>
     private void Refresh()

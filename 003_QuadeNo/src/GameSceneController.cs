@@ -209,6 +209,12 @@ public class GameSceneController : ISceneController
     /// </summary>
     HashSet<GameObject> dialogs = new HashSet<GameObject>();
 
+    /// <summary>
+    /// What a dialog closed with a request out was shown over, until the replies are in: the
+    /// reply's own close of that dialog (a take-off's) finds it gone and leaves this open.
+    /// </summary>
+    GameObject closedDialogOver;
+
     public override void OnAwake()
     {
         instance = this;
@@ -396,7 +402,8 @@ public class GameSceneController : ISceneController
 
     /// <summary>
     /// Takes the dialog shown last on the layer away; with none open, the panel shown last, as
-    /// the details opened with ShowGO close as dialogs.
+    /// the details opened with ShowGO close as dialogs, unless a dialog over it closed awaiting
+    /// this reply.
     /// </summary>
     void RemoveDialogFromLayer(int anchorLayer)
     {
@@ -407,12 +414,40 @@ public class GameSceneController : ISceneController
             if (dialogs.Contains(child.gameObject))
             {
                 RemoveGO(child);
+                Transform top = GetTopChild(anchorLayer);
+                if (top != null && BlockManager.Instance().IsAwaitingReply())
+                {
+                    closedDialogOver = top.gameObject;
+                    StartCoroutine(ForgetClosedDialogOver(closedDialogOver));
+                }
                 TellHelp(anchorLayer, false);
                 ReloadMapInTown();
                 return;
             }
         }
+        Transform last = GetTopChild(anchorLayer);
+        if (last != null && last.gameObject == closedDialogOver)
+        {
+            closedDialogOver = null;
+            return;
+        }
         RemoveFromLayer(anchorLayer, false);
+    }
+
+    /// <summary>
+    /// A reply is handled as it arrives: once none is awaited, what the dialog was over closes
+    /// as a panel again.
+    /// </summary>
+    IEnumerator ForgetClosedDialogOver(GameObject over)
+    {
+        while (BlockManager.Instance().IsAwaitingReply())
+        {
+            yield return null;
+        }
+        if (closedDialogOver == over)
+        {
+            closedDialogOver = null;
+        }
     }
 
     /// <summary>
