@@ -103,7 +103,7 @@ namespace UnityEngine
                     case "screen":
                         foreach (GameObject go in Engine.SceneObjects())
                         {
-                            if (!go.activeInHierarchy || DescribeWidget == null) continue;
+                            if (!go.activeInHierarchy || !Shown(go) || DescribeWidget == null) continue;
                             string d = DescribeWidget(go);
                             if (d != null) sb.Append(PathOf(go)).Append("  ").Append(d).Append('\n');
                         }
@@ -117,6 +117,7 @@ namespace UnityEngine
                         GameObject target = Find(path);
                         if (target == null) return "no object " + path + "\n";
                         if (!target.activeInHierarchy) return "object " + path + " is not active\n";
+                        if (!Shown(target)) return "object " + path + " is not on screen\n";
                         Camera world = cmd == "type" ? null : WorldCamera(target);
                         if (world != null)
                         {
@@ -157,6 +158,14 @@ namespace UnityEngine
                 Debug.LogException(e);
             }
             return sb.ToString();
+        }
+
+        // False when the object or a parent is scaled to zero: the game hides widgets so, and a player neither sees nor taps them.
+        static bool Shown(GameObject go)
+        {
+            for (Transform t = go.transform; t != null; t = t.parent)
+                if (t.localScale.x == 0 || t.localScale.y == 0) return false;
+            return true;
         }
 
         // The object at PATH (names from its scene root joined by '/', or a unique ending of that); active ones first.
