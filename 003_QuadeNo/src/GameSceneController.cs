@@ -401,17 +401,23 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Takes the dialog shown last on the layer away; with none open, the panel shown last, as
-    /// the details opened with ShowGO close as dialogs, unless a dialog over it closed awaiting
-    /// this reply.
+    /// Takes the dialog whose button was pressed, else the dialog shown last on the layer away;
+    /// with none open, the panel shown last, as the details opened with ShowGO close as dialogs,
+    /// unless a dialog over it closed awaiting this reply.
     /// </summary>
     void RemoveDialogFromLayer(int anchorLayer)
     {
         Transform parent = GetAnchor(anchorLayer);
+        // A dialog's own button closes that dialog, though another opened over it since.
+        Transform own = UICamera.selectedObject == null ? null : UICamera.selectedObject.transform;
+        while (own != null && !(own.parent == parent && dialogs.Contains(own.gameObject)))
+        {
+            own = own.parent;
+        }
         for (int i = parent.childCount - 1; i >= 0; i--)
         {
             Transform child = parent.GetChild(i);
-            if (dialogs.Contains(child.gameObject))
+            if (dialogs.Contains(child.gameObject) && (own == null || child == own))
             {
                 RemoveGO(child);
                 Transform top = GetTopChild(anchorLayer);
@@ -645,8 +651,9 @@ public class GameSceneController : ISceneController
     }
 
     /// <summary>
-    /// Takes away the dialog shown last on the layer (with none open, the panel shown last); what
-    /// it was opened over stays. The main menu is never taken away.
+    /// Takes away the dialog whose button was pressed, else the dialog shown last on the layer
+    /// (with none open, the panel shown last); what it was opened over stays. The main menu is
+    /// never taken away.
     /// </summary>
     public void CloseModalDialog(ANCHOR_LAYER anchorLayer)
     {

@@ -44,7 +44,11 @@ public class UIRoot : MonoBehaviour
     }
 }
 
-public class UICamera : MonoBehaviour { }
+public class UICamera : MonoBehaviour
+{
+    // The object last pressed on the screen.
+    public static GameObject selectedObject;
+}
 
 public class UIAnchor : MonoBehaviour { }
 

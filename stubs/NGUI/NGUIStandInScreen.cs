@@ -66,6 +66,7 @@ public static class NGUIStandInScreen
         if (action != "click" && action != "press") return false;
         UIButton button = go.GetComponent<UIButton>();
         if (!go.activeInHierarchy || (button != null && !button.isEnabled)) return true;
+        UICamera.selectedObject = go;
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         if (action == "press")
         {
