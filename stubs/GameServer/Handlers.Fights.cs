@@ -198,6 +198,8 @@ namespace GameServerStandIn
             for (int r = 0; r < MaxRounds && Alive(camp1) && Alive(camp2); ++r)
             {
                 PBRound round = new PBRound();
+                foreach (Fighter x in order)
+                    Settle(round, x);
                 if (r == 0)
                     AssistHits(round, assists, camp2);
                 foreach (Fighter f in order)

@@ -11,21 +11,9 @@ namespace GameServerStandIn
 {
     partial class GameSession
     {
-        /// <summary>The round whose statuses were settled last.</summary>
-        PBRound settledRound;
-
-        /// <summary>The fighter's turn: its statuses settled first when the round begins, then its
-        /// attack added to the round. False when no foe is left.</summary>
+        /// <summary>The fighter's turn: its attack added to the round. False when no foe is left.</summary>
         bool Attack(PBRound round, Fighter f, List<Fighter> foes, List<Fighter> friends)
         {
-            if (round != settledRound)
-            {
-                settledRound = round;
-                foreach (Fighter x in friends.Concat(foes))
-                    Settle(round, x);
-            }
-            if (f.Hp == 0)
-                return true;
             if (!Alive(foes))
                 return false;
 
@@ -34,11 +22,12 @@ namespace GameServerStandIn
             uint skill = 0, level = 1;
             Row compose = Tables.Rows("compose_skill").Find(r => Members(r).Contains(f.Template)
                 && Members(r).All(t => friends.Exists(x => x.Template == t && x.Hp > 0)));
-            if (compose != null && friends.Where(x => Members(compose).Contains(x.Template)).Sum(x => x.Rage) >= compose["怒气"])
+            List<uint> members = compose != null ? Members(compose) : null;
+            if (compose != null && friends.Where(x => members.Contains(x.Template)).Sum(x => x.Rage) >= compose["怒气"])
             {
                 hit.compose_skill_id = compose["ID"];
                 skill = compose["技能ID"];
-                attackers = friends.FindAll(x => x.Hp > 0 && Members(compose).Contains(x.Template));
+                attackers = friends.FindAll(x => x.Hp > 0 && members.Contains(x.Template));
                 attackers.ForEach(x => x.Rage = 0);
             }
             else
@@ -122,8 +111,9 @@ namespace GameServerStandIn
             return (uint)(power * skill["伤害系数"] / 100 * (1 + level / 10.0)) / 100;
         }
 
-        /// <summary>A round's start for a fighter under a status: one of its rounds spent, and what a
-        /// StatusType_Hurt status takes off its hp in the round's status balances of its camp.</summary>
+        /// <summary>A round's start (Fight, before its turns) for a fighter under a status: one of its
+        /// rounds spent, and what a StatusType_Hurt status takes off its hp in the round's status
+        /// balances of its camp.</summary>
         static void Settle(PBRound round, Fighter x)
         {
             if (x.Hp == 0 || x.StatusRounds == 0)
