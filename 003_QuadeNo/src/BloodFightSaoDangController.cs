@@ -28,6 +28,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
     private bool isFail = false;
     private bool play = true;
+    private bool awaitingAck = false;
 
     private Transform lastTrans;
 
@@ -106,9 +107,13 @@ public class BloodFightSaoDangController : MonoBehaviour
     {
         if (play == false)
         {
-            // Resuming waits the usual 2 seconds rather than sending at once.
+            // Resuming waits the usual 2 seconds rather than sending at once. If a request is still
+            // awaiting its ack, the ack schedules the next request instead.
             play = !play;
-            Sleep();
+            if (!awaitingAck)
+            {
+                Sleep();
+            }
 
             LanguageManager.Instance.SetSpriteTextWithStringId(NGUITools.GetComponentInChildren<UILabel>(spritelink.GetButton("start").gameObject), "static.pause");
         }
@@ -123,6 +128,8 @@ public class BloodFightSaoDangController : MonoBehaviour
 
     public void OnRecvMopUpResult(GCBloodFightMopUpAck data)
     {
+        awaitingAck = false;
+
         // A null ack schedules no further request, so the loop stops here.
         if(data == null)
         {
@@ -453,6 +460,7 @@ public class BloodFightSaoDangController : MonoBehaviour
 
         if (play)
         {
+            awaitingAck = true;
             GSNetManager.Instance.SendCGBloodFightMopUpReq();
         }
     }
