@@ -303,6 +303,8 @@ public class BoneAnimationElvato2 : MonoBehaviour
 		{
 			RemoveClipDataByName(ds.animName);
 		}
+		if (mDynamicMat != null)
+			NGUITools.DestroyImmediate(mDynamicMat);
 	}
 	
 	/// <summary>
@@ -519,7 +521,7 @@ public class BoneAnimationElvato2 : MonoBehaviour
 								float distSpeed = (nextKey.val - t2k.val) / (nextKey.time - t2k.time);
 								for (int fillIdx = (int)t2k.time + 1; fillIdx < (int)nextKey.time; fillIdx++)
 								{
-									Quaternion rotation = Quaternion.Euler(0, 0, t2k.val + (fillIdx - (int)t2k.time) * distSpeed);
+									Quaternion rotation = Quaternion.Euler(0, 0, t2k.val + (fillIdx - t2k.time) * distSpeed);
 									Keyframe fillKF = new Keyframe(fillIdx, rotation.x);
 									quatxCurve.AddKey(fillKF);
 
