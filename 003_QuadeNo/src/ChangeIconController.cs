@@ -297,7 +297,13 @@ public class ChangeIconController : IPanelBase
                 BlockManager.Instance().Unblock();
                 yield break;
             }
-            System.Collections.IDictionary uploadRet = (System.Collections.IDictionary)MiniJSON.jsonDecode(upload.text);
+            System.Collections.IDictionary uploadRet = MiniJSON.jsonDecode(upload.text) as System.Collections.IDictionary;
+            if (uploadRet == null || uploadRet["ErrCode"] == null)
+            {
+                Debug.LogError("Upload image returns unexpected reply");
+                BlockManager.Instance().Unblock();
+                yield break;
+            }
             int errCode = int.Parse(uploadRet["ErrCode"].ToString());
             if (errCode != 0)
             {
