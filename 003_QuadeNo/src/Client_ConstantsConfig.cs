@@ -134,7 +134,7 @@ public class Client_ConstantsConfig : QuadeNoConfigBase
 
     /// <summary>
     /// An unknown ID and ConstNone both give 0. A value that is present but not numeric makes
-    /// float.Parse throw, and the parse follows the current culture's decimal separator.
+    /// float.Parse throw, and the parse uses the invariant culture's decimal separator.
     /// </summary>
     public float GetConstantFloatValueById(uint id)
     {
@@ -149,7 +149,7 @@ public class Client_ConstantsConfig : QuadeNoConfigBase
             return 0.0f;
         }
 
-        return float.Parse(value);
+        return float.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary>
