@@ -257,8 +257,8 @@ public class CompanionController : IPanelBase {
         uint maxStar = warriorBase.maxStar;
         for (int i = 0; i < starBG.Length; i++) {
             // Each background slot covers two star values: with maxStar 5, slots 0, 1 and 2 show
-            // since 0, 2 and 4 are at most 5.
-            if (i * 2 <= maxStar) {
+            // since 0, 2 and 4 are below 5.
+            if (i * 2 < maxStar) {
                 starBG[i].gameObject.SetActive(true);
             }
             else {
