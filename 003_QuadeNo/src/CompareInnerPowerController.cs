@@ -666,10 +666,11 @@ public class CompareInnerPowerController : MonoBehaviour
     
     private void Intervene()
     {
-        if (!comparing || compareOver || review)
+        if (!comparing || compareOver || review || !mCanIntervene || interveneNowTimes >= interveneMaxTimes)
         {
             return;
         }
+        interveneNowTimes++;
         TweenScale tweenBlood = sliderRight.GetComponent<TweenScale>();
         if (tweenBlood != null)
         {
@@ -760,7 +761,7 @@ public class CompareInnerPowerController : MonoBehaviour
             }
             else
             {
-                nowHp -= (_tempDelta - nowInnerPower);
+                nowHp = nowHp > _tempDelta - nowInnerPower ? nowHp - (_tempDelta - nowInnerPower) : 0;
                 nowInnerPower = 0;
                 innerIsEmpty = true;
             }
