@@ -279,10 +279,9 @@ public class DbAccess {
 		for(int i = 1; i < items.Length; i ++) {
 			sqlQuery += "`, `" + items[i];
 		}
-		// Values are wrapped in backticks like the column names rather than quoted as literals.
-		sqlQuery += "` FROM `" + tableName + "` WHERE `" + col[0] + "`" + operation[0] + "`" + values[0] + "` ";
+		sqlQuery += "` FROM `" + tableName + "` WHERE `" + col[0] + "`" + operation[0] + "'" + values[0] + "' ";
 		for(int i = 1; i < col.Length; i ++) {
-			sqlQuery += " AND `" + col[i] + "`" + operation[i] + "`" + values[i] + "` ";
+			sqlQuery += " AND `" + col[i] + "`" + operation[i] + "'" + values[i] + "' ";
 		}
 		
 		try {
