@@ -274,15 +274,15 @@ public class DungeonConfig : QuadeNoConfigBase
         ItemBase i1 = ConfigInstance.Instance().GetItem(item1);
         if(i1 == null)
         {
-            return -1;
+            return ConfigInstance.Instance().GetItem(item2) == null ? item1.CompareTo(item2) : -1;
         }
         ItemBase i2 = ConfigInstance.Instance().GetItem(item2);
         if(i2 == null)
         {
-            return -2;
+            return 1;
         }
 
-        if(i1.ItemType != i2.ItemType)
+        if(i1.ItemType != i2.ItemType && (CheckIsBetterType(i1.ItemType, i2.ItemType) || CheckIsBetterType(i2.ItemType, i1.ItemType)))
         {
             return CheckIsBetterType(i1.ItemType, i2.ItemType) ? 1 : -1;
         }
