@@ -158,7 +158,11 @@ public class DungeonRespectConfig : QuadeNoConfigBase
                 if (levelId == 0)
                     allItems[id].Add(temp);
                 else
+                {
                     allDungeonItems[levelId] = temp;
+                    if (allItems[id].Count == 0)
+                        allItems.Remove(id);
+                }
             }
 
             reader.Close();
