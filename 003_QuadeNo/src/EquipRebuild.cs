@@ -139,8 +139,8 @@ public class EquipRebuild : IPanelBase
         float tempHalfStars= (float)(LuaCalcValue.GetLastStarByStar(wrapEquip.equip.stars)) /2;
         uint maxStarCount = et.maxStarCount;
 
-        // tempHalfStars is already in whole stars but is compared with twice the template maximum.
-        if (tempHalfStars >= et.maxStarCount*2)
+        // tempHalfStars is already in whole stars and is compared with the template maximum.
+        if (tempHalfStars >= et.maxStarCount)
         {
             UIButton tempButton = spriteLink.GetButton("rebuild");
             tempButton.isEnabled = false;
@@ -299,9 +299,9 @@ public class EquipRebuild : IPanelBase
         LanguageManager.Instance.SetSpriteText(spriteLink.GetSpriteText("exp"), string.Empty + tempAllExp + "/" + tempNextExp);
 
         UISlider tempSlider = spriteLink.GetSlider("exp");
-        // The slider value is the fraction toward the next level plus afterHalfStar. tempNextExp
+        // The slider value is the fraction toward the next level. tempNextExp
         // is never zero here as long as the configured costs are non-zero.
-        tempSlider.value = (float)tempAllExp / (float)tempNextExp + (float)afterHalfStar;
+        tempSlider.value = (float)tempAllExp / (float)tempNextExp;
         uint starValue = LuaCalcValue.GetColorByStar(afterHalfStar);
         string qualityWord = LanguageManager.Instance.GetTextById("static.quality" + starValue);
         qualityWord = LanguageManager.Instance.GetTextById("static.quality") + " " + qualityWord;
