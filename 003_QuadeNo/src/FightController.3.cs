@@ -70,6 +70,10 @@ public partial class FightController : MonoBehaviour
 			spriteLink.GetButton("endFightBtn").GetComponent<BoxCollider>().enabled = true;
 		}
 	}
+	private void ShowEndFightBtnByInvoke()
+	{
+		ShowEndFightBtn(true);
+	}
 	private void ChangeBGMAndStartPlayFightFrames()
 	{
 		SoundManager.Instance().PlayMusic(FIGHT_MUSIC_PATH);
@@ -127,7 +131,7 @@ public partial class FightController : MonoBehaviour
 				}
 				break;
 			case FightType.WorldBoss:
-				Invoke("ShowEndFightBtn", this.ShowEndFightBtnTime);
+				Invoke("ShowEndFightBtnByInvoke", this.ShowEndFightBtnTime);
 				this.showEndButtonAfterFirstRound = true;
 				break;
 			case FightType.BloodFight:
@@ -138,7 +142,7 @@ public partial class FightController : MonoBehaviour
 				if (vipLv >= openVipLv) {
 					ShowEndFightBtn (true);
 				} else {
-					Invoke ("ShowEndFightBtn", this.ShowEndFightBtnTime);
+					Invoke ("ShowEndFightBtnByInvoke", this.ShowEndFightBtnTime);
 				}
 				break;
 			default:
