@@ -98,8 +98,8 @@ public partial class FightController : MonoBehaviour
                 catch (Exception e)
                 {
                     // skillBase is null when the effect came from the attacker's default rather
-                    // than a skill, so this log line can itself throw.
-                    Debug.LogError(skillBase.skillEffect + "is Destroy too soon!" + e.ToString());
+                    // than a skill, so no effect name is logged in that case.
+                    Debug.LogError((skillBase != null ? skillBase.skillEffect : string.Empty) + "is Destroy too soon!" + e.ToString());
                     nowEffectPlayOver = true;
                     PlayAttackedAnim();
                     return;
