@@ -262,7 +262,7 @@ public partial class FightController : MonoBehaviour
                         // The card's index is stored as the button data. OnClickOneTemplate reads
                         // it back to find the matching entries in both lists, so the two lists
                         // must stay in step.
-                        buttonMsg.data = rewardCount;
+                        buttonMsg.data = templateGOs.Count - 1;
                         BoxCollider box_collider = box.AddComponent<BoxCollider>();
                         box_collider.center = Vector3.zero;
                         box_collider.size = new Vector3(210, 250, 1);
@@ -295,7 +295,7 @@ public partial class FightController : MonoBehaviour
                     // Counts the DestroyAnimGO callbacks still expected: one for each box card.
                     // When it reaches zero, the map-completion check runs.
                     destroyAnimGOIdx = templateGOs.Count;
-                    haveTempleteAward = true;
+                    haveTempleteAward = templateGOs.Count > 0;
                 }
                 if (haveTempleteAward)
                 {
