@@ -383,6 +383,11 @@ public partial class FightController : MonoBehaviour
             }
             details.Add(detailList[i]);
         }
+        if (details.Count == 0)
+        {
+            OnTalkEnd();
+            return;
+        }
         fightUI.FindChild("TopUI").gameObject.SetActive(false);
         Rect rect0 = ISceneController.Instance.GetScreenSizeOfCamera(0);
 
@@ -693,15 +698,15 @@ public partial class FightController : MonoBehaviour
             case 3:
                 {
                     // 一波接着一波人冲上去                    
+                    int started = 0;
                     for (int i = 0; i < detail.actionPos.Count; ++i)
                     {
                         uint contrlId = detail.fighterId;
                         OneCharactor oneChar = GetCharactor(contrlId, detail.actionPos[i]);
                         if (oneChar == null)
                         {
-                            // A missing character ends the whole step early, so
-                            // fightTalkDetailIndex is not advanced.
-                            return;
+                            // A missing character is skipped; the other runners still run in.
+                            continue;
                         }
                         oneChar.PlayAnim(OneCharactor.CharactorAnim.Anim_Run, true, null, false, 1);
                         // 动画的speed                    
@@ -726,11 +731,17 @@ public partial class FightController : MonoBehaviour
                         tp.eventReceiver = gameObject;
                         // Only the first runner's arrival (data 0) advances the talk; the others
                         // just return to idle.
-                        tp.data = i;
+                        tp.data = started++;
                         tp.ResetToBeginning();
                         tp.enabled = true;
 
                         UIHelper.AddChild(oneChar.statusAnchorBack, ResourceLoader.GetPrefab(Consts.GamePrefabPath + Consts.GM_03Fight_TuoWei));
+                    }
+                    if (started == 0)
+                    {
+                        fightTalkDetailIndex++;
+                        OnClickNext();
+                        return;
                     }
                     break;
                 }
