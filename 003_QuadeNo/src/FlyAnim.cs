@@ -30,6 +30,7 @@ public class FlyAnim : MonoBehaviour {
     /// </summary>
 	public float ySpeed = 1100f;
     private Vector3 primiPos = Vector3.zero;
+    private float primiYSpeed;
 	private bool mMoved;
 
     /// <summary>
@@ -44,14 +45,16 @@ public class FlyAnim : MonoBehaviour {
     void Reset()
     {
         // Puts the object back at the height recorded in Start and restarts the flight. ySpeed is
-        // not restored, so a second flight starts with whatever speed the first one ended on.
+        // restored to the value recorded in Start, so every flight starts with the same speed.
         transform.localPosition = primiPos;
+        ySpeed = primiYSpeed;
         mMoved = true;
     }
     void Start()
     {
         // The start height is captured once. The flight ends as soon as the object drops below it.
         primiPos = transform.localPosition;
+        primiYSpeed = ySpeed;
 
         AudioClip clip = ResourceLoader.LoadResourceByName(Consts.AudioPath + Consts.Audio_Ani + "Sou", typeof(AudioClip)) as AudioClip;
         SoundManager.Instance().PlayEffect(clip);
