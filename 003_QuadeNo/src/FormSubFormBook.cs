@@ -89,7 +89,7 @@ public class FormSubFormBook : IPanelBase
     {
         if (((WrapPBUniqueId)a).Equals(HeroData.Instance.GetFormation().formBookId))
         {
-            return -1;
+            return ((WrapPBUniqueId)b).Equals(HeroData.Instance.GetFormation().formBookId) ? 0 : -1;
         }
         if (((WrapPBUniqueId)b).Equals(HeroData.Instance.GetFormation().formBookId))
         {
