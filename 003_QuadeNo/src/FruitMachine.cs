@@ -195,6 +195,7 @@ public class FruitMachine : MonoBehaviour {
             tw.enabled = true;
             tw.style = UITweener.Style.PingPong;
 
+            isRolling = false;
             Invoke("OnShiningEnd", 1f);
             return;
         }
