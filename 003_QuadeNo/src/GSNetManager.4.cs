@@ -274,7 +274,7 @@ public partial class GSNetManager : INetManager
                             // are actually launched.
                             if (lpb.state == 1)
                             {
-                                NativeInterface.LaunchLocalPush_Wrapper(offlineTag, (int)Utility.GetNextDaysTime(j + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
+                                NativeInterface.LaunchLocalPush_Wrapper(offlineTag, (int)Utility.GetNextDaysTime(lpb.week == 0 ? j + lpb.interval * j : Utility.WeekInterval(lpb.week, weekDay) + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
                             }
                         }
                     }
