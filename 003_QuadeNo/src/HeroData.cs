@@ -1742,7 +1742,7 @@ public class HeroData : PlayerInfoBase
     }
 
     /// <summary>
-    /// An empty list, or an id larger than the last one, is appended. Otherwise the id goes in
+    /// An empty list, or an id smaller than the last one, is appended. Otherwise the id goes in
     /// before the first smaller id.
     /// </summary>
     private void InsertMailId(uint mailId)
@@ -1752,7 +1752,7 @@ public class HeroData : PlayerInfoBase
             mailGiftIds.Add(mailId);
             return;
         }
-        if (mailGiftIds[mailGiftIds.Count - 1] < mailId)
+        if (mailGiftIds[mailGiftIds.Count - 1] > mailId)
         {
             mailGiftIds.Add(mailId);
             return;
