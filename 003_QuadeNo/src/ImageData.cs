@@ -52,10 +52,11 @@ public class ImageData
         reader = m_DB.CreateTable(IMAGE_TABLE,
                                  new string[] { "url", "localName" },
                                  new string[] { "CHAR PRIMARY KEY", "CHAR" });
-        // If reader is null, the Close call below throws after the error is logged.
+        // If reader is null, the error is logged and there is nothing to close.
         if (reader == null)
         {
             Debug.LogError("Create table image failed");
+            return;
         }
         reader.Close();
     }
