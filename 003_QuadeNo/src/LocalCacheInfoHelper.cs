@@ -60,6 +60,7 @@ public class LocalCacheInfoController
         if (hero.type == 2)
         {
             PlayerAllInfo tmpAllInfo = GetAllInfo(hero.type, hero.id);
+            if (tmpAllInfo == null) return;
             PlayerBaseInfo info = GetMonsterBaseInfo(tmpAllInfo);
             info.hero = wrapHero;
             del(info, obj);
@@ -78,6 +79,7 @@ public class LocalCacheInfoController
             uint monsterId = swordMonster.monsterId;
 
             PlayerAllInfo tmpAllInfo = GetAllInfo(hero.type, monsterId);
+            if (tmpAllInfo == null) return;
             PlayerBaseInfo info = GetMonsterBaseInfo(tmpAllInfo);
             info.baseInfo.nick = swordMonster.monsterName;
             info.baseInfo.icon = swordMonster.monsterIcon;
@@ -108,10 +110,13 @@ public class LocalCacheInfoController
                 return;
             }
 
-            // This relies on GetAllInfo returning a non-null result for a robot that passed the
-            // two checks above. GetAllInfo also returns null when the level template for the
-            // adjusted hero level is missing.
+            // GetAllInfo can still return null for a robot that passed the two checks above, for
+            // example when the level template for the adjusted hero level is missing.
             PlayerAllInfo tmpAllInfo = GetAllInfo(hero.type, hero.id);
+            if (tmpAllInfo == null)
+            {
+                return;
+            }
             PlayerBaseInfo info = new PlayerBaseInfo();
             info.hero = wrapHero;
             info.baseInfo = new PBRoleBaseInfo();
@@ -446,7 +451,7 @@ public class LocalCacheInfoController
         if (cacheRoleAllInfo.ContainsKey(wrapHero))
         {
             PlayerAllInfo info = cacheRoleAllInfo[wrapHero];
-            if (info.allInfo != null)
+            if (info != null && info.allInfo != null)
             {
                 del(info, obj);
                 return;
@@ -466,6 +471,7 @@ public class LocalCacheInfoController
             uint monsterId = swordMonster.monsterId;
 
             PlayerAllInfo allInfo = GetAllInfo(hero.type, monsterId);
+            if (allInfo == null) return;
             allInfo.allInfo.HeroName = swordMonster.monsterName;
             del(allInfo, obj);
             cacheRoleAllInfo[wrapHero] = allInfo;
