@@ -204,6 +204,7 @@ public class LuaScriptWrapper : MonoBehaviour
             if (!ZipFileUtils.UnZipFile(zipFile, docDir, out err))
             {
                 Debug.LogError("UnZip file failed, err: " + err);
+                ShowLoadScriptFailure();
             }
             else
             {
@@ -253,7 +254,7 @@ public class LuaScriptWrapper : MonoBehaviour
                 wwwReq = null;
             }
 
-            OnCopyScriptZipFileEnd(false);
+            ShowLoadScriptFailure();
         }
 
     }
