@@ -490,7 +490,7 @@ public class MainMenu : IPanelBase
                     {
                         nowState = AntiState.AS_Three;
                     }
-                    else
+                    else if (nowOnLineTime >= 5 * 60 * 60)
                     {
                         nowState = AntiState.AS_Five;
                     }
