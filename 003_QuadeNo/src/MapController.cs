@@ -1015,6 +1015,16 @@ public class MapController : MonoBehaviour,IMessageHander
         {
             if (allMapChars[i] != null && allMapChars[i].gameObject != null)
             {
+                if (allMapChars[i].CharType == MapCharactorBase.EMapCharType.OtherPlayer)
+                {
+                    MapPlayer player = (MapPlayer)allMapChars[i];
+                    if (!otherPlayers.ContainsKey(player.RoleId) || otherPlayers[player.RoleId] != player || heroCharactor == null
+                        || Mathf.Abs(heroCharactor.transform.localPosition.x - GetOtherPlayerPos(player.RoleId).x) > xHideDistance)
+                        continue;
+                    player.gameObject.SetActive(true);
+                    CharactorMove(player, GetOtherPlayerPos(player.RoleId), null);
+                    continue;
+                }
                 allMapChars[i].gameObject.SetActive(true);
             }
         }
