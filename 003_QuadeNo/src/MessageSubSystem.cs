@@ -370,6 +370,10 @@ public class MessageSubSystem : IPanelBase
     /// </summary>
     private void OnRecvRobBaseInfo(PlayerBaseInfo info, object obj)
     {
+        if (info == null)
+        {
+            return;
+        }
         object[] objs = obj as object[];
         string msg = objs[0].ToString();
         UILabel uiLabel = (UILabel)objs[1];
