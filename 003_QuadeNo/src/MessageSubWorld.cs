@@ -403,6 +403,11 @@ public class MessageSubWorld : IPanelBase
 	{
 		MessageData md = GetMessageData(index);
 
+		if (md == null)
+		{
+			return null;
+		}
+
 		GameObject ret = null;
 
 		bool isSelf = md.msg.sender == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId);
@@ -458,7 +463,7 @@ public class MessageSubWorld : IPanelBase
 			}
 
 			string voiceText = jsonObj["voiceText"].ToString();
-			string voiceFile = jsonObj["voiceFile"].ToString();
+			string voiceFile = Path.GetFileName(jsonObj["voiceFile"].ToString());
 			uint voiceTime = uint.Parse(jsonObj["voiceTime"].ToString());
 			uint voiceType = uint.Parse(jsonObj["voiceType"].ToString());
 
