@@ -60,6 +60,7 @@ public class OneCharactor : MonoBehaviour
 
 	public delegate void OnAnimEndDelegate();
 	private OnAnimEndDelegate animEndDel;
+	private int animEndSN = 0;
     private int nowSN = 0;
 	
 	/// <summary>
@@ -128,7 +129,7 @@ public class OneCharactor : MonoBehaviour
         // An attackerCount of 0 or less queues nothing.
         for (int i = 0; i < attackerCount; i++)
         {
-            int tempVal = remindVal / attackerCount;
+            int tempVal = val / attackerCount;
             TemplateData data = new TemplateData();
             data.spriteName = spriteName;
             if (attackerCount > 1)
@@ -454,7 +455,8 @@ public class OneCharactor : MonoBehaviour
 		float animLength = clip.length / boSpeed;
 		if (null != animEndDel && !loop)
 		{
-			base.StartCoroutine(WaitAndCallDelegate(animLength * timeChange));
+			animEndSN++;
+			base.StartCoroutine(WaitAndCallDelegate(animLength * timeChange, animEndSN));
 		}
 		
 		// Each play gets a serial number, so an AutoReset started by an earlier clip sees a newer
@@ -482,10 +484,10 @@ public class OneCharactor : MonoBehaviour
 		boanim.Stop();
 	}
 	
-	IEnumerator WaitAndCallDelegate(float time)
+	IEnumerator WaitAndCallDelegate(float time, int sn)
 	{
 		yield return new WaitForSeconds(time);
-		if(null != animEndDel)
+		if(sn == animEndSN && null != animEndDel)
 		{
 			animEndDel();
 			animEndDel = null;
