@@ -94,8 +94,10 @@ public class PlayerData
             {
                 Debug.Log("Drop worldChat error");
             }
-            // Close is called even when reader is null, so a failed drop throws here.
-            reader.Close();
+            else
+            {
+                reader.Close();
+            }
 
             PlayerPrefs.SetInt(string.Empty + m_RoleId + "worldChat", 7);
         }
@@ -107,7 +109,10 @@ public class PlayerData
         {
             Debug.LogError(string.Format("create table {0} failed", WORLD_CHAT_TABLE));
         }
-        reader.Close();
+        else
+        {
+            reader.Close();
+        }
 
         if (PlayerPrefs.GetInt(string.Empty + m_RoleId + "privateChat", 0) < 7)
         {
@@ -116,7 +121,10 @@ public class PlayerData
             {
                 Debug.Log("Drop privateChat error");
             }
-            reader.Close();
+            else
+            {
+                reader.Close();
+            }
 
             PlayerPrefs.SetInt(string.Empty + m_RoleId + "privateChat", 7);
         }
@@ -128,7 +136,10 @@ public class PlayerData
         {
             Debug.LogError(string.Format("create table {0} failed", PRIVATE_CHAT_TABLE));
         }
-        reader.Close();
+        else
+        {
+            reader.Close();
+        }
 
         if (PlayerPrefs.GetInt(string.Empty + m_RoleId + "guildChat", 0) < 7)
         {
@@ -137,7 +148,10 @@ public class PlayerData
             {
                 Debug.Log("Drop guildChat error");
             }
-            reader.Close();
+            else
+            {
+                reader.Close();
+            }
 
 
             PlayerPrefs.SetInt(string.Empty + m_RoleId + "guildChat", 7);
@@ -150,7 +164,10 @@ public class PlayerData
         {
             Debug.LogError(string.Format("create table {0} failed", GUILD_CHAT_TABLE));
         }
-        reader.Close();
+        else
+        {
+            reader.Close();
+        }
 
         if (PlayerPrefs.GetInt(string.Empty + m_RoleId + "sysMsg", 0) < 7)
         {
@@ -159,7 +176,10 @@ public class PlayerData
             {
                 Debug.Log("Drop sysMsg error");
             }
-            reader.Close();
+            else
+            {
+                reader.Close();
+            }
 
             PlayerPrefs.SetInt(string.Empty + m_RoleId + "sysMsg", 7);
         }
@@ -171,7 +191,10 @@ public class PlayerData
         {
             Debug.LogError(string.Format("create table {0} failed", SYS_MSG_TABLE));
         }
-        reader.Close();
+        else
+        {
+            reader.Close();
+        }
     }
 
     /// <summary>
