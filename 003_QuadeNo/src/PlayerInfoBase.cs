@@ -664,9 +664,9 @@ public class PlayerInfoBase
 
     public uint GetHeroIntProp(data.EWarriorIntProps type)
     {
-        // These guards only cover a null formation. A hero template id that is missing from the
-        // card bag still throws, because the dictionary indexer is used.
-        if (m_Formation == null)
+        // These guards cover a null formation and a hero template id that is missing from the
+        // card bag.
+        if (m_Formation == null || GetWarriorById(m_Formation.GetHeroWarriorTemplateId()) == null)
         {
             return 0;
         }
@@ -687,7 +687,7 @@ public class PlayerInfoBase
 
     public string GetHeroStringProp(data.EWarriorStringProps type)
     {
-        if (m_Formation == null)
+        if (m_Formation == null || GetWarriorById(m_Formation.GetHeroWarriorTemplateId()) == null)
         {
             return string.Empty;
         }
@@ -1442,10 +1442,10 @@ public class PlayerInfoBase
             return ret;
         }
 
-        // When every skill slot is in use this returns true, not false.
+        // When every skill slot is in use this returns false.
         if (warrior.warrior.skillSlots.Count >= warrior.warrior.skillSlotSize)
         {
-            return !ret;
+            return ret;
         }
 
         List<uint> hasSkillFlag = new List<uint>();
