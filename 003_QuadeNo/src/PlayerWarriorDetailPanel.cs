@@ -41,7 +41,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 		set {
 			this.info = value;
 			// Setting this rebuilds the roster; if the player has no warrior bag the list stays
-			// empty and the index below throws.
+			// empty and no fighter is preselected.
 			nowShowItems.Clear();
 			if(info.allInfo.GetBagByType(EBagType.BagType_WarriorCards)!= null)
 			{
@@ -52,7 +52,7 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			}
 			// A preset WarriorTemplateId is kept as the initial selection; otherwise the first
 			// fighter after sorting is shown.
-			if(this.warriorTemplateId == 0)
+			if(this.warriorTemplateId == 0 && this.nowShowItems.Count > 0)
 			{
 				this.warriorTemplateId = (uint)this.nowShowItems[0];
 			}
