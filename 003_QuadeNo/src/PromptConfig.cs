@@ -66,6 +66,7 @@ public class PromptConfig : QuadeNo.QuadeNoConfigBase
 			if (reader.Read()) 
 			{
 				string info = reader.GetString(reader.GetOrdinal(Utility.Base64Encode("提示内容")));
+				reader.Close();
 				// The stored text is converted from its escaped Unicode form before language
 				// lookup.
 				return LanguageManager.Instance.GetTextById(Utility.GetStringFromUnicode(info));
