@@ -95,20 +95,19 @@ public class RLSNetManaget : INetManager {
 
     public void SendCGReloginReq() {
         // Guard against sending a second relogin while one is pending; OnConnect can fire more
-        // than once. The flag is cleared only in _ProccessGCReloginAck, so if no ack arrives,
-        // later calls send nothing.
+        // than once. The flag is cleared in _ProccessGCReloginAck and on disconnect.
         if (m_IsReLogined) {
             return;
         }
-        m_IsReLogined = true;
         CGReloginReq ReloginReq = new CGReloginReq();
         ReloginReq.client = (uint) Consts.CLIENTTYPE;
         // uint.Parse throws if the stored platform type is missing or not a plain unsigned number,
-        // and then no request is sent while m_IsReLogined stays true.
+        // and then no request is sent and m_IsReLogined is left unset.
         uint platform = uint.Parse(StoredData.Instance().GetValueByKey(Consts.Store_PlatformType));
         ReloginReq.platform = platform;
         ReloginReq.platform_id = StoredData.Instance().GetValueByKey(Consts.Store_TestPlatformId).ToString();
         ReloginReq.relogin_session = INetManager.m_ReConnectSessionId;
+        m_IsReLogined = true;
         SendData("protocol.CGReloginReq", ReloginReq, false);
     }
 
@@ -219,9 +218,10 @@ public class RLSNetManaget : INetManager {
             Debug.LogError("_ProccessGCReloginAck failed with errorcode : " + msg.err_code.ToString());
             ErrorCodeController.Instance.ShowError(msg.err_code);
             Application.LoadLevel(Consts.SCENE_LOGIN);
+            m_IsReLogined = false;
+            return;
         }
-        // This runs even when err_code is nonzero, so a failed relogin still stores the returned
-        // session and asks for the role list after the login scene load has been requested.
+        // This runs only when err_code is zero.
         INetManager.m_ReConnectSessionId = msg.relogin_session;
         SendCGGetRoleListReq();
         // Cleared only after the ack, so the next reconnect can send a fresh relogin.
@@ -253,6 +253,7 @@ public class RLSNetManaget : INetManager {
     public override void OnDisconnect() {
         Debug.LogError("disconnect on role select scene");
         // Reconnect is attempted right away; OnConnect then sends the relogin.
+        m_IsReLogined = false;
         CSocket.Instance.Reconnect();
     }
 
