@@ -151,7 +151,7 @@ public class Refine : IPanelBase {
 			// and the cast brings it back to a negative value.
 			return (int)(ia.Quality - ib.Quality);
 		}
-		return 1;
+		return 0;
 	}
 
 	//卡牌按 品质|price
@@ -169,7 +169,7 @@ public class Refine : IPanelBase {
 		if (ca.GetPrice() != cb.GetPrice()) {
 			return (int)(ca.GetPrice() - cb.GetPrice());
 		}
-		return 1;
+		return 0;
 	}
 	
 	//装备 按 品质|price
@@ -187,7 +187,7 @@ public class Refine : IPanelBase {
 		if (ea.GetPrice() != eb.GetPrice()) {
 			return (int)(ea.GetPrice() - eb.GetPrice());
 		}
-		return 1;
+		return 0;
 	}
 	//技能 按品质
 	private int SortSkillList(WrapPBUniqueId a, WrapPBUniqueId b) {
@@ -200,7 +200,7 @@ public class Refine : IPanelBase {
 		if (ia.Quality != ib.Quality) {
 			return (int)(ia.Quality - ib.Quality);
 		}
-		return 1;
+		return 0;
 	}
 
 
