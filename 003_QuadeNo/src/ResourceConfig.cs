@@ -57,6 +57,7 @@ public class ResourceConfig : QuadeNo.QuadeNoConfigBase
 				return null;
 			}
 			if (!reader.HasRows) {
+				reader.Close();
 				return null;
 			}
 			try {
