@@ -120,6 +120,7 @@ public class ResourceLoader {
 
         if (ret != null)
         {
+            m_Resource[resourceName] = ret;
             return ret;
         }
         return null;
@@ -161,6 +162,7 @@ public class ResourceLoader {
 
         if (ret != null)
         {
+            m_Resource[resourceName] = ret;
             return ret;
         }
 
