@@ -87,16 +87,16 @@ public class RobPeopleController : IPanelBase
                 lukyGuy.type = 3;
                 lukyGuy.id = 1;
                 m_Heros[i] = lukyGuy;
-                // The row index travels as the callback state so the reply lands on the right row
-                // even if replies arrive out of order.
-                LocalCacheInfoController.Instance.GetPlayerBaseInfo(lukyGuy, OnRecvBaseInfo, i);
+                // The row index and hero travel as the callback state so the reply lands on the
+                // right row even if replies arrive out of order.
+                LocalCacheInfoController.Instance.GetPlayerBaseInfo(lukyGuy, OnRecvBaseInfo, new object[] { i, lukyGuy });
                 continue;
             }
             else if (i < heros.Count)
             {
                 trans[i].gameObject.SetActive(true);
                 PBHero hero = heros[i];
-                LocalCacheInfoController.Instance.GetPlayerBaseInfo(hero, OnRecvBaseInfo, i);
+                LocalCacheInfoController.Instance.GetPlayerBaseInfo(hero, OnRecvBaseInfo, new object[] { i, hero });
             }
             else
                 trans[i].gameObject.SetActive(false);
@@ -127,9 +127,13 @@ public class RobPeopleController : IPanelBase
             return;
         var sprLink = spriteLink;
         var heros = sprLink.GetTransformArr("heros");
-        // obj is the row index passed to GetPlayerBaseInfo; it indexes both the rows and m_Heros,
-        // which must stay aligned.
-        var go = heros[(int)obj];
+        // obj holds the row index and hero passed to GetPlayerBaseInfo; the index is used for both
+        // the rows and m_Heros, which must stay aligned. Replies for an older list are ignored.
+        var state = (object[])obj;
+        int index = (int)state[0];
+        if (index >= m_Heros.Count || !object.ReferenceEquals(m_Heros[index], state[1]))
+            return;
+        var go = heros[index];
         if (go == null)
             return;
         var nLink = go.GetComponent<SpriteLink>();
@@ -151,7 +155,7 @@ public class RobPeopleController : IPanelBase
         btnMsg.target = this.gameObject;
         btnMsg.functionName = "OnClickRob";
         // The clicked hero is read back from this data in OnClickRob.
-        btnMsg.data = m_Heros[(int)obj];
+        btnMsg.data = m_Heros[index];
 
         if (HeroData.Instance.HasEnemy(info.baseInfo.role_id))
             nLink.GetTransform("enemy").gameObject.SetActive(true);
