@@ -19,6 +19,7 @@ public class SaoDangController : MonoBehaviour
 	private int index;
 	private int maxIndex;
 	private bool play = true;
+	private bool waiting;
 	public static SaoDangController Instance
 	{
 		get
@@ -90,12 +91,16 @@ public class SaoDangController : MonoBehaviour
 	}
 	private void OnClickStart()
 	{
-		// Resume path. It logs, flips `play` and schedules the next request 2 seconds later.
+		// Resume path. It logs, flips `play` and schedules the next request 2 seconds later,
+		// unless a sent request is still awaiting its result, which then schedules it.
 		if (!this.play)
 		{
 			this.AddTextGO("static.start");
 			this.play = !this.play;
-			this.Sleep();
+			if (!this.waiting)
+			{
+				this.Sleep();
+			}
 			LanguageManager.Instance.SetSpriteTextWithStringId(NGUITools.GetComponentInChildren<UILabel>(this.spritelink.GetButton("start").gameObject), "static.pause", null);
 			return;
 		}
@@ -139,6 +144,7 @@ public class SaoDangController : MonoBehaviour
 			{
 				mapType = 3u;
 			}
+			this.waiting = true;
 			GSNetManager.Instance.SendCGInstanceMonsterMopUpReq(this.dunId, mapType);
 		}
 	}
@@ -148,6 +154,7 @@ public class SaoDangController : MonoBehaviour
 	/// </summary>
 	public void OnRecvMopResult(bool win, data.PBLootReward reward)
 	{
+		this.waiting = false;
 		this.Refresh(win, reward);
 		this.index++;
 		// Both sides are widened to long so that the int and the uint compare without sign
