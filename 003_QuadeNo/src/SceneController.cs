@@ -221,7 +221,8 @@ public abstract class ISceneController : MonoBehaviour
 	void OnDestroy()
 	{
 		OnDestroyCallBack();
-		iSceneInstance = null;
+		if (iSceneInstance == this)
+			iSceneInstance = null;
 	}
 
     protected virtual void OnDestroyCallBack()
