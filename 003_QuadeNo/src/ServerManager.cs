@@ -189,7 +189,15 @@ public class ServerManager : MonoBehaviour
             }
             else
             {
-                this.LoadServerListFromFile(file);
+                try
+                {
+                    this.LoadServerListFromFile(file);
+                }
+                catch (Exception fileEx)
+                {
+                    Debug.LogError("Load cached serverlist error: " + fileEx.ToString());
+                    this.ShowFailure();
+                }
             }
         }
     }
