@@ -127,6 +127,12 @@ public class ServerUrlChecker : MonoBehaviour
     /// </summary>
     void StartCheckOneUrl()
     {
+        if (nowIndex >= listOfServerList.Length)
+        {
+            Debug.LogWarning("No fetched server url is available.");
+            return;
+        }
+
         serverUrl = listOfServerList[nowIndex];
         nowIndex++;
 
@@ -152,8 +158,8 @@ public class ServerUrlChecker : MonoBehaviour
         else
         {
             Debug.LogWarning("Fetched Server Url is not available: " + www.url);
-            // Once every fetched URL has failed, nowIndex reaches the array length and indexing
-            // throws inside StartCheckOneUrl.
+            // Once every fetched URL has failed, nowIndex reaches the array length and
+            // StartCheckOneUrl logs a warning and stops.
             StartCheckOneUrl();
         }
 
