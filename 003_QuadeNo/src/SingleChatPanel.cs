@@ -639,6 +639,7 @@ public class SingleChatPanel : IPanelBase
 	{
 		bool scrolled2Bottom = chatList.gridDyn.IsAtMostBottom();
 		bool scrolled2Top = chatList.gridDyn.IsAtMostTop();
+		selfRoleId = (uint)HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_RoleId);
 		bool isFrBsc = md.msg.sender == selfRoleId;
 		if (isLocal || !isFrBsc)
 		{
