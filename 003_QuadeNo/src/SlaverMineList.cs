@@ -303,6 +303,7 @@ public class SlaverMineList : IPanelBase {
         if (idx >= mySlavers.Count) return;
 
         PBMySlaver slaver = mySlavers[idx];
+        if (slaver == null) return;
 
         GameObject lGO = scroll.gridDyn.GetGOByIndex(idx);
         if(lGO == null) return;
