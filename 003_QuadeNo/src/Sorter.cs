@@ -71,9 +71,9 @@ public class Sorter
 		{
 			return (int)(item_base_b.ItemID - item_base_a.ItemID);
 		}
-		// Equal pieces return 1 rather than 0, so the comparer never reports equality and swapping
-		// the arguments gives the same answer.
-		return 1;
+		// Equal pieces return 0, so the comparer reports equality whichever order the arguments
+		// are given in.
+		return 0;
 	}
 
 	/// <summary>
@@ -103,7 +103,7 @@ public class Sorter
 		{
 			return (int)(item_base_b.ItemID - item_base_a.ItemID);
 		}
-		return 1;
+		return 0;
 	}
 
 	/// <summary>
