@@ -221,7 +221,7 @@ public class SpriteLink : MonoBehaviour
             }
             // Keys are trimmed here but lookups are not, so a getter must pass the name without
             // surrounding spaces.
-            dynamicTextTable.Add(text.name.Trim(), text.text);
+            dynamicTextTable[text.name.Trim()] = text.text;
         }
 
         for (int i = 0; i < buttons.Length; ++i)
@@ -231,7 +231,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            buttonTable.Add(btn.name.Trim(), btn.btn);
+            buttonTable[btn.name.Trim()] = btn.btn;
         }
 
         for (int i = 0; i < scrollLists.Length; ++i)
@@ -247,7 +247,7 @@ public class SpriteLink : MonoBehaviour
             {
             }
             // Only the scroll must be non-null; its grid, gridDyn and panel may still be null.
-            scrollListTable.Add(scrollList.name.Trim(), scrollList.scroll);
+            scrollListTable[scrollList.name.Trim()] = scrollList.scroll;
         }
 
         for (int i = 0; i < scrollListGrids.Length; ++i)
@@ -257,7 +257,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            scrollListGridsTable.Add(scrollList.name.Trim(), scrollList.scrollGrid);
+            scrollListGridsTable[scrollList.name.Trim()] = scrollList.scrollGrid;
         }
 
         for (int i = 0; i < sprites.Length; ++i)
@@ -267,7 +267,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            spriteTable.Add(sprite.name.Trim(), sprite.sprite);
+            spriteTable[sprite.name.Trim()] = sprite.sprite;
         }
 
         for (int i = 0; i < transforms.Length; ++i)
@@ -277,7 +277,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            transformTable.Add(trans.name.Trim(), trans.trans);
+            transformTable[trans.name.Trim()] = trans.trans;
         }
 
         for (int i = 0; i < radioBtns.Length; ++i)
@@ -287,7 +287,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            checkBoxTable.Add(checkBox.name.Trim(), checkBox.radioBtn);
+            checkBoxTable[checkBox.name.Trim()] = checkBox.radioBtn;
         }
 
         for (int i = 0; i < imageBtns.Length; ++i)
@@ -297,7 +297,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            imageBtnTable.Add(imageBtn.name.Trim(), imageBtn.imageBtn);
+            imageBtnTable[imageBtn.name.Trim()] = imageBtn.imageBtn;
         }
 
         for (int i = 0; i < textFields.Length; ++i)
@@ -307,7 +307,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            textFieldTable.Add(text.name.Trim(), text.textField);
+            textFieldTable[text.name.Trim()] = text.textField;
         }
 
         for (int i = 0; i < sliders.Length; ++i)
@@ -317,7 +317,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            sliderTable.Add(slider.name.Trim(), slider.slider);
+            sliderTable[slider.name.Trim()] = slider.slider;
         }
 
         for (int i = 0; i < btnMessages.Length; ++i)
@@ -327,7 +327,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            btnMessageTable.Add(msg.name.Trim(), msg.message);
+            btnMessageTable[msg.name.Trim()] = msg.message;
         }
 
 		for(int i = 0; i < labArr.Length; ++i)
@@ -338,7 +338,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            lableArrTable.Add(_arr.name.Trim(), _arr.lables);
+            lableArrTable[_arr.name.Trim()] = _arr.lables;
 		}
       
 		for(int i = 0; i < spriteArr.Length; ++i)
@@ -348,7 +348,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            spriteArrTable.Add(_arr.name.Trim(), _arr.sprites);
+            spriteArrTable[_arr.name.Trim()] = _arr.sprites;
 		}
       
 		for(int i = 0; i < transArr.Length; ++i)
@@ -358,7 +358,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            transArrTable.Add(_arr.name.Trim(), _arr.transforms);
+            transArrTable[_arr.name.Trim()] = _arr.transforms;
 		}
 
 		for(int i = 0; i < checksArr.Length; ++i)
@@ -368,7 +368,7 @@ public class SpriteLink : MonoBehaviour
             {
                 continue;
             }
-            checksArrTable.Add(_arr.name.Trim(), _arr.checkBoxes);
+            checksArrTable[_arr.name.Trim()] = _arr.checkBoxes;
 		}
 
 		// Only set after every table fills without error.
