@@ -162,8 +162,8 @@ public class StoreSubStore : IPanelBase
         UIHelper.InitConsumeSprite(moneyType01, (EConsumptionParams)setting.cost_type);
         UIHelper.InitConsumeSprite(moneyType02, (EConsumptionParams)setting.cost_type);
         UILabel priceLab = storeLink.GetSpriteText("price");
-        // The row shows the price after RealConsumeMoney adjustments, while the quantity dialog
-        // multiplies the raw setting.money.
+        // The row shows the price after RealConsumeMoney adjustments, and the quantity dialog
+        // multiplies that adjusted price.
         priceLab.text = "" + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_Buy, (EConsumptionParams)setting.cost_type, setting.money);
         storeLink.GetTransform("primiPrice").gameObject.SetActive(false);
         storeLink.GetTransform("nowPrice").localPosition = Vector3.zero;
@@ -264,7 +264,7 @@ public class StoreSubStore : IPanelBase
         buyNum = 1;
         LanguageManager.Instance.SetSpriteText(buyLink.GetSpriteText("name"), Consts.ItemQualityColorStr[(EItemQuality)(int)item.Quality] + item.m_ItemName);
         buyLink.GetSpriteText("num").text = string.Empty + buyNum;
-        buyLink.GetSpriteText("cost").text = string.Empty + setting.money * buyNum;
+        buyLink.GetSpriteText("cost").text = string.Empty + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_Buy, (EConsumptionParams)setting.cost_type, setting.money) * buyNum;
         //add
         msg = UIButtonMessage.AttachUIButtonMessageForGO(buyLink.GetButton("add").gameObject);
         msg.target = gameObject;
@@ -316,7 +316,7 @@ public class StoreSubStore : IPanelBase
         if (buyNum <= 1)
             buyNum = 1;
         buyLink.GetSpriteText("num").text = string.Empty + buyNum;
-        buyLink.GetSpriteText("cost").text = string.Empty + allSettings[currentIndex].money * buyNum;
+        buyLink.GetSpriteText("cost").text = string.Empty + HeroData.Instance.RealConsumeMoney(EPlayBehaviorType.PBT_Buy, (EConsumptionParams)allSettings[currentIndex].cost_type, allSettings[currentIndex].money) * buyNum;
     }
 
     /// <summary>
