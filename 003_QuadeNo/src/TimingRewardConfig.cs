@@ -106,6 +106,18 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
         return -1;
     }
 
+    // 判断时间是否在领取时间段内（结束小时小于开始小时表示跨越午夜）
+    private bool IsInWindow(TimingRewardbase r, uint hour, uint minute)
+    {
+        bool afterStart = r.minHour < hour || (r.minHour == hour && r.minMinute < minute);
+        bool beforeEnd = r.maxHour > hour || (r.maxHour == hour && r.maxMinute > minute);
+        if (r.maxHour < r.minHour)
+        {
+            return afterStart || beforeEnd;
+        }
+        return afterStart && beforeEnd;
+    }
+
     /// <summary>
     /// Picks the window containing the current time, or failing that the first one starting at or
     /// after now. If every window has passed, index stays 0, meaning the earliest window of the
@@ -129,8 +141,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
             // Both bounds are strict. At exactly the start minute the window is not yet open and
             // is matched by the next branch instead. At exactly the end minute it has already
             // closed.
-            if ((timingReward.minHour < (uint)datetime.Hour || (timingReward.minHour == (uint)datetime.Hour && timingReward.minMinute < (uint)datetime.Minute)) &&
-                (timingReward.maxHour > (uint)datetime.Hour || (timingReward.maxHour == (uint)datetime.Hour && timingReward.maxMinute > (uint)datetime.Minute)))
+            if (IsInWindow(timingReward, (uint)datetime.Hour, (uint)datetime.Minute))
             {
                 //当前时间在领取时间段内
                 index = i;
@@ -142,6 +153,10 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
                 index = i;
                 break;
             } 
+        }
+        if (count > 0 && IsInWindow(timingRewardList[count - 1], (uint)datetime.Hour, (uint)datetime.Minute))
+        {
+            index = count - 1;
         }
         if (hasGet)
         {
@@ -172,8 +187,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
         DateTime datetime = LocalServerTimeManager.ConvertIntDateTime(now);
         foreach (TimingRewardbase timingReward in timingRewardList)
         {
-            if ((timingReward.minHour < (uint)datetime.Hour || (timingReward.minHour == (uint)datetime.Hour && timingReward.minMinute < (uint)datetime.Minute)) &&
-                (timingReward.maxHour > (uint)datetime.Hour || (timingReward.maxHour == (uint)datetime.Hour && timingReward.maxMinute > (uint)datetime.Minute)))
+            if (IsInWindow(timingReward, (uint)datetime.Hour, (uint)datetime.Minute))
             {
                 return timingReward;
             }
@@ -182,7 +196,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
     }
 
     /// <summary>
-    /// Database rows are appended in the order returned, with no sorting, unlike the text path.
+    /// Database rows are appended in the order returned, then sorted by start time.
     /// </summary>
     public List<TimingRewardbase> GetTimingRewardListById(uint id)
     {
@@ -215,7 +229,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
                     template.minMinute = uint.Parse(reader.GetString(columnNameToIndexDict["最小领取时间分钟"]));
                     int maxHour = int.Parse(reader.GetString(columnNameToIndexDict["最大领取时间小时"]));
                     // The same wrap applies to the end hour, so a window can end at a smaller hour
-                    // than it starts after the shift. The strict comparisons then never match it.
+                    // than it starts after the shift. Such a window is treated as crossing midnight.
                     template.maxHour = (uint)(((maxHour - LocalServerTimeManager.Instance.GetZoneValue()) % 24 + 24) % 24);
                     template.maxMinute = uint.Parse(reader.GetString(columnNameToIndexDict["最大领取时间分钟"]));
                     template.fixedLoot = uint.Parse(reader.GetString(columnNameToIndexDict["固定掉落"]));
@@ -230,6 +244,10 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
                         list = allItems[template.id];
                     }
                     list.Add(template);
+                }
+                if (list != null)
+                {
+                    list.Sort(SortByTime);
                 }
                 reader.Close();
             }
