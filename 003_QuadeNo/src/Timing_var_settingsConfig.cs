@@ -146,7 +146,7 @@ public class Timing_var_settingsConfig : QuadeNoConfigBase
 			return;
 		try
 		{
-			this.time2var = new Dictionary<HourAndMinute, List<TimingVarSettingsBase>>();
+			this.time2var = new Dictionary<HourAndMinute, List<TimingVarSettingsBase>>(new ECHourAndMinute());
 			while (reader.Read())
 			{
 				// Runs on every row but builds the column map only once.
