@@ -181,7 +181,7 @@ public class UpdateChecker : MonoBehaviour
         int[] now = new int[3];
         // Takes the first three-part number, for example "v1.2.3" gives "1.2.3"; the unescaped
         // dots match any character, so the later split on '.' can still fail.
-        Regex reg = new Regex(@"\w*(\d+.\d+.\d+)");
+        Regex reg = new Regex(@"\w*?(\d+.\d+.\d+)");
         if (reg.IsMatch(nowVersion))
         {
             Match match = reg.Match(nowVersion);
@@ -252,10 +252,9 @@ public class UpdateChecker : MonoBehaviour
                 }
             }
 
-            // This is not a full lexicographic comparison; it takes target as the new max when any
-            // part is larger at the first differing position checked. For example, max 1.5.0
-            // replaced by 2.0.0 happens at part 0, but 1.5.0 is also replaced by 1.4.9, because
-            // part 2 is larger.
+            // Lexicographic comparison: target becomes the new max when it is larger at the first
+            // differing part. For example, max 1.5.0 is replaced by 2.0.0 at part 0, but not by
+            // 1.4.9, because part 1 is smaller.
             for (int j = 0; j < target.Length; ++j )
             {
                 if (max[j] < target[j])
@@ -265,6 +264,10 @@ public class UpdateChecker : MonoBehaviour
                         max[k] = target[k];
                     }
                     maxIndex = i;
+                    break;
+                }
+                else if (max[j] > target[j])
+                {
                     break;
                 }
             }
