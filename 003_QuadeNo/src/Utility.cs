@@ -253,12 +253,13 @@ public class Utility
     /// <returns></returns>
     public static int GetWeekDay(int y, int m, int d)
     {
-        if (m == 1)
-            m = 13;
-        if (m == 2)
-            m = 14;
+        if (m == 1 || m == 2)
+        {
+            m += 12;
+            y--;
+        }
 
-        int week = (d + 2 * m + 3 * (m + 1) / 5 + y + y / 4 - y / 100 + y / 400) % 7 + 1;
+        int week = (d + 2 * m + 3 * (m + 1) / 5 + y + y / 4 - y / 100 + y / 400 + 1) % 7 + 1;
 
         return week;
     }
@@ -533,7 +534,7 @@ public class Utility
             // 1234.50, while "1.2.3" fails the pattern and gives 0.
             str = Regex.Replace(str, @"[^\d.\d]", "");
 
-            if (Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
+            if (Regex.IsMatch(str, @"\d") && Regex.IsMatch(str, @"^[+-]?\d*[.]?\d*$"))
             {
                 rs = decimal.Parse(str);
             }
