@@ -334,19 +334,22 @@ public class WWWResourceLoader : MonoBehaviour {
 		yield return wwwReq;
 		if (wwwReq != null)
 		{
-		    // On error the queue stops where it is and no failure dialog is shown.
+		    // On error the queue stops where it is and the failure dialog offers a retry.
 		    if (wwwReq.error != null)
 		    {
 		        Debug.LogError(wwwReq.error);
+		        ShowLoadResourceFailure();
 		        yield break;
 		    }
 		    m_Resource.Add(up.packName, wwwReq);
 		    // Double quotes in the name are doubled so the SQL string literal stays intact.
 		    u3dPackVerDB.Command(string.Format("REPLACE INTO `{0}` VALUES (\"{1}\", \"{2}\")", U3D_PACK_VERSION_TABLE, up.packName.Replace("\"", "\"\""), up.version));
 		    netPackPath.RemoveAt(0);
-		    // This recursion starts the next download before wwwReq is cleared below, so the next
+		    // wwwReq is cleared before this recursion starts the next download, so the next
 		    // request's progress is shown only after that coroutine reassigns wwwReq.
+		    wwwReq = null;
 		    DownloadOneU3dPack();
+		    yield break;
 		}
         wwwReq = null;
 	}
