@@ -205,7 +205,7 @@ public class WarriorSubDetail : IPanelBase
         // The baseline must be stored after both comparisons above. Storing it earlier would make
         // every difference zero.
         oldWarriorTemplateId = WarriorDetailPanel.Instance.WarriorTemplateId;
-        oldWrapWarrior = wrapWarrior.warrior.intProps;
+        oldWrapWarrior = new Dictionary<EWarriorIntProps, uint>(wrapWarrior.warrior.intProps);
         oldPrice = wrapWarrior.GetPrice();
 
 
