@@ -153,6 +153,7 @@ public class WarriorSubJingMai : IPanelBase {
 				PBAcupoint pBAcupoint = nowWarrior.warrior.acupoints[(uint)i];
 				AcupointTemplate acupointByID = ConfigInstance.Instance().GetAcupointByID(pBAcupoint.id);
 				LanguageManager.Instance.SetSpriteText(component2, acupointByID.name);
+				LanguageManager.Instance.SetSpriteText(component, this.GetEffectByIdAndLevel(pBAcupoint.id, pBAcupoint.level));
 				component3.gameObject.SetActive(false);
 				component4.spriteName = this.GetSpriteNameByQuality(acupointByID.quality);
 			}
