@@ -104,8 +104,7 @@ public class WarriorSubShengXing : IPanelBase
             UILabel propVal = beforeTrans.FindChild("L0" + key + "_01").GetComponent<UILabel>();
             if (propVal != null)
             {
-                // Records the base value. ShowPropUpAnim compares it against the plain stat, not
-                // the base stat.
+                // Records the base value. ShowPropUpAnim compares it against the base stat.
                 pos2LastProps[key] = warrior.warrior.GetIntProp(pos2BaseProp[key]);
                 propVal.text = string.Empty + pos2LastProps[key];
             }
@@ -418,9 +417,9 @@ public class WarriorSubShengXing : IPanelBase
         float rightBounds = 0;
         foreach (int key in pos2LastProps.Keys)
         {
-            // Compares the plain stat after the upgrade with the base value recorded before it,
+            // Compares the base stat after the upgrade with the base value recorded before it,
             // and spawns a number only for rows that rose.
-            uint val = warrior.warrior.GetIntProp(pos2Prop[key]);
+            uint val = warrior.warrior.GetIntProp(pos2BaseProp[key]);
             if (val > pos2LastProps[key])
             {
                 UILabel propVal = beforeTrans.FindChild("L0" + key + "_01").GetComponent<UILabel>();
@@ -442,7 +441,7 @@ public class WarriorSubShengXing : IPanelBase
 
         foreach (int key in pos2LastProps.Keys)
         {
-            uint val = warrior.warrior.GetIntProp(pos2Prop[key]);
+            uint val = warrior.warrior.GetIntProp(pos2BaseProp[key]);
             if (val > pos2LastProps[key])
             {
                 UILabel propVal = beforeTrans.FindChild("L0" + key + "_01").GetComponent<UILabel>();
