@@ -56,7 +56,10 @@ public class WorldBossDataBase : IAdventureDataBase
     public override bool Enable()
     {
         WorldBossTemplate wbt = ConfigInstance.Instance().GetWorldBossTimeById(1);
-        openLevel = wbt.m_limit;
+        if (wbt != null)
+        {
+            openLevel = wbt.m_limit;
+        }
         if (wbt != null && HeroData.Instance.HeroLevel >= wbt.m_limit)
         {
             return true;
