@@ -58,8 +58,8 @@ public class WorldBossConfig : QuadeNoConfigBase
 		{
 			return false;
 		}
-		// Fails with a null reference unless allItems was already built by a database load.
-		allItems.Clear( );
+		// Starts a fresh list, replacing any rows from an earlier load.
+		allItems = new List<WorldBossTemplate>( );
 		for (int i = 0; i<config.GetCount();i++) {
 			WorldBossTemplate item = new WorldBossTemplate();
 			item.ID = UInt32.Parse (config.GetString(i, "ID"));
