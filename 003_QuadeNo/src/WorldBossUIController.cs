@@ -427,7 +427,7 @@ public class WorldBossUIController : IPanelBase
         aniPlay.Play(Consts.AnimName_01DaiJi, 1.0f);
 
         // role
-        FightAnimaBase ffAnim = ConfigInstance.Instance().GetFightAnimaById(System.UInt32.Parse(HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender).ToString() + HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Job).ToString()));
+        FightAnimaBase ffAnim = ConfigInstance.Instance().GetFightAnimaById(System.UInt32.Parse(HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Job).ToString() + HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Gender).ToString()));
         GameObject heroObj = BoneAnimationElvatoManager.Instance().CreateNewAnimGOByResourceName(ffAnim.m_PrefabPath);
 
         GameObject name = new GameObject("Name");
