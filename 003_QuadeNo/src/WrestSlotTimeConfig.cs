@@ -226,6 +226,10 @@ public class WrestSlotTimeConfig : QuadeNoConfigBase
                     list.Add(newData);
                 }
                 res.Close();
+                if (list != null)
+                {
+                    list.Sort(SortByTime);
+                }
             }
             catch (Exception e)
             {
@@ -233,7 +237,7 @@ public class WrestSlotTimeConfig : QuadeNoConfigBase
                 return null;
             }
         }
-        // Loaded rows are not sorted, unlike those from LoadConfigFromText.
+        // Loaded rows are sorted by their shifted start time, like those from LoadConfigFromText.
         return allItems[id];
     }
 
