@@ -411,6 +411,7 @@ public class WuLinAnecdotesBase : IAdventureBase
 					string sound = list[0].ToString();
 					if (string.IsNullOrEmpty(sound))
 					{
+						GSNetManager.Instance.SendCGSignInReq();
 						return;
 					}
                     // Constant 212 is the chance, passed to RandomChecker as a whole percent, that
