@@ -78,7 +78,7 @@ public class WarriorConfig : QuadeNoConfigBase
 
     /// <summary>
     /// Every cell is read as text and parsed. uint.Parse rejects empty, negative or out-of-range
-    /// text, and float.Parse follows the current culture's decimal separator. Any throw drops the
+    /// text, and float.Parse uses the invariant culture's decimal separator. Any throw drops the
     /// whole row.
     /// </summary>
     private void InsertData(Mono.Data.Sqlite.SqliteDataReader reader)
@@ -91,13 +91,13 @@ public class WarriorConfig : QuadeNoConfigBase
         item.warrorPropsId = uint.Parse(reader.GetString(columnNameToIndexDict["数值表ID"])); //数值表ID			
 
         // Growth rates are floats here. WarriorPropsConfig stores its coefficients as uint.
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Blood] = float.Parse(reader.GetString(columnNameToIndexDict["气血成长"])); //气血成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_InnerPower] = float.Parse(reader.GetString(columnNameToIndexDict["内功成长"])); //内功成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_OutterPower] = float.Parse(reader.GetString(columnNameToIndexDict["外功成长"])); //外功成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_AgilityPower] = float.Parse(reader.GetString(columnNameToIndexDict["轻功成长"])); //轻功成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_StaminaPower] = float.Parse(reader.GetString(columnNameToIndexDict["耐力成长"])); //耐力成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Crit] = float.Parse(reader.GetString(columnNameToIndexDict["暴击成长"])); //暴击成长			
-        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Shove] = float.Parse(reader.GetString(columnNameToIndexDict["格挡成长"])); //格挡成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Blood] = float.Parse(reader.GetString(columnNameToIndexDict["气血成长"]), System.Globalization.CultureInfo.InvariantCulture); //气血成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_InnerPower] = float.Parse(reader.GetString(columnNameToIndexDict["内功成长"]), System.Globalization.CultureInfo.InvariantCulture); //内功成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_OutterPower] = float.Parse(reader.GetString(columnNameToIndexDict["外功成长"]), System.Globalization.CultureInfo.InvariantCulture); //外功成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_AgilityPower] = float.Parse(reader.GetString(columnNameToIndexDict["轻功成长"]), System.Globalization.CultureInfo.InvariantCulture); //轻功成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_StaminaPower] = float.Parse(reader.GetString(columnNameToIndexDict["耐力成长"]), System.Globalization.CultureInfo.InvariantCulture); //耐力成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Crit] = float.Parse(reader.GetString(columnNameToIndexDict["暴击成长"]), System.Globalization.CultureInfo.InvariantCulture); //暴击成长			
+        item.growthProps[data.EWarriorIntProps.WarriorIntProps_Shove] = float.Parse(reader.GetString(columnNameToIndexDict["格挡成长"]), System.Globalization.CultureInfo.InvariantCulture); //格挡成长			
 
         item.primiSkillId = uint.Parse(reader.GetString(columnNameToIndexDict["天赋技能ID"])); //天赋技能ID			
         item.primiSkillLevel = uint.Parse(reader.GetString(columnNameToIndexDict["天赋技能等级"])); //天赋技能等级			
