@@ -39,7 +39,7 @@ public class EquipConfig : QuadeNo.QuadeNoConfigBase
                 item.maxStarCount = uint.Parse(reader.GetString(columnNameToIndexDict["maxStarCount"]));
                 item.propType1 = uint.Parse(reader.GetString(columnNameToIndexDict["propType1"]));
                 item.primiVal1 = uint.Parse(reader.GetString(columnNameToIndexDict["primiVal1"]));
-                item.growthVal = float.Parse(reader.GetString(columnNameToIndexDict["growthVal"]));
+                item.growthVal = float.Parse(reader.GetString(columnNameToIndexDict["growthVal"]), System.Globalization.CultureInfo.InvariantCulture);
                 item.priceBase = uint.Parse(reader.GetString(columnNameToIndexDict["priceBase"]));
                 item.priceGrowth = uint.Parse(reader.GetString(columnNameToIndexDict["priceGrowth"]));
                 allItems[item.Id] = item;
