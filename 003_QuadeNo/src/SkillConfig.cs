@@ -114,7 +114,7 @@ public class SkillConfig : QuadeNo.QuadeNoConfigBase
 		t.randomMinVal = uint.Parse(reader.GetString(columnNameToIndexDict["随机个数最小值"]));
 		t.randomMaxVal = uint.Parse(reader.GetString(columnNameToIndexDict["随机个数最大值"]));
 		t.primiVal = uint.Parse(reader.GetString(columnNameToIndexDict["基础值"]));
-		t.growRatio = float.Parse(reader.GetString(columnNameToIndexDict["成长值"]));
+		t.growRatio = float.Parse(reader.GetString(columnNameToIndexDict["成长值"]), System.Globalization.CultureInfo.InvariantCulture);
 		t.skillRate = uint.Parse(reader.GetString(columnNameToIndexDict["技能发动概率"]));
 		t.statuRate = uint.Parse(reader.GetString(columnNameToIndexDict["状态发动概率"]));
 		t.statuId = uint.Parse(reader.GetString(columnNameToIndexDict["状态ID"]));
@@ -125,8 +125,8 @@ public class SkillConfig : QuadeNo.QuadeNoConfigBase
 		t.outPowerRate = uint.Parse(reader.GetString(columnNameToIndexDict["外功比例"]));
 		t.innerPowerRate = uint.Parse(reader.GetString(columnNameToIndexDict["内功比例"]));
 		t.qinggongRate = uint.Parse(reader.GetString(columnNameToIndexDict["轻功比例"]));
-		t.priceBase = float.Parse(reader.GetString(columnNameToIndexDict["身价基础值"]));
-		t.priceGrowth = float.Parse(reader.GetString(columnNameToIndexDict["身价成长值"]));
+		t.priceBase = float.Parse(reader.GetString(columnNameToIndexDict["身价基础值"]), System.Globalization.CultureInfo.InvariantCulture);
+		t.priceGrowth = float.Parse(reader.GetString(columnNameToIndexDict["身价成长值"]), System.Globalization.CultureInfo.InvariantCulture);
 		t.hurtRatio = uint.Parse(reader.GetString(columnNameToIndexDict["伤害系数"]));
 
 		// Active skills get the style with the largest of the three power ratios. Ties go toward
