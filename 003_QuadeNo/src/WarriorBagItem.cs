@@ -198,7 +198,7 @@ public class WarriorBagItem : IBagItemBase
 		{
 			// Background frames are compared against maxStar in half-star units: with maxStar 5,
 			// frames 0, 1 and 2 show and frame 3 hides, since 3 * 2 = 6 > 5.
-			if(i * 2 > maxstar)
+			if(i * 2 >= maxstar)
 			{
 				trans[i].gameObject.SetActive(false);
 			}
