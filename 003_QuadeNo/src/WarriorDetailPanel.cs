@@ -256,9 +256,9 @@ public class WarriorDetailPanel : ITogglePanelBase {
             uint maxStar = warriorItem.maxStar;
             for (int i = 0; i < starBG.Length; ++i)
             {
-                // Each background slot covers two star levels; slot i is shown while 2*i <=
+                // Each background slot covers two star levels; slot i is shown while 2*i <
                 // maxStar. With maxStar 5, slots 0, 1 and 2 are shown, the last for stars 5 and 6.
-                if (i * 2 <= maxStar)
+                if (i * 2 < maxStar)
                 {
                     starBG[i].gameObject.SetActive(true);
                 }
