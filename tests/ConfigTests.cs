@@ -53,6 +53,25 @@ namespace QuadeNo.Tests
         }
 
         [Fact]
+        public void ConstantWithADecimalPointIsReadAlikeWhereTheDeviceUsesADecimalComma()
+        {
+            DbAccess db = OpenServerDB();
+            Client_ConstantsConfig config = new Client_ConstantsConfig(UniqueTableName("client_constants"));
+            Assert.True(config.CreateDBTableWithText(db, "\uFEFF枚举\t值\n402\t1.5\n"));
+
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(1.5f, config.GetConstantFloatValueById(402));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TableLoadedFromTextIsReadWithoutTheDatabase()
         {
             OpenServerDB();
