@@ -113,6 +113,25 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
+        /// The rebuild page's experience bar shows the progress toward the next star: the sword,
+        /// with none of its 20 exp yet, shows an empty bar.
+        /// </summary>
+        [Fact]
+        public void EquipRebuildBarShowsTheProgressTowardTheNextStar()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("lineDown/equipBtn");
+                string screen = RunUntil(s => s.Contains("label \"[000000]Iron Sword\""));
+                Click(BagCard(screen, "itemName  label \"[000000]Iron Sword\"") + "/use");
+                RunUntil(s => s.Contains("013Equip_QiangHua(Clone)/itemName  label \"[000000]Iron Sword[-]\""));
+                Click("013Equip(Clone)/tabs/rebuild");
+                screen = RunUntil(s => s.Contains("013Equip_ChongZhu(Clone)/exp/Label  label \"0/20\""));
+                Assert.Matches(new Regex(@"013Equip_ChongZhu\(Clone\)/exp  slider 0$", RegexOptions.Multiline), screen);
+            }
+        }
+
+        /// <summary>
         /// J09: the worn palm strike shows its hit on the hero; the light step (a defence citta)
         /// shows its defence now and at the next level; swallowing the inner breath (200 exp)
         /// raises it (200 exp a level at quality 1) to level 2, as the preview said.
