@@ -185,6 +185,29 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
+        /// A blood fight of a new role, below the VIP level that may end it at once (vip_control.txt),
+        /// offers the fight's exit button after the wait of client constant 100.
+        /// </summary>
+        [Fact]
+        public void BloodFightOffersItsExitButtonAfterTheWait()
+        {
+            using (StartAtMainMenu())
+            {
+                Click("rowRight/qiyu");
+                string screen = RunUntil(s => s.Contains("011QiYu(Clone)/list/grid/adventure 0/btn/name"));
+                Click(HubRow(screen, "Blood fight") + "/btn");
+                RunUntil(s => s.Contains("011QiYu_06XueZhan(Clone)/rush  button"));
+                Click("011QiYu_06XueZhan(Clone)/rush");
+                const string Ladder = "011QiYu_06XueZhan_01(Clone)/";
+                RunUntil(s => s.Contains(Ladder + "monster3/Label  label \"3\""));
+
+                Click(Ladder + "monster1");
+                screen = PlayFightUntil(s => s.Contains("BottomUI/endFightBtn  button\n"));
+                Assert.DoesNotContain("024ZhanDouShengLi(Clone)", screen);
+            }
+        }
+
+        /// <summary>
         /// J24: past the first stage the hub offers the Wulin anecdotes. Reading signs in for the
         /// day (once: a second reading is refused), giving the first day's loot, and starts the
         /// online reward's minute; when it is over, the day's tale (its row's title and text) is
