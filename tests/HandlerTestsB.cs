@@ -52,6 +52,20 @@ namespace QuadeNo.Tests
             Assert.Contains(9403u, HeroData.Instance.GetSortedMailGiftIds());
         }
 
+        /// <summary>
+        /// Mails are listed newest (highest id) first, whatever order they arrive in.
+        /// </summary>
+        [Fact]
+        public void MailsArrivingInAnyOrderAreAllListedNewestFirst()
+        {
+            Deal("protocol.GCAddGiftNtf", new protocol.GCAddGiftNtf { gift = new data.PBMailGift { id = 9412, name = "b", reward = new data.PBLootReward() } });
+            Deal("protocol.GCAddGiftNtf", new protocol.GCAddGiftNtf { gift = new data.PBMailGift { id = 9411, name = "a", reward = new data.PBLootReward() } });
+
+            List<uint> ids = HeroData.Instance.GetSortedMailGiftIds();
+            Assert.Contains(9411u, ids);
+            Assert.True(ids.IndexOf(9412) < ids.IndexOf(9411));
+        }
+
         [Fact]
         public void RespectsFansAndEnemiesFollowTheNotices()
         {
