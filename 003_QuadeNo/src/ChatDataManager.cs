@@ -693,7 +693,7 @@ public class ChatDataManager
             {
                 string s = sqlReader.GetString(sqlReader.GetOrdinal("voiceFile"));
                 Debug.Log("the voiceFile is " + s);
-                string m_strURL = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/" + "AV/" + s;
+                string m_strURL = Utility.GetDataPath() + HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId) + "/" + "AV/" + Path.GetFileName(s);
                 if (File.Exists(m_strURL))
                 {
                     Debug.Log("the amrFile is Exists " + m_strURL);
