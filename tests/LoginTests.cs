@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using GameServerStandIn;
 using UnityEngine;
@@ -84,6 +86,40 @@ namespace QuadeNo.Tests
             finally
             {
                 Console.SetOut(console);
+                CSocket.Instance.Close(true);
+                server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The formula script's download fails, nothing answering at its address: the login shows
+        /// the script dialog, whose cancel goes back to the login screen, instead of trying the
+        /// download again without end.
+        /// </summary>
+        [Fact]
+        public void AFailedScriptDownloadShowsTheScriptDialog()
+        {
+            int httpPort = FreePort();
+            GameServer server = Server();
+            server.Start(httpPort, FreePort());
+            try
+            {
+                Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
+                Application.LoadLevel(Consts.SCENE_LOADTEXT);
+                RunUntil(LoginShown);
+
+                IEnumerator download = (IEnumerator)typeof(LuaScriptWrapper)
+                    .GetMethod("WaitForDownloadScriptZip", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(LuaScriptWrapper.Instance, new object[] { "http://127.0.0.1:" + FreePort() + "/script.zip" });
+                LuaScriptWrapper.Instance.StartCoroutine(download);
+                string title = LanguageManager.Instance.GetTextById("loadScript.errorTitle");
+                RunUntil(s => s.Contains("[dialog] " + title + ": "));
+
+                StandInHost.Command("dialog " + NativeInterface.BTN_CANCEL);
+                RunUntil(LoginShown);
+            }
+            finally
+            {
                 CSocket.Instance.Close(true);
                 server.Stop();
             }
