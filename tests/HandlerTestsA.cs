@@ -86,6 +86,18 @@ namespace QuadeNo.Tests
             Assert.NotEqual(500u, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
         }
 
+        [Fact]
+        public void AnotherPlayerWithoutWarriorsShowsNoHeroLevelOrName()
+        {
+            Manager();
+            Deal("protocol.GCGetRoleInfoAck", new protocol.GCGetRoleInfoAck { role_id = 4244, existance = true });
+
+            PlayerAllInfo cached = null;
+            LocalCacheInfoController.Instance.GetAllPlayerInfo(4244u, (info, obj) => cached = info, null);
+            Assert.Equal(0u, cached.allInfo.HeroLevel);
+            Assert.Equal(string.Empty, cached.allInfo.HeroName);
+        }
+
         /// <summary>
         /// A rob's stamp keeps a fragment kind the role does not hold in the rob list (the J32
         /// test's kind is held throughout, so there the stamp adds nothing).
