@@ -170,6 +170,40 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>The role scene's connection drops before the relogin is answered: the
+        /// reconnect sends the relogin again.</summary>
+        [Fact]
+        public void TheRoleSceneSendsTheReloginAgainAfterADropBeforeItsAck()
+        {
+            StoredData.Instance().StoreKeyValue(Consts.Store_PlatformType, "1");
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            CSocket.Instance.NetHandler = new RLSNetManaget();
+            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Socket server = listener.AcceptSocket();
+            try
+            {
+                for (int connection = 0; connection < 2; connection++)
+                {
+                    if (connection == 1)
+                    {
+                        server.Close();
+                        PumpUntil(() => listener.Pending());
+                        server = listener.AcceptSocket();
+                    }
+                    server.ReceiveTimeout = 5000;
+                    PumpUntil(() => server.Available > 0);
+                    byte[] inner = Read(server, BigEndian32(Read(server, 8), 4));
+                    Assert.Equal("protocol.CGReloginReq", Encoding.UTF8.GetString(inner, 1, inner[0]));
+                }
+            }
+            finally
+            {
+                CSocket.Instance.NetHandler = new RecordingNetManager();
+                Disconnect(server, listener);
+            }
+        }
+
         [Theory]
         [InlineData(1)] // checksum 0x8882 becomes 0x8883
         [InlineData(3)] // mark 0xAA55 becomes 0xAA54
