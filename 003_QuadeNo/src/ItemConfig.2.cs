@@ -59,6 +59,7 @@ public class ItemConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
 
@@ -109,7 +110,7 @@ public class ItemConfig : QuadeNoConfigBase
             }
             if (!reader.HasRows)
             {
-                // The first reader is replaced here without being closed.
+                reader.Close();
                 reader = ServerData.Instance.DB.Command(String.Format("SELECT * FROM {0} WHERE `{1}` = \"{2}\" AND \"{3}\" = \"{4}\"",
                 configName, Utility.Base64Encode("物品类型"), 106, Utility.Base64Encode("子表ID"), boxId));
                 if (reader == null)
@@ -118,6 +119,7 @@ public class ItemConfig : QuadeNoConfigBase
                 }
                 if (!reader.HasRows)
                 {
+                    reader.Close();
                     return 0;
                 }
             }
@@ -182,6 +184,7 @@ public class ItemConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! Type: " + type);
+                reader.Close();
                 return id;
             }
 
@@ -249,6 +252,7 @@ public class ItemConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! flag: " + flag);
+                reader.Close();
                 return 0;
             }
 
@@ -330,6 +334,7 @@ public class ItemConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! flag: " + flag);
+                reader.Close();
                 return null;
             }
 
