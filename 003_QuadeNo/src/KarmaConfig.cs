@@ -57,6 +57,7 @@ public class KarmaConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
 
