@@ -39,6 +39,7 @@ public class LastDungeonConfig : QuadeNoConfigBase
             }
             if (!reader.HasRows)
             {
+                reader.Close();
                 return 0;
             }
 
