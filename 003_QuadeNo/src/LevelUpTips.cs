@@ -79,6 +79,7 @@ public class LevelUpTipConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
 
