@@ -199,6 +199,7 @@ public class MapConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found!");
+                reader.Close();
                 return null;
             }
             try{
@@ -316,6 +317,7 @@ public class MapConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found!");
+                reader.Close();
                 return 0;
             }
             try{
@@ -423,6 +425,7 @@ public class MapConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
             try{
