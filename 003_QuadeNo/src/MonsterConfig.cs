@@ -84,6 +84,7 @@ public class MonsterConfig :  QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
 				Debug.LogError(configName + " not found! ID: " + monsterId);
+                reader.Close();
                 return null;
             }
 			try{
