@@ -45,6 +45,7 @@ public class NewPlayConfig : QuadeNo.QuadeNoConfigBase
 			}
 			// Levels without a row return null without logging, since most levels have no notice.
 			if (!reader.HasRows) {
+				reader.Close();
 				return null;
 			}
 			try {
