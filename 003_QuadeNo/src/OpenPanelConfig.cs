@@ -43,6 +43,7 @@ public class OpenPanelConfig : QuadeNo.QuadeNoConfigBase
 			}
 			if (!reader.HasRows) {
 				Debug.LogError(configName + " not found! ID: " + id);
+				reader.Close();
 				return null;
 			}
 			try {
