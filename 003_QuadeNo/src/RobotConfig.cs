@@ -52,6 +52,7 @@ public class RobotConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows) 
 			{
 				Debug.LogError(configName + " not found! ID: " + robotId);
+				reader.Close();
 				return null;
 			}
 			try 
