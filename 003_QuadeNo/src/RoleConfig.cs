@@ -79,6 +79,7 @@ public class RoleConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				Debug.LogError(configName + " not found! ID: " + id);
+				reader.Close();
 				return null;
 			}
 			try
@@ -131,6 +132,7 @@ public class RoleConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				Debug.LogError(configName + " not found! job: " + jobId + ", gender: " + gender);
+				reader.Close();
 				return 0;
 			}
 			try
