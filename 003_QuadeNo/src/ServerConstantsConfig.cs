@@ -114,6 +114,7 @@ public class Server_ConstantsConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
 
