@@ -41,6 +41,7 @@ public class SignInRewardConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				Debug.LogError(configName + " not found! ID: " + id);
+				reader.Close();
 				return null;
 			}
 			try
