@@ -67,6 +67,7 @@ public class SkillConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				Debug.LogError(configName + " not found! ID: " + id);
+				reader.Close();
 				return null;
 			}
 			try
