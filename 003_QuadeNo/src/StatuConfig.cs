@@ -48,6 +48,7 @@ public class StatuConfig : QuadeNo.QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				Debug.LogError(configName + " not found! ID: " + id);
+				reader.Close();
 				return null;
 			}
 			try
