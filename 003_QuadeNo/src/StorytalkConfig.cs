@@ -51,6 +51,7 @@ public class StoryTalkConfig : QuadeNo.QuadeNoConfigBase
             }
             if (!reader.HasRows)
             {
+                reader.Close();
                 return null;
             }
             try
