@@ -57,6 +57,7 @@ public class SwordMonsterConfig : QuadeNo.QuadeNoConfigBase
             }
             if (!reader.HasRows)
             {
+                reader.Close();
                 return null;
             }
             try
