@@ -82,6 +82,7 @@ public class TimedvarssettingsConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
             try
