@@ -60,6 +60,7 @@ public class U3dPackConfig : QuadeNoConfigBase
 			if (!reader.HasRows)
 			{
 				UnityEngine.Debug.LogError(configName + " not found! ID: " + name);
+				reader.Close();
 				return null;
 			}
 			try
