@@ -49,6 +49,7 @@ public class WarriorConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 UnityEngine.Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
             try
