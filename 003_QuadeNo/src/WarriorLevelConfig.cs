@@ -58,6 +58,7 @@ public class WarriorLevelConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 UnityEngine.Debug.LogError(configName + " not found! ID: " + level);
+                reader.Close();
                 return null;
             }
             try
