@@ -77,6 +77,7 @@ public class WarriorPropsConfig : QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 UnityEngine.Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
             try
