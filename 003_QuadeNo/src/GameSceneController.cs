@@ -245,7 +245,8 @@ public class GameSceneController : ISceneController
     protected override void OnDestroyCallBack()
     {
         base.OnDestroyCallBack();
-        instance = null;
+        if (instance == this)
+            instance = null;
     }
 
     #region layers
