@@ -83,7 +83,8 @@ public class LoginSceneController : ISceneController
     protected override void OnDestroyCallBack()
     {
         base.OnDestroyCallBack();
-        instance = null;
+        if (instance == this)
+            instance = null;
     }
 
     public override void ShowGO(int cameraLayer, int layer, GameObject go)
