@@ -76,7 +76,8 @@ public enum CAMERA_LAYER
     protected override void OnDestroyCallBack()
     {
         base.OnDestroyCallBack();
-        instance = null;
+        if (instance == this)
+            instance = null;
     }
 
     public override void ShowGO(int cameraLayer, int layer, GameObject go)
