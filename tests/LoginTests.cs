@@ -92,6 +92,44 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
+        /// With no answer from the server list API, the list saved by an earlier start is read; a
+        /// saved entry that cannot be read (its url_info missing) ends in the retry dialog.
+        /// </summary>
+        [Fact]
+        public void AnUnreadableSavedServerListOffersTheRetryDialog()
+        {
+            string file = Utility.GetDataPath() + Consts.ConfigPath + Consts.ServerFile;
+            string url = Consts.ServerListUrl;
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                File.WriteAllText(file, "{\"ErrCode\":\"0\",\"serverList\":[{\"name\":\"S1\"}]}");
+                Consts.ServerListUrl = "http://127.0.0.1:" + FreePort() + "/api.php?";
+                StandInHost.Dialogs.Clear();
+
+                ServerManager.Instance().GetServerList();
+
+                string screen = RunUntil(s => s.Contains("[dialog] "));
+                Assert.Contains(LanguageManager.Instance.GetTextById("static.serverListError"), screen);
+            }
+            finally
+            {
+                StandInHost.Dialogs.Clear();
+                BlockManager.Instance().Unblock();
+                Consts.ServerListUrl = url;
+                if (saved == null)
+                {
+                    File.Delete(file);
+                }
+                else
+                {
+                    File.WriteAllText(file, saved);
+                }
+            }
+        }
+
+        /// <summary>
         /// The formula script's download fails, nothing answering at its address: the login shows
         /// the script dialog, whose cancel goes back to the login screen, instead of trying the
         /// download again without end.
