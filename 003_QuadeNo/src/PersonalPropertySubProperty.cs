@@ -282,8 +282,8 @@ public class PersonalPropertySubProperty : IPanelBase {
         
 
 		RoleBase roleConfig = ConfigInstance.Instance().GetRole(
-			ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Gender ), 
-			                                         HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Job),
+			ConfigInstance.Instance().GetRoleImageId(HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Job ), 
+			                                         HeroData.Instance.GetHeroIntProp( EWarriorIntProps.WarriorIntProps_Gender),
 			                                         HeroData.Instance.HeroLevel));
 		if (roleConfig == null)
 		{
