@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using data;
 using UnityEngine;
@@ -314,6 +315,42 @@ namespace QuadeNo.Tests
                 Click("005DiZi_shengxing(Clone)/UpgradeBtn");
                 RunUntil(s => HeroData.Instance.GetWarriorById(card.ItemID).warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Stars) == 1);
                 Assert.Equal(pills - need, HeroData.Instance.GetItem(30020));
+            }
+        }
+
+        /// <summary>
+        /// J11 after J12: with a develop gain kept, the hero's first star floats, beside each base
+        /// stat that rose, what the star added: the after value the page foretold less the before.
+        /// </summary>
+        [Fact]
+        public void StarUpgradeFloatsTheBaseStatGainWithoutTheDevelopGain()
+        {
+            using (StartAtMainMenu())
+            {
+                OpenHeroTab("peiyang");
+                RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/peiyang  button"));
+                Click("005DiZi_PeiYang(Clone)/peiyang");
+                RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/accept  button"));
+                Click("005DiZi_PeiYang(Clone)/accept");
+                RunUntil(s => s.Contains("005DiZi_PeiYang(Clone)/peiyang  button"));
+
+                Click("005DiZi(Clone)/tabs/shengxing");
+                string screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/after/L05_01  label"));
+                List<string> gains = new List<string>();
+                for (int row = 1; row <= 5; row++)
+                {
+                    int gain = int.Parse(Label(screen, "005DiZi_shengxing(Clone)/after/L0" + row + "_01")) - int.Parse(Label(screen, "005DiZi_shengxing(Clone)/before/L0" + row + "_01"));
+                    if (gain > 0)
+                        gains.Add("+" + gain);
+                }
+                Click("005DiZi_shengxing(Clone)/UpgradeBtn");
+                screen = RunUntil(s => s.Contains("005DiZi_shengxing(Clone)/before/Ani002_TiaoShuZi(Clone)/Label  label"));
+                List<string> floated = new List<string>();
+                foreach (Match m in Regex.Matches(screen, @"before/Ani002_TiaoShuZi\(Clone\)/Label  label ""([^""]*)"""))
+                    floated.Add(m.Groups[1].Value);
+                gains.Sort();
+                floated.Sort();
+                Assert.Equal(gains, floated);
             }
         }
 
