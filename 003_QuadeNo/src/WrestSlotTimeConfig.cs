@@ -134,9 +134,9 @@ public class WrestSlotTimeConfig : QuadeNoConfigBase
             }
             else
             {
-                // Window crossing midnight: only the part before midnight is checked here, so
-                // times after midnight are not matched by this branch.
-                if (item.beginHour < severDateTime.Hour || (item.beginHour == severDateTime.Hour && item.beginMinute <= severDateTime.Minute))
+                // Window crossing midnight: now must be at or after the start, or before the end.
+                if (item.beginHour < severDateTime.Hour || (item.beginHour == severDateTime.Hour && item.beginMinute <= severDateTime.Minute)
+                    || endHour > severDateTime.Hour || (endHour == severDateTime.Hour && endMinuteLeftover > severDateTime.Minute))
                 {
                     return item;
                 }
@@ -147,7 +147,7 @@ public class WrestSlotTimeConfig : QuadeNoConfigBase
 
     /// <summary>
     /// True when the current time of day falls in [start, start + lastTime) for any window of this
-    /// type. The end is not wrapped past 86400, so the time after midnight is not counted.
+    /// type. An end past 86400 also covers the time after midnight up to end - 86400.
     /// </summary>
     public bool CheckIsOpen(uint type)
     {
@@ -163,7 +163,7 @@ public class WrestSlotTimeConfig : QuadeNoConfigBase
         {
             uint beginTime = list[i].beginHour * 3600 + list[i].beginMinute * 60;
             uint endTime = beginTime + list[i].lastTime;
-            if (severTime >= beginTime && severTime < endTime)
+            if ((severTime >= beginTime && severTime < endTime) || severTime + 86400 < endTime)
             {
                 return true;
             }
