@@ -118,9 +118,8 @@ public class WorldBossConfig : QuadeNoConfigBase
 		{
 			WorldBossTemplate data = items[i];
 			uint time = data.m_hour * 3600 + data.m_minute * 60;
-			// Unlike GetWorldBossTime, this window check does not handle events that run past
-			// midnight.
-			if (currentSecond >= time && currentSecond <= time + data.m_lastTime)
+			// An event running past midnight also holds the time after midnight up to its end.
+			if ((currentSecond >= time && currentSecond <= time + data.m_lastTime) || currentSecond + 86400 <= time + data.m_lastTime)
 			{
 				index = i;
 				break;
