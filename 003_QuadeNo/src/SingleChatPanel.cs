@@ -460,7 +460,7 @@ public class SingleChatPanel : IPanelBase
 			}
 			
 			string voiceText = decodedObject["voiceText"].ToString();
-			string voiceFile = decodedObject["voiceFile"].ToString();
+			string voiceFile = Path.GetFileName(decodedObject["voiceFile"].ToString());
 			uint voiceTime = uint.Parse(decodedObject["voiceTime"].ToString());
 			uint voiceType = uint.Parse(decodedObject["voiceType"].ToString());
 
