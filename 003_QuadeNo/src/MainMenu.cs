@@ -634,7 +634,7 @@ public class MainMenu : IPanelBase
                                 }
                                 if (lpb.state == 1)
                                 {
-                                    NativeInterface.LaunchLocalPush_Wrapper(pushTag, (int)Utility.GetNextDaysTime(j + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
+                                    NativeInterface.LaunchLocalPush_Wrapper(pushTag, (int)Utility.GetNextDaysTime(lpb.week == 0 ? j + lpb.interval * j : Utility.WeekInterval(lpb.week, week) + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
                                 }
                             }
                         }
