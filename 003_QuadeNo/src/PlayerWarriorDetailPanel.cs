@@ -292,12 +292,12 @@ public class PlayerWarriorDetailPanel : ITogglePanelBase
 			
 			//star
 			Transform[] starBGs = spriteLink.GetTransformArr("starBG");
-			// Each background slot stands for two star points; slot i is shown while i*2 <=
-			// maxStar, so maxStar 6 shows slots 0 to 3.
+			// Each background slot stands for two star points; slot i is shown while i*2 <
+			// maxStar, so maxStar 6 shows slots 0 to 2.
 			uint maxStar = warrior.maxStar;
 			for(int i = 0; i < starBGs.Length; i++)
 			{
-				if(i*2 <= maxStar)
+				if(i*2 < maxStar)
 				{
 					starBGs[i].gameObject.SetActive(true);
 				}
