@@ -211,6 +211,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
             if (!reader.HasRows)
             {
                 Debug.LogError(configName + " not found! ID: " + id);
+                reader.Close();
                 return null;
             }
             try
