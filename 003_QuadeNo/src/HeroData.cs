@@ -1274,12 +1274,12 @@ public class HeroData : PlayerInfoBase
         {
             return true;
         }
-        if (tmNow.Hour > defaultCfg.minHour || (tmNow.Hour == defaultCfg.minHour && tmNow.Minute > defaultCfg.minMinute))
+        bool afterStart = tmNow.Hour > defaultCfg.minHour || (tmNow.Hour == defaultCfg.minHour && tmNow.Minute > defaultCfg.minMinute);
+        bool beforeEnd = tmNow.Hour < defaultCfg.maxHour || (tmNow.Hour == defaultCfg.maxHour && tmNow.Minute < defaultCfg.maxMinute);
+        // A window whose end hour is below its start hour crosses midnight.
+        if (defaultCfg.maxHour < defaultCfg.minHour ? afterStart || beforeEnd : afterStart && beforeEnd)
         {
-            if (tmNow.Hour < defaultCfg.maxHour || (tmNow.Hour == defaultCfg.maxHour && tmNow.Minute < defaultCfg.maxMinute))
-            {
-                return false;
-            }
+            return false;
         }
         return true;
     }
