@@ -69,6 +69,11 @@ public class WrestSlot : IAdventureBase
         // lastTime seconds after that start.
         uint nowHour = (uint)dtNow.Hour * 3600 + (uint)dtNow.Minute * 60 + (uint)dtNow.Second;
         uint beginHour = wst.beginHour * 3600 + wst.beginMinute * 60;
+        // A window running past midnight still holds the time after midnight up to its end.
+        if (nowHour < beginHour && nowHour + 86400 <= beginHour + wst.lastTime)
+        {
+            nowHour += 86400;
+        }
 
         if (nowHour >= beginHour && nowHour <= beginHour + wst.lastTime)
         {
