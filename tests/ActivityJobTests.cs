@@ -18,7 +18,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J29 and J30: the arena lists the rivals around the hero's rank, the one a place above
+        /// The arena lists the rivals around the hero's rank, the one a place above
         /// at rank 50; beating that rival costs 2 energy and one of the day's 5 challenges, takes
         /// its place and earns points, of which the points shop then spends the price of its row
         /// on two exp pills.
@@ -71,7 +71,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J31: the bag's exp pills lead to the black market, which says where they drop and takes
+        /// The bag's exp pills lead to the black market, which says where they drop and takes
         /// three of them for a treasure box (its desc tab lists every exchange, what it takes and
         /// gives); the exchange progress the server then gives makes the open market offer the
         /// next exchange.
@@ -116,7 +116,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J34: the middle inn asks one summon token a summon and ten for ten; the final inn's daily
+        /// The middle inn asks one summon token a summon and ten for ten; the final inn's daily
         /// free summon (inn.txt: one a day, then two days' wait) shows a warrior for no gold; the
         /// inn then counts down its wait and asks 100 gold, and its first paid summon gives the
         /// purple disciple its tip promised (unless the free one did, which turns the tip); ten
@@ -177,7 +177,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J27: from the adventure hub the wrest slot lists the slots of the hero's area, a rival
+        /// From the adventure hub the wrest slot lists the slots of the hero's area, a rival
         /// in each but the safe one; beating the rival in the second slot, at one of the day's 3
         /// challenges, puts the hero there with the leave button. Leaving pays the slot's income
         /// (wrest_slot.txt: loot 21, 200 coins, for the minute begun there) and frees the slot; the
@@ -216,7 +216,7 @@ namespace QuadeNo.Tests
             }
         }
         /// <summary>
-        /// J33: an empty worker slot lists the free players; capturing one (the server's fight
+        /// An empty worker slot lists the free players; capturing one (the server's fight
         /// decides, the hands only show it) shows the win and puts the worker in the slot; the
         /// header counts the workers held and taken today against what VIP 0 allows; flogging
         /// the worker shows the success with its name and the income it adds, pays nothing and

@@ -29,7 +29,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J22: the hub lists the adventures the hero's level opens (the blood fight from level 1,
+        /// The hub lists the adventures the hero's level opens (the blood fight from level 1,
         /// the expert advice the role holds), each marked new while it is open, and shows the page
         /// of the one chosen, whose row alone is marked selected.
         /// </summary>
@@ -61,7 +61,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J23: the advice due now is claimed at the normal rate: the hero gets 100 exp per level
+        /// The advice due now is claimed at the normal rate: the hero gets 100 exp per level
         /// and advice type (enough for level 2), the notice says so and the advice leaves the hub.
         /// The role then meets an expert in the next dungeon win (the popup that announces it
         /// waits for the end of the tutorial): the hub then holds the new advice, worth 100 exp per
@@ -97,7 +97,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J25: the blood fight ladder (blood_fight.txt) opens at its first spot, a monster with
+        /// The blood fight ladder (blood_fight.txt) opens at its first spot, a monster with
         /// three difficulties, and the day's three runs of the VIP row; the weakest is won in a
         /// round (three stars times factor 1), which leads to the buff spot, whose three buffs of
         /// fight_buff.txt cost 3, 6 and 9 stars; the first is bought, and at the next monster spot
@@ -208,7 +208,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J24: past the first stage the hub offers the Wulin anecdotes. Reading signs in for the
+        /// Past the first stage the hub offers the Wulin anecdotes. Reading signs in for the
         /// day (once: a second reading is refused), giving the first day's loot, and starts the
         /// online reward's minute; when it is over, the day's tale (its row's title and text) is
         /// read, and the online reward (the row's 1000 coins and its loot) is received.
@@ -260,7 +260,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J26: the world boss is up: its page leads to the boss screen (the boss's name, level and
+        /// The world boss is up: its page leads to the boss screen (the boss's name, level and
         /// full health, no damage ranked yet). An attack deals the damage the result shows, which
         /// the boss's health then lacks, and pays the coins of its row's participation loot; the
         /// attack waits its row's cooldown, which a paid revive ends.
@@ -320,7 +320,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J28: at level 5 (the role's ten exp pills take it there) a stage win meets the
+        /// At level 5 (the role's ten exp pills take it there) a stage win meets the
         /// travelling shop (its popup waits for the end of the tutorial): the hub's store page
         /// lists the plain store for its hour; the store sells each offer once (the red gem for 50
         /// gold), and its paid refresh (20 gold) puts the offers back on sale.
@@ -359,7 +359,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J32: the rob list shows the straw hat with the five fragments the role holds; a fragment
+        /// The rob list shows the straw hat with the five fragments the role holds; a fragment
         /// lists the players holding it, and robbing the first (in the tutorial a robot) wins a
         /// sixth. The compose takes the five the hat needs (its compose count): one is left, too few
         /// for another hat. A player of higher level keeps his fragment but at 2000 of 10000
@@ -427,7 +427,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J46: the message centre opens on world chat; a line typed and sent comes back from the
+        /// The message centre opens on world chat; a line typed and sent comes back from the
         /// server as one row under the hero's name and level, for a horn (consumption row 7). A
         /// private line to a fan shows once: the server gives it to its reader, not back to the
         /// sender.

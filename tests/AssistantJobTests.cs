@@ -25,7 +25,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J19: the dungeon NPC opens the dungeon map: Bamboo Forest open in normal mode, the hard
+        /// The dungeon NPC opens the dungeon map: Bamboo Forest open in normal mode, the hard
         /// mode locked until it is cleared (a tap says so). The map opens the forest's stage list
         /// with its first stage and a chest that needs 3 stars; the stage's fight is won, and the
         /// list then shows a fight fewer left, the sweep, the next stage and the stars that open
@@ -93,7 +93,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J35: the store sells the server's goods: two lots of Exp Pills cost twice the price and
+        /// The store sells the server's goods: two lots of Exp Pills cost twice the price and
         /// give twice the lot. The assistant's gift tab lists the level gift; its preview shows
         /// what the box holds; getting it (after the cost dialog, which shows the gift's price, not
         /// the level it needs) gives two boxes (its loot row),
@@ -168,7 +168,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J38: the VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
+        /// The VIP panel, from the recharge panel, shows VIP 0 with 60 gold to go and a gift
         /// per VIP level at its price and description, closed to a VIP 0 player, beside what the level gives; the
         /// VIP 1 gift previews its box, and the server refuses it to a VIP 0 role.
         /// </summary>
@@ -208,7 +208,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J40: the sign-in lists 30 days with only day 1 to claim; claiming it gives its reward,
+        /// The sign-in lists 30 days with only day 1 to claim; claiming it gives its reward,
         /// counts one day and leaves nothing more to claim today, the day the info stands for.
         /// </summary>
         [Fact]
@@ -236,7 +236,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J49: the login target is met at login and its 300 coins are claimed once; the invite tab
+        /// The login target is met at login and its 300 coins are claimed once; the invite tab
         /// counts the one invited player at level 1 or more, and that reward is claimed once.
         /// </summary>
         [Fact]
@@ -269,7 +269,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J56: the new role's first tutorial talks in turn on each tap; it points at the dungeon
+        /// The new role's first tutorial talks in turn on each tap; it points at the dungeon
         /// button, the map that opens at the first dungeon and, once that dungeon's stages are up,
         /// at the first stage's fight; the fight won, it talks again and points at the second
         /// stage, whose tap ends the guide, and the win offers a joust. The next stage's weapon

@@ -40,7 +40,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J03: the treasure box's preview lists what its loot holds; using it from there gives
+        /// The treasure box's preview lists what its loot holds; using it from there gives
         /// those items, which the bag's cards count at once. The card's Use opens the box in the
         /// number picked; a material offers no Use.
         /// </summary>
@@ -82,7 +82,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J05: an empty slot of the warrior detail opens a bag of only what fits it; wearing from
+        /// An empty slot of the warrior detail opens a bag of only what fits it; wearing from
         /// there fills the slot and raises the stat its equip.txt row names; a locked skill slot
         /// names the level that opens it. A long press takes a piece off again.
         /// </summary>
@@ -143,7 +143,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J08: an empty hole of the worn sword opens the gems that fit it; the gem chosen fills the
+        /// An empty hole of the worn sword opens the gems that fit it; the gem chosen fills the
         /// hole and adds its stat; its popup merges it into the next gem, and a long press gives
         /// that back.
         /// </summary>
@@ -198,7 +198,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J17: the formation shows the fighters and refuses a third at level 1; a fighter dragged
+        /// The formation shows the fighters and refuses a third at level 1; a fighter dragged
         /// to an empty slot moves there, and the hero dropped on it swaps places. A book raised by
         /// swallowing the other is put to use, and the formation page shows it at the share of
         /// its strength the hero's level gives. On the assist tab each slot shows the card joined

@@ -23,7 +23,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J01: after login the HUD shows the role the server sent; a fight's reply changes the
+        /// After login the HUD shows the role the server sent; a fight's reply changes the
         /// coins and stamina it shows; the second win's exp (50 + 50 of the 80 that level 1 takes
         /// by warrior_level.txt) raises the hero to level 2, whose level.txt loot (loot 14: 20 gold
         /// and two Exp Pills) the popup lists and the HUD shows given.
@@ -62,7 +62,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J02: a tap on the Black Market NPC on the town map walks the hero there; its greeting
+        /// A tap on the Black Market NPC on the town map walks the hero there; its greeting
         /// leads into the panel its OpenPanel row names (the exchange).
         /// </summary>
         [Fact]
@@ -85,7 +85,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J20: a stage fight plays the server's procedure through (the story bubbles are tapped
+        /// A stage fight plays the server's procedure through (the story bubbles are tapped
         /// on): each fighter's bar starts full and only the fighters hit lose some; the result
         /// panel shows the win with the rewards the server gave (the stage's loot row), and its
         /// buttons by their names. The second win meets a rival who jousts, worth 100 coins a level
@@ -152,7 +152,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J21: a cleared stage's sweep runs as many times as the stamina and the fights left
+        /// A cleared stage's sweep runs as many times as the stamina and the fights left
         /// allow, one server reply a row, each listing what that run gave; the level it brings
         /// shows its popup.
         /// </summary>

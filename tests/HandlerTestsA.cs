@@ -99,8 +99,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// A rob's stamp keeps a fragment kind the role does not hold in the rob list (the J32
-        /// test's kind is held throughout, so there the stamp adds nothing).
+        /// A rob's stamp keeps a fragment kind the role does not hold in the rob list (the
+        /// kind of RobbedFragmentJoinsTheSetAndTheComposeTakesItsCount is held throughout, so
+        /// there the stamp adds nothing).
         /// </summary>
         [Fact]
         public void ARobbedFragmentKindStaysInTheRobListForAWhile()

@@ -38,8 +38,9 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// A mail the server adds in play is listed, and a refused claim keeps it (the J43 test
-        /// reads the mails of the login and claims one that the server grants).
+        /// A mail the server adds in play is listed, and a refused claim keeps it
+        /// (MailGiftIsClaimedIntoTheBag reads the mails of the login and claims one that the
+        /// server grants).
         /// </summary>
         [Fact]
         public void AMailArrivingInPlayStaysWhenItsClaimIsRefused()

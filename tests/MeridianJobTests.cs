@@ -30,7 +30,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J14: the Young Blade in the formation, with the Archer and the Spearman waiting in the
+        /// The Young Blade in the formation, with the Archer and the Spearman waiting in the
         /// bag: the joint skill and the bonds show unmet, the partners not placed in red.
         /// </summary>
         [Fact]
@@ -49,7 +49,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J16: an empty slot opens the bag picker; the cards ticked there fill the slots from the
+        /// An empty slot opens the bag picker; the cards ticked there fill the slots from the
         /// tapped one on (a second tap unticks), each card's return preview shows, and refining
         /// them gives the soul stones the server computed, the cards leaving the bag; with none left,
         /// the card button names what is missing.
@@ -102,7 +102,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J15: at hero level 2 (the 100 exp of an advice, 80 of them for level 1 by warrior_level.txt)
+        /// At hero level 2 (the 100 exp of an advice, 80 of them for level 1 by warrior_level.txt)
         /// the Young Blade (level 1) takes the Spearman's experience (level 2, 80 by the card table);
         /// the rows show what each pill carries up to the hero's level and exp (60 + 20), and the
         /// result shows the level and exp the server raised it to by the same table. The bag it was
@@ -155,7 +155,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J13: the Young Blade's first acupoint is changed (a free change of three; the roll waits
+        /// The Young Blade's first acupoint is changed (a free change of three; the roll waits
         /// unsaved until saved), then levelled by feeding the Archer card and 21 healer souls, ten
         /// exp each: 220 exp, just what level 1 takes; the meridian page shows the new level, and a
         /// new roll saved over it asks first and starts again at level 1.

@@ -10,7 +10,7 @@ using static QuadeNo.Tests.TestSetup;
 namespace QuadeNo.Tests
 {
     /// <summary>
-    /// J60: the role and game scenes' reconnect when the game server drops the connection, driven
+    /// The role and game scenes' reconnect when the game server drops the connection, driven
     /// through the Player and the server stand-in.
     /// </summary>
     [Collection("Engine")]

@@ -17,7 +17,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J18: a hard stage's fight (a new role's hard stages are locked on the map, so it starts
+        /// A hard stage's fight (a new role's hard stages are locked on the map, so it starts
         /// as the stage list starts it) first lists the cards other players lend, with their
         /// owners, levels and worth; the card invited is placed in the formation at the free slot
         /// the server gives, is called in when the fight starts, fights on the player's side, and
@@ -57,7 +57,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J39: the main menu's gift button, its badge up, opens the open-server gifts: the day 1
+        /// The main menu's gift button, its badge up, opens the open-server gifts: the day 1
         /// gift to receive, the day 2 gift not yet (the role is on its first login day).
         /// Receiving the first gives its reward and marks it received; the button stays for the
         /// day 2 gift, without its badge.
@@ -94,7 +94,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J58: at 12:30, inside the feast's first window (timing_reward.txt), the hub lists the
+        /// At 12:30, inside the feast's first window (timing_reward.txt), the hub lists the
         /// feast, never claimed yet; its get button claims 30 stamina, shown with the reward, and
         /// the feast, claimed in this window, leaves the list.
         /// </summary>

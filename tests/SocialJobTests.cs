@@ -24,7 +24,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J36: from the profile, buying energy asks the 20 gold of its first row for 10 points and
+        /// From the profile, buying energy asks the 20 gold of its first row for 10 points and
         /// names the 40 of the next; the buy pays it, adds the points and says so; the next buy of
         /// the day is priced at 40, and from the third on at 60. Once the gold is short of the
         /// price, the buy sends nothing and the recharge prompt offers the first-recharge gift of
@@ -81,7 +81,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J37: the recharge panel lists the server's options; buying one gets a bill, hands it to
+        /// The recharge panel lists the server's options; buying one gets a bill, hands it to
         /// the channel's payment, and the bill's status comes back unpaid: the error shows and no
         /// gold or VIP progress is added.
         /// </summary>
@@ -104,7 +104,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J42: the gamble board opens with its prizes; after the shuffle the day's first draw is
+        /// The gamble board opens with its prizes; after the shuffle the day's first draw is
         /// free and shows the prize behind the card; the second and the third cost the gold shown
         /// before each. The board's three draws made, the change the client calls free costs
         /// nothing, and the panel opened again runs the wins in its ticker, each with its prize grade.
@@ -146,7 +146,7 @@ namespace QuadeNo.Tests
             }
         }
         /// <summary>
-        /// J43: the mail list shows the waiting gift with its reward; claiming it puts the item in
+        /// The mail list shows the waiting gift with its reward; claiming it puts the item in
         /// the bag and shows it, and the mail leaves the main menu and, the last one, closes.
         /// </summary>
         [Fact]
@@ -168,7 +168,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J44: the friends panel lists the fan and the enemy the role has; locking the enemy turns
+        /// The friends panel lists the fan and the enemy the role has; locking the enemy turns
         /// its lock button into delete, and deleting takes it off the list.
         /// </summary>
         [Fact]
@@ -200,7 +200,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J45: in the arena another player's squad shows its worth and its fighter at its place;
+        /// In the arena another player's squad shows its worth and its fighter at its place;
         /// the fighter opens its detail, level and meridians as the server keeps them. With the
         /// interaction switch off, a tap on that player on the town map finds no one to check;
         /// switched on in the settings, the tap offers the check button, which opens the player's
@@ -262,7 +262,7 @@ namespace QuadeNo.Tests
             }
         }
         /// <summary>
-        /// J48: the notice button lists the running activity and shows its page, whose line leads on
+        /// The notice button lists the running activity and shows its page, whose line leads on
         /// to a panel.
         /// </summary>
         [Fact]
@@ -278,7 +278,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J47: the activity's line opens the ranking list: by fighting power (the worth, 1008 as the
+        /// The activity's line opens the ranking list: by fighting power (the worth, 1008 as the
         /// main menu shows it) the hero comes first before Rival C (599), by level the hero (level 1)
         /// comes fourth behind the three others.
         /// </summary>
@@ -303,7 +303,7 @@ namespace QuadeNo.Tests
             }
         }
         /// <summary>
-        /// J50: the profile shows the role's figures; a new text signature, once confirmed, is
+        /// The profile shows the role's figures; a new text signature, once confirmed, is
         /// kept by the server and shown on the profile; the titles tab takes the page's place,
         /// listing the titles with the role's own marked, and the property tab brings it back.
         /// </summary>
@@ -343,7 +343,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J51: renaming from the profile costs one of the role's two rename cards (consumption row
+        /// Renaming from the profile costs one of the role's two rename cards (consumption row
         /// 8); the new name shows on the profile and the main menu. With the cards used up, a
         /// rename is refused for the missing card, and nothing else is taken.
         /// </summary>
@@ -377,7 +377,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J52: the avatar panel shows the price of its consumption row (9: one Avatar Card); with
+        /// The avatar panel shows the price of its consumption row (9: one Avatar Card); with
         /// none held, picking a photo is refused and the dialog leads to the store, which sells
         /// the card. Then the device's photo, picked, shows there; used, it is uploaded over HTTP
         /// and registered for the card, shows on the profile as waiting for review, and once the
@@ -427,7 +427,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J53: the settings keep the music switch; a friend's invite code is redeemed once for
+        /// The settings keep the music switch; a friend's invite code is redeemed once for
         /// its reward, after which the invite button is off. Logging out from the account tab
         /// ends, through the channel's logout, at the login screen; the start button signs in
         /// again and enters the game.
@@ -479,7 +479,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J57: the account button opens the channel's user centre, a native dialog naming the
+        /// The account button opens the channel's user centre, a native dialog naming the
         /// signed-in user, which its button closes.
         /// </summary>
         [Fact]
@@ -495,7 +495,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J54: a gift code gives its item once; the same code again is refused.
+        /// A gift code gives its item once; the same code again is refused.
         /// </summary>
         [Fact]
         public void CdKeyGivesItsGiftOnce()
@@ -526,7 +526,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J55: feedback text goes to the feedback service over HTTP, which confirms it; the
+        /// Feedback text goes to the feedback service over HTTP, which confirms it; the
         /// reply tab then lists it with the service's answer.
         /// </summary>
         [Fact]
@@ -548,7 +548,7 @@ namespace QuadeNo.Tests
             }
         }
         /// <summary>
-        /// J41: a role past level 1 (raised by an expert advice) gets the login raffle on its next
+        /// A role past level 1 (raised by an expert advice) gets the login raffle on its next
         /// entry; its one free flip shows and gives the card's prize at the count the card shows,
         /// then the other cards are turned and the panel can be closed.
         /// </summary>

@@ -21,7 +21,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J04: thirty healer souls recruit the healer: the card shows the count against the cost,
+        /// Thirty healer souls recruit the healer: the card shows the count against the cost,
         /// the recruit shows the new warrior, and the souls are spent.
         /// </summary>
         [Fact]
@@ -49,7 +49,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J06: equipment may be raised up to the hero's level: at level 2 (after an expert advice)
+        /// Equipment may be raised up to the hero's level: at level 2 (after an expert advice)
         /// the sword goes from level 1 to 2 for the 200 coins shown, and then the button stops.
         /// </summary>
         [Fact]
@@ -83,7 +83,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J07: the robe chosen on the rebuild page gives the sword the star its preview shows, and
+        /// The robe chosen on the rebuild page gives the sword the star its preview shows, and
         /// is gone from the list.
         /// </summary>
         [Fact]
@@ -133,7 +133,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J09: the worn palm strike shows its hit on the hero; the light step (a defence citta)
+        /// The worn palm strike shows its hit on the hero; the light step (a defence citta)
         /// shows its defence now and at the next level; swallowing the inner breath (200 exp)
         /// raises it (200 exp a level at quality 1) to level 2, as the preview said.
         /// </summary>
@@ -165,7 +165,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J10: the hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
+        /// The hero (quality 3) takes the two quality stones shown and 2000 coins and becomes
         /// the quality 4 hero; the result shows the stats before and after, and the hero's card,
         /// at the top quality now, shows the max-quality mark in place of its button.
         /// </summary>
@@ -208,7 +208,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J11: the hero's first star costs the five star stones and 1000 coins shown, and raises
+        /// The hero's first star costs the five star stones and 1000 coins shown, and raises
         /// the base stats the page compares as it foretold; the stone count drops and the star shows.
         /// A card: the healer's first star asks for four star pills and eight of its souls besides
         /// 800 coins; just recruited with all its souls, it has none, nor pills, and the server
@@ -319,7 +319,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J11 after J12: with a develop gain kept, the hero's first star floats, beside each base
+        /// With a develop gain kept, the hero's first star floats, beside each base
         /// stat that rose, what the star added: the after value the page foretold less the before.
         /// </summary>
         [Fact]
@@ -355,7 +355,7 @@ namespace QuadeNo.Tests
         }
 
         /// <summary>
-        /// J12: a develop try (one pill) shows its hp gain beside the hp; given up it leaves the hp,
+        /// A develop try (one pill) shows its hp gain beside the hp; given up it leaves the hp,
         /// accepted it adds the gain.
         /// </summary>
         [Fact]
