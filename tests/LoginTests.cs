@@ -42,8 +42,8 @@ namespace QuadeNo.Tests
                 StoredData.Instance().RoleList = null;
 
                 Player.Program.Setup("http://127.0.0.1:" + httpPort + "/", Utility.GetDataPath());
-                // The game scene is the main menu's job (TheHudShowsTheRoleAndFollowsItsChanges): here
-                // it is only reached.
+                // The game scene is the main menu's test (TheHudShowsTheRoleAndFollowsItsChanges):
+                // here it is only reached.
                 bool gameLoaded = false;
                 StandInHost.RegisterScene(Consts.SCENE_GAME, () => gameLoaded = true);
                 Application.LoadLevel(Consts.SCENE_LOADTEXT);

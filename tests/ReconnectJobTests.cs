@@ -61,7 +61,7 @@ namespace QuadeNo.Tests
 
                 StandInHost.Command("type 01CreateRole_new(Clone)/name Newbie");
                 Click("01CreateRole_new(Clone)/createBtn");
-                // The tutorial's first step closes every panel: the job goes on after it.
+                // The tutorial's first step closes every panel: the test goes on after it.
                 RunUntil(s => s.Contains("hud/name  label \"Newbie\"") && s.Contains("37Help(Clone)/064YinDao"));
 
                 lock (serverLog) log.GetStringBuilder().Clear();

@@ -338,7 +338,7 @@ namespace QuadeNo.Tests
         /// <summary>
         /// Starts the server stand-in in this process and the Player, signs in from the login
         /// screen and runs until the main menu shows; disposing it closes the socket and stops
-        /// the server. For the jobs reached from the main menu.
+        /// the server. For the tests that start at the main menu.
         /// </summary>
         public static IDisposable StartGame()
         {
