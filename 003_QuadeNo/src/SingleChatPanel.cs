@@ -195,7 +195,7 @@ public class SingleChatPanel : IPanelBase
                 inputStr = inputStr.Replace(fil, "**");
             }
         }
-        ChatDataManager.Instance.SendMsg((EMessageType)EMessageType.MT_Private,
+        ChatDataManager.Instance.SendMsg(EMessageType.MT_Private,
         RoleId, inputStr, null, null, null, string.Empty);
 
 		inputField.value = string.Empty;
