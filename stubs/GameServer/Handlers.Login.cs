@@ -220,7 +220,7 @@ namespace GameServerStandIn
                 ack.loot = Give(LootOf(row["loot"]));
             }
             Send(ack);
-            if (ack.err_code == 0)
+            if (ack.err_code == Err.Ok)
                 OnGetInvite(null);
         }
     }
