@@ -7,9 +7,9 @@ using static QuadeNo.Tests.TestSetup;
 namespace QuadeNo.Tests
 {
     /// <summary>
-    /// The game scene's replies of GSNetManager.7 (test fight .. game settings): each goes in
-    /// through DealPacket, as the socket hands it over, and changes the data its screen shows; an
-    /// error reply only shows the error.
+    /// The game scene's replies of GSNetManager.WorldBossAndMap.cs (test fight .. game settings):
+    /// each goes in through DealPacket, as the socket hands it over, and changes the data its screen
+    /// shows; an error reply only shows the error.
     /// </summary>
     [Collection("CSocket")]
     public class HandlerTestsA

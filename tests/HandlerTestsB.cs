@@ -6,9 +6,9 @@ using static QuadeNo.Tests.TestSetup;
 namespace QuadeNo.Tests
 {
     /// <summary>
-    /// The game scene's replies of GSNetManager.8 (meridians .. private messages): each reply goes
-    /// in through DealPacket, as the socket hands it over, and changes the data its screen shows;
-    /// an error reply leaves it.
+    /// The game scene's replies of GSNetManager.ArenaFriendsAndBloodFight.cs (meridians .. private
+    /// messages): each reply goes in through DealPacket, as the socket hands it over, and changes
+    /// the data its screen shows; an error reply leaves it.
     /// </summary>
     [Collection("CSocket")]
     public class HandlerTestsB
