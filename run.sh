@@ -18,8 +18,8 @@ fifo=$(mktemp -u)
 mkfifo "$fifo"
 exec 3<>"$fifo"
 rm "$fifo"
-mono stubs/GameServer/bin/Debug/net48/GameServer.exe "$HTTP_PORT" "$TCP_PORT" 003_QuadeNo/StreamingAssets/script \
-  003_QuadeNo/Resources/configs "$@" \
+mono stubs/GameServer/bin/Debug/net48/GameServer.exe "$HTTP_PORT" "$TCP_PORT" QuadeNo/StreamingAssets/script \
+  QuadeNo/Resources/configs "$@" \
   <&3 >"$DATA/GameServer.log" 2>&1 &
 server=$!
 trap 'echo quit >&3; wait $server' EXIT

@@ -22,7 +22,7 @@ namespace QuadeNo.Tests
         public static string RepoRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "003_QuadeNo")))
+            while (!Directory.Exists(Path.Combine(dir, "QuadeNo")))
             {
                 dir = Path.GetDirectoryName(dir);
             }
@@ -40,8 +40,8 @@ namespace QuadeNo.Tests
         public static void UseShippedFiles()
         {
             string root = RepoRoot();
-            StandInHost.ResourcesRoot = Path.Combine(root, "003_QuadeNo", "Resources");
-            StandInHost.StreamingAssetsPath = Path.Combine(root, "003_QuadeNo", "StreamingAssets");
+            StandInHost.ResourcesRoot = Path.Combine(root, "QuadeNo", "Resources");
+            StandInHost.StreamingAssetsPath = Path.Combine(root, "QuadeNo", "StreamingAssets");
             if (dataDir == null)
             {
                 StandInHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "QuadeNo.Tests." + Guid.NewGuid().ToString("N"));

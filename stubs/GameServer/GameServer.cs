@@ -16,7 +16,7 @@ namespace GameServerStandIn
         TcpGameServer tcp;
 
         /// <param name="scriptDir">folder zipped (folder included) as the Lua script zip; null serves an empty zip</param>
-        /// <param name="configDir">the shipped config tables (003_QuadeNo/Resources/configs)</param>
+        /// <param name="configDir">the shipped config tables (QuadeNo/Resources/configs)</param>
         /// <param name="noRole">start the account without its role, so the client creates it</param>
         public GameServer(string scriptDir, string configDir, bool noRole = false)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the config tables the client ships (003_QuadeNo/Resources/
+// Stand-in for the game's servers: the config tables the client ships (QuadeNo/Resources/
 // configs), read as the client reads them: tab-separated text whose first line names the columns.
 // The costs, rewards, limits and values the stand-in computes come from these rows.
 using System;
