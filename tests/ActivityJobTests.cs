@@ -157,9 +157,13 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("066KeZhan_Res(Clone)/once  button"));
                 Click("066KeZhan_Res(Clone)/once");
                 screen = RunUntil(s => s.Contains("030DiZiZhanShi(Clone)/dizi/name  label \"[") && s.Contains("066KeZhan(Clone)/mygold  label \"900\""));
+                string paid = Label(screen, "030DiZiZhanShi(Clone)/dizi/name");
                 if (!free.StartsWith(purple))
-                    Assert.StartsWith(purple, Label(screen, "030DiZiZhanShi(Clone)/dizi/name"));
-                Assert.Equal("A purple disciple within 10 summons", Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
+                    Assert.StartsWith(purple, paid);
+                // After a purple free summon the paid one draws from all cards: a purple card starts
+                // the credits anew, another adds its 10.
+                Assert.Equal(paid.StartsWith(purple) ? "A purple disciple within 10 summons" : "A purple disciple within 9 summons",
+                    Label(screen, "066KeZhan(Clone)/highQuality/YBSC_Label"));
 
                 // Ten summons (inn.txt: 900 gold) show ten cards; a warrior held already comes as
                 // its souls (warrior.txt: 20 of its 精华ID).
@@ -248,7 +252,8 @@ namespace QuadeNo.Tests
                 Assert.Contains("071NuLi_CaiQuan02(Clone)/otherSelect  sprite NuLi_JD", screen);
 
                 Click("071NuLi_CaiQuan02(Clone)");
-                screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)"));
+                screen = RunUntil(s => !s.Contains("071NuLi_FreeList(Clone)") && !s.Contains("071NuLi_CaiQuan02(Clone)")
+                    && Regex.IsMatch(s, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""[^""]+"""));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MineList\(Clone\)/list/grid/\S+/nick  label ""([^""]*)""").Groups[1].Value);
                 Assert.Equal("VIP 0: servants 1/1, taken today 1/2", Label(screen, "071NuLi_MineList(Clone)/hasGetTimes"));
 
@@ -265,7 +270,8 @@ namespace QuadeNo.Tests
                 Assert.Equal(coins, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin));
 
                 Click("071NuLi(Clone)/tabs/myInfo");
-                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && s.Contains("071NuLi_MyInfo(Clone)/mine/gainst  button"));
+                screen = RunUntil(s => s.Contains("071NuLi_Res03_") && s.Contains("071NuLi_MyInfo(Clone)/mine/gainst  button")
+                    && Regex.IsMatch(s, @"071NuLi_MyInfo\(Clone\)/ownner/ownnerNick  label ""[^""]+"""));
                 Assert.Equal("Hero", Label(screen, "071NuLi_MyInfo(Clone)/mine/nick"));
                 Assert.Equal("Rival A", Regex.Match(screen, @"071NuLi_MyInfo\(Clone\)/msg/grid/\S+  label ""([^""]*)""").Groups[1].Value);
                 Assert.Equal("Rival C", Label(screen, "071NuLi_MyInfo(Clone)/ownner/ownnerNick"));
