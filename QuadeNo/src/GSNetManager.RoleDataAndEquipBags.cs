@@ -260,21 +260,23 @@ public partial class GSNetManager : INetManager
                             // With week 0 the sub-tag offset is j + interval*j, that is
                             // j*(interval+1). For example, interval 2 gives offsets 0, 3, 6 for j
                             // = 0, 1, 2.
+                            int day = 0;
                             if (lpb.week == 0)
                             {
-                                offlineTag = Consts.GetTruePushTag(lpb.id, j + lpb.interval * j);
+                                day = j + lpb.interval * j;
                             }
                             else
                             {
                                 // With a weekday set, the offset starts from the day gap between
                                 // today and that weekday, then steps by interval per repeat.
-                                offlineTag = Consts.GetTruePushTag(lpb.id, Utility.WeekInterval(lpb.week, weekDay) + lpb.interval * j);
+                                day = Utility.WeekInterval(lpb.week, weekDay) + lpb.interval * j;
                             }
+                            offlineTag = Consts.GetTruePushTag(lpb.id, day);
                             // The tag is computed for every entry, but only entries with state 1
                             // are actually launched.
                             if (lpb.state == 1)
                             {
-                                NativeInterface.LaunchLocalPush_Wrapper(offlineTag, (int)Utility.GetNextDaysTime(lpb.week == 0 ? j + lpb.interval * j : Utility.WeekInterval(lpb.week, weekDay) + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
+                                NativeInterface.LaunchLocalPush_Wrapper(offlineTag, (int)Utility.GetNextDaysTime(day, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
                             }
                         }
                     }

@@ -1274,10 +1274,7 @@ public class HeroData : PlayerInfoBase
         {
             return true;
         }
-        bool afterStart = tmNow.Hour > defaultCfg.minHour || (tmNow.Hour == defaultCfg.minHour && tmNow.Minute > defaultCfg.minMinute);
-        bool beforeEnd = tmNow.Hour < defaultCfg.maxHour || (tmNow.Hour == defaultCfg.maxHour && tmNow.Minute < defaultCfg.maxMinute);
-        // A window whose end hour is below its start hour crosses midnight.
-        if (defaultCfg.maxHour < defaultCfg.minHour ? afterStart || beforeEnd : afterStart && beforeEnd)
+        if (TimingRewardConfig.IsInWindow(defaultCfg, (uint)tmNow.Hour, (uint)tmNow.Minute))
         {
             return false;
         }

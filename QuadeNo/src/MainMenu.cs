@@ -623,18 +623,19 @@ public class MainMenu : IPanelBase
                             // weekday instead. Only entries with state 1 are launched.
                             for (int j = 0; j < lpb.pushTimes; j++)
                             {
-                                int pushTag = 0;
+                                int day = 0;
                                 if (lpb.week == 0)
                                 {
-                                    pushTag = Consts.GetTruePushTag(lpb.id, j + lpb.interval * j);
+                                    day = j + lpb.interval * j;
                                 }
                                 else
                                 {
-                                    pushTag = Consts.GetTruePushTag(lpb.id, Utility.WeekInterval(lpb.week, week) + lpb.interval * j);
+                                    day = Utility.WeekInterval(lpb.week, week) + lpb.interval * j;
                                 }
+                                int pushTag = Consts.GetTruePushTag(lpb.id, day);
                                 if (lpb.state == 1)
                                 {
-                                    NativeInterface.LaunchLocalPush_Wrapper(pushTag, (int)Utility.GetNextDaysTime(lpb.week == 0 ? j + lpb.interval * j : Utility.WeekInterval(lpb.week, week) + lpb.interval * j, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
+                                    NativeInterface.LaunchLocalPush_Wrapper(pushTag, (int)Utility.GetNextDaysTime(day, lpb.m_hour, lpb.m_minute), LanguageManager.Instance.GetTextById(lpb.stringId));
                                 }
                             }
                         }

@@ -107,7 +107,7 @@ public class TimingRewardConfig : QuadeNo.QuadeNoConfigBase
     }
 
     // 判断时间是否在领取时间段内（结束小时小于开始小时表示跨越午夜）
-    private bool IsInWindow(TimingRewardbase r, uint hour, uint minute)
+    public static bool IsInWindow(TimingRewardbase r, uint hour, uint minute)
     {
         bool afterStart = r.minHour < hour || (r.minHour == hour && r.minMinute < minute);
         bool beforeEnd = r.maxHour > hour || (r.maxHour == hour && r.maxMinute > minute);
