@@ -125,6 +125,33 @@ namespace QuadeNo.Tests
             Assert.Equal("It's a test", LanguageManager.Instance.GetTextById("configtests.greeting"));
         }
 
+        /// <summary>
+        /// Each area query reads one column; asked first, it answers, and the maps are then read
+        /// by id all the same.
+        /// </summary>
+        [Fact]
+        public void MapAreaQueriesAskedFirstLeaveTheMapsReadableById()
+        {
+            DbAccess db = OpenServerDB();
+            string table = UniqueTableName("map");
+            string row = "{0}\t{1}\t1\t0\t{2}\t[0,0]\t[0,0]\t\t\t\t\t[1,100]\t[]\t[]\t0\t0\t\t0\t\t[]\t\t\t0\t[]\t0\t0\t0\t0\t0\tMap/Town\tMap/TownFar\n";
+            Assert.True(new MapConfig(table).CreateDBTableWithText(db, "ID\t地图类型\t大区域\t副本排序\tmapname\t初始位置\t角色初始位置\tAtlasPath\tSpriteName\tMapAtlasPath\tMapSpriteName\t等级段\t传送点\t装饰品ID\t名字\t传送目标ID\t场景特效\t特效几率\t背景音\t战斗坐标点\t战斗背景atlas\t战斗背景sprite\t普通星数\t星级奖励坐标\t普通星奖励\t精英星数\t精英星奖励\t英雄星数\t英雄星奖励\t地图资源\t远景图资源\n"
+                + string.Format(row, 1, 1, "town") + string.Format(row, 2, 2, "camp")));
+
+            MapConfig areas = new MapConfig(table);
+            Assert.Equal(new List<uint> { 1 }, areas.GetAllArea());
+            Assert.Equal("town", areas.GetMapById(1).mapName);
+            Assert.Equal(2u, areas.GetDefaultDungeonMapId());
+
+            MapConfig dungeons = new MapConfig(table);
+            Assert.Equal(new List<uint> { 2 }, dungeons.GetAllDungeonMapByArea(1));
+            Assert.Equal("camp", dungeons.GetMapById(2).mapName);
+
+            MapConfig city = new MapConfig(table);
+            Assert.Equal(1u, city.GetAreaCity(1));
+            Assert.Equal(new Vector2(1, 100), city.GetAreaLimitById(1));
+        }
+
         [Fact]
         public void ConfigInstanceLoadsEveryShippedTableAndReadsThem()
         {

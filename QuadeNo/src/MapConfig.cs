@@ -206,8 +206,8 @@ public class MapConfig : QuadeNo.QuadeNoConfigBase
                 List<uint> mapList = new List<uint>();
                 while (reader.Read())
                 {
-                    // The column map is built only once, so whichever query calls it first decides
-                    // the ordinals; it expects every map column to be present in that reader.
+                    // This reader holds the ID column alone, so it leaves the column map unbuilt
+                    // and the id is read by its ordinal.
                     InitColumnNameToIndexDict(reader);
                     uint id = uint.Parse(reader.GetString(0));
                     mapList.Add(id);
@@ -535,12 +535,12 @@ public class MapConfig : QuadeNo.QuadeNoConfigBase
     }
 	
     /// <summary>
-    /// Maps logical column names to reader ordinals, built once; GetOrdinal throws if any encoded
-    /// column is absent.
+    /// Maps logical column names to reader ordinals, built once from the first full-row reader; the
+    /// one-column readers of the area queries leave it unbuilt.
     /// </summary>
     protected override void InitColumnNameToIndexDict(SqliteDataReader reader)
     {
-        if(null == columnNameToIndexDict)
+        if(null == columnNameToIndexDict && reader.FieldCount > 1)
         {
             columnNameToIndexDict = new Dictionary<string, int>();
             columnNameToIndexDict.Add("ID", reader.GetOrdinal(Utility.Base64Encode("ID")));
