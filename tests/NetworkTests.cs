@@ -204,6 +204,33 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>A server's host name that does not resolve fails the connect; the next
+        /// connect goes ahead.</summary>
+        [Fact]
+        public void AConnectAfterAFailedHostLookupGoesAhead()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            RecordingNetManager handler = new RecordingNetManager();
+            CSocket.Instance.NetHandler = handler;
+            CSocket.Instance.Connect("no-such-host.invalid", ((IPEndPoint)listener.LocalEndpoint).Port);
+            PumpUntil(() => handler.disconnects == 1);
+            Assert.Single(handler.errors);
+
+            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            PumpUntil(() => listener.Pending());
+            Socket server = listener.AcceptSocket();
+            try
+            {
+                PumpUntil(() => handler.connects == 1);
+                Assert.True(CSocket.Instance.IsConnect());
+            }
+            finally
+            {
+                Disconnect(server, listener);
+            }
+        }
+
         [Theory]
         [InlineData(1)] // checksum 0x8882 becomes 0x8883
         [InlineData(3)] // mark 0xAA55 becomes 0xAA54

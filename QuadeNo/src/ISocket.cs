@@ -78,7 +78,8 @@ public abstract class ISocket
 
     public void Reconnect()
     {
-        // Stops a second BeginConnect while one is pending. ConnectCallBack clears it.
+        // Stops a second BeginConnect while one is pending. ConnectCallBack, or a failed start
+        // below, clears it.
         if (hasCalledConnected) return;
 
         if (IsConnect())
@@ -102,6 +103,7 @@ public abstract class ISocket
         }
         catch (SocketException e)
         {
+            hasCalledConnected = false;
             PushEvent(ENNetEvent.EVENT_ERROR, (int)e.SocketErrorCode);
             Close();
         }
