@@ -231,6 +231,42 @@ namespace QuadeNo.Tests
             }
         }
 
+        /// <summary>The frame of an empty CGSyncTimeReq, as the first test spells it out.</summary>
+        static byte[] SyncFrame()
+        {
+            MemoryStream frame = new MemoryStream();
+            frame.Write(new byte[] { 0x88, 0x82, 0xAA, 0x55, 0, 0, 0, 27, 22 }, 0, 9);
+            frame.Write(Encoding.ASCII.GetBytes("protocol.CGSyncTimeReq"), 0, 22);
+            frame.Write(new byte[4], 0, 4);
+            return frame.ToArray();
+        }
+
+        /// <summary>A server that speaks first: its frame arrives before Run has handled the
+        /// connect, and is handed on after it.</summary>
+        [Fact]
+        public void AFrameThatArrivesBeforeTheConnectIsHandledIsDelivered()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            RecordingNetManager handler = new RecordingNetManager("protocol.CGSyncTimeReq");
+            CSocket.Instance.NetHandler = handler;
+            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Socket server = listener.AcceptSocket();
+            try
+            {
+                server.Send(SyncFrame());
+                Thread.Sleep(200); // the receive thread queues it before Run handles the connect
+                PumpUntil(() => handler.names.Count == 1);
+                Assert.Equal(1, handler.connects);
+                Assert.Empty(handler.errors);
+                Assert.True(CSocket.Instance.IsConnect());
+            }
+            finally
+            {
+                Disconnect(server, listener);
+            }
+        }
+
         [Theory]
         [InlineData(1)] // checksum 0x8882 becomes 0x8883
         [InlineData(3)] // mark 0xAA55 becomes 0xAA54

@@ -479,7 +479,6 @@ public abstract class ISocket
 					switch (env.enEvent)
 					{
 						case ENNetEvent.EVENT_CONNECT:
-							Reset();
 							OnConnect();
 							break;
 						case ENNetEvent.EVENT_RECV:
