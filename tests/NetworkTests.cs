@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -47,6 +48,12 @@ namespace QuadeNo.Tests
             public override void OnConnect() { connects++; }
             public override void OnDisconnect() { disconnects++; }
             public override void OnError(int errorCode) { errors.Add(errorCode); }
+        }
+
+        class ThrowingNetManager : RecordingNetManager
+        {
+            public ThrowingNetManager(params string[] dealt) : base(dealt) { }
+            public override void OnConnect() { base.OnConnect(); throw new InvalidOperationException("OnConnect"); }
         }
 
         /// <summary>Runs the socket, not the frames (no scene object may send meanwhile), until
@@ -257,6 +264,34 @@ namespace QuadeNo.Tests
                 server.Send(SyncFrame());
                 Thread.Sleep(200); // the receive thread queues it before Run handles the connect
                 PumpUntil(() => handler.names.Count == 1);
+                Assert.Equal(1, handler.connects);
+                Assert.Empty(handler.errors);
+                Assert.True(CSocket.Instance.IsConnect());
+            }
+            finally
+            {
+                Disconnect(server, listener);
+            }
+        }
+
+        /// <summary>The scene's OnConnect throws while the server's first frames wait behind the
+        /// connect in the same batch: they are handed on all the same, and in step.</summary>
+        [Fact]
+        public void FramesBehindAConnectWhoseHandlerThrowsAreStillDelivered()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ThrowingNetManager handler = new ThrowingNetManager("protocol.CGSyncTimeReq");
+            CSocket.Instance.NetHandler = handler;
+            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Socket server = listener.AcceptSocket();
+            try
+            {
+                server.Send(SyncFrame().Concat(SyncFrame()).ToArray());
+                Thread.Sleep(200); // the receive thread queues both before Run handles the connect
+                PumpUntil(() => handler.names.Count == 2);
+                server.Send(SyncFrame());
+                PumpUntil(() => handler.names.Count == 3);
                 Assert.Equal(1, handler.connects);
                 Assert.Empty(handler.errors);
                 Assert.True(CSocket.Instance.IsConnect());

@@ -455,6 +455,8 @@ public abstract class ISocket
 	//Handle received data
 	public void Run()
 	{
+		// Events of the batch handed on so far, the one whose handler throws included.
+		int nHandled = 0;
 		try
 		{
 			// Handlers run while the lock is held, so the receive thread waits for them. If a
@@ -476,6 +478,7 @@ public abstract class ISocket
 
 				foreach (SNetEvent env in m_Events)
 				{
+					nHandled++;
 					switch (env.enEvent)
 					{
 						case ENNetEvent.EVENT_CONNECT:
@@ -511,7 +514,12 @@ public abstract class ISocket
 		catch (Exception ex)
 		{
 			Debug.LogError("Exception in Run: " + ex.ToString());
-			// Events left over from the failed batch are dropped.
+			// Events left over from the failed batch go back to the front of the queue for the next
+			// Run: the loop buffer still holds their payloads.
+			lock (locker)
+			{
+				m_PushEvents.InsertRange(0, m_Events.GetRange(nHandled, m_Events.Count - nHandled));
+			}
 			m_Events.Clear();
 		}
 	}
