@@ -139,6 +139,12 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => !s.Contains("008Modal(Clone)") && !s.Contains("equips/equip0/Name/Label01"));
                 Assert.False(HeroData.Instance.GetHeroWarrior().warrior.equipSlots.ContainsKey(EEquipType.EquipType_Weapon));
                 Assert.Equal("Straw Hat", Label(screen, "005DiZi_XinXi(Clone)/equips/equip1/Name/Label01"));
+
+                // A notice that takes the hat off alone, with no warrior update after it, empties
+                // its slot too.
+                Warrior hero = HeroData.Instance.GetHeroWarrior().warrior;
+                Deal("protocol.GCEquipSlotsDelEquipNtf", new protocol.GCEquipSlotsDelEquipNtf { warrior = hero.templateId, id = hero.equipSlots[EEquipType.EquipType_Hat].m_uniqueId });
+                Assert.False(hero.equipSlots.ContainsKey(EEquipType.EquipType_Hat));
             }
         }
 

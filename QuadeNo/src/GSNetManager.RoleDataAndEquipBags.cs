@@ -670,7 +670,7 @@ public partial class GSNetManager : INetManager
 	{
 		GCEquipSlotsDelEquipNtf ack = (GCEquipSlotsDelEquipNtf)obj;
         // Each lookup must succeed, equip then template then warrior, before the equip is removed
-        // from the bag.
+        // from the warrior's slot of its type and from the bag.
         WrapEquip equip = HeroData.Instance.GetBagByType(EBagType.BagType_Equips).GetWrapEquip(new WrapPBUniqueId(ack.id));
         if (equip == null)
             return;
@@ -684,6 +684,7 @@ public partial class GSNetManager : INetManager
          if (ww == null)
              return;
 
+        ww.warrior.UnInstallEquip((EEquipType)equipTemp.equipType);
         HeroData.Instance.GetBagByType(EBagType.BagType_Equips).DelateEquip(ack.id);
 	}
 	
