@@ -210,6 +210,11 @@ namespace QuadeNo.Tests
                 screen = RunUntil(s => s.Contains(slot + "Item/bg/Item/Label01  label \"Hero\""));
                 Assert.Contains(slot + "Button/Label  label \"Leave\"", screen);
                 Assert.Contains(times + "\"2/3\"", screen);
+                // Another player taking the third slot leaves the hero seated in the second.
+                Deal("protocol.GCWrestSlotRewardNtf", new protocol.GCWrestSlotRewardNtf { id = 3, role_id = 20001 });
+                screen = RunUntil(s => s.Contains("page1/02/Child/Item/bg/Item/Label01  label \"Rival A\""));
+                Assert.Contains(slot + "Button/Label  label \"Leave\"", screen);
+                Assert.DoesNotContain("page1/02/Child/Button", screen);
 
                 uint coins = HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Coin);
                 Click(slot + "Button");

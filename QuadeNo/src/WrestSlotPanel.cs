@@ -586,14 +586,14 @@ public class WrestSlotPanel : IPanelBase
             Debug.LogError("UnContain Slot Id: " + data.id);
             return;
         }
-        // Any notice about another player resets mySlotId to 0 even when it concerns a different
-        // slot.
+        // A notice about another player resets mySlotId to 0 only when it concerns the player's
+        // own slot.
         if (data.role_id == HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(ERoleIntVars.RV_INT_RoleId))
         {
             mySlotId = data.id;
             SetSafeAreaInfo(false);
         }
-        else
+        else if (data.id == mySlotId)
         {
             mySlotId = 0;
         }
