@@ -193,7 +193,7 @@ public class StoreSubLiBao : IPanelBase
                     buyPrice = consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.CP_Gold);
                 // Buy is enabled only when the hero's level reaches the gift's level requirement.
                 // It is then forced off below if the gift is already bought.
-                store.GetButton("buy").isEnabled = (consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.CP_Level) <= HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level));
+                store.GetButton("buy").isEnabled = (consumeLevelTemplate != null && consumeLevelTemplate.GetConsumptionParamByType(EConsumptionParams.CP_Level) <= HeroData.Instance.GetHeroIntProp(EWarriorIntProps.WarriorIntProps_Level));
                 if (HeroData.Instance.HasBoughtGiftID(giftTmp.giftID))
                 {
                     store.GetButton("buy").isEnabled = false;
