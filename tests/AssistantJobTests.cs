@@ -98,7 +98,7 @@ namespace QuadeNo.Tests
         /// what the box holds; getting it (after the cost dialog, which shows the gift's price, not
         /// the level it needs) gives two boxes (its loot row),
         /// and the gift is then marked got. The prestige gift is refused to a role without the
-        /// prestige its consumption row asks.
+        /// prestige its consumption row asks, and stays unmarked when another gift redraws the tab.
         /// </summary>
         [Fact]
         public void StoreSellsGoodsAndLevelGiftPackIsPreviewedAndGot()
@@ -164,6 +164,18 @@ namespace QuadeNo.Tests
                 RunUntil(s => s.Contains("034errorGO(Clone)/errortext  label \"The request failed.\""));
                 Assert.Equal(gold, HeroData.Instance.GetRoleIntVarsInRolePropertiesTransfer(data.ERoleIntVars.RV_INT_Gold));
                 Assert.False(HeroData.Instance.HasBoughtGiftID(2));
+
+                // The open-server gift of day 1, got with the tab open, lays the tab's rows out
+                // again from the pool, the level gift's row now for the prestige gift: only the
+                // level gift is marked got.
+                Click("dynamic/gift");
+                screen = RunUntil(s => s.Contains("/times  label \"Day 1\""));
+                Click(RowOf(screen, "/times  label \"Day 1\"") + "/get");
+                RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward"));
+                CloseRewards();
+                screen = StandInHost.Command("screen");
+                Assert.DoesNotContain(RowOf(screen, "/name  label \"[000000]Exp Pill\"", "gifts/grid") + "/haveGet", screen);
+                Assert.Contains(RowOf(screen, "/name  label \"[148805]Treasure Box\"", "gifts/grid") + "/haveGet", screen);
             }
         }
 

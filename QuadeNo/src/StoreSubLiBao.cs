@@ -217,6 +217,7 @@ public class StoreSubLiBao : IPanelBase
                 // Prestige gifts are always enabled here, which resets a pooled row that was last
                 // disabled as a level gift.
                 store.GetButton("buy").isEnabled = true;
+                store.GetPackedSprite("haveGet").gameObject.SetActive(false);
                 uint itemId2 = loot2.AllItemIDs[0];
                 item = ConfigInstance.Instance().GetItem(itemId2);
                 if (item == null)
