@@ -24,6 +24,15 @@ public class WarriorUpQualitypanel : MonoBehaviour
 
     void Init()
     {
+        UIButtonMessage close = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("closeBtn").gameObject);
+        close.target = gameObject;
+        close.functionName = "OnClickCloseUpQualityModal";
+
+        // 使用道具升级品质按钮
+        UIButtonMessage upQuality = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("useBtn").gameObject);
+        upQuality.target = gameObject;
+        upQuality.functionName = "OnClickUpQuality";
+
         WrapWarrior warrior = HeroData.Instance.GetHeroWarrior();
         // Snapshot of template, price and stats taken before the upgrade so the result dialog can
         // show before/after.
@@ -91,6 +100,12 @@ public class WarriorUpQualitypanel : MonoBehaviour
             return;
         }
 
+        UIButtonMessage getItem = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("item").gameObject);
+        getItem.target = gameObject;
+        getItem.functionName = "OnClickCheckItem";
+        // The consumed item's id travels on the button so OnClickCheckItem can read it back.
+        getItem.data = it.ItemID;
+
         IconDynAtlasManager.Instance.SetSprite(sl.GetPackedSprite("icon"), it.m_AtlasPath, it.m_SpriteName);
         UIHelper.SetQualitySpriteByQuality(sl.GetPackedSprite("bg"), it.Quality);
         LanguageManager.Instance.SetSpriteText(sl.GetSpriteText("itemname"), it.m_ItemName);
@@ -140,21 +155,6 @@ public class WarriorUpQualitypanel : MonoBehaviour
         {
             sl.GetSpriteText("desc").text = string.Empty;
         }
-
-        UIButtonMessage close = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("closeBtn").gameObject);
-        close.target = gameObject;
-        close.functionName = "OnClickCloseUpQualityModal";
-
-        UIButtonMessage getItem = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("item").gameObject);
-        getItem.target = gameObject;
-        getItem.functionName = "OnClickCheckItem";
-        // The consumed item's id travels on the button so OnClickCheckItem can read it back.
-        getItem.data = it.ItemID;
-
-        // 使用道具升级品质按钮
-        UIButtonMessage upQuality = UIButtonMessage.AttachUIButtonMessageForGO(sl.GetButton("useBtn").gameObject);
-        upQuality.target = gameObject;
-        upQuality.functionName = "OnClickUpQuality";
     }
 
     void OnClickCloseUpQualityModal()
