@@ -99,7 +99,8 @@ public class TransferPanel : IPanelBase {
 		threeData.consumptionId = ConfigInstance.Instance ().SCGetConstantValueById (7007);
 		allPillShowData.Add (threeData);
 
-		// Both groups take the same value from UIToggle.NowToggleGroup.
+		// Each read of UIToggle.NowToggleGroup hands out a new group, so the two lists are not
+		// exclusive of each other.
 		warriorToggleGroup = UIToggle.NowToggleGroup;
 		itemToggleGroup = UIToggle.NowToggleGroup;
 
