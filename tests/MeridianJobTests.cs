@@ -76,10 +76,10 @@ namespace QuadeNo.Tests
 
                 Click(spearman + "/check");
                 screen = RunUntil(s => s.Contains("063KaiFuLibao_Res(Clone)/reward/item0/Num"));
-                // The preview: ten per quality and one per level, and for its acupoint the level
-                // times the quality: 3 * 10 + 2 + 2 * 3.
+                // The preview: ten per quality and one per level, and for its acupoint (level 1, the
+                // card level 2) the acupoint's level times the quality: 3 * 10 + 2 + 1 * 3.
                 Assert.Equal("Soul stones", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/name"));
-                Assert.Equal("38", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/Num"));
+                Assert.Equal("35", Label(screen, "063KaiFuLibao_Res(Clone)/reward/item0/Num"));
                 Click("063KaiFuLibao_Res(Clone)/btn");
                 Click("073LianHua01(Clone)/okBtn");
                 screen = RunUntil(s => !s.Contains("073LianHua01(Clone)"));
@@ -87,10 +87,10 @@ namespace QuadeNo.Tests
                 Assert.Equal("[148805]Archer", Label(screen, "073LianHua_LianHua(Clone)/items/item1/name"));
                 Assert.Equal("", Label(screen, "073LianHua_LianHua(Clone)/items/item2/name"));
 
-                // The server gives what the previews showed: 38 and 2 * 10 + 1 + 1 * 2.
+                // The server gives what the previews showed: 35 and 2 * 10 + 1 + 1 * 2.
                 Click("073LianHua_LianHua(Clone)/refine");
                 RunUntil(s => s.Contains("060HuoDeDaoJu(Clone)/reward/grid/"));
-                Assert.Equal(new[] { "Soul stones x61" }, ShownRewards());
+                Assert.Equal(new[] { "Soul stones x58" }, ShownRewards());
                 RunUntil(s => s.Contains("073LianHua_LianHua(Clone)/items/item0/name  label \"\""));
                 Assert.Null(HeroData.Instance.GetWarriorById(2002));
                 Assert.Null(HeroData.Instance.GetWarriorById(2003));

@@ -1088,18 +1088,18 @@ public class LuaCalcValue {
 		// to it; without it the indexer throws KeyNotFoundException.
 		val = LuaScriptWrapper.Instance.CalcWithFormula("lianhua.card_ret", param);
 		
-		// Adds one acupoint refund per acupoint entry. The amount uses the warrior's level and
-		// quality, not anything read from the acupoint itself, so every entry adds the same value.
+		// Adds one acupoint refund per acupoint entry, from that acupoint's level and the
+		// warrior's quality.
 		foreach( PBAcupoint pa in ww.warrior.acupoints.Values )
 		{
-			val["soul_stone"] +=(int)CalcAcupointReturn( ww.warrior.GetIntProp(EWarriorIntProps.WarriorIntProps_Level), item.Quality );
+			val["soul_stone"] +=(int)CalcAcupointReturn( pa.level, item.Quality );
 		}
 
 		return val;
 	}
 	
 	/// <summary>
-	/// The level passed here is the warrior's level, under the key "acupoint_level".
+	/// The level passed here is the acupoint's level, under the key "acupoint_level".
 	/// </summary>
 	private static uint CalcAcupointReturn( uint level, uint quality )
 	{

@@ -735,7 +735,10 @@ namespace GameServerStandIn
         {
             uint level = Rules.GetProp(card.base_warrior, EWarriorIntProps.WarriorIntProps_Level);
             uint quality = card.base_warrior.quality;
-            return 10 * quality + level + (uint)card.base_warrior.meridians.acupoints.Count * level * quality;
+            uint acupointLevels = 0;
+            foreach (PBAcupoint a in card.base_warrior.meridians.acupoints)
+                acupointLevels += a.level;
+            return 10 * quality + level + acupointLevels * quality;
         }
 
         void OnLianHua(CGLianHuaReq req)
@@ -766,7 +769,7 @@ namespace GameServerStandIn
                 else if (pair.type == (uint)EBagType.BagType_WarriorCards && card != null)
                 {
                     // lianhua.card_ret: 10 soul stones per quality and one per level; lianhua.acupoint_ret
-                    // for each acupoint, at the card's level, as the client's preview counts it.
+                    // for each acupoint, at that acupoint's level, as the client's preview counts it.
                     soulStone += CardRefineStones(card);
                     takes.Add(() =>
                     {
