@@ -334,6 +334,11 @@ public partial class FightController : MonoBehaviour
                 Invoke("ShowCSGO", 0.5f);
                 return;
             }
+            // Another attacker without the node has no card to animate.
+            if (cshera == null)
+            {
+                continue;
+            }
             // Only the first attacker's card animation triggers ShowCSGO when it hides.
             if (i == 0)
             {
