@@ -248,34 +248,8 @@ namespace QuadeNo.Tests
             return frame.ToArray();
         }
 
-        /// <summary>A server that speaks first: its frame arrives before Run has handled the
-        /// connect, and is handed on after it.</summary>
-        [Fact]
-        public void AFrameThatArrivesBeforeTheConnectIsHandledIsDelivered()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            RecordingNetManager handler = new RecordingNetManager("protocol.CGSyncTimeReq");
-            CSocket.Instance.NetHandler = handler;
-            CSocket.Instance.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
-            Socket server = listener.AcceptSocket();
-            try
-            {
-                server.Send(SyncFrame());
-                Thread.Sleep(200); // the receive thread queues it before Run handles the connect
-                PumpUntil(() => handler.names.Count == 1);
-                Assert.Equal(1, handler.connects);
-                Assert.Empty(handler.errors);
-                Assert.True(CSocket.Instance.IsConnect());
-            }
-            finally
-            {
-                Disconnect(server, listener);
-            }
-        }
-
-        /// <summary>The scene's OnConnect throws while the server's first frames wait behind the
-        /// connect in the same batch: they are handed on all the same, and in step.</summary>
+        /// <summary>A server that speaks first: its frames arrive before Run has handled the
+        /// connect, whose OnConnect throws; they are handed on all the same, and in step.</summary>
         [Fact]
         public void FramesBehindAConnectWhoseHandlerThrowsAreStillDelivered()
         {
